@@ -5,7 +5,7 @@ using APSTEnv;
 
 namespace APSTLw
 {
-	public class TraceLogger
+	public class Lw
 	{
 		string m_class_name = "";
 		/// <summary>
@@ -13,13 +13,22 @@ namespace APSTLw
 		/// calls must pair in last-in, first-out order.
 		/// </summary>
 		Stack method_in_time_stack = new Stack(20);
-		public TraceLogger(string class_name)
+		public Lw(string class_name)
 		{
 			this.m_class_name = class_name;
 		}
 
 		public static void Dummy(Exception e)
 		{}
+
+		/// <summary>
+		/// Writes one line to the trace log as it stands (DEBUG builds only).
+		/// </summary>
+		[Conditional("DEBUG")]
+		public void wr(string msg)
+		{
+			WriteFunction.Write(new System.Text.StringBuilder(msg), this.m_class_name);
+		}
 
 		//--------------------------------
 		//--------------------------------

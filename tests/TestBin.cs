@@ -1,0 +1,31 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+
+namespace System.Runtime.CompilerServices
+{
+	[AttributeUsage(AttributeTargets.Method)]
+	internal sealed class ModuleInitializerAttribute : Attribute { }
+}
+
+namespace Tests
+{
+	/// <summary>
+	/// The tests run inside the test host, whose folder is not the program's: point the program's
+	/// start-up folder at the built bin/ before any test runs, as if the program had started there.
+	/// </summary>
+	internal static class TestBin
+	{
+		public static readonly string Dir = Path.GetFullPath(Path.Combine(
+			Path.GetDirectoryName(typeof(TestBin).Assembly.Location), "..", "..", "bin"));
+
+		[ModuleInitializer]
+		internal static void PointStartUpPathAtBin()
+		{
+			typeof(APSTEnv.APSTApplicationInfo)
+				.GetField("app_start_up_path", BindingFlags.NonPublic | BindingFlags.Static)
+				.SetValue(null, Dir);
+		}
+	}
+}
