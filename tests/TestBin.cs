@@ -26,6 +26,8 @@ namespace Tests
 			typeof(APSTEnv.APSTApplicationInfo)
 				.GetField("app_start_up_path", BindingFlags.NonPublic | BindingFlags.Static)
 				.SetValue(null, Dir);
+			// The file dialogs open on the user's desktop folder, which a fresh Linux account lacks.
+			Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
 		}
 	}
 }

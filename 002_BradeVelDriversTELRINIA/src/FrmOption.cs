@@ -48,7 +48,7 @@ namespace BradeVel.Drivers.TELRINIA
         }
 
         private void InitializeComponent(){
-            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(FrmOption));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmOption));
             this.lbStrLang = new System.Windows.Forms.Label();
             this.cbStrLang = new System.Windows.Forms.ComboBox();
             this.lbStrLangNote = new System.Windows.Forms.Label();

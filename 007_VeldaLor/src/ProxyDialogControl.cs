@@ -328,8 +328,11 @@ namespace VeldaLor
         public virtual void SetExcelApplication(object eapli)
         {
             // The Excel application reference is released as soon as it arrives, and nothing else
-            // here holds on to it.
-            Marshal.ReleaseComObject(eapli);
+            // here holds on to it. A managed stand-in is no COM object and has nothing to release.
+            if (Marshal.IsComObject(eapli))
+            {
+                Marshal.ReleaseComObject(eapli);
+            }
         }
 
         /// <summary>
@@ -338,9 +341,12 @@ namespace VeldaLor
         public virtual void Dispose()
         {
             // Releases the OCX data kept by SetParameter; GetReturnOCXParameter must not run after
-            // this. Calling it before SetParameter passes null, and ReleaseComObject throws
-            // ArgumentNullException.
-            Marshal.ReleaseComObject(m_form_range_info);
+            // this. Calling it before SetParameter passes null, which IsComObject rejects with
+            // ArgumentNullException on .NET. A managed stand-in is no COM object and has nothing to release.
+            if (Marshal.IsComObject(m_form_range_info))
+            {
+                Marshal.ReleaseComObject(m_form_range_info);
+            }
         }
         
         #endregion

@@ -20,6 +20,28 @@ namespace VeldaLor
 			RTN_INIT			= 5,
 			RTN_RECIPE_NUMBERING = 6,
 			RTN_ADD_TRIGGERBTN	= 7,
+			// Names the dialogs use. RBasicForm's returns (OK, CANCEL, CELLRANGECLOSE, CREATENEWCLOSE)
+			// and a dialog's own (1, 2, 6) must each be one of the seven labels StubDialogControl answers.
+			OK					= RTN_OK,
+			CANCEL				= RTN_CANCEL,
+			CELLRANGECLOSE		= RTN_RANGE,
+			CREATENEWCLOSE		= RTN_ADD_TRIGGERBTN,
+			Sure				= RTN_OK,
+			Cansell				= RTN_CANCEL,
+			Yes					= RTN_RANGE,
+			No					= RTN_ERROR,
+			List				= RTN_INIT,
+			UpdateNthLine		= RTN_RECIPE_NUMBERING,
+			UpdateAndDeleteNthNLine	= RTN_ADD_TRIGGERBTN,
+	}
+
+	/// <summary>
+	/// The OK and Cancel results under the names PDeviceLogging uses.
+	/// </summary>
+	public enum REMOTEDIALOGRETURN
+	{
+			OK					= (int)DIALOG_RTN.RTN_OK,
+			CANCEL				= (int)DIALOG_RTN.RTN_CANCEL,
 	}
 
 //
@@ -29,6 +51,8 @@ namespace VeldaLor
 	{				
 		TYPE_DEVCCEDIRECT = 0,					// EN/IO型 デバイスダイレクト
 		TYPE_GROUPESYMBOL = 1,					// EN/IO型 グループラベル名
+		DEVICE = TYPE_DEVCCEDIRECT,
+		SIGNAL = TYPE_GROUPESYMBOL,
 	}
 
 	#region ExcelからLOADされるダイアログInterface(明示的インターフェイスを使用)

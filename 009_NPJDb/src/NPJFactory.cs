@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
+using Jet.OleDb;
 using System.IO;
 using System.Diagnostics;
 using NPJDb;
@@ -36,7 +36,7 @@ namespace NPJDb
             CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         public static extern UInt32 EasyChangeStudioNPX(string wsNPX);
 
-        public enum SAVE_RTN { SAVE_OK, FILE_ACCESS_ERROR, NECESSARY_FILE_PATH, CANCEL };
+        public enum SAVE_RTN { SAVE_OK, FILE_ACCESS_ERROR, NECESSARY_FILE_PATH, CANCEL, SAVE_RTN_OK = SAVE_OK, SAVE_RTN_OK_BUT_RETRY_MEM_ACCESS = 4 };
 
         public enum NPJToNPX_RTN
         {
@@ -54,7 +54,7 @@ namespace NPJDb
             }
             else
             {
-                m_napi.m_UndoStack.LogWrite();
+                m_napi.StackLogWrite();
             }
         }
 
@@ -300,11 +300,11 @@ namespace NPJDb
                         m_napi = DirectOpenNPJ(file_path);
                         break;
                     // Any version not listed above is judged by the file's compatibility entry for
-                    // the NPX version and GP_STUDIO.
+                    // this program's version.
                     default:
                         Compatibility.eCompativlitySupportValue compati_sup_val =
                              (Compatibility.eCompativlitySupportValue)DBIO.DataSetWriter.GetCompatibilityInfo(file_path,
-                            (int)Compatibility.eEiCompatibilityAppID.DFV_AI_NPX_VERSION, (int)Compatibility.eApplication.GP_STUDIO);
+                            APSTEnv.APSTDefine.ProStudio_Program_Major_Ver, APSTEnv.APSTDefine.ProStudio_Program_Minor_Ver);
                         switch (compati_sup_val)
                         {
                             case Compatibility.eCompativlitySupportValue.DFV_CA_SUPPORT:
@@ -641,7 +641,7 @@ namespace NPJDb
             {
                 throw e;
             }
-            catch (System.Data.OleDb.OleDbException e)
+            catch (Jet.OleDb.OleDbException e)
             {
                 string message = "DB接続中にエラーが発生しました\n";
                 throw new Exceptions.NPJDBInvalidTableException(message, e);
@@ -690,7 +690,7 @@ namespace NPJDb
             {
                 throw e;
             }
-            catch (System.Data.OleDb.OleDbException e)
+            catch (Jet.OleDb.OleDbException e)
             {
                 string message = "DB接続中にエラーが発生しました\n";
                 throw new Exceptions.NPJDBInvalidTableException(message, e);
@@ -748,7 +748,7 @@ namespace NPJDb
             {
                 throw e;
             }
-            catch (System.Data.OleDb.OleDbException e)
+            catch (Jet.OleDb.OleDbException e)
             {
                 string message = "DB接続中にエラーが発生しました\n";
                 throw new Exceptions.NPJDBInvalidTableException(message, e);
@@ -837,7 +837,7 @@ namespace NPJDb
             {
                 exception = e;
             }
-            catch (System.Data.OleDb.OleDbException e)
+            catch (Jet.OleDb.OleDbException e)
             {
                 string message = "DB接続中にエラーが発生しました\n";
                 exception = new Exceptions.NPJDBInvalidTableException(message, e);

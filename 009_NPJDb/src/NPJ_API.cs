@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Data;
-using System.Data.OleDb;
+using Jet.OleDb;
 using APSTLw;
 using NPJDb.Table;
 using NPJDb.RedoUndo;
@@ -137,7 +137,7 @@ namespace NPJDb
 			m_DataSet.AcceptChanges();
 		}
 
-		public void Fill( System.Data.OleDb.OleDbDataAdapter data_adapter, string table_name )
+		public void Fill( Jet.OleDb.OleDbDataAdapter data_adapter, string table_name )
 		{
 			// A table name with no "m_" field still loads, into a new table that is not linked or
 			// watched by this class.
@@ -156,7 +156,7 @@ namespace NPJDb
 			m_DataSet.Tables.Add(dt);
 		}
 
-		public void FillSchema( System.Data.OleDb.OleDbDataAdapter data_adapter, string table_name )
+		public void FillSchema( Jet.OleDb.OleDbDataAdapter data_adapter, string table_name )
 		{
 			FieldInfo fi = this.GetType().GetField( "m_"+table_name,
 				BindingFlags.Instance|BindingFlags.NonPublic );
@@ -174,7 +174,7 @@ namespace NPJDb
 		/// Only a table with no "m_" field is added to the DataSet here; a field table must already
 		/// have been added, for example by FillSchema.
 		/// </summary>
-		public void FillData( System.Data.OleDb.OleDbDataAdapter data_adapter, string table_name )
+		public void FillData( Jet.OleDb.OleDbDataAdapter data_adapter, string table_name )
 		{
 			FieldInfo fi = this.GetType().GetField( "m_"+table_name,
 				BindingFlags.Instance|BindingFlags.NonPublic );
@@ -836,7 +836,7 @@ namespace NPJDb
         public void StackLogWrite()
         {
             Debug.WriteLine("{{{{{ ↓↓アンドゥスタック↓↓");
-            m_undostack.StackLogWrite();
+            m_undostack.LogWrite();
             Debug.WriteLine("{{{{{　　リドゥスタック↓↓");
             m_redostack.StackLogWrite();
         }

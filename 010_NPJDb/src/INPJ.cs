@@ -19,7 +19,7 @@ namespace NPJDb
         void PackStartMark(string mark_name);
         void PackStart();
         bool PackEnd();
-        void PackCancel();
+        void PackClear();
         bool CanUndo();
         bool CanRedo();
         System.Data.DataTableCollection Tables { get; }

@@ -316,69 +316,69 @@ namespace ProExcelFormOcxLib
     }
 
     /// <summary>
-    /// The runtime binds the extern members below to the COM object's methods. The DispIds must
-    /// match IFormRangeInfo. The ComSourceInterfaces list is separated by nulls and ends with a
-    /// double null.
+    /// The extern members below are the control's methods, which the control is not here to
+    /// give (stubs/ProExcelFormOcx holds the settings instead). The DispIds must match
+    /// IFormRangeInfo. The ComSourceInterfaces list is separated by nulls and ends with a double null.
     /// </summary>
-    [ComImport, Guid("E6BAF47F-749A-4E98-B571-67A0C23F8FFC"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("ProExcelFormOcxLib._IFormRangeInfoEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class FormRangeInfoClass : IFormRangeInfo, FormRangeInfo, _IFormRangeInfoEvents_Event
+    [Guid("E6BAF47F-749A-4E98-B571-67A0C23F8FFC"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("ProExcelFormOcxLib._IFormRangeInfoEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    public partial class FormRangeInfoClass : IFormRangeInfo, FormRangeInfo, _IFormRangeInfoEvents_Event
     {
-        [DispId(0x3e8), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x3e8)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Get_SettingDescription();
-        [DispId(0x3e9), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x3e9)]
         public virtual extern void ShowPropertyPage(int iShowFuncKind);
-        [DispId(0x3ea), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x3ea)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Get_SettingConfiguration();
-        [DispId(0x3eb), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x3eb)]
         public virtual extern void ReDrawOcx();
-        [DispId(0x3ec), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x3ec)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Get_PvdDescription();
         /// <summary>
         /// The spelling of this name is kept because callers bind to it as written.
         /// </summary>
-        [DispId(0x3ed), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x3ed)]
         public virtual extern bool PvdDescriptionEnguiry([In, MarshalAs(UnmanagedType.BStr)] string Description);
-        [DispId(0x44c), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x44c)]
         public virtual extern void LoadRunOrderList([In, MarshalAs(UnmanagedType.BStr)] string FileName);
-        [DispId(0x44d), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x44d)]
         public virtual extern void UpDateOCXToRunOrderList([In, MarshalAs(UnmanagedType.Interface)] FormRangeInfo lpOcx);
-        [DispId(0x44e), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x44e)]
         public virtual extern void AddButtonToRunOrderList([In, MarshalAs(UnmanagedType.BStr)] string ButtonName);
-        [DispId(0x44f), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x44f)]
         public virtual extern void DeleteOCXOfRunOrderList([In, MarshalAs(UnmanagedType.Interface)] FormRangeInfo lpOcx);
-        [DispId(0x450), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x450)]
         public virtual extern void SaveRunOrderList([In, MarshalAs(UnmanagedType.BStr)] string FileName);
-        [DispId(0x451), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x451)]
         public virtual extern void AddOCXToRunOrderList([In, MarshalAs(UnmanagedType.Interface)] FormRangeInfo lpOcx);
-        [DispId(0x452), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x452)]
         public virtual extern void CommitOCXToRunOrderList();
-        [DispId(0x453), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x453)]
         public virtual extern void CommitButtonToRunOrderList();
-        [DispId(0x454), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x454)]
         public virtual extern void UpdateUniqueID([In, MarshalAs(UnmanagedType.Interface)] FormRangeInfo lpNewOcx, [In] int PrevID);
-        [DispId(0x455), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x455)]
         public virtual extern void InitializeOCXForRunOrderList();
-        [DispId(0x456), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x456)]
         public virtual extern void DisposeOCXForRunOrderList();
-        [DispId(0x457), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x457)]
         public virtual extern void ClearOCXOfRunOrderList();
-        [DispId(0x458), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x458)]
         public virtual extern void ClearButtonOfRunOrderList();
-        [DispId(0x459), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x459)]
         public virtual extern void UpdateButtonName([In, MarshalAs(UnmanagedType.BStr)] string OldButtonName, [In, MarshalAs(UnmanagedType.BStr)] string NewButtonName);
         /// <summary>
         /// The result comes back as a BSTR out parameter, not as a return value.
         /// </summary>
-        [DispId(0x45a), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x45a)]
         public virtual extern void GetOCXDisplayNames([In, MarshalAs(UnmanagedType.BStr)] string OCXIds, [Out, MarshalAs(UnmanagedType.BStr)] out string OCXDisplayNames);
-        [DispId(0x4b0), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x4b0)]
         public virtual extern void GetStatusOfCtrlC();
 
         /// <summary>
-        /// These events carry no body. The runtime wires them to the control's connection point.
+        /// These events carry no body; the control raised them through its connection point.
         /// </summary>
         public virtual extern event _IFormRangeInfoEvents_GotObjectDeleteEventEventHandler GotObjectDeleteEvent;
         public virtual extern event _IFormRangeInfoEvents_GotObjectHoldEventEventHandler GotObjectHoldEvent;

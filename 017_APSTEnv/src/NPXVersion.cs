@@ -24,6 +24,32 @@ namespace APSTEnv
 			NPX54   = 0x504,
 			NPX55   = 0x505,
 			NPX56   = 0x506,
+
+			/// <summary>
+			/// The same versions under the names NPJDb uses: N1280 (0x500 = 1280) is 5.0 ... N1286 is
+			/// 5.6, and Ver500 ... Ver560.
+			/// </summary>
+			N1280   = NPX50,
+			N1281   = NPX51,
+			N1282   = NPX52,
+			N1283   = NPX53,
+			N1284   = NPX54,
+			N1285   = NPX55,
+			N1286   = NPX56,
+			Ver500  = NPX50,
+			Ver520  = NPX52,
+			Ver530  = NPX53,
+			Ver540  = NPX54,
+			Ver550  = NPX55,
+			Ver560  = NPX56,
+
+			/// <summary>
+			/// The versions ObsaTia asks the user about before saving: NPX_VER21 for the node types that
+			/// need runtime 1.22 (GetNPXOfAppropriateVersion gives N1284 for them), NPX_VER25 for tag data
+			/// (runtime 1.31, N1286).
+			/// </summary>
+			NPX_VER21 = NPX54,
+			NPX_VER25 = NPX56,
 		};
 
 		// 現在のバージョン

@@ -128,8 +128,9 @@ namespace VeldaLor
 		private void RBasicForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			// A close by the title bar or the keyboard sets no return code, so it is recorded as
-			// Cancel. The button paths set the flag first and skip this.
-			if(!m_bIsSetReturnParam)
+			// Cancel. The button paths set the flag first and skip this. Mono raises Closing from
+			// the OK button's DialogResult before the button's Click handler, which then records OK.
+			if(!m_bIsSetReturnParam && this.DialogResult != System.Windows.Forms.DialogResult.OK)
 			{
 
 				ReturnParameterSetUp();
@@ -148,6 +149,16 @@ namespace VeldaLor
 			fi.uCount = MAXFLASHCOUNT;
 			fi.dwFlags = W32Adapter.FLASHW_ALL | W32Adapter.FLASHW_TIMERNOFG;
 			W32Adapter.FlashWindowEx(ref fi);
+		}
+
+		/// <summary>
+		/// A closing dialog validates the control that has the focus, as on Windows. Mono's Form
+		/// validates every child when it closes, also controls never entered, whose Validated
+		/// handlers then read the value their Enter handlers had not kept yet.
+		/// </summary>
+		public override bool ValidateChildren()
+		{
+			return Validate(true);
 		}
 
 		#region 仮想メソッド

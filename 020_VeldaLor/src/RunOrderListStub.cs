@@ -10,9 +10,7 @@ using RemoteInterface = VeldaLor.Interface;
 
 using System.Reflection;
 using VeldaLor.RunOrderList;
-using CALLEVOLw;
-using DradeVia;
-using CALLEVOEnv;
+using APSTLw;
 
 using Microsoft.Win32;
 

@@ -23,8 +23,8 @@ namespace FilePropertySetExe
 
     public class Entry
     {
-        [DllImport("ole32.dll", CharSet = CharSet.Unicode)]
-        public static extern int StgOpenStorageEx(
+        // ole32.dll: its stand-in in stubs/ole32 (no structured storage on Linux).
+        public static int StgOpenStorageEx(
             [In] string name,
             [In] int mode,
             [In] int format,
@@ -32,10 +32,12 @@ namespace FilePropertySetExe
             [In] IntPtr options,
             [In] IntPtr reserved,
             [In] ref Guid iid,
-            [Out] out IPropertySetStorage opened);
+            [Out] out IPropertySetStorage opened)
+            => Ole32.Storage.StgOpenStorageEx(name, mode, format, attributes, options, reserved, ref iid, out opened);
 
-        [DllImport("ole32.dll")]
-        private static extern int PropVariantClear([In] ref PropVariant variant);
+        // ole32.dll: its stand-in in stubs/ole32.
+        private static int PropVariantClear([In] ref PropVariant variant)
+            => Ole32.Storage.PropVariantClear(ref variant);
 
         public static void WritingProStudioVer(String sTgargetFilePath, String sWriteData)
         {

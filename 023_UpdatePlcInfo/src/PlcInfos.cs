@@ -45,15 +45,15 @@ namespace UpdatePlcInfo
 			if( lang.ToLower().StartsWith( "en" ) )
 			{
 				// 英語版フォルダはデフォルトに作成する
-				_xmlFileName = string.Format( "{0}\\{1}\\{2}", protocolDir, XML_FILE_DIR, XML_FILE_NAME );
+				_xmlFileName = System.IO.Path.Combine( protocolDir, XML_FILE_DIR, XML_FILE_NAME );
 			}
 			else
 			{
 				// それ以外の言語はフォルダを作成し、その下に作成する
-				_xmlFileName = string.Format( "{0}\\{1}\\{2}\\{3}", protocolDir, XML_FILE_DIR, lang, XML_FILE_NAME );
+				_xmlFileName = System.IO.Path.Combine( protocolDir, XML_FILE_DIR, lang, XML_FILE_NAME );
 				// Only non-English languages get their own subfolder, so only that folder may need
 				// creating before a later save.
-				string xmlFileDir = string.Format( "{0}\\{1}\\{2}", protocolDir, XML_FILE_DIR, lang );
+				string xmlFileDir = System.IO.Path.Combine( protocolDir, XML_FILE_DIR, lang );
 				if( System.IO.Directory.Exists( xmlFileDir ) == false )
 				{
 					System.IO.Directory.CreateDirectory (xmlFileDir );
@@ -396,7 +396,7 @@ namespace UpdatePlcInfo
 		public bool UpdateDriver(Property prop)
 		{
 			// Precondition: the driver exists and has every attribute and every named Property
-			// element, each with a text child. Otherwise the reads below fail on null.
+			// element. Otherwise the reads below fail on null.
 			XmlNode driver = this.FindDriverNode(prop.MakerID, prop.DllName);
 
 			string id = driver.SelectSingleNode("@id").Value;
@@ -404,16 +404,15 @@ namespace UpdatePlcInfo
 			string dll = driver.SelectSingleNode("@dllName").Value;
 			string vender = driver.SelectSingleNode("@vendorName").Value;
 			string version = driver.SelectSingleNode("@version").Value;
-			// A Property with empty text has no child node, so Item(0) is null here.
-			string runtimeVersion = driver.SelectSingleNode("Property[@name='RunTimeVersion']").ChildNodes.Item(0).Value;
-			string key = driver.SelectSingleNode("Property[@name='AttestationKey']").ChildNodes.Item(0).Value;
-			string stringMode = driver.SelectSingleNode("Property[@name='StringMode']").ChildNodes.Item(0).Value;
-			string deviceSize = driver.SelectSingleNode("Property[@name='DeviceItemSize']").ChildNodes.Item(0).Value;
-			string deviceName = driver.SelectSingleNode("Property[@name='DeviceInfo']").ChildNodes.Item(0).Value;
-			string portSIO = driver.SelectSingleNode("Property[@name='PortSIO']").ChildNodes.Item(0).Value;
-			string portUDP = driver.SelectSingleNode("Property[@name='PortUDP']").ChildNodes.Item(0).Value;
-			string portTCP = driver.SelectSingleNode("Property[@name='PortTCP']").ChildNodes.Item(0).Value;
-			string portGMU = driver.SelectSingleNode("Property[@name='PortGMU']").ChildNodes.Item(0).Value;
+			string runtimeVersion = driver.SelectSingleNode("Property[@name='RunTimeVersion']").InnerText;
+			string key = driver.SelectSingleNode("Property[@name='AttestationKey']").InnerText;
+			string stringMode = driver.SelectSingleNode("Property[@name='StringMode']").InnerText;
+			string deviceSize = driver.SelectSingleNode("Property[@name='DeviceItemSize']").InnerText;
+			string deviceName = driver.SelectSingleNode("Property[@name='DeviceInfo']").InnerText;
+			string portSIO = driver.SelectSingleNode("Property[@name='PortSIO']").InnerText;
+			string portUDP = driver.SelectSingleNode("Property[@name='PortUDP']").InnerText;
+			string portTCP = driver.SelectSingleNode("Property[@name='PortTCP']").InnerText;
+			string portGMU = driver.SelectSingleNode("Property[@name='PortGMU']").InnerText;
 
 			/* 旧データを導出 */
 			/* 新データと比較 */
@@ -644,10 +643,8 @@ namespace UpdatePlcInfo
 		private void UpdatePropertyNode(XmlNode driver, string propName, string propValue)
 		{
 			string xpath = string.Format("Property[@name='{0}']", propName);
-			// Replaces the first child's text. Precondition: the Property element exists and has a
-			// child.
-			XmlNode value = driver.SelectSingleNode(xpath).ChildNodes.Item(0);
-			value.Value = propValue;
+			// Replaces the element's text. Precondition: the Property element exists.
+			driver.SelectSingleNode(xpath).InnerText = propValue;
 			_isChanged = true;
 		}
 	}

@@ -177,7 +177,7 @@ namespace UpdatePlcInfo
 		{
 			get
 			{
-				if (_options.Contains("q") == false)
+				if (_options.Contains("q") == false && _options.Contains("Q") == false)
 				{
 					return false;
 				}

@@ -464,7 +464,7 @@ namespace BradeVel.Drivers.PRIVATO
 			}
 			bool bResult = false;
 
-			if(editorMode == VARFile.DATA_TYPE_EDITOR_MODE.ADD_NEW)
+			if(editorMode == VARFile.DATA_TYPE_EDITOR_MODE.ADD)
 				bResult = m_VARFile.AddDataType(false, szDataTypeMemberList, out m_DataTypeModified, out m_DataTypeIndex);
 			else
 				bResult = m_VARFile.EditDataType(false, szDataTypeMemberList, m_DataTypeIndex, out m_DataTypeModified);

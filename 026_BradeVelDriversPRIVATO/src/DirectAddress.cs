@@ -24,7 +24,7 @@ namespace BradeVel.Drivers.PRIVATO
 		
 		private System.Collections.Hashtable m_Tbl;
 		private string Group;
-		private ComEXTFile.EXTFile m_EXTFile;
+		private EXTFile m_EXTFile;
 		private ushort m_usModel;
 		private System.Windows.Forms.Button btCancel;
 
@@ -620,7 +620,7 @@ namespace BradeVel.Drivers.PRIVATO
 		}
 		#endregion
 
-		public virtual void Initialize(ComEXTFile.EXTFile ExtFile, ushort usModel, string strGroup, string strAddress)
+		public virtual void Initialize(EXTFile ExtFile, ushort usModel, string strGroup, string strAddress)
 		{
 			m_EXTFile = ExtFile;
 			m_usModel = usModel;

@@ -1,4 +1,3 @@
-using EDITDRIVERLib;
 using BradeVel.BaseClasses.EditDriver;
 using System;
 using System.Drawing;

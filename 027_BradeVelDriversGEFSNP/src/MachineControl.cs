@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using BradeVel.BaseClasses.EditDriver.Interface;
-using BradeVel.Library.EditDriver;
 using BradeVel.BaseClasses.EditDriver;
 
 namespace BradeVel.Drivers.GEF_SNP

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using BradeVel.BaseClasses.EditDriver;
 using BradeVel.BaseClasses.EditDriver.Interface;
-using BradeVel.Library.EditDriver;
 
 namespace BradeVel.Drivers.GEF_SNP
 {

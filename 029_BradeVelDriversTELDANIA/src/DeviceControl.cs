@@ -6,7 +6,7 @@ using System.Reflection;
 using System.IO;
 using System.Resources;
 
-using DriverAPI;
+using BradeVel.Drivers.GALBETO;
 
 
 namespace BradeVel.Drivers.TELDANIA

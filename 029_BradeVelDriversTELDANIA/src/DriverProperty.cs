@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.Resources;
 
-using DriverAPI;
 
 namespace BradeVel.Drivers.TELDANIA
 {

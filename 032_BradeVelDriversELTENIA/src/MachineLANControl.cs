@@ -294,8 +294,8 @@ namespace BradeVel.Drivers.ELTENIA
 				m_api[string.Format("[node],{0}", "ListReg")] = "0";
 
 				m_api[string.Format("[node],{0}", "CustomCnt")] = "001";
-				string strIpaddress = m_api[string.Format("[node],{0}", "IPAddress")].ToString();
-				string strPortNo = m_api[string.Format("[node],{0}", "PortNo")].ToString();
+				string strIpaddress = m_api[string.Format("[node],{0}", "ipaddress")].ToString();
+				string strPortNo = m_api[string.Format("[node],{0}", "portno")].ToString();
 				this.IPConverter(ref strIpaddress, true);
 				this.PortConverter(ref strPortNo, true);
 

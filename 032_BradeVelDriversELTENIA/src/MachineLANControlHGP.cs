@@ -13,7 +13,7 @@ using System.Resources;
 
 namespace BradeVel.Drivers.ELTENIA
 {
-	public class MachineLANControlHGP : BradeVel.BaseClasses.EditDriver.DriverControl
+	public partial class MachineLANControlHGP : BradeVel.BaseClasses.EditDriver.DriverControl
 	{
 		enum CSV_INFO
 		{
@@ -546,6 +546,9 @@ namespace BradeVel.Drivers.ELTENIA
 			tableStyle.GridColumnStyles.AddRange(ts);
 
 			// DataGrid に新規DataTableを登録
+			// Mono refuses a second style with the same (empty) mapping name, so the new style
+			// replaces the old one, as cbListReg_CheckedChanged does.
+			dataGridDesSet.TableStyles.Clear();
 			dataGridDesSet.TableStyles.Add(tableStyle);
 			dataGridDesSet.DataSource = dt;
 
@@ -611,6 +614,9 @@ namespace BradeVel.Drivers.ELTENIA
 			tableStyle.GridColumnStyles.AddRange(ts);
 
 			// DataGrid に新規DataTableを登録
+			// Mono refuses a second style with the same (empty) mapping name, so the new style
+			// replaces the old one, as cbListReg_CheckedChanged does.
+			dataGridDesSet.TableStyles.Clear();
 			dataGridDesSet.TableStyles.Add(tableStyle);
 			dataGridDesSet.DataSource = dt;
 

@@ -8,7 +8,6 @@ namespace BradeVel.Drivers.KEYKZCPU
 	using BradeVel.BaseClasses.EditDriver;
 	using BradeVel.BaseClasses.EditDriver.Interface;
     // AnyDriverDm
-    using BradeVel.BaseClasses.EditDriver.Interface.AnyDriver;
 
     /// <summary>
     /// デバイスのアクセス先設定ダイアログを表すクラスです。

@@ -8,7 +8,6 @@ namespace BradeVel.Drivers.KEYKZCPU
 	using BradeVel.BaseClasses.EditDriver;
 	using BradeVel.BaseClasses.EditDriver.Interface;
     // AnyDriverDm
-    using BradeVel.BaseClasses.EditDriver.Interface.AnyDriver;
 
     /// <summary>
     /// オープン情報を提供するクラスです。

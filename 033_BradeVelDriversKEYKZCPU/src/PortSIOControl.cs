@@ -7,7 +7,6 @@ namespace BradeVel.Drivers.KEYKZCPU
     using BradeVel.BaseClasses.EditDriver;
 	using BradeVel.BaseClasses.EditDriver.Interface;
     // AnyDriverDm
-    using BradeVel.BaseClasses.EditDriver.Interface.AnyDriver;
 
     /// <summary>
     /// RS232CのI/Fを設定するダイアログを表すクラスです。

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using BradeVel.BaseClasses.EditDriver;
-using BradeVel.BaseClasses.EditDriver.DeviceSetting;
 using System.Resources;
 
 namespace BradeVel.Drivers.MOD_TELVABEX

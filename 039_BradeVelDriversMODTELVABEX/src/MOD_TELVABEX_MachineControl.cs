@@ -10,7 +10,6 @@ using System.Reflection;
 using System.Xml;
 
 using BradeVel;
-using BradeVel.Utility;
 using BradeVel.BaseClasses.EditDriver;
 
 namespace BradeVel.Drivers.MOD_TELVABEX

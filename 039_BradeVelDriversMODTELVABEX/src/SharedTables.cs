@@ -1,11 +1,11 @@
 using System.Collections;
 
-internal class SharedTables
+internal class Hashtables
 {
 	/// <summary>
 	/// These are static and unset here, so they stay null until assigned and are shared
 	/// process-wide.
 	/// </summary>
-	internal static Hashtable FirstTable;
-	internal static Hashtable SecondTable;
+	internal static Hashtable ImportMasterTable;
+	internal static Hashtable ExportMasterTable;
 }

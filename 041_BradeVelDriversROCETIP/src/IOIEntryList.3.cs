@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Globalization;
 using System.IO;
+using BradeVel.BaseClasses.EditDriver.Interface;
 
 
 namespace BradeVel.Drivers.ROC_ETIP
@@ -372,9 +373,9 @@ namespace BradeVel.Drivers.ROC_ETIP
 
 			if (!m_bEnableEdit) // show structure info only
 			{
-				DataType dataType = new DataType();
-				dataType.Initialize(m_DriverStorage, lbEntryList.Text, true);
-				dataType.ShowDialog();		
+				DataType viewDlg = new DataType();
+				viewDlg.Initialize(m_DriverStorage, lbEntryList.Text, true);
+				viewDlg.ShowDialog();		
 				return;
 			}
 
@@ -482,11 +483,11 @@ namespace BradeVel.Drivers.ROC_ETIP
 			{
 				if (lbEntryList.SelectedItems.Count != 1) // should not be reached
 					return;
-				DataType dataType = new DataType();
-				dataType.Initialize(m_DriverStorage, lbEntryList.Text, true);
-				if (dataType.ShowDialog() == DialogResult.OK)
+				DataType viewDlg = new DataType();
+				viewDlg.Initialize(m_DriverStorage, lbEntryList.Text, true);
+				if (viewDlg.ShowDialog() == DialogResult.OK)
 				{
-					if (!dataType.ReadOnly)
+					if (!viewDlg.ReadOnly)
 					{
 						UpdateFilters();
 						SelectDataTypeInCombo(-1, cboFilter);
@@ -602,7 +603,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 			// proposes "Line1".
 			if (m_DriverStorage.TagCount == 0)
 			{
-				int index = fileName.LastIndexOf("\\") + 1;
+				int index = fileName.LastIndexOfAny(new char[] {'\\', '/'}) + 1;
 				int count = fileName.LastIndexOf(".") - index;
 				String driverName = fileName.Substring(index, count);
 
@@ -641,7 +642,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 				{
 					String OrglongFileName = fileName;
 					fileName = shortPath;
-					int slashIndex = fileName.LastIndexOf("\\");
+					int slashIndex = fileName.LastIndexOfAny(new char[] {'\\', '/'});
 					String filePath = fileName.Substring(0, slashIndex);
 					fileName = fileName.Substring(slashIndex + 1);
 					bRetVal = ImportCSV(fileName, filePath, range, OrglongFileName, bImportControllerOnly, bForceUpdate);

@@ -5,6 +5,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.IO;
 using System.Text;
+using BradeVel.BaseClasses.EditDriver.Interface;
 
 namespace BradeVel.Drivers.ROC_ETIP
 {

@@ -2,9 +2,8 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Data;
-using System.Data.Odbc;
+using Microsoft.VisualBasic.FileIO;
 using System.Windows.Forms;
-using BradeVel.IO.DataStorageElements;
 using BradeVel.BaseClasses.EditDriver.Interface;
 using BradeVel.BaseClasses;
 using System.Text;
@@ -456,31 +455,31 @@ namespace BradeVel.Drivers.ROC_ETIP
 		}
 		#endregion datatype
 		/// <summary>
-		/// Reads a CSV through the ODBC text driver and imports either an RSLogix export or a
-		/// registry file. Returns false only when the file is rejected or an exception is caught.
+		/// Reads a CSV into the table "Tags" as a text driver gives it (the first line names the
+		/// columns, empty fields are null) and imports either an RSLogix export or a registry file.
+		/// Returns false only when the file is rejected or an exception is caught.
 		/// </summary>
 		private bool ImportCSV(string strFile, string strFilePath, BradeVel.BaseClasses.EditDriver.Interface.IMPORT_DATA_RANGE range, string strFileOrg, bool bImportControllerOnly, bool bForceUpdate)
 		{	
-			OdbcDataAdapter fileAdapter;
 			DataSet fileSet = new DataSet();
 
 			try
 			{
-				string strConnection = "Driver={Microsoft Text Driver (*.txt; *.csv)};Dbq=" + strFilePath;
-				OdbcConnection OdbcConn = new OdbcConnection(strConnection.Trim());
-				OdbcConn.Open();
-
-				string sqlQuery;
-				
-				// Doubling ']' keeps a file name containing that character inside the bracketed
-				// table name.
-				sqlQuery="select * from [" + strFile.Replace("]", "]]") + "]";
-				fileAdapter = new OdbcDataAdapter(sqlQuery, OdbcConn);
-
-				fileAdapter.Fill(fileSet, "Tags");
-
-				OdbcConn.Close();
-				OdbcConn.Dispose();
+				// The Windows text ODBC driver isn't here: the framework's CSV parser fills the table.
+				DataTable fileTable = fileSet.Tables.Add("Tags");
+				using (TextFieldParser parser = new TextFieldParser(Path.Combine(strFilePath, strFile)))
+				{
+					parser.SetDelimiters(",");
+					foreach (string columnName in parser.ReadFields())
+						fileTable.Columns.Add();
+					while (!parser.EndOfData)
+					{
+						string[] fields = parser.ReadFields();
+						while (fileTable.Columns.Count < fields.Length)
+							fileTable.Columns.Add();
+						fileTable.Rows.Add(Array.ConvertAll(fields, field => field.Length == 0 ? (object)DBNull.Value : field));
+					}
+				}
 
 				//find version infomation
 				string strPrefix = "Version = RSLogix 5000 v";

@@ -5,6 +5,7 @@ namespace BradeVel.Drivers.ROC_ETIP
     using System.Drawing;
     using System.Resources;
     using System.Windows.Forms;
+    using BradeVel.BaseClasses.EditDriver.Interface;
 
     public partial class IOIEntryList : System.Windows.Forms.Form
     {

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Collections;
 using System.ComponentModel;
 using BradeVel.BaseClasses.EditDriver;
+using BradeVel.BaseClasses.EditDriver.Interface;
 
 namespace BradeVel.Drivers.ROC_ETIP
 {

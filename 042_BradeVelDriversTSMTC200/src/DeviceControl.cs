@@ -153,7 +153,7 @@ namespace BradeVel.Drivers.TSMTC200
 			{
 				object val = m_api["dev,model"];
 				ushort model = Convert.ToUInt16(val);
-				val = m_api["[node].pcno"];
+				val = m_api["[node],PCNo"];
 				ushort board = Convert.ToUInt16(val);
 
 				if( bSave )				// 保存処理

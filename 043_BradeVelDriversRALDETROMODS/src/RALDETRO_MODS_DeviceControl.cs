@@ -10,7 +10,7 @@ using BradeVel.BaseClasses.EditDriver.Interface;
 
 namespace BradeVel.Drivers.RALDETRO_MODS
 {
-    public class RALDETRO_MODS_DeviceControl : DeviceControl
+    public class RALDETRO_MODS_DeviceControl : BradeVel.BaseClasses.EditDriver.DeviceControl
     {
         private ResourceManager m_resxString;
         public static bool SignalFlag = false;
@@ -19,6 +19,7 @@ namespace BradeVel.Drivers.RALDETRO_MODS
         {
             // Get address TextBox.
             EditAddress = (TextBox)ControlGet("EditAddress");
+            ComboDeviceType = (ComboBox)ControlGet("ComboDeviceType");
 
             // Initialize components located in "*.designer.cs".
             InitializeComponent();
@@ -297,9 +298,8 @@ namespace BradeVel.Drivers.RALDETRO_MODS
                 EditAddress.Text = (String)m_api["dev,address"];
             }
 
-            // SignalFlag is static, so setting it makes the Paint handler of every instance copy
-            // its strAddress into its text box.
-            SignalFlag = true;
+            // The picker (GALBETO's, shared) writes its choice straight into EditAddress, so
+            // SignalFlag stays off: the Paint handler would copy the old strAddress back over it.
             strAddress = EditAddress.Text;
             SignalName frmSignalName = new SignalName(this);
             frmSignalName.ShowDialog();
@@ -349,7 +349,8 @@ namespace BradeVel.Drivers.RALDETRO_MODS
             return true;
         }
 
-        private TextBox EditAddress;
+        public TextBox EditAddress;
+        public ComboBox ComboDeviceType;
         private Button bnDetails;
 
         /// <summary>

@@ -6,7 +6,6 @@ using System.IO;
 using System.Text;
 using System.Reflection;
 using BradeVel.BaseClasses.EditDriver;
-using BradeVel.Utility;
 
 
 namespace BradeVel.Drivers.RALDETRO_MODS

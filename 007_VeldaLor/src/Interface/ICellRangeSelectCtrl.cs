@@ -36,6 +36,9 @@ namespace VeldaLor.Interface
 	{
 		Vertical,
 		Horizontal,
+		Vartical = Vertical,
+		DIRECTION_VERTICAL = Vertical,
+		DIRECTION_HORIZON = Horizontal,
 	}
 
 	/// <summary>
@@ -47,6 +50,14 @@ namespace VeldaLor.Interface
 		RightTop,
 		LeftBottom,
 		RightBottom,
+		// Growing keeps the top-left corner (LEFT_TOP, Widen), shrinking gives up the bottom row or
+		// column (LEFT_BOTTOM, Shrink); the four in CellRangeSelectCtrl.ChangeRange's switch differ.
+		LEFT_TOP = LeftTop,
+		LEFT_BOTTOM = LeftBottom,
+		Widen = LeftTop,
+		Single = RightTop,
+		Shrink = LeftBottom,
+		Paging = RightBottom,
 	}
 
 	/// <summary>
@@ -56,5 +67,9 @@ namespace VeldaLor.Interface
 	{
 		SingleCellSelect,
 		RangeCellSelect,
+		Single = SingleCellSelect,
+		CellSelectedOnly = SingleCellSelect,
+		Range = RangeCellSelect,
+		OnlyMultipleCell = RangeCellSelect,
 	}
 }

@@ -43,13 +43,4 @@ namespace NPJDb.Table
 
     }
 
-    /// <summary>
-    /// Signature for the SpecialAdding event raised by INPJ_DataTable.
-    /// </summary>
-    public delegate void SpecialAddingEventHandler
-    (
-        object sender,          // イベントソース
-        SpecialAddingEventArgs e // イベントオブジェクト
-    );
-
 }

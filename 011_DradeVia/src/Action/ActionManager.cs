@@ -50,7 +50,7 @@ namespace DradeVia.Action {
             for (int n = 0; n < 100;) {
                 n++;
                 DataTable Table = TableManager.NPJTables.ActionList;
-                DataRow[] Rows = Table.Select(ActionListColumn.ActName.ToString() + " = '" + DefName + n.ToString() + "'");
+                DataRow[] Rows = Table.Select(ActionListColumn.ActionName.ToString() + " = '" + DefName + n.ToString() + "'");
                 if (Rows.Length == 0) {
                     return DefName + n.ToString();
                 }
@@ -67,7 +67,7 @@ namespace DradeVia.Action {
             for (int n = 0; n < 100;) {
                 n++;
                 DataTable Table = TableManager.NPJTables.DeviceCashe;
-                DataRow[] Rows = Table.Select(DeviceCasheColumn.DevName.ToString() + " = '" + DefName + n.ToString() + "'");
+                DataRow[] Rows = Table.Select(DeviceCasheColumn.CasheDevName.ToString() + " = '" + DefName + n.ToString() + "'");
                 if (Rows.Length == 0) {
                     return DefName + n.ToString();
                 }
@@ -96,14 +96,14 @@ namespace DradeVia.Action {
                 // A string with no separator is not resolved at all.
                 if (Items.Length > 1) {
                     DataRow[] NodeRows = TableManager.NPJTables.NodeProperty.Select(NodePropertyColumn.ID.ToString() + " = '" + EscapeFilterValue(node) + "'");
-                    if (NodeRows.Length > 0 && NodeRows[0][(int)NodePropertyColumn.DEVID] != System.DBNull.Value && NodeRows[0][(int)NodePropertyColumn.DEVID] != null) {
+                    if (NodeRows.Length > 0 && NodeRows[0][(int)NodePropertyColumn.NodeID] != System.DBNull.Value && NodeRows[0][(int)NodePropertyColumn.NodeID] != null) {
                         // Sheets for this node's device plus all common sheets, sorted by
                         // CommonSheet then ChangeDate, so the first sheet in that order with a
                         // matching code decides the result.
-                        DataRow[] SheetRows = TableManager.NPJTables.SymbolSheet.Select(SymbolSheetColumn.DevID.ToString() + " = " + NodeRows[0][(int)NodePropertyColumn.DEVID].ToString() + " Or " + SymbolSheetColumn.CommonSheet.ToString() + " = 1", SymbolSheetColumn.CommonSheet.ToString() + ", " + SymbolSheetColumn.ChangeDate.ToString());
+                        DataRow[] SheetRows = TableManager.NPJTables.SymbolSheet.Select(SymbolSheetColumn.NodeID.ToString() + " = " + NodeRows[0][(int)NodePropertyColumn.NodeID].ToString() + " Or " + SymbolSheetColumn.SheetKind.ToString() + " = 1", SymbolSheetColumn.SheetKind.ToString() + ", " + SymbolSheetColumn.ID.ToString());
                         for (int n = 0; n < SheetRows.Length; n++) {
-                            if (SheetRows[n][(int)SymbolSheetColumn.CommonSheetID] != System.DBNull.Value && SheetRows[n][(int)SymbolSheetColumn.CommonSheetID] != null) {
-                                DataRow[] SymbolRows = TableManager.NPJTables.Symbol.Select(SymbolColumn.SheetID.ToString() + " = " + SheetRows[n][(int)SymbolSheetColumn.CommonSheetID].ToString(), SymbolColumn.SymbolNum.ToString());
+                            if (SheetRows[n][(int)SymbolSheetColumn.SymbolSheetID] != System.DBNull.Value && SheetRows[n][(int)SymbolSheetColumn.SymbolSheetID] != null) {
+                                DataRow[] SymbolRows = TableManager.NPJTables.Symbol.Select(SymbolColumn.SymbolSheetID.ToString() + " = " + SheetRows[n][(int)SymbolSheetColumn.SymbolSheetID].ToString(), SymbolColumn.NumberInSheet.ToString());
                                 string tmpArea = "";
                                 string tmpBlock = "";
                                 string tmpSymbol = "";
@@ -114,11 +114,11 @@ namespace DradeVia.Action {
                                     // The symbol part applies only to the row that defines it, so
                                     // it is cleared on every row.
                                     tmpSymbol = "";
-                                    if ((TableSymbolType)(byte)SymbolRows[i][(int)SymbolColumn.Flag] == TableSymbolType.AreaSymbol) { tmpArea = SymbolRows[i][(int)SymbolColumn.SymbolData].ToString(); }
-                                    else if ((TableSymbolType)(byte)SymbolRows[i][(int)SymbolColumn.Flag] == TableSymbolType.NoAreaSymbol) { tmpArea = ""; }
-                                    else if ((TableSymbolType)(byte)SymbolRows[i][(int)SymbolColumn.Flag] == TableSymbolType.BlockSymbol) { tmpBlock = SymbolRows[i][(int)SymbolColumn.SymbolData].ToString(); }
-                                    else if ((TableSymbolType)(byte)SymbolRows[i][(int)SymbolColumn.Flag] == TableSymbolType.NoBlockSymbol) { tmpBlock = ""; }
-                                    else if ((TableSymbolType)(byte)SymbolRows[i][(int)SymbolColumn.Flag] == TableSymbolType.SymbolString) { tmpSymbol = SymbolRows[i][(int)SymbolColumn.SymbolData].ToString(); }
+                                    if ((TableSymbolType)(byte)SymbolRows[i][(int)SymbolColumn.Attribute] == TableSymbolType.AreaSymbol) { tmpArea = SymbolRows[i][(int)SymbolColumn.Symbol].ToString(); }
+                                    else if ((TableSymbolType)(byte)SymbolRows[i][(int)SymbolColumn.Attribute] == TableSymbolType.NoAreaSymbol) { tmpArea = ""; }
+                                    else if ((TableSymbolType)(byte)SymbolRows[i][(int)SymbolColumn.Attribute] == TableSymbolType.BlockSymbol) { tmpBlock = SymbolRows[i][(int)SymbolColumn.Symbol].ToString(); }
+                                    else if ((TableSymbolType)(byte)SymbolRows[i][(int)SymbolColumn.Attribute] == TableSymbolType.NoBlockSymbol) { tmpBlock = ""; }
+                                    else if ((TableSymbolType)(byte)SymbolRows[i][(int)SymbolColumn.Attribute] == TableSymbolType.SymbolString) { tmpSymbol = SymbolRows[i][(int)SymbolColumn.Symbol].ToString(); }
                                     // Builds the full code from the non-empty parts only, e.g.
                                     // area "A", block "B", symbol "S" gives "A.B.S"; with no block
                                     // it gives "A.S".
@@ -129,9 +129,9 @@ namespace DradeVia.Action {
                                     Code = tmpArea + Code;
                                     // Only rows that define something are matched; NoArea and
                                     // NoBlock rows only change the context.
-                                    if ((TableSymbolType)(byte)SymbolRows[i][(int)SymbolColumn.Flag] == TableSymbolType.AreaSymbol ||
-                                        (TableSymbolType)(byte)SymbolRows[i][(int)SymbolColumn.Flag] == TableSymbolType.BlockSymbol ||
-                                        (TableSymbolType)(byte)SymbolRows[i][(int)SymbolColumn.Flag] == TableSymbolType.SymbolString) {
+                                    if ((TableSymbolType)(byte)SymbolRows[i][(int)SymbolColumn.Attribute] == TableSymbolType.AreaSymbol ||
+                                        (TableSymbolType)(byte)SymbolRows[i][(int)SymbolColumn.Attribute] == TableSymbolType.BlockSymbol ||
+                                        (TableSymbolType)(byte)SymbolRows[i][(int)SymbolColumn.Attribute] == TableSymbolType.SymbolString) {
                                         string Symbol = "";
                                         // Grows a dotted suffix of the input from the last item
                                         // backwards. For "X.M1.A.B.S": j=4 gives "S", j=3 "B.S",
@@ -149,7 +149,7 @@ namespace DradeVia.Action {
                                                 // of this device.
                                                 if (j > 1) {
                                                     if (Items[1] != "") {
-                                                        DataRow[] Rows = TableManager.NPJTables.ConnectPLC.Select(ConnectPLCColumn.DEVID.ToString() + " = " + NodeRows[0][(int)NodePropertyColumn.DEVID].ToString() + " And " + ConnectPLCColumn.MachineName.ToString() + " = '" + EscapeFilterValue(Items[1]) + "'");
+                                                        DataRow[] Rows = TableManager.NPJTables.ConnectPLC.Select(ConnectPLCColumn.NodeID.ToString() + " = " + NodeRows[0][(int)NodePropertyColumn.NodeID].ToString() + " And " + ConnectPLCColumn.MachineName.ToString() + " = '" + EscapeFilterValue(Items[1]) + "'");
                                                         if (Rows.Length > 0) {
                                                             machine = Items[1];
                                                             return true;
@@ -159,11 +159,11 @@ namespace DradeVia.Action {
                                                     // The whole tail after Items[0] matched, so the
                                                     // machine comes from the sheet itself; -1 means the
                                                     // sheet has no machine.
-                                                    if ((int)SheetRows[n][(int)SymbolSheetColumn.MachineNumber] == -1) {
+                                                    if ((int)SheetRows[n][(int)SymbolSheetColumn.MachineID] == -1) {
                                                         machine = "";
                                                     } else {
 
-                                                        machine = T_ConnectPLC.GetMachineName(SheetRows[n][(int)SymbolSheetColumn.MachineNumber]);
+                                                        machine = T_ConnectPLC.GetMachineName(SheetRows[n][(int)SymbolSheetColumn.MachineID]);
                                                     }
                                                     return true;
                                                 }
@@ -182,7 +182,7 @@ namespace DradeVia.Action {
                     // and the last item counts as the symbol only when something follows the
                     // machine. This path always returns false.
                     if (Items[1] != "") {
-                        DataRow[] Rows = TableManager.NPJTables.ConnectPLC.Select(ConnectPLCColumn.DEVID.ToString() + " = " + NodeRows[0][(int)NodePropertyColumn.DEVID].ToString() + " And " + ConnectPLCColumn.MachineName.ToString() + " = '" + EscapeFilterValue(Items[1]) + "'");
+                        DataRow[] Rows = TableManager.NPJTables.ConnectPLC.Select(ConnectPLCColumn.NodeID.ToString() + " = " + NodeRows[0][(int)NodePropertyColumn.NodeID].ToString() + " And " + ConnectPLCColumn.MachineName.ToString() + " = '" + EscapeFilterValue(Items[1]) + "'");
                         if (Rows.Length > 0) {
                             machine = Items[1];
                             if (Items.Length > 2) {

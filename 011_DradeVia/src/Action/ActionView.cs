@@ -541,7 +541,7 @@ namespace DradeVia.Action
 				= TableManager.NPJTables.OrderList.Select(
 				OrderListColumn.OrderName.ToString() + " = '"
 				+ (taList.ActionName == null ? string.Empty : taList.ActionName.Replace("'", "''")) + "' AND "
-				+ OrderListColumn.State.ToString() + " = 0"
+				+ OrderListColumn.OrderType.ToString() + " = 0"
 				);
 			// One action may have at most 300 orders in state 0. At 300 the add is refused with
 			// the same warning as the table limit.
@@ -1272,12 +1272,12 @@ namespace DradeVia.Action
 			}
 			else
 			{
-				// The "no exec node" entry matches command rows with OrderRelationNodeID 0. A
+				// The "no exec node" entry matches command rows with DestNodeID 0. A
 				// named node matches rows with that node's ID.
 				if((string)lbExecNode.SelectedItem != StringManager.GetString(SMK.DradeVia_Action_ActionView_ExecNodeNone))
 				{
 					ucActionTriggerList.RowFilter = 
-						CommandListColumn.OrderRelationNodeID.ToString() + " = " + T_NodeProperty.GetNodeID(lbExecNode.SelectedItem.ToString())
+						CommandListColumn.DestNodeID.ToString() + " = " + T_NodeProperty.GetNodeID(lbExecNode.SelectedItem.ToString())
 						+ " AND " + CommandListColumn.DestActionID.ToString() + " = " + cbActionName.SelectedValue.ToString();
 
 					// ACﾃﾞｰﾀのｾｯﾄ
@@ -1299,7 +1299,7 @@ namespace DradeVia.Action
 				else
 				{
 					ucActionTriggerList.RowFilter = 
-						CommandListColumn.OrderRelationNodeID.ToString() + " = 0"
+						CommandListColumn.DestNodeID.ToString() + " = 0"
 						+ " AND " + CommandListColumn.DestActionID.ToString() + " = " + cbActionName.SelectedValue.ToString();
 
 					// ACﾃﾞｰﾀのｾｯﾄ
@@ -1472,7 +1472,7 @@ namespace DradeVia.Action
                     DataRow[] drs = TableManager.NPJTables.CommandList.Select(
                         CommandListColumn.DestActionID.ToString() + " = "
                         + cbActionName.SelectedValue.ToString()
-                        + " AND " + CommandListColumn.OrderRelationNodeID.ToString()
+                        + " AND " + CommandListColumn.DestNodeID.ToString()
                         + " = " + tnList.NodeID);
 
                     if(drs.Length > 0)
@@ -1485,7 +1485,7 @@ namespace DradeVia.Action
                 DataRow[] drsv = TableManager.NPJTables.CommandList.Select(
                     CommandListColumn.DestActionID.ToString() + " = " 
                     + cbActionName.SelectedValue.ToString()
-                    + " AND " + CommandListColumn.OrderRelationNodeID.ToString()
+                    + " AND " + CommandListColumn.DestNodeID.ToString()
                     + " = 0" );
 
                 if( drsv.Length > 0)

@@ -669,8 +669,8 @@ namespace DradeVia.Action
 			{
 				m_bInitialize			= true;
 				dvNode.Table			= TableManager.NPJTables.NodeProperty;
-				cbNode.DisplayMember	= NodePropertyColumn.NodeName.ToString();
-				cbNode.ValueMember		= NodePropertyColumn.ID.ToString();
+				cbNode.DisplayMember	= NodePropertyColumn.My.ToString();
+				cbNode.ValueMember		= NodePropertyColumn.NodeID.ToString();
 				cbNode.DataSource		= dvNode;
 
 				// Column 0 is ID, and the IsContainValue checks against column 0 rely on this.
@@ -771,13 +771,13 @@ namespace DradeVia.Action
 				if((m_db.MachineID == (int)MachineSpecialID.MachineIDAgp) 
 					&& (np.NodeType == NodeType.PLANT_NODE))
 				{
-					if(UnManageDLLCaller.IsSystemSymbolName(m_db.CasheDevName, ref shAppKind, ref shDeviceCount))
+					if(UnManageDLLCaller.IsSystemSymbolName(m_db.CasheDevName, out shAppKind, out shDeviceCount))
 					{
 						return eDeviceSymbolState.SystemSymbol;
 					}
 				}
 
-				if(T_ConnectPLC.IsDeviceString(m_db.NodeID, m_db.MachineID,m_db.CasheAppKind, m_db.CasheDevName,ref tagInfo))
+				if(T_ConnectPLC.IsDeviceString(m_db.NodeID, m_db.MachineID,m_db.CasheAppKind, m_db.CasheDevName,out tagInfo))
 				{
 					return eDeviceSymbolState.Device;
 				}
@@ -922,7 +922,7 @@ namespace DradeVia.Action
 			if(m_db.Row!=null)
 			{
 				// ノード登録に無いものは、最初のノードを登録
-				if(bNewDefault && !TableManager.IsContainValue(dvNode, (int)NodePropertyColumn.ID, m_db.Row[2]) && dvNode.Count>0)
+				if(bNewDefault && !TableManager.IsContainValue(dvNode, (int)NodePropertyColumn.NodeID, m_db.Row[2]) && dvNode.Count>0)
 					m_db.Row[2]	= T_NodeProperty.GetDefaultNodeID(dvNode.RowFilter);
 
 				// マシン登録に無いものは、最初のマシンを登録

@@ -1123,7 +1123,7 @@ namespace DradeVia.Action
                 // Single quotes are doubled for the DataTable.Select filter, so a'b becomes
                 // 'a''b'. This cache's own CasheID is excluded, so saving under its current name
                 // is not a duplicate.
-                DataRow[] rows = dt.Select( DeviceCasheColumn.Name.ToString() + " = '" + txtCacheName.Text.Replace("'", "''") + "' AND " +
+                DataRow[] rows = dt.Select( DeviceCasheColumn.CasheDevName.ToString() + " = '" + txtCacheName.Text.Replace("'", "''") + "' AND " +
                     DeviceCasheColumn.CasheID.ToString() + " <> " + m_db.CasheID );
 
                 if ( rows.Length > 0 ) {

@@ -9,7 +9,6 @@ using ObsaTia;
 using ObsaTia.Class;
 using ObsaTia.Data;
 using APSTEnv;
-using APSTEnv.ConstantManager;
 using NPJDb;
 
 namespace DradeVia.Action
@@ -1190,7 +1189,7 @@ namespace DradeVia.Action
         private bool AddNewDeviceCache( string sDevName, ref int iCacheID ){
             // Single quotes are doubled because the name is embedded in a DataTable.Select filter
             // expression.
-            string sDevFilter = DeviceCasheColumn.CasheName.ToString() + " = '" + sDevName.ToString().Replace( "'", "''" ) + "'";
+            string sDevFilter = DeviceCasheColumn.CasheDevName.ToString() + " = '" + sDevName.ToString().Replace( "'", "''" ) + "'";
             DataRow[] drDRow = TableManager.NPJTables.DeviceCashe.Select( sDevFilter ); //同じ名前のレコードを捜す。
             // Only the first match is removed. The delete is committed before the count below, so
             // re-importing a name does not count against the limit.

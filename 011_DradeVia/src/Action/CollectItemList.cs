@@ -2,8 +2,7 @@ namespace DradeVia.Action
 {
 	using System;
 	using _ObsaTia = ObsaTia.Class;
-	using _CALLEVOEnv = CALLEVOEnv.Declare;
-	using _CALLEVOEnvMsgKey = CALLEVOEnv.SMK;
+	using _CALLEVOEnvMsgKey = APSTEnv.SMK;
 
 
 	public class CollectItemList : System.Windows.Forms.UserControl
@@ -610,11 +609,11 @@ namespace DradeVia.Action
 				System.Data.DataRow[] t_alRows;
 				if (m_tbl == null) {
 					// When CommandTable is unset, rows come from the shared command list. In both
-					// cases they are filtered by this order's ID and sorted by CommandID.
-					t_alRows = _ObsaTia.TableManager.NPJTables.CommandList.Select(_ObsaTia.CommandListColumn.OrderID + " = " + m_db.OrderID.ToString(), _ObsaTia.CommandListColumn.CommandID.ToString());
+					// cases they are filtered by this order's ID and sorted by CommnadTblID.
+					t_alRows = _ObsaTia.TableManager.NPJTables.CommandList.Select(_ObsaTia.CommandListColumn.OrderID + " = " + m_db.OrderID.ToString(), _ObsaTia.CommandListColumn.CommnadTblID.ToString());
 				}
 				else {
-					t_alRows = m_tbl.Select(_ObsaTia.CommandListColumn.OrderID + " = " + m_db.OrderID.ToString(), _ObsaTia.CommandListColumn.CommandID.ToString());
+					t_alRows = m_tbl.Select(_ObsaTia.CommandListColumn.OrderID + " = " + m_db.OrderID.ToString(), _ObsaTia.CommandListColumn.CommnadTblID.ToString());
 				}
 				for (int i = 0; i < t_alRows.Length; i++) {
 					SetCommandItem(t_alRows[i]);

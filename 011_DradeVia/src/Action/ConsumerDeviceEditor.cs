@@ -425,11 +425,11 @@ namespace DradeVia.Action
 				if (m_db.Row != null && m_tbl != null)
 				{
 					DataRow[] rows = null;
-					// Without a source command, rows are selected by FrmID matching column 1 of
+					// Without a source command, rows are selected by OrderID matching column 1 of
 					// the order row. With one, the distribution manager chooses them.
 					if (m_select_command.Row == null)
 					{
-						rows = m_tbl.Select(CommandListColumn.FrmID.ToString() + " = " + TableManager.GetIntValue(m_db.Row[1]));
+						rows = m_tbl.Select(CommandListColumn.OrderID.ToString() + " = " + TableManager.GetIntValue(m_db.Row[1]));
 					}
 					else
 					{

@@ -309,7 +309,7 @@ namespace DradeVia.Action
                         // コレクションの取得
                         System.Data.DataRow[] drs =
                             ObsaTia.Class.TableManager.NPJTables.DeviceCasheRecord.Select(
-                            ObsaTia.Class.DeviceCasheRecordColumn.DeviceCasheID.ToString() +
+                            ObsaTia.Class.DeviceCasheRecordColumn.CasheID.ToString() +
                             " = " + device_cache.CasheID.ToString());
 
                         // 削除する行数を取得します。
@@ -447,15 +447,15 @@ namespace DradeVia.Action
             {
                 // デバイスキャシェ一覧を列挙します。
                 System.Data.DataRow[] drs = ObsaTia.Class.TableManager.NPJTables.DeviceCashe.Select(
-                    "", ObsaTia.Class.DeviceCasheColumn.Name.ToString());
+                    "", ObsaTia.Class.DeviceCasheColumn.CasheDevName.ToString());
 
                 for (int i = 0; i < drs.Length; i++)
                 {
                     // 設定２次テーブルを列挙します。
                     System.Data.DataRow[] any_data =
                         ObsaTia.Class.TableManager.NPJTables.DeviceCasheRecord.Select(
-                        ObsaTia.Class.DeviceCasheRecordColumn.DeviceCasheID.ToString() +
-                        " = " + drs[i][(int)ObsaTia.Class.DeviceCasheColumn.DeviceCasheID].ToString());
+                        ObsaTia.Class.DeviceCasheRecordColumn.CasheID.ToString() +
+                        " = " + drs[i][(int)ObsaTia.Class.DeviceCasheColumn.CasheID].ToString());
 
                     if(any_data.Length != 0)
                     {
@@ -467,21 +467,21 @@ namespace DradeVia.Action
 
                             // 項目を追加します。
                             System.Windows.Forms.ListViewItem li = this.lvCash.Items.Add(
-                                (any_i == 0)? drs[i][(int)ObsaTia.Class.DeviceCasheColumn.Name].ToString() : "");
+                                (any_i == 0)? drs[i][(int)ObsaTia.Class.DeviceCasheColumn.CasheDevName].ToString() : "");
                             li.Tag = ObsaTia.Class.TableManager.GetIntValue(
-                                drs[i][(int)ObsaTia.Class.DeviceCasheColumn.DeviceCasheID]);
+                                drs[i][(int)ObsaTia.Class.DeviceCasheColumn.CasheID]);
                             li.SubItems.Add(new_cr.NodeMachine);
 
                             // シンボル名の取得
                             string symbolName = "";
-                            symbolName = any_data[any_i][(int)ObsaTia.Class.DeviceCasheRecordColumn.Symbol].ToString();
+                            symbolName = any_data[any_i][(int)ObsaTia.Class.DeviceCasheRecordColumn.CasheDevName].ToString();
 
                             li.SubItems.Add(symbolName);
                             li.SubItems.Add(new_cr.DataTypeDisplay);
 
                             if (!new_cr.IsGroup)
                             {
-                                li.SubItems.Add(any_data[any_i][(int)ObsaTia.Class.DeviceCasheRecordColumn.Count].ToString());
+                                li.SubItems.Add(any_data[any_i][(int)ObsaTia.Class.DeviceCasheRecordColumn.CasheCount].ToString());
                             }
                             else
                             {
@@ -490,16 +490,16 @@ namespace DradeVia.Action
 
                             li.SubItems.Add(
                                 (any_i == 0) ? GetLocalString(
-                                "Timing." + drs[i][(int)ObsaTia.Class.DeviceCasheColumn.RSTiming].ToString()) : "");
+                                "Timing." + drs[i][(int)ObsaTia.Class.DeviceCasheColumn.StartTimming].ToString()) : "");
                         }
                     }
                     else
                     {
                         // 項目を追加します。
                         System.Windows.Forms.ListViewItem li = this.lvCash.Items.Add(
-                                drs[i][(int)ObsaTia.Class.DeviceCasheColumn.Name].ToString());
+                                drs[i][(int)ObsaTia.Class.DeviceCasheColumn.CasheDevName].ToString());
                         li.Tag = ObsaTia.Class.TableManager.GetIntValue(
-                            drs[i][(int)ObsaTia.Class.DeviceCasheColumn.DeviceCasheID]);
+                            drs[i][(int)ObsaTia.Class.DeviceCasheColumn.CasheID]);
                     }
 
                 }

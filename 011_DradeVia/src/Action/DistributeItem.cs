@@ -323,7 +323,7 @@ namespace DradeVia.Action {
                 m_iSequence = value;
                 int size = m_alCommand.Count;
                 for (int count = 0; count < size; count++) {
-                    ((DataRow)m_alCommand[count])[(int)T_CommandList.CommandListTables.Sequence] = m_iSequence;
+                    ((DataRow)m_alCommand[count])[(int)CommandListColumn.Sequence] = m_iSequence;
                     ((DataRow)m_alCommand[count]).AcceptChanges();
                 }
             }
@@ -366,7 +366,7 @@ namespace DradeVia.Action {
 
 			((INPJ)TableManager.NPJTables).SelfOpStart();
             // The sequence is stamped and accepted between SelfOpStart and SelfOpEnd.
-            row[(int)T_CommandList.CommandListTables.Sequence] = m_iSequence;
+            row[(int)CommandListColumn.Sequence] = m_iSequence;
 			row.AcceptChanges();
 			((INPJ)TableManager.NPJTables).SelfOpEnd();
 

@@ -737,12 +737,12 @@ namespace DradeVia.Action
 
 			// データの T_CommandList をフィルタリングします。
 			m_tbl = null;
-			// Only commands of this order are taken, sorted by DistributeID, which fixes the order
+			// Only commands of this order are taken, sorted by Sequence, which fixes the order
 			// the items are built in.
 			DataRow[] rr = TableManager.NPJTables.CommandList.Select(
 				CommandListColumn.OrderID.ToString() + " = " +
 				this.m_db.OrderID.ToString(),
-				CommandListColumn.DistributeID.ToString() );
+				CommandListColumn.Sequence.ToString() );
 			// 配分指示一覧リストに行を追加します。
 			int col;
 			for ( col = 0 ; col < rr.Length ; col++ )

@@ -102,7 +102,7 @@ namespace DradeVia.Action
 					{
 						// Each non-matching sheet is released at once so no reference to it
 						// outlives the loop and keeps the Excel process alive.
-						System.Runtime.InteropServices.Marshal.ReleaseComObject( xlShe );
+						if( System.Runtime.InteropServices.Marshal.IsComObject( xlShe ) ) System.Runtime.InteropServices.Marshal.ReleaseComObject( xlShe );
 						xlShe = null;
 					}
 				}
@@ -144,13 +144,13 @@ namespace DradeVia.Action
 					// not left holding them.
 					if( xlRng1 != null )
 					{
-						System.Runtime.InteropServices.Marshal.ReleaseComObject( xlRng1 );
+						if( System.Runtime.InteropServices.Marshal.IsComObject( xlRng1 ) ) System.Runtime.InteropServices.Marshal.ReleaseComObject( xlRng1 );
 						xlRng1 = null;
 					}
 
 					if( xlRng2 != null )
 					{
-						System.Runtime.InteropServices.Marshal.ReleaseComObject( xlRng2 );
+						if( System.Runtime.InteropServices.Marshal.IsComObject( xlRng2 ) ) System.Runtime.InteropServices.Marshal.ReleaseComObject( xlRng2 );
 						xlRng2 = null;
 					}
 				}
@@ -164,7 +164,7 @@ namespace DradeVia.Action
 			{
 				if( xlShe != null )
 				{
-					System.Runtime.InteropServices.Marshal.ReleaseComObject( xlShe );
+					if( System.Runtime.InteropServices.Marshal.IsComObject( xlShe ) ) System.Runtime.InteropServices.Marshal.ReleaseComObject( xlShe );
 					xlShe = null;
 				}
 			}
@@ -206,7 +206,7 @@ namespace DradeVia.Action
 					}
 					if( xlShe != null )
 					{
-						System.Runtime.InteropServices.Marshal.ReleaseComObject( xlShe );
+						if( System.Runtime.InteropServices.Marshal.IsComObject( xlShe ) ) System.Runtime.InteropServices.Marshal.ReleaseComObject( xlShe );
 						xlShe = null;
 					}
 				}
@@ -241,13 +241,13 @@ namespace DradeVia.Action
 				{
 					if( xlRng1 != null )
 					{
-						System.Runtime.InteropServices.Marshal.ReleaseComObject( xlRng1 );
+						if( System.Runtime.InteropServices.Marshal.IsComObject( xlRng1 ) ) System.Runtime.InteropServices.Marshal.ReleaseComObject( xlRng1 );
 						xlRng1 = null;
 					}
 
 					if( xlRng2 != null )
 					{
-						System.Runtime.InteropServices.Marshal.ReleaseComObject( xlRng2 );
+						if( System.Runtime.InteropServices.Marshal.IsComObject( xlRng2 ) ) System.Runtime.InteropServices.Marshal.ReleaseComObject( xlRng2 );
 						xlRng2 = null;
 					}
 				}
@@ -260,7 +260,7 @@ namespace DradeVia.Action
 			{
 				if( xlShe != null )
 				{
-					System.Runtime.InteropServices.Marshal.ReleaseComObject( xlShe );
+					if( System.Runtime.InteropServices.Marshal.IsComObject( xlShe ) ) System.Runtime.InteropServices.Marshal.ReleaseComObject( xlShe );
 					xlShe = null;
 				}
 			}
@@ -293,6 +293,38 @@ namespace DradeVia.Action
 
 		//=²=²==================================
 		/// <summary>
+		/// 機器名をブックに書き込む (MachineName シートの A1)
+		/// </summary>
+		/// <param name="strMachineName"></param>
+		/// <returns></returns>
+		//=²=²==================================
+		public bool SetMachineName( string strMachineName )
+		{
+			try
+			{
+				SetValue( "MachineName", "A1", new object[,] { { strMachineName } } );
+			}
+			catch
+			{
+				return false;
+			}
+			return true;
+		}
+
+		//=²=²==================================
+		/// <summary>
+		/// EXCELブックを保存 (開いたファイルへ)
+		/// </summary>
+		/// <param name="strPath">開いたファイル</param>
+		/// <returns></returns>
+		//=²=²==================================
+		public bool Save( string strPath )
+		{
+			return Save();
+		}
+
+		//=²=²==================================
+		/// <summary>
 		/// オブジェクトの破棄
 		/// </summary>
 		//=²=²==================================
@@ -302,7 +334,7 @@ namespace DradeVia.Action
 			// Quit is not left waiting on live references.
 			if( m_xlSheets != null )
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject( m_xlSheets );
+				if( System.Runtime.InteropServices.Marshal.IsComObject( m_xlSheets ) ) System.Runtime.InteropServices.Marshal.ReleaseComObject( m_xlSheets );
 				m_xlSheets = null;
 			}
 
@@ -316,14 +348,14 @@ namespace DradeVia.Action
 				}
 				finally
 				{
-					System.Runtime.InteropServices.Marshal.ReleaseComObject( m_xlBook );
+					if( System.Runtime.InteropServices.Marshal.IsComObject( m_xlBook ) ) System.Runtime.InteropServices.Marshal.ReleaseComObject( m_xlBook );
 					m_xlBook = null;
 				}
 			}
 
 			if( m_xlBooks != null )
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject( m_xlBooks );
+				if( System.Runtime.InteropServices.Marshal.IsComObject( m_xlBooks ) ) System.Runtime.InteropServices.Marshal.ReleaseComObject( m_xlBooks );
 				m_xlBooks = null;
 			}
 
@@ -337,7 +369,7 @@ namespace DradeVia.Action
 				}
 				finally
 				{
-					System.Runtime.InteropServices.Marshal.ReleaseComObject( m_xlApp );
+					if( System.Runtime.InteropServices.Marshal.IsComObject( m_xlApp ) ) System.Runtime.InteropServices.Marshal.ReleaseComObject( m_xlApp );
 					m_xlApp = null;
 				}
 			}

@@ -4,7 +4,6 @@ using System.Collections;
 using APSTEnv;
 using ObsaTia.Class;
 using ObsaTia.Data;
-using DradeVia.Trigger;
 using APSTLw;
 
 namespace DradeVia.Action
@@ -114,7 +113,7 @@ namespace DradeVia.Action
                 orderManage.OrderName = dbActionList.ActionName;
 
                 int preOrderSequence = GetPreviousOrderSequence(db.TriggerName);
-                orderManage.Sequence = preOrderSequence == -1 ? GetLastSequenceOfCurrentOrder((int)db.ID) + 1 : preOrderSequence;
+                orderManage.Sequence = preOrderSequence == -1 ? GetLastSequenceOfCurrentOrder(db.TriggerID) + 1 : preOrderSequence;
 
                 T_CommandList commandList = new T_CommandList();
                 commandList.AddNew();
@@ -338,7 +337,7 @@ namespace DradeVia.Action
         private void GetNodeIDFromNodeName(string nodeName)
         {
             T_NodeProperty nodeDB = new T_NodeProperty();
-            DataRow[] rows = TableManager.NPJTables.NodeProperty.Select(Enum.GetName(typeof(NodePropertyColumn), NodePropertyColumn.NodeName) + equalExpression + GetQuateRoundStr(nodeName));
+            DataRow[] rows = TableManager.NPJTables.NodeProperty.Select(Enum.GetName(typeof(NodePropertyColumn), NodePropertyColumn.My) + equalExpression + GetQuateRoundStr(nodeName));
 
             nodeDB.Row = rows[0];
             nodeID = nodeDB.NodeID;

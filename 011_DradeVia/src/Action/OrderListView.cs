@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using ObsaTia.Class;
-using DradeVia.UI.Class;
 using DradeVia.Action.Controls;
 using APSTLw;
 using APSTEnv;

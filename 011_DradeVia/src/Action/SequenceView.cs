@@ -666,7 +666,7 @@ namespace DradeVia.Action
 			m_iCurrent = -1;
 			for (int i = 0; i < TableManager.NPJTables.Trigger.Rows.Count; i++)
 			{
-				if (TableManager.NPJTables.Trigger.Rows[i][TriggerColumn.TriggerID].Equals(ucTriggerSelector.TriggerID))
+				if (TableManager.NPJTables.Trigger.Rows[i][(int)TriggerColumn.TriggerID].Equals(ucTriggerSelector.TriggerID))
 				{
 					m_iCurrent = i;
 					DisplayTextSet();
@@ -720,10 +720,10 @@ namespace DradeVia.Action
 				// numbers contiguous only because MakeListViewItems has renumbered them to 0..n-1.
 				for (int i=1; i<row.Length; i++)
 				{
-					if (row[i][OrderListColumn.OrderID].Equals(lvSequence.SelectedItems[0].Tag))
+					if (row[i][(int)OrderListColumn.OrderID].Equals(lvSequence.SelectedItems[0].Tag))
 					{
-						row[i][OrderListColumn.Sequence] = TableManager.GetIntValue(row[i][OrderListColumn.Sequence]) - 1;
-						row[i-1][OrderListColumn.Sequence] = TableManager.GetIntValue(row[i-1][OrderListColumn.Sequence]) + 1;
+						row[i][(int)OrderListColumn.Sequence] = TableManager.GetIntValue(row[i][(int)OrderListColumn.Sequence]) - 1;
+						row[i-1][(int)OrderListColumn.Sequence] = TableManager.GetIntValue(row[i-1][(int)OrderListColumn.Sequence]) + 1;
 						MakeListViewItems();
 						if (c > 0)
 						{
@@ -747,10 +747,10 @@ namespace DradeVia.Action
 				// The loop stops one short of the end, so the last order cannot move down.
 				for (int i=0; i<row.Length-1; i++)
 				{
-					if (row[i][OrderListColumn.OrderID].Equals(lvSequence.SelectedItems[0].Tag))
+					if (row[i][(int)OrderListColumn.OrderID].Equals(lvSequence.SelectedItems[0].Tag))
 					{
-						row[i][OrderListColumn.Sequence] = TableManager.GetIntValue(row[i][OrderListColumn.Sequence]) + 1;
-						row[i+1][OrderListColumn.Sequence] = TableManager.GetIntValue(row[i+1][OrderListColumn.Sequence]) - 1;
+						row[i][(int)OrderListColumn.Sequence] = TableManager.GetIntValue(row[i][(int)OrderListColumn.Sequence]) + 1;
+						row[i+1][(int)OrderListColumn.Sequence] = TableManager.GetIntValue(row[i+1][(int)OrderListColumn.Sequence]) - 1;
 						MakeListViewItems();
 						lvSequence.Items[c+1].Selected = true;
 						break;

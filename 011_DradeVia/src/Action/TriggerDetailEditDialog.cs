@@ -1420,7 +1420,7 @@ namespace DradeVia.Action
 
 			ucResultSymbol.NodeID = m_db.TriggerNodeID;
 			ucResultSymbol.MachineID = m_db.ResultDevMachineID;
-			ucResultSymbol.DataType = ObsaTia.Class.T_Symbol.DataType.Bit;
+			ucResultSymbol.DataType = (short)ObsaTia.Class.DataTypeNumber.Bit;
 		}
 
 
@@ -1436,7 +1436,7 @@ namespace DradeVia.Action
 		{
 			ucIPAdrSymbol.NodeID = m_db.TriggerNodeID;
 			ucIPAdrSymbol.MachineID = m_db.ErrIPAdrDevMachineID;
-			ucIPAdrSymbol.DataType = ObsaTia.Class.T_Symbol.DataType.Word;
+			ucIPAdrSymbol.DataType = (short)ObsaTia.Class.DataTypeNumber.Word;
 			ucIPAdrSymbol.Text = m_db.ErrIPAdrDev;
 		}
 
@@ -1840,19 +1840,19 @@ namespace DradeVia.Action
 			cbResultMachine.DataBindings.Add("SelectedValue", m_db, "ResultDevMachineID");
 			ucResultSymbol.DataBindings.Add("NodeID", m_db, "TriggerNodeID");
 			ucResultSymbol.DataBindings.Add("MachineID", m_db, "ResultDevMachineID");
-			ucResultSymbol.DataType = ObsaTia.Class.T_Symbol.DataType.Bit;
+			ucResultSymbol.DataType = (short)ObsaTia.Class.DataTypeNumber.Bit;
 			ucResultSymbol.EditBox.DataBindings.Add("Text", m_db, "ResultDev");
 
 			cbErrCodeMachine.DataBindings.Add("SelectedValue", m_db, "ErrCodeDevMachineID");
 			ucErrCodeSymbol.DataBindings.Add("NodeID", m_db, "TriggerNodeID");
 			ucErrCodeSymbol.DataBindings.Add("MachineID", m_db, "ErrCodeDevMachineID");
 			ucErrCodeSymbol.DataBindings.Add("Text", m_db, "ErrCodeDev");
-			ucErrCodeSymbol.DataType = ObsaTia.Class.T_Symbol.DataType.Word;
+			ucErrCodeSymbol.DataType = (short)ObsaTia.Class.DataTypeNumber.Word;
 
 			cbIPAdrMachine.DataBindings.Add("SelectedValue", m_db, "ErrIPAdrDevMachineID");
 			ucIPAdrSymbol.DataBindings.Add("NodeID", m_db, "TriggerNodeID");
 			ucIPAdrSymbol.DataBindings.Add("MachineID", m_db, "ErrIPAdrDevMachineID");
-			ucIPAdrSymbol.DataType = ObsaTia.Class.T_Symbol.DataType.Word;
+			ucIPAdrSymbol.DataType = (short)ObsaTia.Class.DataTypeNumber.Word;
 			ucIPAdrSymbol.EditBox.DataBindings.Add("Text", m_db, "ErrIPAdrDev");
 
 			rbBroadCast.DataBindings.Add("Checked", m_db, "IsBroadCast");

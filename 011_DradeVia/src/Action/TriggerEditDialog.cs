@@ -1039,8 +1039,8 @@ namespace DradeVia.Action
 		/// </summary>
 		public void SetRowFilter()
 		{
-            // Nodes whose Exclusive value is 2 are left out of the node list.
-            dvNode.RowFilter = NodePropertyColumn.Exclusive.ToString() + " <> " + ((byte)2).ToString();
+            // Nodes whose Participation value is 2 are left out of the node list (none: it is a bit).
+            dvNode.RowFilter = NodePropertyColumn.Participation.ToString() + " <> " + ((byte)2).ToString();
 		}
 
 		/// <summary>
@@ -1087,8 +1087,8 @@ namespace DradeVia.Action
 
 				this.dvNode.Table = TableManager.NPJTables.NodeProperty;
 				this.dvNode.Sort = "ID";
-                this.cbNode.DisplayMember = NodePropertyColumn.NodeName.ToString();
-                this.cbNode.ValueMember = NodePropertyColumn.Node.ToString();
+                this.cbNode.DisplayMember = NodePropertyColumn.My.ToString();
+                this.cbNode.ValueMember = NodePropertyColumn.NodeID.ToString();
 
 				m_dtExp.Columns.Add("ID", typeof(byte));
 				m_dtExp.Columns.Add("Name", typeof(string));

@@ -6,9 +6,8 @@ using System.Windows.Forms;
 using System.Text;
 using NPJDb;
 using ObsaTia.Class;
-using ObsaTia.ControlEx;
 using ObsaTia.Interface;
-using CALLEVOEnv;
+using APSTEnv;
 
 namespace DradeVia.Station
 {

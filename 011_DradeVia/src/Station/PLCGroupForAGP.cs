@@ -1599,8 +1599,8 @@ namespace DradeVia.Station
 			{
 				//Makerリスト
 				dvMakerList.Table = TableManager.WorkTables.Maker;
-				cbMaker.DisplayMember = MakerColumn.MakerID.ToString();
-				cbMaker.ValueMember   = MakerColumn.MakerID.ToString();
+				cbMaker.DisplayMember = MakerColumn.Name.ToString();
+				cbMaker.ValueMember   = MakerColumn.Name.ToString();
 				cbMaker.DataSource    = dvMakerList;
 
 				//ドライバリスト
@@ -1693,12 +1693,12 @@ namespace DradeVia.Station
                 {
                     // Passing true leaves only the empty maker row, so binding an unset row
                     // selects no real maker.
-                    dvMakerList.RowFilter = MakerColumn.MakerID.ToString()
+                    dvMakerList.RowFilter = MakerColumn.Name.ToString()
                             + " = ''";
                 }
                 else
                 {
-                    dvMakerList.RowFilter = MakerColumn.MakerID.ToString()
+                    dvMakerList.RowFilter = MakerColumn.Name.ToString()
                             + " <> ''";
                 }
             }

@@ -8,15 +8,11 @@ namespace DradeVia.Station
 	using System.Drawing;
 	using System.Data;
 	using System.Windows.Forms;
-	using DradeVia.Option;
 	using ObsaTia.Interface;
 	using ObsaTia.Class;
 	using APSTEnv;
 	using ObsaTia.Controls;
 	using ObsaTia.Data;
-	using ObsaTia.Plural;
-	using ObsaTia.Monitor;
-	using ObsaTia.Monitor.ALMStatus;
 
 
 	public class StationMain : UserControl, IEditOperate
@@ -149,7 +145,7 @@ namespace DradeVia.Station
             this.tt.SetToolTip(this.ucStationProperty, resources.GetString("ucStationProperty.ToolTip"));
             this.ucStationProperty.ToolTipActive = true;
             this.ucStationProperty.Visible = ((bool)(resources.GetObject("ucStationProperty.Visible")));
-            this.ucStationProperty.RegisterButtonClick += new ObsaTia.Class.StationEventHandler(this.ucStationProperty_NodeRegist);
+            this.ucStationProperty.RegisterButtonClick += new StationEventHandler(this.ucStationProperty_NodeRegist);
             // 
             // ucStationMessage
             // 
@@ -442,7 +438,7 @@ namespace DradeVia.Station
 					int	iTmpNodeID=TableManager.GetIntValue(rwDel[(int)NodePropertyColumn.NodeID]);
 					
 					DataRow[]	arwDelCDs=TableManager.NPJTables.ConnectDriver.Select(
-						"NodeID = " + iTmpNodeID.ToString(),ConnectDriverColumn.ConnectDriverEnable.ToString() +" DESC");
+						"NodeID = " + iTmpNodeID.ToString(),ConnectDriverColumn.ConnectNumber.ToString() +" DESC");
 
 					foreach(DataRow rwDelCD in arwDelCDs)
 					{
@@ -454,7 +450,7 @@ namespace DradeVia.Station
 					}
 
 					DataRow[]	arwDelPLs=TableManager.NPJTables.ConnectPLC.Select(
-						"NodeID = " + iTmpNodeID.ToString(),ConnectPLCColumn.ConnectPLCEnable.ToString() +" DESC");
+						"NodeID = " + iTmpNodeID.ToString(),ConnectPLCColumn.ConnectNumber.ToString() +" DESC");
 
 					foreach(DataRow rwDelPL in arwDelPLs)
 					{

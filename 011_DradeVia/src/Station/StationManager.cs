@@ -4,11 +4,9 @@ using System.Data;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
-using XL2000;
 using ObsaTia.Data;
 using ObsaTia.Class;
-using CALLEVOEnv;
-using DradeVia.Properties;
+using APSTEnv;
 
 namespace DradeVia.Station
 {
@@ -190,7 +188,7 @@ namespace DradeVia.Station
 		{
 			// The header must list as many data columns as MakeExtFileDataString writes, so both
 			// use the same split count.
-			int split_number = CALLEVOEnv.DEF_MAXIMIZE_NUMBER.GetExtFileSplitNumber( ext_base64_data.Length );
+			int split_number = APSTEnv.DEF_MAXIMIZE_NUMBER.GetExtFileSplitNumber( ext_base64_data.Length );
 
 			string szHeader = StringManager.GetString( SMK.ConnectDriver_ExtFileDataColumn_StrLen );
 			szHeader += "\t" + StringManager.GetString( SMK.ConnectDriver_ExtFileDataColumn_SplitLen );			//分割数
@@ -209,7 +207,7 @@ namespace DradeVia.Station
 		private static string MakeExtFileDataString( string ext_base64_data )
 		{
 			int base64_data_len = ext_base64_data.Length;
-			int split_number = CALLEVOEnv.DEF_MAXIMIZE_NUMBER.GetExtFileSplitNumber( ext_base64_data.Length );
+			int split_number = APSTEnv.DEF_MAXIMIZE_NUMBER.GetExtFileSplitNumber( ext_base64_data.Length );
 			// Writes the length, the part count and a CRC32 of the whole base64 text before the
 			// parts, so the joined parts can be checked when read back.
 			int base64_data_crc32 = ObsaTia.Data.Base64CRCUtilcs.GetCRC32( ext_base64_data );

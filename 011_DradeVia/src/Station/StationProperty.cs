@@ -2364,7 +2364,7 @@ namespace DradeVia.Station
 			}
 
 			string sq = SymbolSheetColumn.NodeID.ToString() + " = " + m_PropertyWork.m_db.NodeID.ToString() + 
-				" AND " + SymbolSheetColumn.S101.ToString() + " = " + 0.ToString()  +
+				" AND " + SymbolSheetColumn.MadeFrom.ToString() + " = " + 0.ToString()  +
 				" AND " + SymbolSheetColumn.MachineID.ToString() + " = " + iMachineID.ToString();
 
 			DataRow[] drsSymbolSheet =	m_PropertyWork.m_tSymbolSheet.Select(sq);
@@ -2430,7 +2430,7 @@ namespace DradeVia.Station
 				
 				if(dr != null)
 				{
-					dr[(int)RelationDocumentColumn.Type] = StringManager.GetString(
+					dr[(int)RelationDocumentColumn.Relation] = StringManager.GetString(
 						SMK.DradeVia_Station_Controls_ProjectLink_rbFile_Text);
 				}
 							
@@ -2922,7 +2922,7 @@ namespace DradeVia.Station
 			System.Data.DataTable table)
 		{
 			string sNodeID = SymbolSheetColumn.NodeID.ToString();
-			string sReferenceItemCount = SymbolSheetColumn.S101.ToString();
+			string sReferenceItemCount = SymbolSheetColumn.MadeFrom.ToString();
 			string condition = sNodeID + " = " + iNodeID.ToString() + 
 				" AND " + sReferenceItemCount + " > " + 0.ToString();
 

@@ -1,4 +1,3 @@
-using XL2000;
 using ObsaTia.Class;
 using ObsaTia;
 using ObsaTia.Data;

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using DradeVia.Symbol.Controls;
-using CALLEVOEnv;
+using APSTEnv;
 
 namespace DradeVia.Symbol
 {

@@ -594,7 +594,7 @@ namespace DradeVia.Symbol
                     //重複しているかをチェックする
                     if(ObsaTia.Class.TableManager.WorkTables.GlobalDefinition_Tmp.Select(
                         ObsaTia.Class.GlobalDefinitionColumn.Definition + " = '" + EscapeFilterValue(NPJGloval.Definition) + "'" + " AND " +
-                        ObsaTia.Class.GlobalDefinitionColumn.GlobalDefID + " <> " + NPJGloval.ID).Length > 0)
+                        ObsaTia.Class.GlobalDefinitionColumn.ID + " <> " + NPJGloval.ID).Length > 0)
                     {
                         // Reached when another row with the same name has a different GlobalDefID.
                         // The row's own ID is excluded so it does not match itself.

@@ -430,9 +430,9 @@ namespace DradeVia.Symbol
 			DataRow newRow = TableManager.WorkTables.GlobalDefinition_Tmp.NewRow();
 			// The new row takes the ID freed by the shift, so IDs stay contiguous.
 			newRow[(int)GlobalDefinitionColumn.ID] = id;
-			newRow[(int)GlobalDefinitionColumn.FUNCTION] = System.DBNull.Value;
-			newRow[(int)GlobalDefinitionColumn.VALUE] = System.DBNull.Value;
-			newRow[(int)GlobalDefinitionColumn.COMMENTS] = System.DBNull.Value;
+			newRow[(int)GlobalDefinitionColumn.Definition] = System.DBNull.Value;
+			newRow[(int)GlobalDefinitionColumn.ConstValue] = System.DBNull.Value;
+			newRow[(int)GlobalDefinitionColumn.Comment] = System.DBNull.Value;
 
 			// 行を挿入する
 			TableManager.WorkTables.GlobalDefinition_Tmp.Rows.InsertAt(newRow, dgDefinition.CurrentRowIndex);
@@ -453,9 +453,9 @@ namespace DradeVia.Symbol
 
 				DataRow newRow = TableManager.WorkTables.GlobalDefinition_Tmp.NewRow();
 				newRow[(int)GlobalDefinitionColumn.ID] = gd.ID + 1;
-				newRow[(int)GlobalDefinitionColumn.FUNCTION] = System.DBNull.Value;
-				newRow[(int)GlobalDefinitionColumn.VALUE] = System.DBNull.Value;
-				newRow[(int)GlobalDefinitionColumn.COMMENTS] = System.DBNull.Value;
+				newRow[(int)GlobalDefinitionColumn.Definition] = System.DBNull.Value;
+				newRow[(int)GlobalDefinitionColumn.ConstValue] = System.DBNull.Value;
+				newRow[(int)GlobalDefinitionColumn.Comment] = System.DBNull.Value;
 				// 最終行のひとつ下に行挿入
 				TableManager.WorkTables.GlobalDefinition_Tmp.Rows.Add(newRow);
 			}
@@ -465,9 +465,9 @@ namespace DradeVia.Symbol
 				DataRow newRow = TableManager.WorkTables.GlobalDefinition_Tmp.NewRow();
 				// In an empty table, IDs start at 0.
 				newRow[(int)GlobalDefinitionColumn.ID] = 0;
-				newRow[(int)GlobalDefinitionColumn.FUNCTION] = System.DBNull.Value;
-				newRow[(int)GlobalDefinitionColumn.VALUE] = System.DBNull.Value;
-				newRow[(int)GlobalDefinitionColumn.COMMENTS] = System.DBNull.Value;
+				newRow[(int)GlobalDefinitionColumn.Definition] = System.DBNull.Value;
+				newRow[(int)GlobalDefinitionColumn.ConstValue] = System.DBNull.Value;
+				newRow[(int)GlobalDefinitionColumn.Comment] = System.DBNull.Value;
 				// 最終行のひとつ下に行挿入
 				TableManager.WorkTables.GlobalDefinition_Tmp.Rows.Add(newRow);
 
@@ -506,9 +506,9 @@ namespace DradeVia.Symbol
 						tgtStr += StringManager.GetString(SMK.COMMON_POST_ETC) + "\n";
 						break;
 					}
-					if(curRows[b][(int)GlobalDefinitionColumn.FUNCTION].ToString() != "")
+					if(curRows[b][(int)GlobalDefinitionColumn.Definition].ToString() != "")
 					{
-						tgtStr = tgtStr + curRows[b][(int)GlobalDefinitionColumn.FUNCTION].ToString() + "\n";
+						tgtStr = tgtStr + curRows[b][(int)GlobalDefinitionColumn.Definition].ToString() + "\n";
 					}
 					else
 					{
@@ -522,19 +522,19 @@ namespace DradeVia.Symbol
 			{							
 				// If only the current cell is selected, its name is listed, and an empty FUNCTION
 				// (just "\n") is shown as the blank-data text.
-				tgtStr = curRows[dgDefinition.CurrentRowIndex][(int)GlobalDefinitionColumn.FUNCTION].ToString() + "\n";
+				tgtStr = curRows[dgDefinition.CurrentRowIndex][(int)GlobalDefinitionColumn.Definition].ToString() + "\n";
 				if(tgtStr == "\n")
 				{
 					tgtStr = ObsaTia.Class.StringManager.GetString(APSTEnv.SMK.DradeVia_Symbol_GlobalDefEdit_BlankData);
 				}
 			}
 
-			// Newlines are stripped so the text can be matched against Symbol.DEFINITION, and
+			// Newlines are stripped so the text can be matched against Symbol.DeviceCountEnd, and
 			// quotes are doubled for the filter expression.
 			string tgtStr2 = tgtStr.Replace("\n","");	
 		
 			//記号設定で使用していたら '計DB追加 2006/07/07
-			DataRow [] rows = TableManager.NPJTables.Symbol.Select(SymbolColumn.DEFINITION.ToString() + "='" + tgtStr2.Replace("'", "''") + "'");
+			DataRow [] rows = TableManager.NPJTables.Symbol.Select(SymbolColumn.DeviceCountEnd.ToString() + "='" + tgtStr2.Replace("'", "''") + "'");
 			if(rows.Length != 0)
 			{
 				// This is only a warning, and the Yes/No confirmation below still decides whether

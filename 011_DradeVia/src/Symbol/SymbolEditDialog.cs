@@ -1902,7 +1902,7 @@ namespace DradeVia.Symbol
 				if (ucAddressTextWithButton.Enabled == true)
 				{
 					string address = "";
-					if (UnManageDLLCaller.GetFairDeviceString(m_db, m_db.Device, ref address))
+					if (UnManageDLLCaller.GetFairDeviceString(m_db, m_db.Device, out address))
 					{
 						m_db.Device = address;
 						ucAddressTextWithButton.Text = m_db.Device;
@@ -1996,7 +1996,7 @@ namespace DradeVia.Symbol
 						m_ctl = (Control)APSTManager.MDC.GetDeviceControl( m_db.GetDLLName(),
 							m_db.DeviceType,
 							m_db.Device,
-							ref m_iNo,
+							out m_iNo,
 							m_db.DriverConnectPoint,
 							m_db.NodeTypeEx );
 						((IDriverControl)m_ctl).UpdateData(false);
@@ -2037,7 +2037,7 @@ namespace DradeVia.Symbol
 			cbOffset.Items.Add( "" );
 			string dev = "";
 			string num = "";
-			m_db.GetDeviceList( ref dev, ref num );
+			m_db.GetDeviceList( out dev, out num );
 			if ( num != "" ) cbOffset.Items.AddRange( num.Split('|') );
 		}
 
@@ -2187,7 +2187,7 @@ namespace DradeVia.Symbol
 				, prop
 				, ucAddressTextWithButton.Text
                 , m_db.DriverConnectPoint
-				, ref fairDevice))
+				, out fairDevice))
 			{
 				m_db.Device = fairDevice;
 				if (ucAddressTextWithButton.Text != fairDevice)

@@ -6,15 +6,12 @@ namespace DradeVia.Symbol
     using System.ComponentModel;
     using System.Data;
     using System.Windows.Forms;
-    using CALLEVOEnv;
+    using APSTEnv;
     using ObsaTia.Class;
-    using ObsaTia.Attribute;
     using ObsaTia.Controls;
     using ObsaTia.Data;
     using ObsaTia.Interface;
-    using Lw;
     using ObsaTia.Services;
-    using ObsaTia.Exceptions;
 
     /// <summary>
     /// シンボルシートの編集画面
@@ -756,7 +753,7 @@ namespace DradeVia.Symbol
             // before that the designer value stays.
             if (ObsaTia.Class.TableManager.IsInitialized)
             {
-                this.ptxtSheetName.MaxLength = ObsaTia.Class.TableManager.NPJTables.SymbolSheet.Columns[(int)ObsaTia.Class.SymbolSheetColumn.SYMBOLSHEET].MaxLength;
+                this.ptxtSheetName.MaxLength = ObsaTia.Class.TableManager.NPJTables.SymbolSheet.Columns[(int)ObsaTia.Class.SymbolSheetColumn.SymbolSheetName].MaxLength;
             }
             // Hooks m_db events to this control's public events, so listeners see name and global
             // changes however they are made.
@@ -805,8 +802,9 @@ namespace DradeVia.Symbol
         {
             // Skips validation while a row is being loaded or the application is ending; both
             // states set bInitialize, so a programmatic name change is never checked or written
-            // back.
-            if (this.bInitialize)
+            // back. A hidden editor (no sheet chosen) is skipped too: Mono validates hidden
+            // controls when the main window closes.
+            if (this.bInitialize || !this.Visible)
             {
                 return;
             }
@@ -837,8 +835,8 @@ namespace DradeVia.Symbol
                 // Looks for another sheet with the same name by excluding this sheet's own ID, so
                 // keeping the current name is never reported as a duplicate.
                 DataRow[] rresult = dtblSymbolSheet.Select(
-                    SymbolSheetColumn.SYMBOLSHEETID.ToString() + " <> " + this.m_db.SymbolSheetID
-                    + " AND " + SymbolSheetColumn.SYMBOLSHEET.ToString() + " = '"
+                    SymbolSheetColumn.SymbolSheetID.ToString() + " <> " + this.m_db.SymbolSheetID
+                    + " AND " + SymbolSheetColumn.SymbolSheetName.ToString() + " = '"
                     + this.ptxtSheetName.Text.Replace("'", "''") + "'");
                 if (rresult.Length > 0)
                 {

@@ -916,7 +916,7 @@ namespace DradeVia.Symbol
 
 			// A non-zero result from GetDeviceList means no device list is available, and no
 			// selector is shown.
-			if( this.m_db.GetDeviceList( ref p_Device, ref p_ListText ) == 0 )
+			if( this.m_db.GetDeviceList( out p_Device, out p_ListText ) == 0 )
 			{
 				using( RelationSelector p_Selector = new RelationSelector() )
 				{
@@ -1066,7 +1066,7 @@ namespace DradeVia.Symbol
 					p_ShortType,
 					sAddress,
 					m_db.DriverConnectPoint,
-					ref p_strCheckAddress ) )
+					out p_strCheckAddress ) )
 				{
 					// Check with array index 0
 					if( p_strCheckAddress.LastIndexOf( "#H_" ) != -1
@@ -1078,7 +1078,7 @@ namespace DradeVia.Symbol
 							this.txtDataType.DataType,
 							sAddress + "[0]",
 							m_db.DriverConnectPoint,
-							ref p_strCheckAddress2 ) )
+							out p_strCheckAddress2 ) )
 						{
 							MessageManager.InformationMessage(
 								MMK.INPUT_VALUE_CHECK,

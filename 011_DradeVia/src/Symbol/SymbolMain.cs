@@ -7,11 +7,11 @@ using System.Data;
 using ObsaTia.Interface;
 using ObsaTia.Class;
 using ObsaTia.Data;
-using CALLEVOEnv;
+using APSTEnv;
 using DradeVia.Symbol.Controls;
 namespace DradeVia.Symbol {
   using ArrayList = System.Collections.ArrayList;
-  using MyLw = CALLEVOLw.Lw;
+  using MyLw = APSTLw.Lw;
 
 	/// <summary>
 	/// SymbolMainの概要の説明です。
@@ -209,7 +209,7 @@ namespace DradeVia.Symbol {
           // htmlメッセージ読みこみ
           string htmlMessagePath = StringManager.GetString(SMK.DradeVia_Symbol_MessageMain_htmlMessage_Html_WindowsPC);
           // If the page fails to load, the error is reported and the pane is still made visible.
-          string path = System.IO.Path.Combine(CALLEVOApplicationInfo.GetStartUpPath(), StringManager.GetString(SMK.DradeVia_Symbol_MessageMain_htmlMessage_Html_WindowsPC));
+          string path = System.IO.Path.Combine(APSTApplicationInfo.GetStartUpPath(), StringManager.GetString(SMK.DradeVia_Symbol_MessageMain_htmlMessage_Html_WindowsPC));
           try {
             this.ucMessageMain.DisplayHtmlFile(path);
           }
@@ -601,9 +601,8 @@ namespace DradeVia.Symbol {
     /// <returns>接頭語が入った文字列</returns>
     private string ReadPrifixString(string sTarget) {
       INIFileAccesser ini = new INIFileAccesser();
-      string messageIniFile = CALLEVOApplicationInfo.GetStartUpPath()
-                            + @"\"
-                            + StringManager.GetString(SMK.DradeVia_Symbol_SymbolMain_ProgramLanguagePrifixFilePath);
+      string messageIniFile = System.IO.Path.Combine(APSTApplicationInfo.GetStartUpPath(),
+                            StringManager.GetString(SMK.DradeVia_Symbol_SymbolMain_ProgramLanguagePrifixFilePath));
 
       // The section name is fixed to "VC", so sTarget does not select the section.
       return ini.GetPrivateProfileStringEx("VC", "Prefix", "None", messageIniFile);
@@ -674,11 +673,11 @@ namespace DradeVia.Symbol {
         if (!s.IsLabel) {
           switch (iNumber) {
             case (int)T_ProgramNO.VC:
-              target = StringManager.GetString(SMK.CALLEVO_MainMenu_VC_WRITESYMBOL_METHOD, nodeName + "." + machineName, s.GetFullName());
+              target = StringManager.GetString(SMK.APST_MainMenu_VC_WRITESYMBOL_METHOD, nodeName + "." + machineName, s.GetFullName());
               break;
             case (int)T_ProgramNO.VB:
             default:
-              target = StringManager.GetString(SMK.CALLEVO_MainMenu_VB_WRITESYMBOL_METHOD, nodeName + "." + machineName, s.GetFullName());
+              target = StringManager.GetString(SMK.APST_MainMenu_VB_WRITESYMBOL_METHOD, nodeName + "." + machineName, s.GetFullName());
               break;
           }
         }
@@ -687,13 +686,13 @@ namespace DradeVia.Symbol {
           string method = GetMethodDeviceType(iDataType);
           switch (iNumber) {
             case (int)T_ProgramNO.VC:
-              target = StringManager.GetString(SMK.CALLEVO_MainMenu_VC_WRITE_METHOD, method, nodeName + "." + machineName, s.GetFullName());
+              target = StringManager.GetString(SMK.APST_MainMenu_VC_WRITE_METHOD, method, nodeName + "." + machineName, s.GetFullName());
               break;
             case (int)T_ProgramNO.VB:
             default:
               // The buffer type is requested with program number 0, which matches neither VC nor
               // VB in GetBufferDeviceType, so an empty string is passed here.
-              target = StringManager.GetString(SMK.CALLEVO_MainMenu_VB_WRITE_METHOD, method, nodeName + "." + machineName, s.GetFullName(), GetBufferDeviceType(iDataType, 0));
+              target = StringManager.GetString(SMK.APST_MainMenu_VB_WRITE_METHOD, method, nodeName + "." + machineName, s.GetFullName(), GetBufferDeviceType(iDataType, 0));
               break;
           }
         }
@@ -701,7 +700,7 @@ namespace DradeVia.Symbol {
       }
 
       if (retString == "") {
-        MessageManager.WarningMessage(SMK.CALLEVO_MainMenu_PROGRAM_WRITER, SMK.DradeVia_Symbol_SymbolNameNothing);
+        MessageManager.WarningMessage(SMK.APST_MainMenu_PROGRAM_WRITER, SMK.DradeVia_Symbol_SymbolNameNothing);
         return;
       }
       // クリップボードに書き込む
@@ -752,11 +751,11 @@ namespace DradeVia.Symbol {
         if (!s.IsLabel) {
           switch (iNumber) {
             case (int)T_ProgramNO.VC:
-              target = StringManager.GetString(SMK.CALLEVO_MainMenu_VC_READSYMBOL_METHOD, nodeName + "." + machineName, s.GetFullName());
+              target = StringManager.GetString(SMK.APST_MainMenu_VC_READSYMBOL_METHOD, nodeName + "." + machineName, s.GetFullName());
               break;
             case (int)T_ProgramNO.VB:
             default:
-              target = StringManager.GetString(SMK.CALLEVO_MainMenu_VB_READSYMBOL_METHOD, nodeName + "." + machineName, s.GetFullName());
+              target = StringManager.GetString(SMK.APST_MainMenu_VB_READSYMBOL_METHOD, nodeName + "." + machineName, s.GetFullName());
               break;
           }
         }
@@ -765,11 +764,11 @@ namespace DradeVia.Symbol {
           string method = GetMethodDeviceType(iDataType);
           switch (iNumber) {
             case (int)T_ProgramNO.VC:
-              target = StringManager.GetString(SMK.CALLEVO_MainMenu_VC_READ_METHOD, method, nodeName + "." + machineName, s.GetFullName());
+              target = StringManager.GetString(SMK.APST_MainMenu_VC_READ_METHOD, method, nodeName + "." + machineName, s.GetFullName());
               break;
             case (int)T_ProgramNO.VB:
             default:
-              target = StringManager.GetString(SMK.CALLEVO_MainMenu_VB_READ_METHOD, method, nodeName + "." + machineName, s.GetFullName(), GetBufferDeviceType(iDataType, 0));
+              target = StringManager.GetString(SMK.APST_MainMenu_VB_READ_METHOD, method, nodeName + "." + machineName, s.GetFullName(), GetBufferDeviceType(iDataType, 0));
               break;
           }
         }
@@ -777,7 +776,7 @@ namespace DradeVia.Symbol {
       }
 
       if (retString == "") {
-        MessageManager.WarningMessage(SMK.CALLEVO_MainMenu_PROGRAM_READER, SMK.DradeVia_Symbol_SymbolNameNothing);
+        MessageManager.WarningMessage(SMK.APST_MainMenu_PROGRAM_READER, SMK.DradeVia_Symbol_SymbolNameNothing);
         return;
       }
       // クリップボードに書き込む
@@ -826,7 +825,7 @@ namespace DradeVia.Symbol {
         // マシン名を取得
         machineName = GetMachineName();
 
-        target = StringManager.GetString(SMK.CALLEVO_MainMenu_DDE, nodeName + "." + machineName, s.GetFullName());
+        target = StringManager.GetString(SMK.APST_MainMenu_DDE, nodeName + "." + machineName, s.GetFullName());
 
         // 最終文字列に割り当て
         retString = retString + target;
@@ -1514,7 +1513,7 @@ namespace DradeVia.Symbol {
       // The selected sheet is saved and restored around the device monitor call, then the panes
       // are refreshed to match it.
       int cnt = ucMenuBox.SymbolSheetTree.SelectedSheet;
-      CALLEVOEnv.theApp.DeviceMonitorForm.ucStatus_DeviceMonitor(monitor_parameter);
+      APSTEnv.theApp.DeviceMonitorForm.ucStatus_DeviceMonitor(monitor_parameter);
       ucMenuBox.SymbolSheetTree.SelectedSheet = cnt;
       ucMenuBox_SymbolSheetChanged(this, new EventArgs());
     }

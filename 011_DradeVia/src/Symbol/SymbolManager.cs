@@ -6,8 +6,8 @@ using System.Runtime.InteropServices;
 using ObsaTia;
 using ObsaTia.Class;
 using ObsaTia.Data;
-using CALLEVOEnv;
-using CALLEVOLw;
+using APSTEnv;
+using APSTLw;
 
 namespace DradeVia.Symbol
 {

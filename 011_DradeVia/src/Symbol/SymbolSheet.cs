@@ -2079,7 +2079,7 @@ namespace DradeVia.Symbol {
 				return false;
 			}
 			// ccm is computed but not used.
-			DisplaySymbol ccm = ds.GetParentGroupSymbol();
+			T_Symbol ccm = ds.GetParentGroupSymbol();
 			// Pasting over more than one selected row replaces them, so it needs delete rights.
 			if (this.SelectedCount > 1) {
 				if (!(CanDelete())){

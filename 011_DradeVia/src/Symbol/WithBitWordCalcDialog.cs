@@ -136,7 +136,7 @@ namespace DradeVia.Symbol
 		{
 			if(e.KeyCode == Keys.Enter)
 			{
-				this.ucCalcAGPDriver_Closed(this, new BradeVel.SymbolEventArgs());
+				this.ucCalcAGPDriver_Closed(this, new System.EventArgs());
 			}
 			base.OnKeyDown (e);
 
@@ -195,11 +195,11 @@ namespace DradeVia.Symbol
 
 				ObsaTia.Class.PDrvConPoint con_point = ObsaTia.Class.T_ConnectPLC.GetDrvConnectPoint(t_node.NodeID, (int)plc_id);
 				ucCalcAGPDriver_Bit = APSTManager.MDC.GetDeviceControl(dll_name, ObsaTia.Class.DeviceTypeNumber.BIT, address, out m_bit_driver_no, con_point, t_node.NodeTypeEx);
-				ucCalcAGPDriver_Bit.Closed += new BradeVel.CloseEventHandler(this.ucCalcAGPDriver_Closed);
+				ucCalcAGPDriver_Bit.Closed += new System.EventHandler(this.ucCalcAGPDriver_Closed);
 				ucCalcAGPDriver_Bit.Control.Dock = DockStyle.Fill;
 				
 				ucCalcAGPDriver_Word = APSTManager.MDC.GetDeviceControl(dll_name, ObsaTia.Class.DeviceTypeNumber.WORD, address, out m_word_driver_no, con_point, t_node.NodeTypeEx);
-				ucCalcAGPDriver_Word.Closed += new BradeVel.CloseEventHandler(this.ucCalcAGPDriver_Closed);
+				ucCalcAGPDriver_Word.Closed += new System.EventHandler(this.ucCalcAGPDriver_Closed);
 				ucCalcAGPDriver_Word.Control.Dock = DockStyle.Fill;
 
 				if(isBit)

@@ -342,7 +342,7 @@ namespace DradeVia.Thema
                     objScenario.Order.AddNew();
                     objScenario.Order.OrderName = objScenario.Action.ActionName;
                     objScenario.Order.TriggerID = objScenario.Trigger.TriggerID;
-                    objScenario.Order.OrderType = (byte)OrderTypeNumber.Normal; //normal
+                    objScenario.Order.OrderType = (byte)OrderTypeNumber.Action; //normal
 
                     // command
                     ThemaManager.ThemaCommand cmd = objScenario.GetCommand(i + 1);
@@ -721,7 +721,7 @@ namespace DradeVia.Thema
                     objScenario.Order.AddNew();
                     objScenario.Order.OrderName = objScenario.Action.ActionName;
                     objScenario.Order.TriggerID = objScenario.Trigger.TriggerID;
-                    objScenario.Order.OrderType = (byte)OrderTypeNumber.Normal; //normal
+                    objScenario.Order.OrderType = (byte)OrderTypeNumber.Action; //normal
 
                     //command
                     ThemaManager.ThemaCommand cmd = objScenario.GetCommand(1);
@@ -1070,7 +1070,7 @@ namespace DradeVia.Thema
                     objScenario.Order.AddNew();
                     objScenario.Order.OrderName = objScenario.Action.ActionName;
                     objScenario.Order.TriggerID = objScenario.Trigger.TriggerID;
-                    objScenario.Order.OrderType = (byte)OrderTypeNumber.Normal; //normal
+                    objScenario.Order.OrderType = (byte)OrderTypeNumber.Action; //normal
 
                     //command
                     ThemaManager.ThemaCommand cmd = objScenario.GetCommand(1);
@@ -1426,7 +1426,7 @@ namespace DradeVia.Thema
                     objScenario.Order.AddNew();
                     objScenario.Order.OrderName = objScenario.Action.ActionName;
                     objScenario.Order.TriggerID = objScenario.Trigger.TriggerID;
-                    objScenario.Order.OrderType = (byte)OrderTypeNumber.Normal; //normal
+                    objScenario.Order.OrderType = (byte)OrderTypeNumber.Action; //normal
 
                     //command
                     ThemaManager.ThemaCommand cmd = objScenario.GetCommand(rpsel.SelectedIndex + 1);
@@ -1648,7 +1648,7 @@ namespace DradeVia.Thema
             // 登録データより取得
             string sql = NodePropertyColumn.IPAdr + " = " + iThisModuleIPAdr.ToString() +
                 " AND " + NodePropertyColumn.NodeType +
-                " = " + ((byte)NodeTypeNumber.Mtor1).ToString();
+                " = " + ((byte)NodeTypeNumber.PC).ToString();
             DataRow[] ary = TableManager.NPJTables.NodeProperty.Select(sql);
             if (ary.Length > 0)
             {
@@ -1660,7 +1660,7 @@ namespace DradeVia.Thema
             // デフォルト名称を使用
             else
             {
-                retStr = T_NodeProperty.GetDefaultName((byte)NodeTypeNumber.Mtor1);
+                retStr = T_NodeProperty.GetDefaultName((byte)NodeTypeNumber.PC);
                 iMyIPAdr = iThisModuleIPAdr;
             }
             return retStr;
@@ -1862,7 +1862,7 @@ namespace DradeVia.Thema
                 // not exist
                 else
                 {
-                    scn.ExecNode.AddNewEx(NodeTypeNumberEx.Mtor1);
+                    scn.ExecNode.AddNewEx(NodeTypeNumberEx.PC);
                     scn.ExecNode.My = ns.ExecNodeName;
                     scn.ExecNode.IPAdr = iMyIPAdr;
                 }
@@ -2109,7 +2109,7 @@ namespace DradeVia.Thema
                     // node type, Device is left as T_Symbol.Insert set it.
                     switch (ss.NodeType)
                     {
-                        case (byte)NodeTypeNumber.Mtor1:
+                        case (byte)NodeTypeNumber.PC:
                             ns.Device = ts.PCAddress;//PCAddress
                             break;
                         case (byte)NodeTypeNumber.AGP:
@@ -2290,7 +2290,7 @@ namespace DradeVia.Thema
                 if (ary.Length > 0)
                 {
                     np.Row = ary[0];
-                    if (np.NodeType != (byte)NodeTypeNumber.Mtor1)
+                    if (np.NodeType != (byte)NodeTypeNumber.PC)
                     {
                         MessageManager.InformationMessage(MMK.THEMA_WIZARD, SMK.DradeVia_Thema_NodeTypeError, np.My);
                         return false;
@@ -2302,7 +2302,7 @@ namespace DradeVia.Thema
                 T_NodeProperty np = new T_NodeProperty();
                 np.SetRow(ns.ExecNodeID);
                 // A selected operation node must be of type M-to-R1. A missing row passes.
-                if (np.Row != null && np.NodeType != (byte)NodeTypeNumber.Mtor1)
+                if (np.Row != null && np.NodeType != (byte)NodeTypeNumber.PC)
                 {
                     MessageManager.InformationMessage(MMK.THEMA_WIZARD, SMK.DradeVia_Thema_NodeTypeError, np.My);
                     return false;
@@ -3132,7 +3132,7 @@ namespace DradeVia.Thema
                             int intPos = szOutput.IndexOf(".xlt");
                             if (intPos != 0 && intPos != -1)
                             {
-                                ExcelManager em = new ExcelManager();
+                                DradeVia.Action.ExcelManager em = new DradeVia.Action.ExcelManager();
                                 // Close is called on both the success and exception paths, so the
                                 // workbook is released whichever path is taken. A file that fails
                                 // to open is simply skipped.
@@ -3343,7 +3343,7 @@ namespace DradeVia.Thema
                         // For any other type, $DeviceAdr$ is left in the line.
                         switch (src_np.NodeType)
                         {
-                            case (byte)NodeTypeNumberEx.Mtor1:
+                            case (byte)NodeTypeNumberEx.PC:
                                 line = line.Replace("$DeviceAdr$", ((ThemaSymbol)symList[i]).PCAddress);
                                 break;
                             case (byte)NodeTypeNumberEx.AGP:

@@ -581,7 +581,7 @@ namespace DradeVia.Thema
 					// A node name that already has a NodeProperty row keeps its stored address, so
 					// address entry is disabled.
 					DataRow[] rows = TableManager.NPJTables.NodeProperty.
-						Select(NodePropertyColumn.NodeName.ToString() + "= '" + EscapeFilterValue(nSelector.SrcNodeName) + "'");
+						Select(NodePropertyColumn.My.ToString() + "= '" + EscapeFilterValue(nSelector.SrcNodeName) + "'");
 					if (rows.Length != 0)			//入力済みの場合
 					{
 						nSelector.TxtAddressEnable = false;
@@ -591,7 +591,7 @@ namespace DradeVia.Thema
 			else if (this.Text == StringManager.GetString(SMK.APST_Start_StartMenu_btnReport_Text))
 			{
 				DataRow[] rows = TableManager.NPJTables.NodeProperty.
-					Select(NodePropertyColumn.NodeName.ToString() + "= '" + EscapeFilterValue(nSelector.SrcNodeName) + "'");
+					Select(NodePropertyColumn.My.ToString() + "= '" + EscapeFilterValue(nSelector.SrcNodeName) + "'");
 				if (rows.Length != 0)		//入力済みの場合
 				{
 					nSelector.TxtAddressEnable = false;
@@ -602,7 +602,7 @@ namespace DradeVia.Thema
 				if (sTitle != StringManager.GetString(SMK.DradeVia_Thema_ThemaManager_Logging_Title_0))
 				{
 					DataRow[] rows = TableManager.NPJTables.NodeProperty.
-						Select(NodePropertyColumn.NodeName.ToString() + "= '" + EscapeFilterValue(nSelector.SrcNodeName) + "'");
+						Select(NodePropertyColumn.My.ToString() + "= '" + EscapeFilterValue(nSelector.SrcNodeName) + "'");
 					if (rows.Length != 0)			//入力済みの場合
 					{
 						nSelector.TxtAddressEnable = false;

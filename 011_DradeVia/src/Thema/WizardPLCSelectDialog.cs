@@ -457,7 +457,7 @@ namespace DradeVia.Thema
                 //デバイスセレクトコントロールを表示
                 bool bAns = APSTManager.MDC.ShowDeviceControl(
                     sDriverName,
-                    DeviceTypeNumber.LOW3,
+                    DeviceTypeNumber.ddbDeviceAddressInput,
                     this.txtSysDevice,
                     ref defAdd,
                     DrvConnectPoint,
@@ -572,7 +572,7 @@ namespace DradeVia.Thema
             // The device is cleared first, so it stays empty when the ID is 0 or its controller or
             // driver row is missing.
             this.tmpTables.m_db.SystemAreaDevice = "";
-            string defAdd;
+            string defAdd = "";
 
             if (iMachineID != 0)
             {
@@ -599,7 +599,7 @@ namespace DradeVia.Thema
                             connectDriver.ProtoclDriverDLLName,
                             drvPoint,
                             0,
-                            out defAdd);
+                            ref defAdd);
                         this.tmpTables.m_db.SystemAreaDevice = defAdd;
                     }
                 }
@@ -705,12 +705,12 @@ namespace DradeVia.Thema
                     (System.Data.DataTable)this.tmpTables.m_tConnectPLC,
                     (System.Data.DataTable)this.tmpTables.m_tConnectDriver);
 
-                ushort iModel;
+                ushort iModel = 0;
                 uint uiCheck = UnManageDLLCaller.GetAGPInternalModelW(
                     sDriverName,
                     DrvConnectPoint,
                     this.tmpTables.m_db.SystemAreaDevice,
-                    out iModel);
+                    ref iModel);
                 if (uiCheck == 0)
                 {
                     return;
@@ -775,7 +775,7 @@ namespace DradeVia.Thema
                 // This maker check does not depend on i, so it repeats once per driver row, and it
                 // runs only for NodeType 1.
                 if (this.tmpTables.m_db.NodeType == 1 &&
-                    this.plcGroupEditControl.IsMakerSelected(out szCtrl) == false)
+                    this.plcGroupEditControl.IsMakerSelected(ref szCtrl) == false)
                 {
                     MessageManager.WarningMessage(
                         MMK.INPUT_VALUE_CHECK,
@@ -805,7 +805,7 @@ namespace DradeVia.Thema
                     this.tmpTables.m_db.ScreenDataLink == false)
                 {
                     szCtrl = "";
-                    if (this.plcGroupEditControl.IsPortSelected(out szCtrl) == false)
+                    if (this.plcGroupEditControl.IsPortSelected(ref szCtrl) == false)
                     {
                         MessageManager.WarningMessage(
                             MMK.INPUT_VALUE_CHECK,
@@ -824,9 +824,9 @@ namespace DradeVia.Thema
                 // This counts the controller rows that share this driver's NODE_ID and CONNECT_NO.
                 // For example, with a maximum of 4, five rows fail and four pass.
                 int iConPLCCount = this.tmpTables.m_tConnectPLC.Select(
-                    T_ConnectPLC.SchemaTable.GetColumnName(ConnectPLCColumn.NODE_ID)
+                    ConnectPLCColumn.NodeID.ToString()
                     + " = " + connectDriver.NodeID.ToString()
-                    + " AND " + T_ConnectPLC.SchemaTable.GetColumnName(ConnectPLCColumn.CONNECT_NO)
+                    + " AND " + ConnectPLCColumn.ConnectNumber.ToString()
                     + " = " + connectDriver.ConnectNumber.ToString()).Length;
                 if (iPLCMaxMachine < iConPLCCount)
                 {
@@ -852,9 +852,9 @@ namespace DradeVia.Thema
                 if (this.tmpTables.m_db.NodeType == 1 && connectDriver.CanPLCEdit == true)
                 {
                     if (this.tmpTables.m_tConnectPLC.Select(
-                        T_ConnectPLC.SchemaTable.GetColumnName(ConnectPLCColumn.NODE_ID)
+                        ConnectPLCColumn.NodeID.ToString()
                         + " = " + connectDriver.NodeID.ToString()
-                        + " AND " + T_ConnectPLC.SchemaTable.GetColumnName(ConnectPLCColumn.CONNECT_NO)
+                        + " AND " + ConnectPLCColumn.ConnectNumber.ToString()
                         + " = " + connectDriver.ConnectNumber.ToString()).Length == 0)
                     {
                         szCtrl = T_PLCList.GetPLCTypeName(
@@ -912,9 +912,9 @@ namespace DradeVia.Thema
                 // 'O''Neil'. The row's own MachineID is excluded so it does not count as its own
                 // duplicate. A null name is compared as "".
                 if (this.tmpTables.m_tConnectPLC.Select(
-                    T_ConnectPLC.SchemaTable.GetColumnName(ConnectPLCColumn.MACHINE_NAME) + " = '"
+                    ConnectPLCColumn.MachineName.ToString() + " = '"
                     + (connectPLC.MachineName ?? "").Replace("'", "''") + "' AND "
-                    + T_ConnectPLC.SchemaTable.GetColumnName(ConnectPLCColumn.MACHINE_ID) + " <> "
+                    + ConnectPLCColumn.MachineID.ToString() + " <> "
                     + connectPLC.MachineID.ToString()).Length > 0)
                 {
                     MessageManager.WarningMessage(
@@ -987,7 +987,7 @@ namespace DradeVia.Thema
                         sDriverName,
                         DrvConnectPoint,
                         this.tmpTables.m_db.SystemAreaDevice,
-                        out iInnerModel);
+                        ref iInnerModel);
                     // Any nonzero result from GetAGPInternalModelW rejects the device.
                     if (uiCheck != 0)
                     {

@@ -168,14 +168,14 @@ namespace DradeVia.Thema
                 // When the source has no property row for this node, a new row is created in the
                 // temporary table with an ID drawn from m_TmpMan, so m_db always refers to a row
                 // afterwards.
-                nodeProperty.AddNewEx(NodeTypeNumberEx.NodeProperty, m_tNodeProperty, this.m_TmpMan.table);
+                nodeProperty.AddNewEx(NodeTypeNumberEx.AGP, m_tNodeProperty, this.m_TmpMan.table);
             }
             this.m_db.Row = nodeProperty.Row;
 
             //ドライバ情報
             CopyConnectDriverTable(NodeSelectorDriver, m_tConnectDriver);
             T_ConnectDriver connectDriver = new T_ConnectDriver();
-            DataRow[] driverRows = m_tConnectDriver.Select(ConnectDriverColumn.BaseNodeID.ToString() + " = " + this.m_iNodeID.ToString());
+            DataRow[] driverRows = m_tConnectDriver.Select(ConnectDriverColumn.NodeID.ToString() + " = " + this.m_iNodeID.ToString());
             if (driverRows.Length > 0)
             {
                 connectDriver.Row = driverRows[0];
@@ -249,7 +249,7 @@ namespace DradeVia.Thema
 
             // Only the first row whose BaseNodeID equals m_iNodeID is copied; any further matching
             // rows in the source are dropped.
-            DataRow[] foundRows = sourceConncetDriver.Select(ConnectDriverColumn.BaseNodeID.ToString() + " = " + this.m_iNodeID.ToString());
+            DataRow[] foundRows = sourceConncetDriver.Select(ConnectDriverColumn.NodeID.ToString() + " = " + this.m_iNodeID.ToString());
 
             if (foundRows.Length > 0)
             {
@@ -277,7 +277,7 @@ namespace DradeVia.Thema
             // Rows are filtered by both this node and the connect number held by m_cd, so this
             // must run after m_cd.Row has been set from the driver copy; called earlier it filters
             // on the previous driver row.
-            DataRow[] foundRows = sourceConncetPLC.Select(ConnectPLCColumn.SourceNode.ToString() + " = " + this.m_iNodeID.ToString() + " AND " + ConnectPLCColumn.ConnectNumber.ToString() + " = " + this.m_cd.ConnectNumber.ToString());
+            DataRow[] foundRows = sourceConncetPLC.Select(ConnectPLCColumn.NodeID.ToString() + " = " + this.m_iNodeID.ToString() + " AND " + ConnectPLCColumn.ConnectNumber.ToString() + " = " + this.m_cd.ConnectNumber.ToString());
             foreach (DataRow foundRow in foundRows)
             {
                 StationProperty.T_ConnectPLC_AddCopy(foundRow, destConnectPLC);

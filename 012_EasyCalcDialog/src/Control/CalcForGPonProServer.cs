@@ -162,6 +162,15 @@ namespace EasyCalcDialog.Control
 
 		private System.ComponentModel.Container components = null;
 
+		public CalcForGPonProServer()
+		{
+			InitializeComponent();
+			lw = new EasyCalcDialog.BraleRix.Lw("CalcForGPonProServer");
+			// The address box as laid out, and narrowed to end before the member-name list beside it.
+			EditAddressNormalSize = EditAddress.Size;
+			EditAddressMinSize = new Size(comboMemberName.Left - EditAddress.Left - 4, EditAddress.Height);
+		}
+
 		protected override void Dispose( bool disposing )
 		{
 			if( disposing )

@@ -71,7 +71,7 @@ namespace EasyCalcDialog.Form {
 		/// モーダルにダイアログを表示
 		/// </summary>
 		/// <param name="control">ダイアログの表示位置を決めるための指準となるコントロール</param>
-		public virtual void ShowDialog( Control control )
+		public virtual void ShowDialog( System.Windows.Forms.Control control )
 		{
 			ShowDialog( control, -1, -1 );
 		}
@@ -81,7 +81,7 @@ namespace EasyCalcDialog.Form {
 		/// </summary>
 		/// <param name="control">ダイアログの表示位置を決めるための指準となるコントロール</param>
 		/// <param name="start_pos_X">ダイアログの表示位置(X,Y)を指定する場合に使用(-1ならば無視)</param>
-		public virtual void ShowDialog(Control control, int start_pos_X,int start_pos_Y)
+		public virtual void ShowDialog(System.Windows.Forms.Control control, int start_pos_X,int start_pos_Y)
 		{
 			// controlがフォーム内に含まれている場合のみ表示する
 

@@ -140,11 +140,9 @@ namespace EasyCalcDialog.Managed
 
 			//Temporary path
 			string strAppPath = m_szDriverDir;
-			// The start-up path is concatenated without a separator, so it must already end in
-			// one; for example "...\App\" gives "...\App\Protocol".
-			string strManagerPath = strAppPath + @"Protocol";
+			string strManagerPath = Path.Combine(strAppPath, "Protocol");
 			//Editドライバファイルパス
-			string strEditDriverFileName = strManagerPath + "\\EditDriver.dll";
+			string strEditDriverFileName = Path.Combine(strManagerPath, "EditDriver.dll");
 
 			//カレントディレクトリを保存する
 			string strDir = Directory.GetCurrentDirectory();
@@ -180,7 +178,7 @@ namespace EasyCalcDialog.Managed
 
 			// For dllname "X" this checks Protocol\X\XGUI.dll. Only this file's existence decides
 			// whether a driver is created; if it is missing, the result is -1.
-			string strProtocolFile = strAppPath + @"Protocol\" + dllname + @"\" + dllname + @"GUI.dll";
+			string strProtocolFile = Path.Combine(strAppPath, "Protocol", dllname, dllname + "GUI.dll");
 			//読み込むドライバファイル名
 			FileInfo finfo = new FileInfo(strProtocolFile);
 			if(finfo.Exists)

@@ -555,7 +555,7 @@ namespace EasyCalcDialog.UnManaged
 			// ul_FileSize includes the 32-byte header, so a file size of 1056 gives 1024 data
 			// bytes. The size must be at least 32.
 			btExtFileImage = new byte[uiFileSize];
-			Marshal.Copy(new IntPtr(unchecked((uint)((int)ext_file_entry + 32))) , btExtFileImage , 0 , (int)uiFileSize);
+			Marshal.Copy(IntPtr.Add(ext_file_entry, 32) , btExtFileImage , 0 , (int)uiFileSize);
 			return 0;
 		}
     }

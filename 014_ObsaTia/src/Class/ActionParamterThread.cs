@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
-using ObsaTia.LibProW32;
 
 namespace ObsaTia.Class
 {

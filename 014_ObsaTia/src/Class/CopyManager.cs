@@ -81,7 +81,7 @@ namespace ObsaTia.Class
 				for(int i = 0; i < row.Table.Columns.Count; i++)
 				{
 					//デバイス数を除外
-					if ( ( i != (int)SymbolColumn.DeviceCount ) )
+					if ( ( i != (int)SymbolColumn.SymbolCount ) )
 					{						
 						Data += "\t" + FieldDecode ( row[i], edit[i], row.Table.Columns[i].ColumnName, userdef );
 					}	
@@ -118,7 +118,7 @@ namespace ObsaTia.Class
 				Data += "<!--";
 				for (int i=0; i < table.Columns.Count; i++)
 				{	//デバイス数を除外
-					if ( ( i != (int)SymbolColumn.DeviceCount ) )
+					if ( ( i != (int)SymbolColumn.SymbolCount ) )
 					{						
 						keyword = StringManager.GetString( table.TableName + "." + i.ToString () );
 						if ( keyword == null )		Data += "\t" + table.Columns[i].ColumnName ;
@@ -175,7 +175,7 @@ namespace ObsaTia.Class
 				for (int i=0; i < table.Columns.Count; i++)
 				{
 					//デバイス数を除外
-					if ( ( i != (int)SymbolColumn.DeviceCount ) )
+					if ( ( i != (int)SymbolColumn.SymbolCount ) )
 					{						
 						keyword = StringManager.GetString( table.TableName + "." + i.ToString () );
 						edit[j2] = "";
@@ -346,17 +346,17 @@ namespace ObsaTia.Class
 			}
 			// Reset to 0 here; the real ID is set later when the referenced device is pasted.
 			rowArray[(int)NodePropertyColumn.SystemAreaMachineID] = 0;
-			rowArray[(int)NodePropertyColumn.NodeID] = null;
-			rowArray[(int)NodePropertyColumn.Equipment] = NodeID;
-			string old_Name = rowArray[(int)NodePropertyColumn.NodeName].ToString();
-            string szDefaultName = StringOperator.GetOriginalName(rowArray[(int)NodePropertyColumn.NodeName].ToString() );
+			rowArray[(int)NodePropertyColumn.ID] = null;
+			rowArray[(int)NodePropertyColumn.NodeID] = NodeID;
+			string old_Name = rowArray[(int)NodePropertyColumn.My].ToString();
+            string szDefaultName = StringOperator.GetOriginalName(rowArray[(int)NodePropertyColumn.My].ToString() );
 			// Names longer than 26 characters are cut from the raw name before a unique default
 			// name is made from them.
 			if( NODENAME_MAX_LENGTH < szDefaultName.Length )
 			{
-				szDefaultName = rowArray[(int)NodePropertyColumn.NodeName].ToString().Substring( 0, NODENAME_MAX_LENGTH );
+				szDefaultName = rowArray[(int)NodePropertyColumn.My].ToString().Substring( 0, NODENAME_MAX_LENGTH );
 			}
-			rowArray[(int)NodePropertyColumn.NodeName] = T_NodeProperty.GetDefaultName(szDefaultName);
+			rowArray[(int)NodePropertyColumn.My] = T_NodeProperty.GetDefaultName(szDefaultName);
 			int rows = TableManager.NPJTables.NodeProperty.Rows.Count;
 			int ipadr = (int)rowArray[(int)NodePropertyColumn.IPAdr];
 			// Steps the IP address up by one until no station conflicts, trying at most as many
@@ -365,19 +365,19 @@ namespace ObsaTia.Class
 			for(int i=0; i<rows; i++)
 			{
 				string filter;	
-				if	( (byte)rowArray[(int)NodePropertyColumn.NodeTypeEx] == (byte)NodeTypeNumber.SOFT_GP)
+				if	( (byte)rowArray[(int)NodePropertyColumn.NodeTypeEx] == (byte)NodeTypeNumberEx.EX_PC_HMI)
 				{
 					filter = NodePropertyColumn.IPAdr.ToString() + "=" + ipadr 
 						+ " AND " + NodePropertyColumn.NodeTypeEx.ToString () + "<>" 
-						+ (byte)NodeTypeNumber.NORMAL;
+						+ (byte)NodeTypeNumberEx.EX_ProServerEX;
 				}
 				else
 				{
-					if	( (byte)rowArray[(int)NodePropertyColumn.NodeTypeEx] == (byte)NodeTypeNumber.NORMAL )
+					if	( (byte)rowArray[(int)NodePropertyColumn.NodeTypeEx] == (byte)NodeTypeNumberEx.EX_ProServerEX )
 					{
 						filter = NodePropertyColumn.IPAdr.ToString() + "=" + ipadr 
 							+ " AND " + NodePropertyColumn.NodeTypeEx.ToString () + "<>" 
-							+ (byte)NodeTypeNumber.SOFT_GP;
+							+ (byte)NodeTypeNumberEx.EX_PC_HMI;
 					}
 					else
 					{
@@ -405,8 +405,8 @@ namespace ObsaTia.Class
 					throw new System.Exception();
 				}
 				else if ( !T_NodeProperty.AddressChecker(StringOperator.AddressConvert(ipadr), 
-											rowArray[(int)NodePropertyColumn.SubNetMask],
-											rowArray[(int)NodePropertyColumn.Gateway],
+											rowArray[(int)NodePropertyColumn.SubnetMask],
+											rowArray[(int)NodePropertyColumn.DefaultRoute],
 											(NodeTypeNumber)rowArray[(int)NodePropertyColumn.NodeType]==NodeTypeNumber.GP
 											) )
 				{
@@ -415,8 +415,8 @@ namespace ObsaTia.Class
 				//回路リストが無しの場合
 				if ( szDatas[24].Trim() == "0" )
 				{
-					rowArray[(int)NodePropertyColumn.CircuitList] = null;
-					rowArray[(int)NodePropertyColumn.CircuitCache] = 0;
+					rowArray[(int)NodePropertyColumn.TagData] = null;
+					rowArray[(int)NodePropertyColumn.TagDataID] = 0;
 				}
 				//回路リストを持つ場合
 				else
@@ -431,8 +431,8 @@ namespace ObsaTia.Class
 					byte[] binary = System.Convert.FromBase64String( szFull_data );
 					if ( null != binary && 0 != binary.Length )
 					{
-						rowArray[(int)NodePropertyColumn.CircuitList] =binary;
-						rowArray[(int)NodePropertyColumn.CircuitCache] = TagPLCCache.RegistNodePropertyTagData( binary );
+						rowArray[(int)NodePropertyColumn.TagData] =binary;
+						rowArray[(int)NodePropertyColumn.TagDataID] = TagPLCCache.RegistNodePropertyTagData( binary );
 					}
 				}
 				TableManager.NPJTables.NodeProperty.Rows.Add(rowArray);
@@ -474,28 +474,28 @@ namespace ObsaTia.Class
 				}
 				rowArray[0] = null;
 				rowArray[(int)ConnectDriverColumn.NodeID] = NodeID;
-				rowArray[(int)ConnectDriverColumn.Connect] = ConnectNumber;
+				rowArray[(int)ConnectDriverColumn.ConnectDriverID] = ConnectNumber;
 				rowArray[(int)ConnectDriverColumn.ConnectNumber] = ConnectNumber;
 				
-				byte partID = (byte)rowArray[(int)ConnectDriverColumn.BoardPartNumber];
+				byte partID = (byte)rowArray[(int)ConnectDriverColumn.EXTENDED_CHG_ASCI];
 				// Board part numbers outside 1 to 8 are rejected; any exception leads to the
 				// warning and a false result.
 				if ( 1 > partID || 8 < partID ) throw new System.NullReferenceException();
 				
 				T_NodeProperty node = new T_NodeProperty();
 				node.SetRow ( NodeID );
-				if (!T_PLCList.IsExistDll((string)rowArray[(int)ConnectDriverColumn.DriverFileName], (NodeTypeNumber)node.NodeType))
+				if (!T_PLCList.IsExistDll((string)rowArray[(int)ConnectDriverColumn.ProtoclDriverDLLName], node.NodeType))
 				{
 					throw new System.ArgumentException( "指定したDLLは存在しません。" );
 				}
 
-                Boolean isSoftPLC = T_PLCList.IsSoftPLC((string)rowArray[(int)ConnectDriverColumn.DriverFileName]);
+                Boolean isSoftPLC = T_PLCList.IsSoftPLC((string)rowArray[(int)ConnectDriverColumn.ProtoclDriverDLLName]);
 				
 				//コネクトディレクトリーがない場合
 				if ( szDatas[12].Trim() == "0" )
 				{
-					rowArray[(int)ConnectDriverColumn.ConnectDirectory] = "";
-					rowArray[(int)ConnectDriverColumn.ConnectDirectoryCache] = 0;
+					rowArray[(int)ConnectDriverColumn.ExtFile] = "";
+					rowArray[(int)ConnectDriverColumn.ExtFileID] = 0;
 				}
 				//コネクトディレクトリーがある場合
 				else if ( true == isSoftPLC )
@@ -507,16 +507,16 @@ namespace ObsaTia.Class
 					{
 						szConnect_directory_full_data += szDatas[15+i].Trim();
 					}
-					rowArray[(int)ConnectDriverColumn.ConnectDirectory] =szConnect_directory_full_data;
+					rowArray[(int)ConnectDriverColumn.ExtFile] =szConnect_directory_full_data;
                     // The returned handle is kept so the catch can release it if adding the row
                     // fails.
                     ret_pointer = LibSoftPLCAPIWrapper.RegistConnectDriverExtFileW((byte)SoftPLCAPITypeEnum.PLC_IOM, szConnect_directory_full_data);
-					rowArray[(int)ConnectDriverColumn.ConnectDirectoryCache] = ret_pointer;
+					rowArray[(int)ConnectDriverColumn.ExtFileID] = ret_pointer;
 				}
 				else
 				{
-					rowArray[(int)ConnectDriverColumn.ConnectDirectory] = "";
-					rowArray[(int)ConnectDriverColumn.ConnectDirectoryCache] = 0;
+					rowArray[(int)ConnectDriverColumn.ExtFile] = "";
+					rowArray[(int)ConnectDriverColumn.ExtFileID] = 0;
 				}
 				TableManager.NPJTables.ConnectDriver.Rows.Add(rowArray);
 			}
@@ -568,25 +568,25 @@ namespace ObsaTia.Class
 			}
 			
 			DataRow [] rows = TableManager.NPJTables.ConnectPLC.Select( ( ConnectPLCColumn.NodeID).ToString() + " = " + NodeID.ToString() );
-			rowArray[(int)ConnectPLCColumn.Number] = null;
+			rowArray[(int)ConnectPLCColumn.ID] = null;
 			rowArray[(int)ConnectPLCColumn.NodeID] = NodeID;
 			rowArray[(int)ConnectPLCColumn.MachineID] = MachineID;
-			if (rowArray[(int)ConnectPLCColumn.DeviceName].ToString() != "#MEMLINK")
+			if (rowArray[(int)ConnectPLCColumn.MachineName].ToString() != "#MEMLINK")
 			{
 				//追加対応　新メモリーリンク
-				if ( -2 == T_ConnectPLC.GetMachineID ( NodeID, rowArray[(int)ConnectPLCColumn.DeviceName].ToString() ) )
+				if ( -2 == T_ConnectPLC.GetMachineID ( NodeID, rowArray[(int)ConnectPLCColumn.MachineName].ToString() ) )
 				{
-					rowArray[(int)ConnectPLCColumn.DeviceName] = rowArray[(int)ConnectPLCColumn.DeviceName].ToString();
+					rowArray[(int)ConnectPLCColumn.MachineName] = rowArray[(int)ConnectPLCColumn.MachineName].ToString();
 				}
 				else
 				{
-					rowArray[(int)ConnectPLCColumn.DeviceName] = 
-						T_ConnectPLC.GetDefaultName(ObsaTia.Data.StringOperator.GetOriginalName(rowArray[(int)ConnectPLCColumn.DeviceName].ToString()),rows);
+					rowArray[(int)ConnectPLCColumn.MachineName] = 
+						T_ConnectPLC.GetDefaultName(ObsaTia.Data.StringOperator.GetOriginalName(rowArray[(int)ConnectPLCColumn.MachineName].ToString()),rows);
 				}
 			}
 			else
 			{
-				rowArray[(int)ConnectPLCColumn.DeviceName] = rowArray[(int)ConnectPLCColumn.DeviceName].ToString();
+				rowArray[(int)ConnectPLCColumn.MachineName] = rowArray[(int)ConnectPLCColumn.MachineName].ToString();
 			}
 			try
 			{			
@@ -667,17 +667,17 @@ namespace ObsaTia.Class
 							}
 							DataRow row = TableManager.WorkTables.GlobalDefinition_Tmp.NewRow();							
 							row[(int)GlobalDefinitionColumn.ID] = (int)rowArray[(int)GlobalDefinitionColumn.ID];
-							if	( rowArray[(int)GlobalDefinitionColumn.Index] != System.DBNull.Value )
+							if	( rowArray[(int)GlobalDefinitionColumn.Definition] != System.DBNull.Value )
 							{
-								row[(int)GlobalDefinitionColumn.Index] = (string) rowArray[(int)GlobalDefinitionColumn.Index];
+								row[(int)GlobalDefinitionColumn.Definition] = (string) rowArray[(int)GlobalDefinitionColumn.Definition];
 							}
-							if	( rowArray[(int)GlobalDefinitionColumn.Value] != System.DBNull.Value )
+							if	( rowArray[(int)GlobalDefinitionColumn.ConstValue] != System.DBNull.Value )
 							{
-								row[(int)GlobalDefinitionColumn.Value] = (int) rowArray[(int)GlobalDefinitionColumn.Value];
+								row[(int)GlobalDefinitionColumn.ConstValue] = (int) rowArray[(int)GlobalDefinitionColumn.ConstValue];
 							}
-							if	( rowArray[(int)GlobalDefinitionColumn.Description] != System.DBNull.Value )
+							if	( rowArray[(int)GlobalDefinitionColumn.Comment] != System.DBNull.Value )
 							{
-								row[(int)GlobalDefinitionColumn.Description] = (string) rowArray[(int)GlobalDefinitionColumn.Description];
+								row[(int)GlobalDefinitionColumn.Comment] = (string) rowArray[(int)GlobalDefinitionColumn.Comment];
 							}	
 							TableManager.WorkTables.GlobalDefinition_Tmp.Rows.InsertAt( row, index );
 						}
@@ -984,7 +984,7 @@ namespace ObsaTia.Class
 				{
 					return false;
 				}
-				symbol.SymbolName = rowArray[(int)SymbolColumn.SymbolName].ToString();
+				symbol.SymbolName = rowArray[(int)SymbolColumn.Symbol].ToString();
 				symbol.Attribute = (byte)rowArray[(int)SymbolColumn.Attribute];
 				symbol.Property = (short)rowArray[(int)SymbolColumn.Property];
 				symbol.Straight = (short)rowArray[(int)SymbolColumn.Straight];
@@ -992,7 +992,7 @@ namespace ObsaTia.Class
 				symbol.DeviceCountEnd = rowArray[(int)SymbolColumn.DeviceCountEnd].ToString();
 				symbol.DisplayColor = Color.FromArgb((int)rowArray[(int)SymbolColumn.DisplayColor]);
 				symbol.UserDefinition = rowArray[(int)SymbolColumn.UserDefinition].ToString();
-				symbol.SymbolCount = (short)rowArray[(int)SymbolColumn.DeviceCount];
+				symbol.SymbolCount = (short)rowArray[(int)SymbolColumn.SymbolCount];
 				symbol.CalcDevice();
 			}
 			catch
@@ -1038,8 +1038,8 @@ namespace ObsaTia.Class
 						}
 						T_UsedIDTable ID_table = new T_UsedIDTable();
 						ID_table.SetRow();
-						rowArray[(int)ActionListColumn.ActionID] = null;
-						rowArray[(int)ActionListColumn.Plan] = ID_table.ActionID + 1;
+						rowArray[(int)ActionListColumn.ID] = null;
+						rowArray[(int)ActionListColumn.ActionID] = ID_table.ActionID + 1;
 						rowArray[(int)ActionListColumn.ActionName] = T_ActionList.GetDefaultName(StringOperator.GetOriginalName(rowArray[(int)ActionListColumn.ActionName].ToString()));
 						if ( dispText == "" )
 						{
@@ -1118,10 +1118,10 @@ namespace ObsaTia.Class
 								rowArray[j] = items[j+2];
 							}
 						}
-						rowArray[(int)TriggerColumn.TriggerID] = null;
+						rowArray[(int)TriggerColumn.ID] = null;
 						T_UsedIDTable ID_table = new T_UsedIDTable();
 						ID_table.SetRow();
-						rowArray[(int)TriggerColumn.Plan] = ID_table.TriggerID + 1;
+						rowArray[(int)TriggerColumn.TriggerID] = ID_table.TriggerID + 1;
 						rowArray[(int)TriggerColumn.TriggerName] = T_Trigger.GetDefaultName(StringOperator.GetOriginalName(rowArray[(int)TriggerColumn.TriggerName].ToString()));
 						if ( dispText == "" )
 						{
@@ -1267,11 +1267,11 @@ namespace ObsaTia.Class
 					rowArray[i] = szDatas[i+2];
 				}
 			}
-			rowArray[(int)OrderListColumn.TableNumber] = null;
-			rowArray[(int)OrderListColumn.DataForwardID] = OrderID;
-			rowArray[(int)OrderListColumn.DataForwardName] = T_OrderList.GetDefaultName(StringOperator.GetOriginalName(rowArray[(int)OrderListColumn.DataForwardName].ToString()));
+			rowArray[(int)OrderListColumn.ID] = null;
+			rowArray[(int)OrderListColumn.OrderID] = OrderID;
+			rowArray[(int)OrderListColumn.OrderName] = T_OrderList.GetDefaultName(StringOperator.GetOriginalName(rowArray[(int)OrderListColumn.OrderName].ToString()));
 			string report_name;
-			report_name = (string)rowArray[(int)OrderListColumn.DataForwardName];
+			report_name = (string)rowArray[(int)OrderListColumn.OrderName];
 			if(report_name.Length > 32)
 			{
 				MessageManager.WarningMessage(APSTEnv.SMK.DataForward, APSTEnv.SMK.ObsaTia_Class_CopyManager_TriggerLengthOver,
@@ -1289,7 +1289,7 @@ namespace ObsaTia.Class
 					StringManager.GetString(APSTEnv.SMK.ORDER), line);
 				return "";
 			}
-			return (string)rowArray[(int)OrderListColumn.DataForwardName];
+			return (string)rowArray[(int)OrderListColumn.OrderName];
 		}
 
 		public bool CommandListPaste(string line, int OrderID, int CommandTblID)
@@ -1309,9 +1309,9 @@ namespace ObsaTia.Class
 					rowArray[i] = szDatas[i+2];
 				}
 			}
-			rowArray[(int)CommandListColumn.CommandID] = null;
-			rowArray[(int)CommandListColumn.TableNumber] = OrderID;
-			rowArray[(int)CommandListColumn.CommandTblID] = CommandTblID;
+			rowArray[(int)CommandListColumn.ID] = null;
+			rowArray[(int)CommandListColumn.OrderID] = OrderID;
+			rowArray[(int)CommandListColumn.CommnadTblID] = CommandTblID;
 
 			try
 			{

@@ -57,6 +57,19 @@ namespace ObsaTia.Class
         /// 自身の整理番号がDISCORD & 送信先PLC整理番号がDISCORDの場合
         /// </summary>
         EN_ONLINE_SelfDISCORD_TargetDISCORD,
+
+        // The names the Transfer page (021 TransferMain, NodeStateInfo) reads the results by.
+        // TotalMatch | SendMatch (3) is the transfer done despite a difference.
+        Universal = EN_NonCheck,
+        TotalMatch = EN_DoTransfer_ACCORD,
+        SendMatch = 2,
+        NodeDiff = EN_UnDoTransfer_DISCORD,
+        Non = EN_ONLINE_SelfACORD_TargetNone,
+        SimulatorMatch = EN_ONLINE_SelfACORD_TargetACORD,
+        SimulatorSendMatch = EN_ONLINE_SelfACORD_TargetDISCORD,
+        PlcDiff = EN_ONLINE_SelfDISCORD_TargetNone,
+        SimulatorTypeDiff = EN_ONLINE_SelfDISCORD_TargetACORD,
+        SimulatorDiff = EN_ONLINE_SelfDISCORD_TargetDISCORD,
     }
 
     /// <summary>
@@ -227,7 +240,14 @@ namespace ObsaTia.Class
         /// <summary>
         /// 論理和の二項状態
         /// </summary>
-        TWO_OR
+        TWO_OR,
+
+        /// <summary>
+        /// ONE, TWO_AND, TWO_OR の別名（トリガー編集）
+        /// </summary>
+        NOT_USE = ONE,
+        AND = TWO_AND,
+        OR = TWO_OR
     }
 
     /// <summary>
@@ -498,6 +518,11 @@ namespace ObsaTia.Class
         COUNT,
 
         /// <summary>
+        /// ノードがまだ選ばれていない
+        /// </summary>
+        SELECTION = 0xFE,
+
+        /// <summary>
         /// エラー値
         /// </summary>
         ERROR = 0xFF
@@ -559,7 +584,30 @@ namespace ObsaTia.Class
         /// <summary>
         /// エラー値
         /// </summary>
-        EX_ERROR = 0xFF
+        EX_ERROR = 0xFF,
+
+        /// <summary>
+        /// 機種の別名（ノード検索）
+        /// </summary>
+        PC = EX_ProServerEX,
+        AGP = EX_GP3000,
+        GP = EX_GP,
+        WGP = EX_PC_HMI,
+        LT = EX_LT,
+        GP4000 = EX_GP4000,
+        SP5B10 = EX_SP5000,
+        ST6000 = EX_ST6000,
+
+        // The names the Transfer page's online check (021 TransferMain) chooses the query by.
+        // The three kinds this product has; the others are kinds it has not got, with values
+        // RegularNodeTypeNumberEx never gives.
+        AGP3000 = EX_GP3000,
+        LT4000_GP = EX_LT,
+        Go1000S_STANDALONE = EX_PC_HMI,
+        AGP3000_STANDALONE = 0x12,
+        GP3000 = 0x13,
+        GP3000_WLAN = 0x14,
+        GP3000_RFID = 0x15
     }
 
     /// <summary>
@@ -605,7 +653,19 @@ namespace ObsaTia.Class
         /// <summary>
         /// GP
         /// </summary>
-        EX_GP = 7
+        EX_GP = 7,
+
+        /// <summary>
+        /// 機種の別名（ノードのプロパティ）
+        /// </summary>
+        PC = EX_ProServerEX,
+        ST6000 = EX_ST6000,
+        HMI = EX_PC_HMI,
+        SP5000 = EX_SP5000,
+        GP4000 = EX_GP4000,
+        AGP = EX_GP3000,
+        LT = EX_LT,
+        GP = EX_GP
     }
 
     /// <summary>
@@ -741,7 +801,19 @@ namespace ObsaTia.Class
         /// <summary>
         /// 内部デバイス
         /// </summary>
-        InnerDevice = -1
+        InnerDevice = -1,
+
+        /// <summary>
+        /// PLCがまだ選ばれていない（InnerDevice の別名）
+        /// </summary>
+        PLC_NOTHING_YET = InnerDevice,
+        NON_SELECTED = InnerDevice,
+
+        /// <summary>
+        /// PLCが見つからない（ERROR の別名）
+        /// </summary>
+        PLC_NO_ITEM = ERROR,
+        NOT_FIND_PROPERTY = ERROR
     }
 
     /// <summary>
@@ -946,6 +1018,15 @@ namespace ObsaTia.Class
         /// 拡張USBのポート番号
         /// </summary>
         USB_EX,
+
+        /// <summary>
+        /// 項目の別名（PLCリストの表示と検索）
+        /// </summary>
+        name = DriverName,
+        maker = MakerName,
+        FileName = DllName,
+        MDLName = DriverName,
+        ProtocolDriverDLLName = DllName,
     }
 
     /// <summary>
@@ -966,7 +1047,14 @@ namespace ObsaTia.Class
         /// <summary>
         /// 操作を打ち切り
         /// </summary>
-        PRWIMPORTSTATE_CANCEL = 2
+        PRWIMPORTSTATE_CANCEL = 2,
+
+        /// <summary>
+        /// 別名
+        /// </summary>
+        OK = PRWIMPORTSTATE_NOERROR,
+        NG = PRWIMPORTSTATE_ERROR,
+        CANCEL = PRWIMPORTSTATE_CANCEL
     }
     /// <summary>
     /// ポートテーブルカラム
@@ -981,7 +1069,13 @@ namespace ObsaTia.Class
         /// <summary>
         /// ポート名
         /// </summary>
-        Name
+        Name,
+
+        /// <summary>
+        /// 項目の別名
+        /// </summary>
+        PortName = Name,
+        MappingID = ID
     }
 
     /// <summary>
@@ -1601,6 +1695,15 @@ namespace ObsaTia.Class
         /// 階層2のブロック終わる属性
         /// </summary>
         LEVEL_TWO_END,
+
+        /// <summary>
+        /// An older attribute vocabulary (operand, structure, array and structure array rows) that
+        /// only the symbol tree view (DradeVia SymbolTreeView) compares with; no row holds these.
+        /// </summary>
+        Operand = 0x20,
+        Structure = 0x21,
+        Array = 0x22,
+        StructureArray = 0x23,
 
         /// <summary>
         /// エラー値

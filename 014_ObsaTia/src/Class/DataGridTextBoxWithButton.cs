@@ -4,7 +4,6 @@ using System.Drawing;
 using System.ComponentModel;
 
 using ObsaTia.Controls;
-using NPJDb.Db.Table.NPJ;
 using APSTEnv;
 
 namespace ObsaTia.Class {

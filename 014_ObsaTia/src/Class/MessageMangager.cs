@@ -774,11 +774,25 @@ namespace ObsaTia.Class
         public const int MaxMessageLength = 3000;
 
         /// <summary>
-        /// Calls MessageBoxW with a Unicode charset, so Japanese caption and message text pass
-        /// through unchanged. The int result is the IDxxx code of the button pressed.
+        /// MessageBoxW, shown through Windows Forms: the MB_ flags give the buttons, the icon and
+        /// the default button, and the result is the IDxxx code of the button pressed.
         /// </summary>
-        [DllImport("User32.dll", EntryPoint = "MessageBoxW", CharSet = CharSet.Unicode)]
-        private static extern int ex_show(IntPtr hWnd, string text, string caption, uint type);
+        private static int ex_show(IntPtr hWnd, string text, string caption, uint type)
+        {
+            MessageBoxButtons buttons = (type & 0xF) == MB_YESNOCANCEL ? MessageBoxButtons.YesNoCancel
+                : (type & 0xF) == MB_YESNO ? MessageBoxButtons.YesNo : MessageBoxButtons.OK;
+            MessageBoxIcon icon = (type & 0xF0) == MB_ICONHAND ? MessageBoxIcon.Hand
+                : (type & 0xF0) == MB_ICONQUESTION ? MessageBoxIcon.Question
+                : (type & 0xF0) == MB_ICONEXCLAMATION ? MessageBoxIcon.Exclamation
+                : (type & 0xF0) == MB_ICONASTERISK ? MessageBoxIcon.Asterisk : MessageBoxIcon.None;
+            MessageBoxDefaultButton button = (type & 0xF00) == MB_DEFBUTTON3 ? MessageBoxDefaultButton.Button3
+                : (type & 0xF00) == MB_DEFBUTTON2 ? MessageBoxDefaultButton.Button2 : MessageBoxDefaultButton.Button1;
+            Control owner = Control.FromHandle(hWnd);
+            DialogResult result = (owner != null) ? MessageBox.Show(owner, text, caption, buttons, icon, button)
+                : MessageBox.Show(text, caption, buttons, icon, button);
+            return result == DialogResult.Yes ? (int)IDYES : result == DialogResult.No ? (int)IDNO
+                : result == DialogResult.Cancel ? (int)IDCANCEL : 1;
+        }
 
         /// <summary>
         /// プロセスの GetLastActivePopup 関数を API で取得します。

@@ -1,6 +1,5 @@
 using System;
 
-using ObsaTia.LibProW32;
 using APSTEnv;
 
 namespace ObsaTia.Class

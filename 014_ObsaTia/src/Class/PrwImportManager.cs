@@ -13,7 +13,7 @@ using ObsaTia.Data;
 using ObsaTia.Class;
 using ObsaTia.Class.PrwImport;
 using ObsaTia.Class.FileIO;
-using APSTManager;
+using static ObsaTia.Class.APSTManager;
 
 namespace ObsaTia.Class
 {
@@ -651,7 +651,7 @@ namespace ObsaTia.Class
 			{
 				return (PRWIMPORTSTATE.PRWIMPORTSTATE_CANCEL);
 			}
-			if (np.NodeType != (int)NodeTypeNumber.MT)
+			if (np.NodeType != (int)NodeTypeNumber.GP)
 			{
 				return (PRWIMPORTSTATE.PRWIMPORTSTATE_CANCEL);
 			}

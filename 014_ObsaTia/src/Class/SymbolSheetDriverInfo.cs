@@ -1,6 +1,4 @@
 using APSTEnv;
-using Square.APSystem;
-using Square.Square2D;
 
 namespace ObsaTia.Class
 {

@@ -8,6 +8,15 @@ namespace ObsaTia.Class
 	/// </summary>
 	public class T_ActionList:T_BaseTable, ObsaTia.Interface.IRowAccess
 	{
+		/// <summary>
+		/// ActionListの項目（ActionListColumn の値）
+		/// </summary>
+		public enum ActionListNames
+		{
+			ActionName = ActionListColumn.ActionName,
+			AttachmentObject = ActionListColumn.AttachmentObject,
+		}
+
 		public T_ActionList()
 		{}
 		public DataRow Row

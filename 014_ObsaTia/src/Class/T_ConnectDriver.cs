@@ -3,11 +3,11 @@ using System.Collections;
 using System.Text;
 using System.Data;
 using ObsaTia.Interface;
-using CALLEVOLw;
+using APSTLw;
 using ObsaTia.Data;
 using NPJDb;
 using NPJDb.UnManaged;
-using CALLEVOEnv;
+using APSTEnv;
 
 namespace ObsaTia.Class
 {
@@ -1016,7 +1016,7 @@ namespace ObsaTia.Class
             if ((TableManager.IsInitialized) && (porttype != DBNull.Value) && (porttype != null))
             {
                 short pt = TableManager.GetShortValue(porttype);
-                if (pt == (short)PortTypeNumber.COM)
+                if (pt == (short)PortTypeNumber.SIO)
                 {
                     return "COM";
                 }

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using APSTEnv;
-using APSTManager;
+using static ObsaTia.Class.APSTManager;
 using ObsaTia.Interface;
 
 namespace ObsaTia.Class {
@@ -1035,7 +1035,7 @@ namespace ObsaTia.Class {
         /// <param name="DataType">該当するPLCのデータタイプ</param>
         /// <param name="DeviceString">該当するPLCのデバイス名称</param>
         public static bool IsDeviceString(object NodeID, object MachineID, short DataType, string DeviceString) { 
-            APSTManager.ManageDLLCaller.TagInfo tagInfo;
+            ManageDLLCaller.TagInfo tagInfo;
             return IsDeviceString(NodeID, MachineID, DataType, DeviceString, out tagInfo);
         }
 
@@ -1048,7 +1048,7 @@ namespace ObsaTia.Class {
         /// <param name="DeviceString">該当するPLCのデバイス名称</param>
         /// <param name="tagInfo">該当タグ情報</param>
         public static bool IsDeviceString(
-            object NodeID, object MachineID, short DataType, string DeviceString, out APSTManager.ManageDLLCaller.TagInfo tagInfo) {
+            object NodeID, object MachineID, short DataType, string DeviceString, out ManageDLLCaller.TagInfo tagInfo) {
             tagInfo = null;
             // Null or empty IDs return false without calling the driver, and tagInfo stays null.
             if(NodeID != null && MachineID != null && NodeID.ToString() != "" && MachineID.ToString() != "") {

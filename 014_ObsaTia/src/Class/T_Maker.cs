@@ -26,7 +26,7 @@ namespace ObsaTia.Class {
 				if ( m_dr != null &&
 					!m_dr.RowState.Equals(DataRowState.Detached) &&
 					!m_dr.RowState.Equals(DataRowState.Deleted) )
-					return TableManager.GetStringValue(m_dr[2]);
+					return TableManager.GetStringValue(m_dr[(int)MakerColumn.Name]);
 				return "";
 			}
 			set {
@@ -34,9 +34,9 @@ namespace ObsaTia.Class {
 					!m_dr.RowState.Equals(DataRowState.Detached) &&
 					!m_dr.RowState.Equals(DataRowState.Deleted) ) {
 					if ( value == "" )
-						m_dr[2] = System.Convert.DBNull;
+						m_dr[(int)MakerColumn.Name] = System.Convert.DBNull;
 					else
-						m_dr[2] = value;
+						m_dr[(int)MakerColumn.Name] = value;
 				}
 			}
 		}

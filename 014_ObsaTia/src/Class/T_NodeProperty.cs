@@ -5,7 +5,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using ObsaTia.Data;
 using ObsaTia.Interface;
-using ObsaTia.TableAccess;
 using APSTEnv;
 
 namespace ObsaTia.Class {
@@ -24,6 +23,12 @@ namespace ObsaTia.Class {
 									"File"
 		};
 
+		#endregion
+
+		#region node types (NodeType column)
+		public const byte NT_VIRTUAL = (byte)NodeTypeNumber.PC;	// ProServer (">PS")
+		public const byte NT_PLCNODE = (byte)NodeTypeNumber.AGP;	// PLCs inside (">AGP")
+		public const byte NT_ETHER = (byte)NodeTypeNumber.GP;		// PLC through a driver
 		#endregion
 
 		#region コンストラクタ
@@ -699,10 +704,10 @@ namespace ObsaTia.Class {
 			}
 			param[(int)NodePropertyColumn.My]					= GetDefaultName(NodeTypeEx);
 			param[(int)NodePropertyColumn.ScreenData]			= System.DBNull.Value;
-			param[(int)NodePropertyColumn.System100Date]		= 0;
+			param[(int)NodePropertyColumn.S100Date]		= 0;
 			param[(int)NodePropertyColumn.ScreenDataBuildNo]	= 0;
-			param[(int)NodePropertyColumn.System1Date]			= 0;
-			param[(int)NodePropertyColumn.System10002Date]		= 0;
+			param[(int)NodePropertyColumn.S1Date]			= 0;
+			param[(int)NodePropertyColumn.S10002Date]		= 0;
 			param[(int)NodePropertyColumn.ScreenDataUpdate]		= false;
 			param[(int)NodePropertyColumn.OnlineUpdate]			= false;
 			param[(int)NodePropertyColumn.ScreenDataLink]		= false;

@@ -14,6 +14,16 @@ namespace ObsaTia.Class
 	{
 		private DataRow	m_dr;
 
+		/// <summary>
+		/// オーダーの種類（OrderType カラムの値）
+		/// </summary>
+		public enum OrderListType
+		{
+			OTHER = OrderTypeNumber.Action,
+			DISTRIBUTE = OrderTypeNumber.DistributeDataForward,
+			COLLECT = OrderTypeNumber.CollectDataForward,
+		}
+
 		public	T_OrderList()
 		{
 		}

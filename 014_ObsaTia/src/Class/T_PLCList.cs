@@ -147,7 +147,7 @@ namespace ObsaTia.Class
             {
                 if (IsRowBelongsToTable())
                 {
-                    return TableManager.GetUShortValue(m_dr[(int)PLCListColumn.Sio]);
+                    return TableManager.GetUShortValue(m_dr[(int)PLCListColumn.SIO]);
                 }
                 return 0;
             }
@@ -155,7 +155,7 @@ namespace ObsaTia.Class
             {
                 if (IsRowBelongsToTable())
                 {
-                    m_dr[(int)PLCListColumn.Sio] = value;
+                    m_dr[(int)PLCListColumn.SIO] = value;
                 }
             }
         }
@@ -169,7 +169,7 @@ namespace ObsaTia.Class
             {
                 if (IsRowBelongsToTable())
                 {
-                    return TableManager.GetUShortValue(m_dr[(int)PLCListColumn.SioExpansion]);
+                    return TableManager.GetUShortValue(m_dr[(int)PLCListColumn.SIO_EX]);
                 }
                 return 0;
             }
@@ -180,7 +180,7 @@ namespace ObsaTia.Class
             {
                 if (IsRowBelongsToTable())
                 {
-                    return TableManager.GetUShortValue(m_dr[(int)PLCListColumn.Tcp ]);
+                    return TableManager.GetUShortValue(m_dr[(int)PLCListColumn.TCP ]);
                 }
                 return 0;
             }
@@ -188,7 +188,7 @@ namespace ObsaTia.Class
             {
                 if (IsRowBelongsToTable())
                 {
-                    m_dr[(int)PLCListColumn.Tcp ] = value;
+                    m_dr[(int)PLCListColumn.TCP ] = value;
                 }
             }
         }
@@ -198,7 +198,7 @@ namespace ObsaTia.Class
             {
                 if (IsRowBelongsToTable())
                 {
-                    return TableManager.GetUShortValue(m_dr[(int)PLCListColumn.TcpExpansion]);
+                    return TableManager.GetUShortValue(m_dr[(int)PLCListColumn.TCP_EX]);
                 }
                 return 0;
             }
@@ -209,7 +209,7 @@ namespace ObsaTia.Class
             {
                 if (IsRowBelongsToTable())
                 {
-                    return TableManager.GetUShortValue(m_dr[(int)PLCListColumn.Udp]);
+                    return TableManager.GetUShortValue(m_dr[(int)PLCListColumn.UDP]);
                 }
                 return 0;
             }
@@ -217,7 +217,7 @@ namespace ObsaTia.Class
             {
                 if (IsRowBelongsToTable())
                 {
-                    m_dr[(int)PLCListColumn.Udp] = value;
+                    m_dr[(int)PLCListColumn.UDP] = value;
                 }
             }
         }
@@ -227,7 +227,7 @@ namespace ObsaTia.Class
             {
                 if (IsRowBelongsToTable())
                 {
-                    return TableManager.GetUShortValue(m_dr[(int)PLCListColumn.UdpExpansion]);
+                    return TableManager.GetUShortValue(m_dr[(int)PLCListColumn.UDP_EX]);
                 }
                 return 0;
             }
@@ -238,7 +238,7 @@ namespace ObsaTia.Class
             {
                 if (IsRowBelongsToTable())
                 {
-                    return TableManager.GetUShortValue(m_dr[(int)PLCListColumn.Gmu]);
+                    return TableManager.GetUShortValue(m_dr[(int)PLCListColumn.GMU]);
                 }
                 return 0;
             }
@@ -246,7 +246,7 @@ namespace ObsaTia.Class
             {
                 if (IsRowBelongsToTable())
                 {
-                    m_dr[(int)PLCListColumn.Gmu] = value;
+                    m_dr[(int)PLCListColumn.GMU] = value;
                 }
             }
         }
@@ -256,7 +256,7 @@ namespace ObsaTia.Class
             {
                 if (IsRowBelongsToTable())
                 {
-                    return TableManager.GetUShortValue(m_dr[(int)PLCListColumn.GmuExpansion]);
+                    return TableManager.GetUShortValue(m_dr[(int)PLCListColumn.GMU_EX]);
                 }
                 return 0;
             }
@@ -267,7 +267,7 @@ namespace ObsaTia.Class
             {
                 if (IsRowBelongsToTable())
                 {
-                    return TableManager.GetUShortValue(m_dr[(int)PLCListColumn.Usb]);
+                    return TableManager.GetUShortValue(m_dr[(int)PLCListColumn.USB]);
                 }
                 return 0;
             }
@@ -275,7 +275,7 @@ namespace ObsaTia.Class
             {
                 if (IsRowBelongsToTable())
                 {
-                    m_dr[(int)PLCListColumn.Usb] = value;
+                    m_dr[(int)PLCListColumn.USB] = value;
                 }
             }
         }
@@ -285,7 +285,7 @@ namespace ObsaTia.Class
             {
                 if (IsRowBelongsToTable())
                 {
-                    return TableManager.GetUShortValue(m_dr[(int)PLCListColumn.UsbExpansion]);
+                    return TableManager.GetUShortValue(m_dr[(int)PLCListColumn.USB_EX]);
                 }
                 return 0;
             }
@@ -321,7 +321,7 @@ namespace ObsaTia.Class
             {
                 if (IsRowBelongsToTable())
                 {
-                    if (TableManager.GetBoolValue(m_dr[(int)PLCListColumn.IsUsbSio422]))
+                    if (TableManager.GetBoolValue(m_dr[(int)PLCListColumn.USB_SIO422]))
                         return SIO;
                     else
                         return 0;
@@ -333,9 +333,9 @@ namespace ObsaTia.Class
                 if (IsRowBelongsToTable())
                 {
                     if (value > 0)
-                        m_dr[(int)PLCListColumn.IsUsbSio422] = true;
+                        m_dr[(int)PLCListColumn.USB_SIO422] = true;
                     else
-                        m_dr[(int)PLCListColumn.IsUsbSio422] = false;
+                        m_dr[(int)PLCListColumn.USB_SIO422] = false;
                 }
             }
         }
@@ -345,7 +345,7 @@ namespace ObsaTia.Class
             {
                 if (IsRowBelongsToTable())
                 {
-                    if (TableManager.GetBoolValue(m_dr[(int)PLCListColumn.IsUsbSio422]))
+                    if (TableManager.GetBoolValue(m_dr[(int)PLCListColumn.USB_SIO422]))
                         return SIO_EX;
                     else
                         return 0;
@@ -374,7 +374,7 @@ namespace ObsaTia.Class
                 case (int)PLC_TYPE_EX.PLC_TYPE_EX_QNU_SOFT:
                     if (IsRowBelongsToTable())
                     {
-                        return TableManager.GetBoolValue(m_dr[(int)PLCListColumn.IsDeviceCountExpand]);
+                        return TableManager.GetBoolValue(m_dr[(int)PLCListColumn.CanDeviceCountExpand]);
 
                     }
                     break;
@@ -704,7 +704,7 @@ namespace ObsaTia.Class
                         PLCListColumn.DriverName.ToString() + " = '" + szDriverName + "'");
             // The Sample column marks a soft CPU. The direct bool cast throws if that column is
             // DBNull.
-            if (drc.Length > 0 && (bool)drc[0][(int)PLCListColumn.Sample])
+            if (drc.Length > 0 && (bool)drc[0][(int)PLCListColumn.IsSoftPLC])
                 return true;
             return false;
         }
@@ -716,7 +716,7 @@ namespace ObsaTia.Class
         {
             DataRow[] drc = TableManager.WorkTables.AGPPLCList.Select(
                         PLCListColumn.DllName.ToString() + " = '" + DllName + "'");
-            if (drc.Length > 0 && (bool)drc[0][(int)PLCListColumn.Sample])
+            if (drc.Length > 0 && (bool)drc[0][(int)PLCListColumn.IsSoftPLC])
                 return true;
             return false;
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using System.Data.OleDb;
 using NPJDb.Util;
 using ObsaTia.Interface;
 using ObsaTia;

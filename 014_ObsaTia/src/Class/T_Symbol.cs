@@ -1,8 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
-using BradeVel.BaseClasses.EditDriver.Interface;
-using ManageDLLCaller;
+using static ObsaTia.Class.ManageDLLCaller;
 using ObsaTia.Controls.Base;
 using ObsaTia.Data;
 using APSTEnv;
@@ -20,6 +19,65 @@ namespace ObsaTia.Class
 	/// </summary>
 	public class T_Symbol : T_SymbolBase, ObsaTia.Interface.IRowAccess
 	{
+		/// <summary>
+		/// Row attributes: sheet start and end (the marker rows), group ends.
+		/// </summary>
+		public enum ATTRIBUTE : byte
+		{
+			LEVEL1_END = SymbolAttribute.SYMBOL_SHEET_START,
+			LEVEL2_END = SymbolAttribute.SYMBOL_SHEET_END,
+			LEVEL1END3 = SymbolAttribute.LEVEL_ONE_END,
+			LEVEL2END3 = SymbolAttribute.LEVEL_TWO_END,
+		}
+
+		/// <summary>
+		/// Row attributes: symbol, blank row, edges (group starts and ends).
+		/// </summary>
+		public enum ATTRIBUTE_ENUM : byte
+		{
+			PAGEJUMP = SymbolAttribute.BLANK,
+			PLCCOMMAND = SymbolAttribute.SYMBOL,
+			LOWEDGE = SymbolAttribute.LEVEL_ONE_START,
+			LOWEDGE_CLOSE = SymbolAttribute.LEVEL_ONE_END,
+			RISINGEDGE = SymbolAttribute.LEVEL_TWO_START,
+			RISINGEDGE_CLOSE = SymbolAttribute.LEVEL_TWO_END,
+		}
+
+		/// <summary>
+		/// Data types.
+		/// </summary>
+		public enum DataTypeEnum : short
+		{
+			Unkown = DataTypeNumber.UNKNOWN,
+		}
+
+		/// <summary>
+		/// Data types (Property): a bit symbol.
+		/// </summary>
+		public enum PropertyEnum : short
+		{
+			IsBit = DataTypeNumber.BIT,
+		}
+
+		/// <summary>
+		/// Row attributes as the symbol sheet names them: a level-1 group is an area, a level-2
+		/// group a block; a local (level 1) or calc (level 2) variable group, a symbol, a work
+		/// (blank) row.
+		/// </summary>
+		public const byte AREA_START = (byte)SymbolAttribute.LEVEL_ONE_START;
+		public const byte AREA_END = (byte)SymbolAttribute.LEVEL_ONE_END;
+		public const byte BLOCK_START = (byte)SymbolAttribute.LEVEL_TWO_START;
+		public const byte BLOCK_END = (byte)SymbolAttribute.LEVEL_TWO_END;
+		public const byte SYMBOLSHEET_SYMBOL_ATTR = (byte)SymbolAttribute.SYMBOL;
+		public const byte SYMBOLSHEET_LOCALVARIABLE_ATTR = (byte)SymbolAttribute.LEVEL_ONE_START;
+		public const byte SYMBOLSHEET_CALCVARIABLE_ATTR = (byte)SymbolAttribute.LEVEL_TWO_START;
+		public const byte SYMBOLSHEET_WORK_ATTR = (byte)SymbolAttribute.BLANK;
+
+		/// <summary>
+		/// The data type of a device whose type is not known.
+		/// </summary>
+		public const short SYMBOLTYPE_WRONG = (short)DataTypeNumber.UNKNOWN;
+
         public T_Symbol()
         {
         }
@@ -2277,7 +2335,7 @@ namespace ObsaTia.Class
 			NextDevice = "";
 			string BitOffset = "";
 
-            if (ParentProperty != (byte)DataTypeNumber.UNKNOWN)
+            if (ParentProperty != (short)DataTypeNumber.UNKNOWN)
 			{
 				return UnManageDLLCaller.GetNextDeviceList(GetDLLName(), NodeType, 
 					MachineID, ParentProperty, GetParentStartAddress(), ParentDeviceEndCount, DriverConnectPoint,

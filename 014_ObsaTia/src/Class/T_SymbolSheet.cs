@@ -23,6 +23,11 @@ namespace ObsaTia.Class
 		{
 		}
 
+		public T_SymbolSheet(DataRow row) : this()
+		{
+			this.Row = row;
+		}
+
 		public System.Data.DataRow Row	 //IRowAccessメンバ
 		{
 			set

@@ -20,6 +20,20 @@ namespace ObsaTia.Class
 		/// </summary>
 		public event System.EventHandler ValueChanged;
 
+		//--------------condition types (n1_/n2_ConditionType)--------------
+		public const byte CONDITION_NOT_INIT = 0;	// no condition set
+		public const byte CONDITION_TIME_SPECIFIED = (byte)TriggerConditionTypeCode.SPECIFY_TIME;
+		public const byte CONDITION_TIME_CYCLIC = (byte)TriggerConditionTypeCode.CYCLE_TIME;
+		public const byte CONDITION_DEVICE_IS_ON = (byte)TriggerConditionTypeCode.DEVICE_THROUGH_ON;
+		public const byte CONDITION_DEVICE_IS_OFF = (byte)TriggerConditionTypeCode.DEVICE_THROUGH_OFF;
+		public const byte CONDITION_DEVICE_LESS_WORD_VALUE = (byte)TriggerConditionTypeCode.DEVICE_CHANGE;
+		public const byte CONDITION_DEVICE_UP_EDGE = (byte)TriggerConditionTypeCode.DEVICE_BECOME_ON;
+		public const byte CONDITION_DEVICE_DOWN_EDGE = (byte)TriggerConditionTypeCode.DEVICE_BECOME_OFF;
+		public const byte CONDITION_DEVICE_GREATER_EQUAL = (byte)TriggerConditionTypeCode.CONDITION_THROUGH;
+		public const byte CONDITION_DEVICE_LESS_EQUAL = (byte)TriggerConditionTypeCode.CONDITION_BECOME;
+		public const byte CONDITION_NODE_IS_ON = (byte)TriggerConditionTypeCode.NODE_CONNECT;
+		public const byte CONDITION_NODE_IS_OFF = (byte)TriggerConditionTypeCode.NODE_DISCONNECT;
+
 		//--------------string--------------
 		public static readonly string[] CompareStrings = new string[]{"=","<=",">=","<",">","<>"};
 

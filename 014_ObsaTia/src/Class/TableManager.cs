@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using APSTEnv.Exceptions;
 using NPJDb.Exceptions;
-using APSTEnv.Class;
 using APSTLw;
 
 namespace ObsaTia.Class

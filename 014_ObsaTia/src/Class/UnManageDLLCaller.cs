@@ -8,6 +8,8 @@ using ObsaTia.Data;
 
 namespace ObsaTia.Class
 {
+    // A second, unused ShortPLCInfo; the one built is in Data.cs.
+#if SHORTPLCINFO_SECOND_COPY
     public struct ShortPLCInfo
     {
         public uint p_hPLCTblforAGP;
@@ -15,6 +17,7 @@ namespace ObsaTia.Class
         public short model_id;
         public uint device_string_entry_count;
     };
+#endif
 
     public class UnManageDLLCaller
     {
@@ -1067,9 +1070,8 @@ namespace ObsaTia.Class
                     SystemVariableInformation tSysVarInfo;
                     tSysVarInfo = (SystemVariableInformation)Marshal.PtrToStructure(pPtr, typeof(SystemVariableInformation));
                     oSysVarInfo[i] = tSysVarInfo;
-                    // Steps through the native array by struct size. The pointer is cast to Int32,
-                    // so this arithmetic assumes a 32-bit process.
-                    pPtr = (System.IntPtr)((Int32)pPtr + ((UInt32)Marshal.SizeOf(oSysVarInfo[i])));
+                    // Steps through the native array by struct size.
+                    pPtr = IntPtr.Add(pPtr, Marshal.SizeOf(oSysVarInfo[i]));
                 }
                 // The native buffer is released only after every element has been copied into the
                 // managed array. On failure nothing is released here.
@@ -1150,9 +1152,7 @@ namespace ObsaTia.Class
             // image.
             ulImageSize = (UInt32)(tExtFileImage.m_CfgHeader.ul_FileSize - 32);
             btExtFileImage = new Byte[ulImageSize];
-            // This uses Int32 pointer arithmetic, as in the other native copies, so it is tied to
-            // a 32-bit process.
-            Marshal.Copy((IntPtr)(Int32)pExtFileImage + 32, btExtFileImage, 0, (Int32)ulImageSize);
+            Marshal.Copy(IntPtr.Add(pExtFileImage, 32), btExtFileImage, 0, (Int32)ulImageSize);
             return 0;
         }
         public static ExtFileImage GetConnectDriverExtFileImage(Int32 lExtFileID)
@@ -1198,7 +1198,7 @@ namespace ObsaTia.Class
             // Same 32-byte header rule as the driver extension image.
             ulImageSize = (UInt32)(tExtFileImage.m_CfgHeader.ul_FileSize - 32);
             btExtFileImage = new Byte[ulImageSize];
-            Marshal.Copy((IntPtr)(Int32)pExtFileImage + 32, btExtFileImage, 0, (Int32)ulImageSize);
+            Marshal.Copy(IntPtr.Add(pExtFileImage, 32), btExtFileImage, 0, (Int32)ulImageSize);
             return 0;
         }
 
@@ -1274,7 +1274,7 @@ namespace ObsaTia.Class
                 sSymbolDatas[i] = (CSymData)Marshal.PtrToStructure(p, typeof(CSymData));
                 // Each element is read at the running pointer, and the pointer then moves by the
                 // managed struct size. The layout of CSymData must match the native element size.
-                p = (System.IntPtr)((Int32)p + Marshal.SizeOf((object)(sSymbolDatas[i])));
+                p = IntPtr.Add(p, Marshal.SizeOf((object)(sSymbolDatas[i])));
             }
 
             // デバイスコメント
@@ -1283,7 +1283,7 @@ namespace ObsaTia.Class
             for (int i = 0; i < weGLCCount; ++i)
             {
                 sGLCDatas[i] = (CSymData)Marshal.PtrToStructure(p, typeof(CSymData));
-                p = (System.IntPtr)((Int32)p + Marshal.SizeOf((object)(sGLCDatas[i])));
+                p = IntPtr.Add(p, Marshal.SizeOf((object)(sGLCDatas[i])));
             }
             // Native import buffers are freed only after every array has been copied. An early
             // return on error skips this release.
@@ -1355,7 +1355,7 @@ namespace ObsaTia.Class
             for (int i = 0; i < wDrvCount; ++i)
             {
                 sDriverInfo[i] = (DriverInfo)Marshal.PtrToStructure(p, typeof(DriverInfo));
-                p = (System.IntPtr)((Int32)p + Marshal.SizeOf((object)(sDriverInfo[i])));
+                p = IntPtr.Add(p, Marshal.SizeOf((object)(sDriverInfo[i])));
             }
 
             sPLCInfo = new PLCInfo[weDevCount];
@@ -1363,7 +1363,7 @@ namespace ObsaTia.Class
             for (int i = 0; i < weDevCount; ++i)
             {
                 sPLCInfo[i] = (PLCInfo)Marshal.PtrToStructure(p, typeof(PLCInfo));
-                p = (System.IntPtr)((Int32)p + Marshal.SizeOf((object)(sPLCInfo[i])));
+                p = IntPtr.Add(p, Marshal.SizeOf((object)(sPLCInfo[i])));
             }
 
             sSymbolDatas = new CSymData[weSymbolCount];
@@ -1371,7 +1371,7 @@ namespace ObsaTia.Class
             for (int i = 0; i < weSymbolCount; ++i)
             {
                 sSymbolDatas[i] = (CSymData)Marshal.PtrToStructure(p, typeof(CSymData));
-                p = (System.IntPtr)((Int32)p + Marshal.SizeOf((object)(sSymbolDatas[i])));
+                p = IntPtr.Add(p, Marshal.SizeOf((object)(sSymbolDatas[i])));
             }
 
             sGLCDatas = new CSymData[weGLCCount];
@@ -1379,7 +1379,7 @@ namespace ObsaTia.Class
             for (int i = 0; i < weGLCCount; ++i)
             {
                 sGLCDatas[i] = (CSymData)Marshal.PtrToStructure(p, typeof(CSymData));
-                p = (System.IntPtr)((Int32)p + Marshal.SizeOf((object)(sGLCDatas[i])));
+                p = IntPtr.Add(p, Marshal.SizeOf((object)(sGLCDatas[i])));
             }
 
             iTagFileID = 0;

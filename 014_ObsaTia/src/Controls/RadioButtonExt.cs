@@ -58,8 +58,36 @@ namespace ObsaTia.Controls
 		}
 		#endregion
 
+		/// <summary>
+		/// True while the base class handles a click on a runtime (Mono) whose RadioButton toggles
+		/// Checked on a click even with AutoCheck off.
+		/// </summary>
+		private bool m_clickToggles = false;
+		private static readonly bool s_clickToggles = Type.GetType("Mono.Runtime") != null;
+
+		protected override void OnClick(EventArgs e)
+		{
+			m_clickToggles = s_clickToggles && !AutoCheck;
+			try
+			{
+				base.OnClick(e);
+			}
+			finally
+			{
+				m_clickToggles = false;
+			}
+		}
+
 		protected override void OnCheckedChanged(EventArgs e)
 		{
+			// With AutoCheck off only the owner checks the button (Refresh): the toggle such a
+			// runtime makes on a click is undone before any handler sees it.
+			if(m_clickToggles)
+			{
+				m_clickToggles = false;
+				Checked = !Checked;
+				return;
+			}
 			// The colour is set before the base call, so CheckedChanged handlers already see the
 			// new colour.
 			if(Checked)

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using Microsoft.Win32;
-using APSTEnv.Class;
-using APSTEnv.Exceptions;
 using ObsaTia.Class;
 
 namespace ObsaTia.Data

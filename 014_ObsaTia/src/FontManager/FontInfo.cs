@@ -1,8 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-using Syranex.DB;
-using CALLEVOEnv;
+using APSTEnv;
 
 using System.Drawing;
 

@@ -3,14 +3,12 @@ using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
 
-using VeldaLor.UtilByte;
 using VeldaLor.UtilStr;
 using VeldaLor.Util;
 using VeldaLor.OCXDefine;
 using VeldaLor.CommonIF;
 using VeldaLor.Dialog.Controls;
 using VeldaLor.Interface;
-using VeldaLor.Env;
 
 
 namespace VeldaLor.Dialog

@@ -19,7 +19,7 @@ namespace VeldaLor.Dialog
 	/// <summary>
 	/// デバイスモニタ設定ダイアログ
 	/// </summary>
-	public class PDeviceMonitor : VeldaLor.Dialog.Controls.RBasicForm
+	public class PDeviceMonitor : VeldaLor.RBasicForm
 											  , IVeldaLorDialogInit
 	{
 		private System.Windows.Forms.TabControl tabControl1;

@@ -1302,7 +1302,7 @@ namespace VeldaLor.Dialog
 					else
 					{
 						DataTable newdummyNodeProperty = dummyNodeProperty.DummyTable.Copy();
-						newdummyNodeProperty.Rows[0][(int)NodePropertyColumn.NodeName] = value;
+						newdummyNodeProperty.Rows[0][(int)NodePropertyColumn.My] = value;
 						cbNode.DataSource = newdummyNodeProperty;
 						cbNode.Text = value;
 
@@ -1395,7 +1395,7 @@ namespace VeldaLor.Dialog
 			if(TableManager.IsInitialized)
 			{
 				cbNode.DataSource = dummyNodeProperty.DummyTable;
-				cbNode.DisplayMember = NodePropertyColumn.NodeName.ToString();
+				cbNode.DisplayMember = NodePropertyColumn.My.ToString();
 				cbNode.ValueMember = NodePropertyColumn.ID.ToString();
 			}
 		}
@@ -1423,7 +1423,7 @@ namespace VeldaLor.Dialog
 			dummyNodeProperty.Copy(TableManager.NPJTables.NodeProperty, new NodeTypeNumber[] {NodeTypeNumber.GP, NodeTypeNumber.AGP});
 			dummyNodeProperty.AddNodeDummy();
 			cbNode.DataSource = dummyNodeProperty.DummyTable;
-			cbNode.DisplayMember = NodePropertyColumn.NodeName.ToString();
+			cbNode.DisplayMember = NodePropertyColumn.My.ToString();
 			cbNode.ValueMember = NodePropertyColumn.ID.ToString();
 
 			if( idxNode >= 0 && idxNode < cbNode.Items.Count)

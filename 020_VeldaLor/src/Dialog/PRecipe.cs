@@ -575,7 +575,7 @@ namespace VeldaLor.Dialog
             this.vhArrowLabel1.TabIndex = ((int)(resources.GetObject("vhArrowLabel1.TabIndex")));
             this.vhArrowLabel1.Text = resources.GetString("vhArrowLabel1.Text");
             this.vhArrowLabel1.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("vhArrowLabel1.TextAlign")));
-            this.vhArrowLabel1.VHType = VeldaLor.Dialog.Controls.VHType.Vertical;
+            this.vhArrowLabel1.VHType = (int)VeldaLor.Dialog.Controls.VHType.Vertical;
             this.vhArrowLabel1.Visible = ((bool)(resources.GetObject("vhArrowLabel1.Visible")));
             // 
             // SampleViewlabel
@@ -987,11 +987,11 @@ namespace VeldaLor.Dialog
 
             if (VerticalBtn.Checked)
             {
-                vhArrowLabel1.VHType = VHType.Vertical;
+                vhArrowLabel1.VHType = (int)VHType.Vertical;
             }
             else
             {
-                vhArrowLabel1.VHType = VHType.Horizontal;
+                vhArrowLabel1.VHType = (int)VHType.Horizontal;
             }
 
             return VeldaLorErrMgr.VeldaLorOK;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Text;
 using VeldaLor.UtilStr;
 using VeldaLor.Interface;
-using VeldaLor.RunOrderList.ExcelManage;
+using ExcelManager = DradeVia.Action.ExcelManager;
 using VeldaLor.Util;
 
 namespace VeldaLor.RunOrderList

@@ -5,7 +5,7 @@ namespace CALLEVO.AdvanceMenu
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using CALLEVOEnv;
+	using APSTEnv;
 	using ObsaTia.Class;
 	using ObsaTia.Controls;
 	#endregion

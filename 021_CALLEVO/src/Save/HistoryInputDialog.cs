@@ -1,9 +1,9 @@
 using System.Drawing;
 using System.Windows.Forms;
-using CALLEVOEnv;
+using APSTEnv;
 using ObsaTia.Class;
 using DradeVia;
-using CALLEVOLw;
+using APSTLw;
 
 namespace CALLEVO.Save
 {
@@ -486,19 +486,19 @@ namespace CALLEVO.Save
 		private void InitializeString()
 		{
             //画面タイトル
-            this.Text = StringManager.GetString(SMK.CALLEVO_Save_HistoryInputDialog_Text);
+            this.Text = StringManager.GetString(SMK.APST_Save_HistoryInputDialog_Text);
             //管理番号
-            lblManageNumber.Text = StringManager.GetString(SMK.CALLEVO_Save_HistoryInputDialog_lblManageNumber_Text);
+            lblManageNumber.Text = StringManager.GetString(SMK.APST_Save_HistoryInputDialog_lblManageNumber_Text);
             //コメント
-            lblComment.Text = StringManager.GetString(SMK.CALLEVO_Save_HistoryInputDialog_lblComment_Text);
+            lblComment.Text = StringManager.GetString(SMK.APST_Save_HistoryInputDialog_lblComment_Text);
             //メーカー
-            lblCompany.Text = StringManager.GetString(SMK.CALLEVO_Save_HistoryInputDialog_lblCompany_Text);
+            lblCompany.Text = StringManager.GetString(SMK.APST_Save_HistoryInputDialog_lblCompany_Text);
             //担当者
-            lblCharge.Text = StringManager.GetString(SMK.CALLEVO_Save_HistoryInputDialog_lblCharge_Text);
+            lblCharge.Text = StringManager.GetString(SMK.APST_Save_HistoryInputDialog_lblCharge_Text);
             //ビルド番号
-            lblBuild.Text = StringManager.GetString(SMK.CALLEVO_Save_HistoryInputDialog_lblBuild_Text);
+            lblBuild.Text = StringManager.GetString(SMK.APST_Save_HistoryInputDialog_lblBuild_Text);
             //履歴書き込みチェックボックス
-            chkHistory.Text = StringManager.GetString(SMK.CALLEVO_Save_HistoryInputDialog_chkHistory_Text);
+            chkHistory.Text = StringManager.GetString(SMK.APST_Save_HistoryInputDialog_chkHistory_Text);
 
             //登録ボタン
             btnRegister.Text	= StringManager.GetString(SMK.btnRegister_Text);
@@ -508,11 +508,11 @@ namespace CALLEVO.Save
 
 		/// <summary>
 		/// Prefixes the keyword with the dialog's key path, e.g. "lblComment" becomes
-		/// "CALLEVO.Save.HistoryInputDialog.lblComment".
+		/// "APST.Save.HistoryInputDialog.lblComment".
 		/// </summary>
 		private string GetLocalString(string keyword)
 		{
-			string result = StringManager.GetString("CALLEVO.Save.HistoryInputDialog."+keyword);
+			string result = StringManager.GetString("APST.Save.HistoryInputDialog."+keyword);
 			return result;
 		}
     }

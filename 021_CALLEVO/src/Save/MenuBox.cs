@@ -429,8 +429,8 @@ namespace CALLEVO.Save
 		/// </summary>
 		private void InitializeString()
 		{
-			btnSave.Text = StringManager.GetString( CALLEVOEnv.SMK.SAVE );
-			btnSaveAndReload.Text = StringManager.GetString( CALLEVOEnv.SMK.CALLEVO_Save_MenuBox_btnSaveAndReload );
+			btnSave.Text = StringManager.GetString( APSTEnv.SMK.SAVE );
+			btnSaveAndReload.Text = StringManager.GetString( APSTEnv.SMK.APST_Save_MenuBox_btnSaveAndReload );
 			chkBackFile.Text = GetLocalString( "chkBackFile.Text" );
 			chkPassWord.Text = GetLocalString( "chkPassWord.Text" );
 			btnPassWord.Text = GetLocalString( "btnPassWord.Text" );
@@ -438,8 +438,8 @@ namespace CALLEVO.Save
 		#region 文字列を取得する。
 		private string GetLocalString( string keyword )
 		{
-			// For example, "chkBackFile.Text" becomes "CALLEVO.Save.MenuBox.chkBackFile.Text".
-			string target = "CALLEVO.Save.MenuBox." + keyword;
+			// For example, "chkBackFile.Text" becomes "APST.Save.MenuBox.chkBackFile.Text".
+			string target = "APST.Save.MenuBox." + keyword;
 
 			string result = StringManager.GetString( target );
 

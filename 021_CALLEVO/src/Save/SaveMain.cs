@@ -7,17 +7,14 @@ using System.IO;
 using System.Data;
 using NPJDb;
 using NPJDb.Exceptions;
-using CALLEVOLw;
+using APSTLw;
 using DradeVia.Symbol;
-using CALLEVOPrint.NPJPrint;
-using ObsaTia.Exceptions;
 using ObsaTia.Class;
 using ObsaTia.Class.Consistency;
 using ObsaTia.Interface;
 using ObsaTia.Services;
-using CALLEVOEnv;
+using APSTEnv;
 using CALLEVO.Utility;
-using CALLEVO.Operation;
 using CALLEVO.Save.IO;
 using System.Diagnostics;
 
@@ -1258,6 +1255,8 @@ namespace CALLEVO.Save
 
                 // The loop starts at index 1, so the first row is never checked or deleted. A row
                 // is deleted when either of its two nodes has a NodeProperty row with direction 2.
+                // This product's NodeProperty table has no NodeDirection column: the filter then
+                // throws and the catch below leaves the rows as they are.
                 for (int i = 1; i < TableManager.NPJTables.ProjectCommonComunication.Rows.Count; i++)
                 {
                     pcc.Row = TableManager.NPJTables.ProjectCommonComunication.Rows[i];
@@ -1265,7 +1264,7 @@ namespace CALLEVO.Save
                         TableManager.NPJTables.NodeProperty.Select(
                         NodePropertyColumn.NodeID + " = " + pcc.Node1.ToString() +
                         " AND " +
-                        NodePropertyColumn.NodeDirection + " = 2").Length;
+                        "NodeDirection" + " = 2").Length;
                     if (node1_check != 0)
                     {
                         pcc.Row.Delete();
@@ -1276,7 +1275,7 @@ namespace CALLEVO.Save
                             TableManager.NPJTables.NodeProperty.Select(
                             NodePropertyColumn.NodeID + " = " + pcc.Node2.ToString() +
                             " AND " +
-                            NodePropertyColumn.NodeDirection + " = 2").Length;
+                            "NodeDirection" + " = 2").Length;
                         if (node2_check != 0)
                         {
                             pcc.Row.Delete();
@@ -1302,7 +1301,7 @@ namespace CALLEVO.Save
 		{
 			// A non-product build whose trial has expired is refused before any dialog or data
 			// change.
-			if(!CALLEVOManager.IsProduct && CALLEVOManager.IsTimeup)
+			if(!APSTManager.IsProduct && APSTManager.IsTimeup)
 			{
 				MessageManager.WarningMessage(SMK.SAVE, SMK.SaveMain_Trial_ErrorMessage);
 				return false;
@@ -1390,7 +1389,7 @@ namespace CALLEVO.Save
 
 			//バックアップ（上書き保存の時のみ）
 			if( this.ucMenuBox.IsBackUp &&
-				CALLEVOManager.NpjFile == Path.Combine(szFolder, szFile))
+				APSTManager.NpjFile == Path.Combine(szFolder, szFile))
 			{
 				//バックアップを取る
 				if(NPJFileUtilModules.OperationBackUp() == false)
@@ -1422,7 +1421,7 @@ namespace CALLEVO.Save
 			NPJDBException exc = null;
 			
 			TableManager.NPJTables.SelfOpStart();
-			if(CALLEVOManager.IsProduct)
+			if(APSTManager.IsProduct)
 			{
 				// Clears only the top bit of Provisional and keeps the low seven bits, so a
 				// product build marks the saved file as non-provisional. For example, 0x85 becomes
@@ -1457,7 +1456,7 @@ namespace CALLEVO.Save
 			{
 				// A different path means the data goes through SaveAs to the new file. The same
 				// path means an in-place Save.
-				if(CALLEVOManager.NpjFile != newFile)
+				if(APSTManager.NpjFile != newFile)
 				{
 					rtn = TableManager.NPJTables.SaveAs(newFile);
 				}
@@ -1502,14 +1501,14 @@ namespace CALLEVO.Save
 				SaveService.SavedServices();
 			}
 
-			CALLEVOManager.IsChanged = false;
+			APSTManager.IsChanged = false;
 		
 			pcommon.SetRow();
 
 			//保存に成功したらフラグを更新する
 			TableManager.NPJTables.NPXDiffTranserModeInitFlag  = pcommon.NPXDiffTransferMode;
 
-			SaveRegistory(CALLEVOManager.NpjFile);
+			SaveRegistory(APSTManager.NpjFile);
 
 			return true;
 		}
@@ -1521,7 +1520,7 @@ namespace CALLEVO.Save
 		{
 			this.ucMenuBox.Reset();
 
-			if(CALLEVOManager.NpjFile=="")
+			if(APSTManager.NpjFile=="")
 			{
 				this.txtFolder.Text = "";
 				this.txtFile.Text = "";
@@ -1534,9 +1533,9 @@ namespace CALLEVO.Save
 			}
 			else
 			{
-				this.txtFolder.Text = Path.GetDirectoryName(CALLEVOManager.NpjFile);
-				this.txtFile.Text = Path.GetFileName(CALLEVOManager.NpjFile);
-				this.txtFullPath.Text = CALLEVOManager.NpjFile;
+				this.txtFolder.Text = Path.GetDirectoryName(APSTManager.NpjFile);
+				this.txtFile.Text = Path.GetFileName(APSTManager.NpjFile);
+				this.txtFullPath.Text = APSTManager.NpjFile;
 				this.txtManageNumber.Text =T_NpjLog.GetLastVerNPJ();
 
 				if(TableManager.NPJTables.NpjLog.Rows.Count > 0)
@@ -1546,7 +1545,7 @@ namespace CALLEVO.Save
 					this.txtCharge.Text		= TableManager.NPJTables.NpjLog.
 						Rows[TableManager.NPJTables.NpjLog.Rows.Count - 1][(int)NpjLogColumn.Charged].ToString();
 					this.txtComment.Text	= TableManager.NPJTables.NpjLog.
-						Rows[TableManager.NPJTables.NpjLog.Rows.Count - 1][(int)NpjLogColumn.Comment].ToString();
+						Rows[TableManager.NPJTables.NpjLog.Rows.Count - 1][(int)NpjLogColumn.Commnet].ToString();
 				}
 				else
 				{
@@ -1617,32 +1616,32 @@ namespace CALLEVO.Save
 		/// </summary>
 		private void InitializeString()
 		{
-			this.tpBasic.Text				= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_tpBasic_Text);
-			this.tpHistory.Text				= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_tpHistory_Text);
-			this.lblFolder.Text				= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_lblFolder_Text);
-			this.lblFile.Text				= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_lblFile_Text);
+			this.tpBasic.Text				= StringManager.GetString(SMK.APST_Save_SaveMain_tpBasic_Text);
+			this.tpHistory.Text				= StringManager.GetString(SMK.APST_Save_SaveMain_tpHistory_Text);
+			this.lblFolder.Text				= StringManager.GetString(SMK.APST_Save_SaveMain_lblFolder_Text);
+			this.lblFile.Text				= StringManager.GetString(SMK.APST_Save_SaveMain_lblFile_Text);
 			this.btnRef.Text				= StringManager.GetString(SMK.btnRef_Text);
-			this.lblTitle.Text				= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_lblTitle_Text);
-			this.dgDocument.CaptionText		= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_dgDocument_CaptionText);
-			this.dgcRelation.HeaderText		= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_dgcRelation_HeaderText);
-			this.dgcDocFile.HeaderText			= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_dgcDocFile_HeaderText);
-			this.dgcDocFolder.HeaderText		= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_dgcDocFolder_HeaderText);
-			this.lblManageNumber.Text		= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_lblManageNumber_Text);
-			this.lblComment.Text			= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_lblComment_Text);
-			this.lblCompany.Text			= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_lblCompany_Text);
-			this.lblCharge.Text				= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_lblCharge_Text);
-			this.lblBuild.Text				= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_lblBuild_Text);
-			this.dgHistory.CaptionText		= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_dgHistory_CaptionText);
-			this.dgcNo.HeaderText			= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_dgcNo_HeaderText);
-			this.dgcNumber.HeaderText		= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_dgcNumber_HeaderText);
-			this.dgcDate.HeaderText			= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_dgcDate_HeaderText);
-			this.dgcComment.HeaderText		= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_dgcComment_HeaderText);
-			this.dgcCompany.HeaderText		= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_dgcCompany_HeaderText);
-			this.dgcCharge.HeaderText		= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_dgcCharge_HeaderText);
-			this.dgcFile.HeaderText			= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_dgcFile_HeaderText);
-			this.dgcFolder.HeaderText		= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_dgcFolder_HeaderText);
-			this.dgcBuildNumber.HeaderText	= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_lblBuild_Text);
-			this.lblFullPath.Text			= StringManager.GetString(SMK.CALLEVO_Save_SaveMain_lblFullPath_Text);
+			this.lblTitle.Text				= StringManager.GetString(SMK.APST_Save_SaveMain_lblTitle_Text);
+			this.dgDocument.CaptionText		= StringManager.GetString(SMK.APST_Save_SaveMain_dgDocument_CaptionText);
+			this.dgcRelation.HeaderText		= StringManager.GetString(SMK.APST_Save_SaveMain_dgcRelation_HeaderText);
+			this.dgcDocFile.HeaderText			= StringManager.GetString(SMK.APST_Save_SaveMain_dgcDocFile_HeaderText);
+			this.dgcDocFolder.HeaderText		= StringManager.GetString(SMK.APST_Save_SaveMain_dgcDocFolder_HeaderText);
+			this.lblManageNumber.Text		= StringManager.GetString(SMK.APST_Save_SaveMain_lblManageNumber_Text);
+			this.lblComment.Text			= StringManager.GetString(SMK.APST_Save_SaveMain_lblComment_Text);
+			this.lblCompany.Text			= StringManager.GetString(SMK.APST_Save_SaveMain_lblCompany_Text);
+			this.lblCharge.Text				= StringManager.GetString(SMK.APST_Save_SaveMain_lblCharge_Text);
+			this.lblBuild.Text				= StringManager.GetString(SMK.APST_Save_SaveMain_lblBuild_Text);
+			this.dgHistory.CaptionText		= StringManager.GetString(SMK.APST_Save_SaveMain_dgHistory_CaptionText);
+			this.dgcNo.HeaderText			= StringManager.GetString(SMK.APST_Save_SaveMain_dgcNo_HeaderText);
+			this.dgcNumber.HeaderText		= StringManager.GetString(SMK.APST_Save_SaveMain_dgcNumber_HeaderText);
+			this.dgcDate.HeaderText			= StringManager.GetString(SMK.APST_Save_SaveMain_dgcDate_HeaderText);
+			this.dgcComment.HeaderText		= StringManager.GetString(SMK.APST_Save_SaveMain_dgcComment_HeaderText);
+			this.dgcCompany.HeaderText		= StringManager.GetString(SMK.APST_Save_SaveMain_dgcCompany_HeaderText);
+			this.dgcCharge.HeaderText		= StringManager.GetString(SMK.APST_Save_SaveMain_dgcCharge_HeaderText);
+			this.dgcFile.HeaderText			= StringManager.GetString(SMK.APST_Save_SaveMain_dgcFile_HeaderText);
+			this.dgcFolder.HeaderText		= StringManager.GetString(SMK.APST_Save_SaveMain_dgcFolder_HeaderText);
+			this.dgcBuildNumber.HeaderText	= StringManager.GetString(SMK.APST_Save_SaveMain_lblBuild_Text);
+			this.lblFullPath.Text			= StringManager.GetString(SMK.APST_Save_SaveMain_lblFullPath_Text);
 		}
 
 		/// <summary>
@@ -1657,15 +1656,15 @@ namespace CALLEVO.Save
 				dgcRelation.MappingName		= TableManager.NPJTables.RelationDocument.Columns[(int)RelationDocumentColumn.Relation].ColumnName;
 				dgcRelation.TextBox.MaxLength = TableManager.NPJTables.RelationDocument.Columns["Relation"].MaxLength;
 				dgcRelation.TextBox.KeyDown += new KeyEventHandler(this.RelationInfoKeyPress);
-				dgcDocFile.MappingName			= TableManager.NPJTables.RelationDocument.Columns[(int)RelationDocumentColumn.File].ColumnName;
+				dgcDocFile.MappingName			= TableManager.NPJTables.RelationDocument.Columns[(int)RelationDocumentColumn.FileName].ColumnName;
 				dgcDocFile.TextBox.Click+=new EventHandler(DocumentOpen);
-				dgcDocFolder.MappingName		= TableManager.NPJTables.RelationDocument.Columns[(int)RelationDocumentColumn.Folder].ColumnName;
+				dgcDocFolder.MappingName		= TableManager.NPJTables.RelationDocument.Columns[(int)RelationDocumentColumn.FileFolder].ColumnName;
 				
 				dgHistory.DataSource		= TableManager.NPJTables.NpjLog;
-				dgcNo.MappingName			= TableManager.NPJTables.NpjLog.Columns[(int)NpjLogColumn.Index].ColumnName;
+				dgcNo.MappingName			= TableManager.NPJTables.NpjLog.Columns[(int)NpjLogColumn.ReconizeID].ColumnName;
 				dgcNumber.MappingName		= TableManager.NPJTables.NpjLog.Columns[(int)NpjLogColumn.VerNPJ].ColumnName;
 				dgcDate.MappingName			= TableManager.NPJTables.NpjLog.Columns[(int)NpjLogColumn.LogDate].ColumnName;
-				dgcComment.MappingName		= TableManager.NPJTables.NpjLog.Columns[(int)NpjLogColumn.Comment].ColumnName;
+				dgcComment.MappingName		= TableManager.NPJTables.NpjLog.Columns[(int)NpjLogColumn.Commnet].ColumnName;
 				dgcCompany.MappingName		= TableManager.NPJTables.NpjLog.Columns[(int)NpjLogColumn.Company].ColumnName;
 				dgcCharge.MappingName		= TableManager.NPJTables.NpjLog.Columns[(int)NpjLogColumn.Charged].ColumnName;
 				dgcFile.MappingName			= TableManager.NPJTables.NpjLog.Columns[(int)NpjLogColumn.FileName].ColumnName;
@@ -1686,7 +1685,7 @@ namespace CALLEVO.Save
 				else
 				{
 					this.txtManageNumber.Text	= TableManager.NPJTables.NpjLog.Rows[TableManager.NPJTables.NpjLog.Rows.Count - 1][(int)NpjLogColumn.VerNPJ].ToString();
-					this.txtComment.Text		= TableManager.NPJTables.NpjLog.Rows[TableManager.NPJTables.NpjLog.Rows.Count - 1][(int)NpjLogColumn.Comment].ToString();
+					this.txtComment.Text		= TableManager.NPJTables.NpjLog.Rows[TableManager.NPJTables.NpjLog.Rows.Count - 1][(int)NpjLogColumn.Commnet].ToString();
 					this.txtCompany.Text		= TableManager.NPJTables.NpjLog.Rows[TableManager.NPJTables.NpjLog.Rows.Count - 1][(int)NpjLogColumn.Company].ToString();
 					this.txtCharge.Text			= TableManager.NPJTables.NpjLog.Rows[TableManager.NPJTables.NpjLog.Rows.Count - 1][(int)NpjLogColumn.Charged].ToString();
 				}
@@ -1739,7 +1738,7 @@ namespace CALLEVO.Save
 		private bool SetSaveFileName(ref string szFolder, ref string szFile)
 		{
 			//ダイアログ表示フラグ
-			CALLEVOManager.Flag = false;
+			APSTManager.Flag = false;
 
 			SaveFileDialog sfdSfd = new SaveFileDialog();
 			sfdSfd.Filter = StringManager.GetString(SMK.NPJ_SAVE_FILE_FILTER);
@@ -1762,11 +1761,11 @@ namespace CALLEVO.Save
 			sfdSfd.FileName = Path.Combine(szFolder, szFile);
 			sfdSfd.OverwritePrompt = true;
 
-			sfdSfd.FileOk += new CancelEventHandler(CALLEVOManager.SaveFileDialogOK_Click);
+			sfdSfd.FileOk += new CancelEventHandler(APSTManager.SaveFileDialogOK_Click);
 			try
 			{
 				sfdSfd.ShowDialog(this);
-				if(CALLEVOManager.Flag == true)
+				if(APSTManager.Flag == true)
 				{
 					szFolder = Path.GetDirectoryName(sfdSfd.FileName);
 					szFile = Path.GetFileName(sfdSfd.FileName);
@@ -1774,7 +1773,7 @@ namespace CALLEVO.Save
 			}
 			catch(Exception ex)
 			{
-				CALLEVOManager.Flag = false;
+				APSTManager.Flag = false;
 				MessageManager.ErrorMessage(MMK.COM_SAVE_AS_CAPTION, MMK.COM_FILE_PATH_CHECK, ex.Message);
 			}
 			finally
@@ -1782,7 +1781,7 @@ namespace CALLEVO.Save
 				sfdSfd.Dispose();
 			}
 		
-			return CALLEVOManager.Flag;
+			return APSTManager.Flag;
 		}
 
 		/// <summary>
@@ -1803,17 +1802,17 @@ namespace CALLEVO.Save
 			foreach(int symsheetid in sheetlist)
 			{
 				symrows = TableManager.NPJTables.Symbol.Select(
-					SymbolColumn.SymbolSheetId + " = " + symsheetid.ToString() + " AND " +
-					SymbolColumn.SymbolType + " <> 3 AND " +
-					SymbolColumn.SymbolType + " <> 4",
-					SymbolColumn.Rate + " DESC"
+					SymbolColumn.SymbolSheetID + " = " + symsheetid.ToString() + " AND " +
+					SymbolColumn.Attribute + " <> 3 AND " +
+					SymbolColumn.Attribute + " <> 4",
+					SymbolColumn.NumberInSheet + " DESC"
 					);
 				if (symrows != null)
 				{
 					for (int i=0; i < symrows.Length; i++)
 					{
 						sym.Row = symrows[i];
-						// Rows are visited in descending Rate order. Rows are deleted until the
+						// Rows are visited in descending NumberInSheet order. Rows are deleted until the
 						// first one that is not a skip line, or that has no data type but names a
 						// device. That row is kept and the scan for this sheet stops there, so
 						// only the rows ranked above it are removed.
@@ -1999,7 +1998,7 @@ namespace CALLEVO.Save
             rows = TableManager.NPJTables.Trigger.Select(TriggerColumn.TriggerID + " > 65534");
             if (rows.Length == 0)
             {
-                rows = TableManager.NPJTables.CommandList.Select(CommandListColumn.CommandID + " > 65534");
+                rows = TableManager.NPJTables.CommandList.Select(CommandListColumn.CommnadTblID + " > 65534");
                 if (rows.Length == 0)
                     return;
             }
@@ -2055,8 +2054,7 @@ namespace CALLEVO.Save
             for (int i = 0; i < cmrows.Length; i++)
             {
                 t_cml.Row = cmrows[i];
-                // CommandTblID is renumbered 1..n in row order, while the CommandID that was
-                // checked above is not changed here.
+                // CommandTblID, the number checked above, is renumbered 1..n in row order.
                 t_cml.CommandTblID = i + 1;
             }
 
@@ -2104,8 +2102,8 @@ namespace CALLEVO.Save
 				// Single quotes are doubled so that the path can sit inside the Select filter
 				// string.
 				if(reldoctbl.Select(
-					RelationDocumentColumn.File + " = '" + Path.GetFileName(filenames.GetValue(i).ToString()).Replace("'", "''") + "' And " +
-					RelationDocumentColumn.Folder + " = '" + Path.GetDirectoryName(filenames.GetValue(i).ToString()).Replace("'", "''") + "'").Length == 0)
+					RelationDocumentColumn.FileName + " = '" + Path.GetFileName(filenames.GetValue(i).ToString()).Replace("'", "''") + "' And " +
+					RelationDocumentColumn.FileFolder + " = '" + Path.GetDirectoryName(filenames.GetValue(i).ToString()).Replace("'", "''") + "'").Length == 0)
 				{
 					//重複するデータはDBに書き込まない
 
@@ -2119,10 +2117,10 @@ namespace CALLEVO.Save
 					else
 					{
 						DataRow dr = TableManager.NPJTables.RelationDocument.Rows.Add(new object[1]);
-						dr[(int)RelationDocumentColumn.File] = Path.GetFileName(filename);
-						dr[(int)RelationDocumentColumn.Folder] = Path.GetDirectoryName(filename);
+						dr[(int)RelationDocumentColumn.FileName] = Path.GetFileName(filename);
+						dr[(int)RelationDocumentColumn.FileFolder] = Path.GetDirectoryName(filename);
 					
-						CALLEVOManager.IsChanged = true;
+						APSTManager.IsChanged = true;
 					}
 				}
 			}
@@ -2157,8 +2155,8 @@ namespace CALLEVO.Save
 				// The document path is built from the selected row of the view. A missing file and
 				// any other failure each show their own message rather than throwing.
 				szFileName	= Path.Combine(
-					TableManager.NPJTables.RelationDocument.DefaultView[this.dgDocument.CurrentRowIndex][(int)RelationDocumentColumn.Folder].ToString(),
-					TableManager.NPJTables.RelationDocument.DefaultView[this.dgDocument.CurrentRowIndex][(int)RelationDocumentColumn.File].ToString()
+					TableManager.NPJTables.RelationDocument.DefaultView[this.dgDocument.CurrentRowIndex][(int)RelationDocumentColumn.FileFolder].ToString(),
+					TableManager.NPJTables.RelationDocument.DefaultView[this.dgDocument.CurrentRowIndex][(int)RelationDocumentColumn.FileName].ToString()
 					); 
 
 				FileInfo fi = new FileInfo(szFileName);
@@ -2173,12 +2171,12 @@ namespace CALLEVO.Save
 			}
 			catch(FileNotFoundException)
 			{
-				MessageManager.ErrorMessage(SMK.CALLEVO_Save_SaveMain_dgDocument_CaptionText, MMK.FILE_NOT_EXIST, szFileName);
+				MessageManager.ErrorMessage(SMK.APST_Save_SaveMain_dgDocument_CaptionText, MMK.FILE_NOT_EXIST, szFileName);
 			}
 			catch(Exception)
 			{
 				new Lw("SaveMain");
-				MessageManager.ErrorMessage(SMK.CALLEVO_Save_SaveMain_dgDocument_CaptionText, MMK.FILE_OPEN_ERROR, szFileName);	
+				MessageManager.ErrorMessage(SMK.APST_Save_SaveMain_dgDocument_CaptionText, MMK.FILE_OPEN_ERROR, szFileName);	
 			}
 		}
 

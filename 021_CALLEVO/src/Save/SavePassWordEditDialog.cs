@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using ObsaTia.Class;
-using CALLEVOEnv;
+using APSTEnv;
 
 namespace CALLEVO.Save
 {
@@ -390,8 +390,8 @@ namespace CALLEVO.Save
 		private string GetLocalString(string keyword)
 		{
 			// For example, "lblInfo.Text" gives the key
-			// "CALLEVO.Save.SavePassWordEditDialog.lblInfo.Text".
-			string szResult = StringManager.GetString("CALLEVO.Save.SavePassWordEditDialog."+keyword);
+			// "APST.Save.SavePassWordEditDialog.lblInfo.Text".
+			string szResult = StringManager.GetString("APST.Save.SavePassWordEditDialog."+keyword);
 			return szResult;
 		}
 		#endregion

@@ -5,8 +5,8 @@ namespace CALLEVO.Start {
 
 	using ObsaTia.Class;
 
-	using MMK = CALLEVOEnv.MMK;
-	using SMK = CALLEVOEnv.SMK;
+	using MMK = APSTEnv.MMK;
+	using SMK = APSTEnv.SMK;
 
 
 	/// <summary>
@@ -35,7 +35,7 @@ namespace CALLEVO.Start {
 		private string BrowseInfo; 
 		private string proserver_msg = null;
 
-		private static CALLEVOLw.Lw lw = new CALLEVOLw.Lw("StartMenu");
+		private static APSTLw.Lw lw = new APSTLw.Lw("StartMenu");
 		private System.ComponentModel.Container components = null;
 
 		public StartMenu() {
@@ -600,7 +600,7 @@ namespace CALLEVO.Start {
 		private void btnGuid_Click(object sender, System.EventArgs e)
 		{
 			string path = System.IO.Path.Combine(
-				CALLEVOEnv.CALLEVOApplicationInfo.GetStartUpPath()
+				APSTEnv.APSTApplicationInfo.GetStartUpPath()
 				,StringManager.GetString(SMK.REFERENCEFILENAME));
 			try{
 				// This opens the file with the shell's associated program. Any failure, such as a
@@ -647,8 +647,8 @@ namespace CALLEVO.Start {
 
 		private string GetLocalString(string keyword){
 			// All keys share this prefix; for example "btnMail.Text" becomes
-			// "CALLEVO.Start.StartMenu.btnMail.Text".
-			return StringManager.GetString("CALLEVO.Start.StartMenu." + keyword);
+			// "APST.Start.StartMenu.btnMail.Text".
+			return StringManager.GetString("APST.Start.StartMenu." + keyword);
 		}
 
 		private void InitializeControls(){
@@ -659,7 +659,7 @@ namespace CALLEVO.Start {
 
 		private string LoadRTFStr(string filepath){
 			string e = System.IO.Path.Combine(
-				CALLEVOEnv.CALLEVOApplicationInfo.GetStartUpPath(),filepath);
+				APSTEnv.APSTApplicationInfo.GetStartUpPath(),filepath);
 			try{
 				System.IO.StreamReader sr = new System.IO.StreamReader(e);
 				string text = sr.ReadToEnd();
@@ -677,7 +677,7 @@ namespace CALLEVO.Start {
 			// The path is taken relative to the start-up folder. If the resource gives a rooted
 			// path, Path.Combine returns that path unchanged.
 			FileName = System.IO.Path.Combine(
-				CALLEVOEnv.CALLEVOApplicationInfo.GetStartUpPath(),rtf_file_path);
+				APSTEnv.APSTApplicationInfo.GetStartUpPath(),rtf_file_path);
 			return FileName;
 		}
 		#endregion

@@ -285,7 +285,7 @@ namespace CALLEVO.Status
 				// build of this one.
 				int last_build_number = T_NpjLog.GetLastNpjBuildNumber();
 				bool is_prosvr_running = false;
-				is_prosvr_running = UnManageDLLCaller.IsProServerRunning(ref LoadedNpjPath, ref LoadedVCnt);
+				is_prosvr_running = UnManageDLLCaller.IsProServerRunning(out LoadedNpjPath, out LoadedVCnt);
 				// The path is compared ignoring case. A server that is not running, a different
 				// file, or a build count that differs from the last logged build all force a
 				// reload.

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Resources;
 using ObsaTia.Class;
 using CALLEVO.Utility;
-using CALLEVO.Common;
 
 namespace CALLEVO.Transfer
 {
@@ -209,16 +208,16 @@ namespace CALLEVO.Transfer
 		{
 			// Runs after InitializeComponent so these strings replace the Text values loaded from
 			// resources.
-			btnTransfer.Text = StringManager.GetString( CALLEVOEnv.SMK.CALLEVO_Transfer_MenuBox_btnTransfer_Text );
-			btnErase.Text = StringManager.GetString( CALLEVOEnv.SMK.CALLEVO_Transfer_MenuBox_btnErase_Text );
-			btnOnLineCheck.Text = StringManager.GetString( CALLEVOEnv.SMK.CALLEVO_Transfer_MenuBox_btnOnLineCheck_Text );
+			btnTransfer.Text = StringManager.GetString( APSTEnv.SMK.APST_Transfer_MenuBox_btnTransfer_Text );
+			btnErase.Text = StringManager.GetString( APSTEnv.SMK.APST_Transfer_MenuBox_btnErase_Text );
+			btnOnLineCheck.Text = StringManager.GetString( APSTEnv.SMK.APST_Transfer_MenuBox_btnOnLineCheck_Text );
 		}
 
     //ツールチップ初期化
     private void InitializeToolTip()
     {
       // 消去
-      tt.SetToolTip(btnErase, StringManager.GetString(CALLEVOEnv.SMK.CALLEVO_Transfer_Erase_TollTipMessage));
+      tt.SetToolTip(btnErase, StringManager.GetString(APSTEnv.SMK.APST_Transfer_Erase_TollTipMessage));
     }
 	}
 }

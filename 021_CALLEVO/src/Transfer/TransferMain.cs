@@ -86,7 +86,7 @@ namespace CALLEVO.Transfer
 		{
 			this.components = new System.ComponentModel.Container();
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TransferMain));
-			this.ucMenuBox = new APST.Transfer.MenuBox();
+			this.ucMenuBox = new CALLEVO.Transfer.MenuBox();
 			this.splitter1 = new System.Windows.Forms.Splitter();
 			this.pnlMain = new System.Windows.Forms.Panel();
 			this.chkVerifyConnectStructure = new System.Windows.Forms.CheckBox();
@@ -815,7 +815,7 @@ namespace CALLEVO.Transfer
 			}
 
 			//PROSEVERがプロジェクトを開いていないなら開く
-			if(UnManageDLLCaller.IsProServerRunning(ref NpjPathName, ref BuildNumber) == false)
+			if(UnManageDLLCaller.IsProServerRunning(out NpjPathName, out BuildNumber) == false)
 			{
 				//プロサーバがプロジェクトをロードしていません。\r標準プロジェクトをロードしますか？
 				if(MessageManager.YesNoMessage(dialog_title, MMK.PROSREVER_NOT_RUNNING_MESSAGE))
@@ -875,7 +875,7 @@ namespace CALLEVO.Transfer
 			string	NpjPathName = "";
 			int		BuildNumber = 0;
 			//PROSEVERがプロジェクトを開いていないなら開く
-			if(UnManageDLLCaller.IsProServerRunning(ref NpjPathName, ref BuildNumber) == false)
+			if(UnManageDLLCaller.IsProServerRunning(out NpjPathName, out BuildNumber) == false)
 			{
 				//プロサーバがプロジェクトをロードしていません。\r標準プロジェクトをロードしますか？
 				if(MessageManager.YesNoMessage(dialog_title, MMK.PROSREVER_NOT_RUNNING_MESSAGE))
@@ -966,7 +966,7 @@ namespace CALLEVO.Transfer
 				switch(NodeTypeExUtl.RegularNodeTypeNumberEx((NodeTypeNumberEx)(int)np.NodeTypeEx))
 				{
 					case NodeTypeNumberEx.Go1000S_STANDALONE:
-						retLong = NodeInfoFunctions.GetNodeInfo(IntPtr.Zero, np.IPAdr, (ushort)npManage.ProNetPort_PC_HMI_MAIN, out nodeW);
+						retLong = NodeInfoFunctions.GetNodeInfo(IntPtr.Zero, np.IPAdr, (ushort)npManage.ProNetPort_PC_HMI_MAIN, ref nodeW);
 						break;
 					case NodeTypeNumberEx.AGP3000:
 					case NodeTypeNumberEx.AGP3000_STANDALONE:
@@ -975,13 +975,13 @@ namespace CALLEVO.Transfer
 					case NodeTypeNumberEx.LT4000_GP:
 					case NodeTypeNumberEx.GP3000_RFID:
 						//Transfer
-						retLong = NodeInfoFunctions.GetNodeInfo(IntPtr.Zero, np.IPAdr, 2/*th_PRO_NET_PORT_TRANSFER*/, out nodeW);
+						retLong = NodeInfoFunctions.GetNodeInfo(IntPtr.Zero, np.IPAdr, 2/*th_PRO_NET_PORT_TRANSFER*/, ref nodeW);
 						// This error code from the transfer port triggers a second try on the
 						// project's PC-HMI main port. Any other nonzero code is kept as the
 						// failure.
 						if(retLong == 0xC0B00280)
 						{
-							retLong = NodeInfoFunctions.GetNodeInfo(IntPtr.Zero, np.IPAdr, (ushort)npManage.ProNetPort_PC_HMI_MAIN, out nodeW);
+							retLong = NodeInfoFunctions.GetNodeInfo(IntPtr.Zero, np.IPAdr, (ushort)npManage.ProNetPort_PC_HMI_MAIN, ref nodeW);
 						}
 						break;
 					default:

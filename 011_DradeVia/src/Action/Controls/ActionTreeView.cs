@@ -577,10 +577,10 @@ namespace DradeVia.Action.Controls {
       if (this.m_bTreeViewBlock == true) {
         return;
       }
-      // The branch is rebuilt from scratch in SortIndex order. Any existing child nodes and their
+      // The branch is rebuilt from scratch in row (ID) order. Any existing child nodes and their
       // selection are lost.
       Nodes[0].Nodes.Clear();
-      DataRow[] rows = TableManager.NPJTables.ActionList.Select("", ActionListColumn.SortIndex.ToString());
+      DataRow[] rows = TableManager.NPJTables.ActionList.Select("", ActionListColumn.ID.ToString());
       if (rows.Length > 0) {
         for (int i = 0; i < rows.Length; i++) {
           AddActionNode(rows[i]);
@@ -623,7 +623,7 @@ namespace DradeVia.Action.Controls {
     /// </summary>
     public void SetTriggerNode() {
       Nodes[1].Nodes.Clear();
-      DataRow[] rows = TableManager.NPJTables.Trigger.Select("", TriggerColumn.SortIndex.ToString());
+      DataRow[] rows = TableManager.NPJTables.Trigger.Select("", TriggerColumn.ID.ToString());
       for (int i = 0; i < rows.Length; i++) {
         AddTriggerNode(rows[i]);
       }
@@ -656,7 +656,7 @@ namespace DradeVia.Action.Controls {
       // Only distribute and collect rows are shown. Rows of other order types stay in the table
       // but never appear in this tree.
       DataRow[] rows = orderTable.Select(OrderListColumn.OrderType.ToString() + " = " + ((int)T_OrderList.OrderListType.DISTRIBUTE).ToString() +
-        " Or " + OrderListColumn.OrderType.ToString() + " = " + ((int)T_OrderList.OrderListType.COLLECT).ToString(), OrderListColumn.SortIndex.ToString());
+        " Or " + OrderListColumn.OrderType.ToString() + " = " + ((int)T_OrderList.OrderListType.COLLECT).ToString(), OrderListColumn.ID.ToString());
 
       for (int i = 0; i < rows.Length; i++) {
         AddOrderNode(rows[i]);
@@ -700,7 +700,7 @@ namespace DradeVia.Action.Controls {
         return;
       }
       Nodes[3].Nodes.Clear();
-      DataRow[] rows = TableManager.NPJTables.DeviceCashe.Select("", DeviceCasheColumn.SortIndex.ToString());
+      DataRow[] rows = TableManager.NPJTables.DeviceCashe.Select("", DeviceCasheColumn.ID.ToString());
       for (int i = 0; i < rows.Length; i++) {
         AddDeviceCasheNode(rows[i]);
       }
@@ -1640,7 +1640,7 @@ namespace DradeVia.Action.Controls {
       // Only the first command row of the process is used. Null is returned when the process has
       // none.
       DataRow[] rows = TableManager.NPJTables.CommandList.Select(
-            Enum.GetName(typeof(CommandListColumn), CommandListColumn.ActionID) + " = " + al.ActionID.ToString());
+            Enum.GetName(typeof(CommandListColumn), CommandListColumn.DestActionID) + " = " + al.ActionID.ToString());
       if (rows == null || rows.Length == 0) {
         return null;
       }

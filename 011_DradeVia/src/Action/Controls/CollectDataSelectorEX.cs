@@ -354,11 +354,11 @@ namespace DradeVia.Action.Controls
 				{
 					switch( nodeProperty.NodeType )
 					{
-						case (short)APSTEnv.ConstStrings.T_NodeProperty.NodeType.PS:
+						case (byte)APSTEnv.ConstStrings.T_NodeProperty.NodeType.PS:
 						{
 							return ">PS";
 						}
-						case (short)APSTEnv.ConstStrings.T_NodeProperty.NodeType.PLC:
+						case (byte)APSTEnv.ConstStrings.T_NodeProperty.NodeType.PLC:
 						{
 							if( m_db.SrcDeviceMachineID == -1 )
 							{
@@ -375,7 +375,7 @@ namespace DradeVia.Action.Controls
 							}
 							break;
 						}
-						case (short)APSTEnv.ConstStrings.T_NodeProperty.NodeType.Driver:
+						case (byte)APSTEnv.ConstStrings.T_NodeProperty.NodeType.Driver:
 						{
 							ObsaTia.Class.T_ConnectDriver connectDriver = new ObsaTia.Class.T_ConnectDriver();
 							connectDriver.SetRow( m_db.SrcCollectNodeID, APSTEnv.ConstStrings.T_ConnectDriver.ChannelNo.Primary );
@@ -457,8 +457,8 @@ namespace DradeVia.Action.Controls
 				//ＰＬＣ名
 				cbNode.DataSource =
 					ObsaTia.Class.TableManager.NPJTables.NodeProperty.Copy();
-				cbNode.DisplayMember = ObsaTia.Class.NodePropertyColumn.NodeProperty_ClassName.ToString();
-				cbNode.ValueMember = ObsaTia.Class.NodePropertyColumn.NodeProperty_ID.ToString();
+				cbNode.DisplayMember = ObsaTia.Class.NodePropertyColumn.My.ToString();
+				cbNode.ValueMember = ObsaTia.Class.NodePropertyColumn.NodeID.ToString();
 
 				// Column 0 is "ID"; MakeMachineList and SetDefaultValue look up machine IDs by
 				// that index.
@@ -521,11 +521,11 @@ namespace DradeVia.Action.Controls
 					// lookup.
 					if( set_default_new &&
 						!ObsaTia.Class.TableManager.IsContainValue(
-							ObsaTia.Class.TableManager.NPJTables.NodeProperty, 1, m_db.Row[ (int)CommandList.Column.Src_CollectNode_ID ]
+							ObsaTia.Class.TableManager.NPJTables.NodeProperty, 1, m_db.Row[ (int)ObsaTia.Class.CommandListColumn.DestNodeID ]
 						) &&
 						ObsaTia.Class.TableManager.NPJTables.NodeProperty.Rows.Count > 0 )
 					{
-						m_db.Row[ (int)CommandList.Column.Src_CollectNode_ID ] =
+						m_db.Row[ (int)ObsaTia.Class.CommandListColumn.DestNodeID ] =
 							(int)(ObsaTia.Class.TableManager.NPJTables.NodeProperty.Rows[0][ 1 ]);
 					}
 
@@ -538,42 +538,42 @@ namespace DradeVia.Action.Controls
 					// Same rule for the machine: an ID missing from the list is replaced by the
 					// first listed machine, if any.
 					if( !ObsaTia.Class.TableManager.IsContainValue(
-							m_dtTmpMachine, 0, m_db.Row[ (int)CommandList.Column.Src_DeviceMachine_ID ] ) &&
+							m_dtTmpMachine, 0, m_db.Row[ (int)ObsaTia.Class.CommandListColumn.SrcDevMachineID ] ) &&
 						m_dtTmpMachine.Rows.Count > 0 )
 					{
-						m_db.Row[ (int)CommandList.Column.Src_DeviceMachine_ID ] =
+						m_db.Row[ (int)ObsaTia.Class.CommandListColumn.SrcDevMachineID ] =
 							(int) m_dtTmpMachine.Rows[ 0 ][ "ID" ];
 					}
 
-					if( m_db.Row[ (int)CommandList.Column.Src_Device_Name ] == System.DBNull.Value ||
-						m_db.Row[ (int)CommandList.Column.Src_Device_Name ] == null )
+					if( m_db.Row[ (int)ObsaTia.Class.CommandListColumn.ConstFlag ] == System.DBNull.Value ||
+						m_db.Row[ (int)ObsaTia.Class.CommandListColumn.ConstFlag ] == null )
 					{
-						m_db.Row[ (int)CommandList.Column.Src_Device_Name ] = (byte)(ConstString.DeviceKind.Data);
+						m_db.Row[ (int)ObsaTia.Class.CommandListColumn.ConstFlag ] = (byte)(ConstString.DeviceKind.Data);
 					}
 					else
 					{
-						if( !m_db.Row[ (int)CommandList.Column.Src_Device_Name ].Equals( (byte)(ConstString.DeviceKind.Data) ) )
+						if( !m_db.Row[ (int)ObsaTia.Class.CommandListColumn.ConstFlag ].Equals( (byte)(ConstString.DeviceKind.Data) ) )
 						{
-							m_db.Row[ (int)CommandList.Column.Src_Device_Name ] = (byte)(ConstString.DeviceKind.Data);
+							m_db.Row[ (int)ObsaTia.Class.CommandListColumn.ConstFlag ] = (byte)(ConstString.DeviceKind.Data);
 						}
 					}
 
 					// An empty data type falls back to WORD.
-					if( m_db.Row[ (int)CommandList.Column.Src_Device_Type ].Equals( (short)(ConstPLC.EmptyNumber)) )
+					if( m_db.Row[ (int)ObsaTia.Class.CommandListColumn.SrcDeviceType ].Equals( (short)(ConstPLC.EmptyNumber)) )
 					{
-						m_db.Row[ (int)CommandList.Column.Src_Device_Type ] = (ObsaTia.Class.DataTypeNumber)( ConstPLC.DeviceType.WORD );
+						m_db.Row[ (int)ObsaTia.Class.CommandListColumn.SrcDeviceType ] = (ObsaTia.Class.DataTypeNumber)( ConstPLC.DeviceType.WORD );
 					}
 
-					if( m_db.Row[ (int)CommandList.Column.Src_Datatype ] == System.DBNull.Value ||
-						m_db.Row[ (int)CommandList.Column.Src_Datatype ] == null )
+					if( m_db.Row[ (int)ObsaTia.Class.CommandListColumn.SrcSizeType ] == System.DBNull.Value ||
+						m_db.Row[ (int)ObsaTia.Class.CommandListColumn.SrcSizeType ] == null )
 					{
 						this.m_db.SrcSizeType = (byte)( ConstString.SizeType.Symbol );
 					}
 					// A missing count defaults to 1, the smallest accepted count.
-					if( m_db.Row[ (int)CommandList.Column.Src_DataCount ] == System.DBNull.Value ||
-						m_db.Row[ (int)CommandList.Column.Src_DataCount ] == null)
+					if( m_db.Row[ (int)ObsaTia.Class.CommandListColumn.SrcSize ] == System.DBNull.Value ||
+						m_db.Row[ (int)ObsaTia.Class.CommandListColumn.SrcSize ] == null)
 					{
-						m_db.Row[ (int)CommandList.Column.Src_DataCount ] = 1;
+						m_db.Row[ (int)ObsaTia.Class.CommandListColumn.SrcSize ] = 1;
 					}
 				}
 				catch( Exception ex )

@@ -149,7 +149,7 @@ namespace DradeVia.Action.Controls
             this.ucSymbolEditPanel.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("ucSymbolEditPanel.AutoScrollMargin")));
             this.ucSymbolEditPanel.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("ucSymbolEditPanel.AutoScrollMinSize")));
             this.ucSymbolEditPanel.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ucSymbolEditPanel.BackgroundImage")));
-            this.ucSymbolEditPanel.DataType = ObsaTia.Class.T_Devicetype.Bit;
+            this.ucSymbolEditPanel.DataType = (short)ObsaTia.Class.DataTypeNumber.BIT;
             this.ucSymbolEditPanel.DeviceString = "";
             this.ucSymbolEditPanel.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("ucSymbolEditPanel.Dock")));
             this.ucSymbolEditPanel.Enabled = ((bool)(resources.GetObject("ucSymbolEditPanel.Enabled")));
@@ -462,11 +462,11 @@ namespace DradeVia.Action.Controls
                 {
                     // When the stored machine is not in the list, the first listed machine becomes
                     // the default; with an empty table the combo's first item is used instead.
-                    if (TableManager.IsContainValue(m_dtTmpMachine, (int)TableManager.MASTER_COLUMN.ID, m_db.Row[(int)T_CommandList.COLUMN.DestMachineID]) == false)
+                    if (TableManager.IsContainValue(m_dtTmpMachine, 0, m_db.Row[(int)CommandListColumn.DestMachineID]) == false)
                     {
                         if (m_dtTmpMachine.Rows.Count > 0)
                         {
-                            m_db.Row[(int)T_CommandList.COLUMN.DestMachineID] = m_dtTmpMachine.Rows[0]["ID"];
+                            m_db.Row[(int)CommandListColumn.DestMachineID] = m_dtTmpMachine.Rows[0]["ID"];
                         }
                         else if (cbMachine.Items.Count > 0)
                         {
@@ -512,7 +512,7 @@ namespace DradeVia.Action.Controls
                 return false;
             }
 
-            if (ucSymbolEditPanel.DataType == T_Devicetype.Unknown)
+            if (ucSymbolEditPanel.DataType == (short)DataTypeNumber.UNKNOWN)
             {
                 if (bShowErrorMessage)
                 {

@@ -1376,7 +1376,7 @@ namespace DradeVia.Action.Controls
 				uint ret;
 				// The constant is parsed for the selected type; dataCount receives the number of
 				// items it needs, and a non-zero result is an error code.
-				ret = ObsaTia.Class.LibWrap.EasyCheckStrToBinDataW(txtFixValue.Text, ucDataTypeSelector.DataType, (short)type, ref dataCount);
+				ret = ObsaTia.Class.LibWrap.EasyCheckStrToBinDataW(txtFixValue.Text, ucDataTypeSelector.DataType, (short)type, out dataCount);
 				if(ret != 0)
 				{
 					// This code gets its own format message; other codes are looked up as text and

@@ -55,7 +55,7 @@ namespace DradeVia.Action.Controls
 			// The values are placed into the filter text without quotes, so the order ID and
 			// sequence must be numbers; a match is a row whose order ID equals the step's and
 			// whose subject node command ID equals the received command's sequence.
-			distCommandList = table.Select(CommandListColumn.T_OrderList_ID.ToString()+" = " + order.OrderID + " AND " + CommandListColumn.SubjectNodeCommandID.ToString() + " = " + commandlist.Sequence);
+			distCommandList = table.Select(CommandListColumn.OrderID.ToString()+" = " + order.OrderID + " AND " + CommandListColumn.Sequence.ToString() + " = " + commandlist.Sequence);
 			// An empty array is returned when nothing matches.
 			return distCommandList;
 		}

@@ -327,7 +327,9 @@ namespace DradeVia.Action.Controls
 			// is skipped.
 			if ( cbNode .ValueMember != "" )
 			{
-				if ( cbNode .SelectedValue != null )
+				// Written only when it changes: a list reset (every project commit) raises this
+				// event again on Mono, and each write commits the project, which resets the list.
+				if ( cbNode .SelectedValue != null && (int) cbNode .SelectedValue != m_db .DestNodeID )
 					m_db .DestNodeID = (int) cbNode .SelectedValue;
 			}
 
@@ -589,10 +591,10 @@ namespace DradeVia.Action.Controls
 					dv .Table = TableManager .NPJTables .NodeProperty;
 					dv .Sort = "ID";
 					// ローカル局を取り除く。ローカル局は定義して渡してあるので。
-					dv .RowFilter = NodePropertyColumn .IsLocalNode .ToString () + " = " + 0 .ToString ()  ;
+					dv .RowFilter = NodePropertyColumn .NodeID .ToString () + " <> " + 0 .ToString ()  ;	// the local station is node 0, not a row
 
-					cbNode .DisplayMember = TableManager .NPJTables .NodeProperty .Columns [ (int)NodePropertyColumn .NodeName ] .ColumnName;
-					cbNode .ValueMember = TableManager .NPJTables .NodeProperty .Columns [ (int)NodePropertyColumn .ID ] .ColumnName;
+					cbNode .DisplayMember = TableManager .NPJTables .NodeProperty .Columns [ (int)NodePropertyColumn .My ] .ColumnName;
+					cbNode .ValueMember = TableManager .NPJTables .NodeProperty .Columns [ (int)NodePropertyColumn .NodeID ] .ColumnName;
 
 					// The machine table gets its columns only here;
 					// MakeMachineRecordForSymbolSheet fills the rows later by node.

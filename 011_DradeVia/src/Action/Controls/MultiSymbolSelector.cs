@@ -573,8 +573,8 @@ namespace DradeVia.Action.Controls
 				m_bInitial_flag = true;	// 「初期化中」チェック免除
 
 				cbNode.DataSource = TableManager.NPJTables.NodeProperty;
-				cbNode.DisplayMember = NodePropertyColumn.NODE_NAME.ToString();
-				cbNode.ValueMember = NodePropertyColumn.NODE_NO.ToString();
+				cbNode.DisplayMember = NodePropertyColumn.My.ToString();
+				cbNode.ValueMember = NodePropertyColumn.NodeID.ToString();
 				if (cbNode.Items.Count > 0)
 					cbNode.SelectedIndex = 0;
 

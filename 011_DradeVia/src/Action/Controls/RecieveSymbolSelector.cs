@@ -372,7 +372,7 @@ namespace DradeVia.Action.Controls
                     string sStartName = "";
                     // A plain device string is used as the start address directly; a symbol
                     // contributes a start address only when it exists in the symbol sheet with the
-                    // Device attribute, otherwise the result stays empty.
+                    // SYMBOL attribute, otherwise the result stays empty.
                     if (ObsaTia.Class.T_ConnectPLC.IsDeviceString(m_db.DestNodeID, m_db.DestMachineID, m_db.DestDeviceType, m_db.DestDeviceName))
                     {
                         // デバイス
@@ -385,7 +385,7 @@ namespace DradeVia.Action.Controls
                         tempSym.Row = ucSymbolEditPanel.GetOriginalSymbolRow(m_db.DestNodeID, m_db.DestMachineID, m_db.DestDeviceName);
                         if (tempSym.Row != null)
                         {
-                            if (tempSym.Attribute == (int)ObsaTia.Class.SymbolAttribute.Device)
+                            if (tempSym.Attribute == (int)ObsaTia.Class.SymbolAttribute.SYMBOL)
                             {
                                 sStartName = tempSym.GetStartAddress(m_db.DestDeviceName);
                             }
@@ -401,9 +401,9 @@ namespace DradeVia.Action.Controls
                         // Block transfers take the range length from the command's source data
                         // count; otherwise the length is the number of entries the symbol sheet
                         // holds for the destination name.
-                        if (m_db.SrcSizeType == (int)ObsaTia.Class.EntityType.BLOCK) // ブロック
+                        if (m_db.SrcSizeType == (int)ObsaTia.Class.SizeTypeNumber.Device) // ブロック
                         {
-                            if (ObsaTia.Class.UnManageDLLCaller.GetEndDevice(DLLName, tempData.NodeType, m_db.DestMachineID, scrDevicetype, sStartName, m_db.SrcDataCount, Convert.ToInt32(tempData.InternalModel), ref deviceString) == 0)
+                            if (ObsaTia.Class.UnManageDLLCaller.GetEndDevice(DLLName, tempData.NodeType, m_db.DestMachineID, scrDevicetype, sStartName, m_db.SrcDataCount, Convert.ToInt32(tempData.InternalModel), out deviceString) == 0)
                             {
                                 return deviceString;
                             }
@@ -412,7 +412,7 @@ namespace DradeVia.Action.Controls
                         {
                             //シンボルシートから取得する場合
                             int count = ObsaTia.Class.T_SymbolSheet.GetSymbolCount(m_db.DestNodeID, m_db.DestMachineID, m_db.DestDeviceName);
-                            if (ObsaTia.Class.UnManageDLLCaller.GetEndDevice(DLLName, tempData.NodeType, m_db.DestMachineID, scrDevicetype, sStartName, count, Convert.ToInt32(tempData.InternalModel), ref deviceString) == 0)
+                            if (ObsaTia.Class.UnManageDLLCaller.GetEndDevice(DLLName, tempData.NodeType, m_db.DestMachineID, scrDevicetype, sStartName, count, Convert.ToInt32(tempData.InternalModel), out deviceString) == 0)
                             {
                                 return deviceString;
                             }
@@ -522,14 +522,14 @@ namespace DradeVia.Action.Controls
                 dvNode.Table = ObsaTia.Class.TableManager.NPJTables.NodeProperty;
                 dvNode.Sort = ObsaTia.Class.NodePropertyColumn.ID.ToString();
                 cbNode.DataSource = dvNode;
-                cbNode.DisplayMember = ObsaTia.Class.NodePropertyColumn.Name.ToString();
-                cbNode.ValueMember = ObsaTia.Class.NodePropertyColumn.ID.ToString();
+                cbNode.DisplayMember = ObsaTia.Class.NodePropertyColumn.My.ToString();
+                cbNode.ValueMember = ObsaTia.Class.NodePropertyColumn.NodeID.ToString();
 
                 // 機器型式コンボボックスにデータバインド
                 m_dtTmpMachine.Columns.Add(ObsaTia.Class.ConnectPLCColumn.ID.ToString(), System.Type.GetType("System.Int32"));
-                m_dtTmpMachine.Columns.Add(ObsaTia.Class.ConnectPLCColumn.Name.ToString(), System.Type.GetType("System.String"));
+                m_dtTmpMachine.Columns.Add(ObsaTia.Class.ConnectPLCColumn.MachineName.ToString(), System.Type.GetType("System.String"));
                 cbMachine.DataSource = m_dtTmpMachine;
-                cbMachine.DisplayMember = ObsaTia.Class.ConnectPLCColumn.Name.ToString();
+                cbMachine.DisplayMember = ObsaTia.Class.ConnectPLCColumn.MachineName.ToString();
                 cbMachine.ValueMember = ObsaTia.Class.ConnectPLCColumn.ID.ToString();
 
                 m_bInitializing = false;
@@ -564,12 +564,12 @@ namespace DradeVia.Action.Controls
                     m_bInitializing = true;
                     // ステーション
                     if (!ObsaTia.Class.TableManager.IsContainValue(ObsaTia.Class.TableManager.NPJTables.NodeProperty,
-                                                    (int)ObsaTia.Class.NodePropertyColumn.ID, m_db.Row[(int)ObsaTia.Class.CommandListColumn.DestNodeID]))
+                                                    (int)ObsaTia.Class.NodePropertyColumn.NodeID, m_db.Row[(int)ObsaTia.Class.CommandListColumn.DestNodeID]))
                     {
                         if (ObsaTia.Class.TableManager.NPJTables.NodeProperty.Rows.Count > 0)
                         {
                             m_db.Row[(int)ObsaTia.Class.CommandListColumn.DestNodeID]
-                                = Convert.ToInt32(ObsaTia.Class.TableManager.NPJTables.NodeProperty.Rows[0][(int)ObsaTia.Class.NodePropertyColumn.ID]);
+                                = Convert.ToInt32(ObsaTia.Class.TableManager.NPJTables.NodeProperty.Rows[0][(int)ObsaTia.Class.NodePropertyColumn.NodeID]);
                         }
                     }
                     // 機器型式
@@ -649,7 +649,7 @@ namespace DradeVia.Action.Controls
                 return false;
             }
 
-            if (ucSymbolEditPanel.DataType == (int)ObsaTia.Class.DeviceType.UNKNOWN)
+            if (ucSymbolEditPanel.DataType == (int)ObsaTia.Class.DataTypeNumber.UNKNOWN)
             {
                 if (bShowErrorMessage)
                 {

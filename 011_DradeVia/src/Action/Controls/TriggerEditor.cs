@@ -1865,7 +1865,7 @@ namespace DradeVia.Action.Controls
 					dvNode.RowFilter = ObsaTia.Class.NodePropertyColumn.NodeType.ToString()
 										+ " <> " + ownNodeType.ToString();
 					cbNode.DataSource = dvNode;
-					cbNode.DisplayMember = ObsaTia.Class.NodePropertyColumn.Name.ToString();
+					cbNode.DisplayMember = ObsaTia.Class.NodePropertyColumn.My.ToString();
 					cbNode.ValueMember = ObsaTia.Class.NodePropertyColumn.ID.ToString();
 
 				}

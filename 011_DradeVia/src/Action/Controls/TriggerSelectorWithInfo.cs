@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using ObsaTia.Class;
-using APSTLw.Action.Auto;
-using APSTLw.DB;
 using APSTEnv;
 
 

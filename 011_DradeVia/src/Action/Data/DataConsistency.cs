@@ -1,5 +1,5 @@
 using System;
-using CALLEVOLw;
+using APSTLw;
 using ObsaTia.Class;
 using DradeVia.Action.Controls;
 using System.Data;
@@ -15,7 +15,7 @@ namespace DradeVia.Action.Data
 		/// <summary>
 		/// Logger instance tagged with this class name.
 		/// </summary>
-		private CALLEVOLw.Lw lw = new CALLEVOLw.Lw("DataConsistency");
+		private APSTLw.Lw lw = new APSTLw.Lw("DataConsistency");
 		/// <summary>
 		/// Holds whether the last RepairData pass changed any trigger row.
 		/// </summary>

@@ -6,7 +6,6 @@ using System.Data;
 using APSTEnv;
 using ObsaTia.Class;
 using ObsaTia.Interface;
-using ObsaTia.Control;
 
 namespace DradeVia.Station.Controls
 {
@@ -512,10 +511,10 @@ namespace DradeVia.Station.Controls
 			// filter.
 			switch ( NodeTypeExUtl.NodeTypeNumberExToNodeType( m_NodeTypeEx ) )
 			{
-				case NodeTypeNumber.GPW:
+				case NodeTypeNumber.GP:
                     ofd.Filter		= StringManager.GetString( SMK.DradeVia_Station_Controls_ProjectLink_btnRef_FilterGP);
 					break;
-				case NodeTypeNumber.AGPW:
+				case NodeTypeNumber.AGP:
                     ofd.Filter		= StringManager.GetString(SMK.DradeVia_Station_Controls_ProjectLink_btnRef_FilterAGP);
 					break;
 				default:
@@ -753,7 +752,7 @@ namespace DradeVia.Station.Controls
 			// leave the controls as they are.
 			switch( NodeTypeExUtl.NodeTypeNumberExToNodeType( m_NodeTypeEx ) )
 			{
-				case NodeTypeNumber.GPW:
+				case NodeTypeNumber.GP:
                     m_DisplayProjectFilePathLabel.Visible = true;
                     rb[0].Enabled = false;
 					rb[0].Visible = false;
@@ -768,7 +767,7 @@ namespace DradeVia.Station.Controls
 					btnUpdate.Enabled = false;
 					btnUpdate.Visible = false;
 					break;
-				case NodeTypeNumber.AGPW:
+				case NodeTypeNumber.AGP:
                     m_DisplayProjectFilePathLabel.Visible = false;
                     rb[0].Enabled = true;
 					rb[0].Visible = true;

@@ -8,9 +8,7 @@ using System.Windows.Forms;
 using ObsaTia.Class;
 using ObsaTia.Data;
 
-using CALLEVOEnv;
-using CALLEVOEnv.NPJ;
-using CALLEVOEnv.STA;
+using APSTEnv;
 
 using System.ComponentModel;
 

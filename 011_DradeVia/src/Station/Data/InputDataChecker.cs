@@ -66,7 +66,7 @@ namespace DradeVia.Station.Data
             }
 
             // ノード名が重複しているか調べる
-            if (TableManager.NPJTables.NodeProperty.Select(NodePropertyColumn.Name + " = '" + (m_StaPro.m_db.My ?? "").Replace("'", "''") +
+            if (TableManager.NPJTables.NodeProperty.Select(NodePropertyColumn.My + " = '" + (m_StaPro.m_db.My ?? "").Replace("'", "''") +
                         "' AND " + NodePropertyColumn.NodeID + " <> " + m_StaPro.m_db.NodeID.ToString()).Length > 0) 
             {
                 // Another node already uses this name. The filter doubles single quotes, so A'B

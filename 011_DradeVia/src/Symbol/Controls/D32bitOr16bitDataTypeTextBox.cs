@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using BradeVel.GUI;
 using ObsaTia;
 using ObsaTia.Class;
 using ObsaTia.Controls.Base;

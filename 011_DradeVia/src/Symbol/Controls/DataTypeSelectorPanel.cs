@@ -103,7 +103,7 @@ namespace DradeVia.Symbol.Controls
 			this.txtDataType.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("txtDataType.TextAlign")));
 			this.txtDataType.Visible = ((bool)(resources.GetObject("txtDataType.Visible")));
 			this.txtDataType.WordWrap = ((bool)(resources.GetObject("txtDataType.WordWrap")));
-			this.txtDataType.ShortChangeRequest += new DradeVia.Symbol.Controls.SymbolEventHandler(this.txtDataType_ShortChangeRequest);
+			this.txtDataType.ShortChangeRequest += new DradeVia.Symbol.SymbolEventHandler(this.txtDataType_ShortChangeRequest);
 			// 
 			// lblDataType
 			// 

@@ -111,7 +111,7 @@ namespace DradeVia.Symbol.Controls
 		private void DataSet()
 		{
 			// An empty filter selects every row, sorted by ID ascending.
-			DataRow[] rowArray = TableManager.NPJTables.GlobalDefinition.Select("",GlobalDefinitionColumn.GlobalDefinitionID + " ASC");
+			DataRow[] rowArray = TableManager.NPJTables.GlobalDefinition.Select("",GlobalDefinitionColumn.ID + " ASC");
 			if(rowArray.Length > 0)
 			{
 				T_GlobalDefinition globalDef;

@@ -137,7 +137,7 @@ namespace DradeVia.Symbol.Controls
 			}
 
 			DataRow[] datarows = TableManager.NPJTables.SymbolSheet.Select
-				(SymbolSheetColumn.ParentNodeID.ToString() + " = " + m_iNodeID
+				(SymbolSheetColumn.NodeID.ToString() + " = " + m_iNodeID
 				+ " AND " + SymbolSheetColumn.MachineID.ToString() + " = " + m_iMachineID );
 			for(int i = 0; i < datarows.Length; i++)
 			{

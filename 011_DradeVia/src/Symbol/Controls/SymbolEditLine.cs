@@ -72,7 +72,7 @@ namespace DradeVia.Symbol.Controls
 			this.ucSymbolEditTextBox.Enabled = ((bool)(resources.GetObject("ucSymbolEditTextBox.Enabled")));
 			this.ucSymbolEditTextBox.Font = ((System.Drawing.Font)(resources.GetObject("ucSymbolEditTextBox.Font")));
 			this.ucSymbolEditTextBox.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("ucSymbolEditTextBox.ImeMode")));
-			this.ucSymbolEditTextBox.InputLimitation = ObsaTia.Class.DeviceAndSymbolInputLimitation.None;
+			this.ucSymbolEditTextBox.InputLimitation = DeviceAndSymbolInputLimitation.None;
 			this.ucSymbolEditTextBox.Location = ((System.Drawing.Point)(resources.GetObject("ucSymbolEditTextBox.Location")));
 			this.ucSymbolEditTextBox.MachineID = -2;
 			this.ucSymbolEditTextBox.Name = "ucSymbolEditTextBox";
@@ -108,14 +108,14 @@ namespace DradeVia.Symbol.Controls
 			this.ucDataTypeTextBox.PasswordChar = ((char)(resources.GetObject("ucDataTypeTextBox.PasswordChar")));
 			this.ucDataTypeTextBox.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("ucDataTypeTextBox.RightToLeft")));
 			this.ucDataTypeTextBox.ScrollBars = ((System.Windows.Forms.ScrollBars)(resources.GetObject("ucDataTypeTextBox.ScrollBars")));
-			this.ucDataTypeTextBox.ShowDataTypeSelectorType = ObsaTia.Class.DataTypeSelectorType.DataTypeExcept8Bit_And_DateTime;
+			this.ucDataTypeTextBox.ShowDataTypeSelectorType = DataTypeSelectorType.DataTypeExcept8Bit_And_DateTime;
 			this.ucDataTypeTextBox.Size = ((System.Drawing.Size)(resources.GetObject("ucDataTypeTextBox.Size")));
 			this.ucDataTypeTextBox.TabIndex = ((int)(resources.GetObject("ucDataTypeTextBox.TabIndex")));
 			this.ucDataTypeTextBox.Text = resources.GetString("ucDataTypeTextBox.Text");
 			this.ucDataTypeTextBox.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("ucDataTypeTextBox.TextAlign")));
 			this.ucDataTypeTextBox.Visible = ((bool)(resources.GetObject("ucDataTypeTextBox.Visible")));
 			this.ucDataTypeTextBox.WordWrap = ((bool)(resources.GetObject("ucDataTypeTextBox.WordWrap")));
-			this.ucDataTypeTextBox.ShortChangeRequest += new ObsaTia.Class.SymbolEventHandler(this.ucDataTypeTextBox_ShortChangeRequest);
+			this.ucDataTypeTextBox.ShortChangeRequest += new SymbolEventHandler(this.ucDataTypeTextBox_ShortChangeRequest);
 			// 
 			// SymbolEditLine
 			// 
@@ -175,7 +175,7 @@ namespace DradeVia.Symbol.Controls
 
 		}
 
-		private void ucDataTypeSelector_ShortChangeRequest(object sender, ObsaTia.Class.SymbolEventArgs e)
+		private void ucDataTypeSelector_ShortChangeRequest(object sender, SymbolEventArgs e)
 		{
 			ucSymbolEditTextBox.DataType = ucDataTypeTextBox.DataType;
 			SetProperty();
@@ -273,7 +273,7 @@ namespace DradeVia.Symbol.Controls
 				if(
 					MachineID == -1 && 
 					NodeTypeExUtl.IsAGP( node.NodeTypeEx ) && 
-					UnManageDLLCaller.IsSystemSymbolName(DeviceString,ref dataType, ref result )
+					UnManageDLLCaller.IsSystemSymbolName(DeviceString,out dataType, out result )
 					)
 					
 				{
@@ -296,19 +296,19 @@ namespace DradeVia.Symbol.Controls
 			// instead of the current DataType.
 			if(limitation == DeviceAndSymbolInputLimitation.IsBitOnly)
 			{
-				bReSult = T_ConnectPLC.IsDeviceString( NodeID, MachineID, (short)DataTypeNumber.ExBitDevice, DeviceString, ref deviceObj );
+				bReSult = T_ConnectPLC.IsDeviceString( NodeID, MachineID, (short)DataTypeNumber.ExBitDevice, DeviceString, out deviceObj );
 			}
 			else if( limitation == DeviceAndSymbolInputLimitation.Is32BitOnly)
 			{
-				bReSult = T_ConnectPLC.IsDeviceString( NodeID, MachineID, (short)DataTypeNumber.UIntDevice, DeviceString, ref deviceObj );
+				bReSult = T_ConnectPLC.IsDeviceString( NodeID, MachineID, (short)DataTypeNumber.UIntDevice, DeviceString, out deviceObj );
 			}
 			else if( limitation == DeviceAndSymbolInputLimitation.Is32Bitor16BitOnly )
 			{
-				bReSult = T_ConnectPLC.IsDeviceString( NodeID, MachineID, (short)DataTypeNumber.IntDevice, DeviceString, ref deviceObj );
+				bReSult = T_ConnectPLC.IsDeviceString( NodeID, MachineID, (short)DataTypeNumber.IntDevice, DeviceString, out deviceObj );
 			}
 			else
 			{
-				bReSult = T_ConnectPLC.IsDeviceString( NodeID, MachineID, DataType, DeviceString, ref deviceObj );
+				bReSult = T_ConnectPLC.IsDeviceString( NodeID, MachineID, DataType, DeviceString, out deviceObj );
 			}
 			if(bReSult == false)
 			{
@@ -536,7 +536,7 @@ namespace DradeVia.Symbol.Controls
 		/// Both boxes are set from the requested value, then the check runs without taking the
 		/// symbol's data type. Otherwise the user's choice would be replaced at once.
 		/// </summary>
-		private void ucDataTypeTextBox_ShortChangeRequest(object sender, ObsaTia.Class.SymbolEventArgs e)
+		private void ucDataTypeTextBox_ShortChangeRequest(object sender, SymbolEventArgs e)
 			//ucDataTypeSelector のデータ型データ後変更
 		{
 			ucSymbolEditTextBox.DataType = e.ChangeShort;

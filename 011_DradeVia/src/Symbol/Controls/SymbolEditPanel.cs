@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 using ObsaTia;
 using ObsaTia.Class;
-using ObsaTia.Class.DataBase;
 
 #endregion
 
@@ -437,7 +436,7 @@ namespace DradeVia.Symbol.Controls
                 {
                     short sDataType = 0;
                     short sDataAddress = 0;
-                    if (UnManageDLLCaller.IsSystemSymbolName(this.DeviceString, ref sDataType, ref sDataAddress))
+                    if (UnManageDLLCaller.IsSystemSymbolName(this.DeviceString, out sDataType, out sDataAddress))
                     {
                         ucSymbolEditTextBoxWithDataTypeSet.EditBox.ForeColor = System.Drawing.SystemColors.WindowText;
                         ucDataTypeSelector.DataType = (short)sDataType;
@@ -456,19 +455,19 @@ namespace DradeVia.Symbol.Controls
             DeviceAndSymbolInputLimitation limit = this.ucSymbolEditTextBoxWithDataTypeSet.InputLimitation;
             if (limit == DeviceAndSymbolInputLimitation.IsBitOnly)
             {
-                bDevice = T_ConnectPLC.IsDeviceString(this.NodeID, this.MachineID, (Int16)DataTypeNumber.Bit, this.DeviceString, ref tagInfo);
+                bDevice = T_ConnectPLC.IsDeviceString(this.NodeID, this.MachineID, (Int16)DataTypeNumber.Bit, this.DeviceString, out tagInfo);
             }
             else if (limit == DeviceAndSymbolInputLimitation.Is32BitOnly)
             {               
-                bDevice = T_ConnectPLC.IsDeviceString(this.NodeID, this.MachineID, (Int16)7, this.DeviceString, ref tagInfo);
+                bDevice = T_ConnectPLC.IsDeviceString(this.NodeID, this.MachineID, (Int16)7, this.DeviceString, out tagInfo);
             }
             else if (limit == DeviceAndSymbolInputLimitation.Is32Bitor16BitOnly)
             {
-                bDevice = T_ConnectPLC.IsDeviceString(this.NodeID, this.MachineID, (Int16)DataTypeNumber.Word, this.DeviceString, ref tagInfo);
+                bDevice = T_ConnectPLC.IsDeviceString(this.NodeID, this.MachineID, (Int16)DataTypeNumber.Word, this.DeviceString, out tagInfo);
             }
             else
             {
-                bDevice = T_ConnectPLC.IsDeviceString(this.NodeID, this.MachineID, this.DataType, this.DeviceString, ref tagInfo);
+                bDevice = T_ConnectPLC.IsDeviceString(this.NodeID, this.MachineID, this.DataType, this.DeviceString, out tagInfo);
             }
 
 

@@ -266,7 +266,7 @@ namespace DradeVia.Symbol.Controls
                                             m_sDataType,
                                             address,
                                              driverConnectPoint, //変更20150209
-                                            ref  regular))
+                                            out  regular))
             {
                 // When automatic normalisation is off the typed address is returned unchanged, but
                 // true still reports that it parsed.
@@ -538,7 +538,7 @@ namespace DradeVia.Symbol.Controls
             {
 				short datatype = 0;
                 short count = 0;
-                if (ObsaTia.Class.UnManageDLLCaller.IsSystemSymbolName(txtSymbol.Text, ref  datatype, ref count))
+                if (ObsaTia.Class.UnManageDLLCaller.IsSystemSymbolName(txtSymbol.Text, out  datatype, out count))
                 {
                     sb.AddNew(1,
                                     m_tSymbolTable,
@@ -554,7 +554,7 @@ namespace DradeVia.Symbol.Controls
             // device for the current node, machine and data type; tagInfo is filled by that check.
             bool ret = ObsaTia.Class.T_ConnectPLC.IsDeviceString(this.m_iNodeID,
                                                      this.m_iMachineID, this.m_sDataType, this.txtSymbol.Text,
-                                                     ref tagInfo);
+                                                     out tagInfo);
 			return (ret) ? eDeviceSymbolState.Device : eDeviceSymbolState.InvalidString;
 		}
         //GP200GLYSymbolは、インポートしてきたGP200GLCのもの
@@ -614,7 +614,7 @@ namespace DradeVia.Symbol.Controls
             {
                 short datatype = 0;
                 short count = 0;
-                if (ObsaTia.Class.UnManageDLLCaller.IsSystemSymbolName(txtSymbol.Text, ref  datatype, ref count))
+                if (ObsaTia.Class.UnManageDLLCaller.IsSystemSymbolName(txtSymbol.Text, out  datatype, out count))
                 {
                     sb.AddNew(1,
                                     m_tSymbolTable,
@@ -628,7 +628,7 @@ namespace DradeVia.Symbol.Controls
 
             bool ret = ObsaTia.Class.T_ConnectPLC.IsDeviceString(this.m_iNodeID,
                                                      this.m_iMachineID, this.m_sDataType, this.txtSymbol.Text,
-                                                     ref tagInfo);
+                                                     out tagInfo);
             return (ret) ? eDeviceSymbolState_WithGP200GLCSymbol.Device : eDeviceSymbolState_WithGP200GLCSymbol.InvalidString;
         }
 		/// <summary>
@@ -959,6 +959,11 @@ namespace DradeVia.Symbol.Controls
         {
             None,
             NotSelectDT,
+            // Set by the Excel-form dialogs (020): what their device boxes accept. Only NotSelectDT
+            // refuses DT tags here.
+            SYMBOL,
+            Device,
+            Only_DirectDevice,
         }
 
         public void UpdateDataTypeAndNumber()

@@ -96,7 +96,7 @@ namespace DradeVia.Symbol.Controls
                         string outaddress = "";
                         // Normalization is best effort: if GetRegularAddress fails, the raw dialog
                         // text is kept instead of rejecting the entry.
-                        if (this.GetRegularAddress(cd.Address, out outaddress))
+                        if (this.GetRegularAddress(cd.Address, ref outaddress))
                         {
                            address = outaddress;//入力文字列を計算した結果を設定。
                         }
@@ -159,7 +159,7 @@ namespace DradeVia.Symbol.Controls
                         if (this.AutoRegularAddress)
                         {
                             string outaddress = "";
-                            if (this.GetRegularAddress(cd.Address, out outaddress))
+                            if (this.GetRegularAddress(cd.Address, ref outaddress))
                             {
                                 address = outaddress;//入力文字列を計算した結果を設定。
                             }

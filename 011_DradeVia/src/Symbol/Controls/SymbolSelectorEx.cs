@@ -10,7 +10,6 @@ using ObsaTia;
 using ObsaTia.Controls;
 
 using ObsaTia.Class;
-using ObsaTia.Class.DataBase;
 
 #endregion
 
@@ -217,7 +216,7 @@ namespace DradeVia.Symbol.Controls
                     //SYSTEM.XX
                     short sDataType = 0;
                     short sDataAddress = 0;
-                    if (UnManageDLLCaller.IsSystemSymbolName(ucSymbolTreeView.SelectedSymbol,ref sDataType,ref sDataAddress))
+                    if (UnManageDLLCaller.IsSystemSymbolName(ucSymbolTreeView.SelectedSymbol,out sDataType,out sDataAddress))
                     {
                         DialogResult = DialogResult.OK;
                     }

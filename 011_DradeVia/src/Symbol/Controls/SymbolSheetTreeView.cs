@@ -947,7 +947,7 @@ namespace DradeVia.Symbol.Controls
         {
             DataRow[] select_rows = 
                 APSTClass.TableManager.NPJTables.SymbolSheet.Select(
-                    APSTClass.SymbolSheetColumn.GLOBALSHEET.ToString() + " = 1");
+                    APSTClass.SymbolSheetColumn.SheetKind.ToString() + " = 1");
 
             for (int i = 0; i < select_rows.Length; i++)
             {
@@ -1026,7 +1026,7 @@ namespace DradeVia.Symbol.Controls
                 ipAddress = ObsaTia.Data.StringOperator.AddressConvert((int)row["IPAdr"]);
             }
 
-            tn.Text = row["NodeName"] + " (" + ipAddress + ")";
+            tn.Text = row["My"] + " (" + ipAddress + ")";
         }
 
         /// <summary>シンボルシートノードにシンボルシート名を書く</summary>
@@ -1049,7 +1049,7 @@ namespace DradeVia.Symbol.Controls
                 else if (!IsGlobal && (int)symbol_sheet_row["MachineID"] >= 0)
                 {//  大域Ｓでない場合 // MachineIDが外部機器識別番号でマスター登録されている
                     DataRow[] con_rows = APSTClass.TableManager.NPJTables.ConnectPLC.Select(
-                        APSTClass.ConnectPLCColumn.MACHINEID.ToString() + " = " + symbol_sheet_row["MachineID"]);
+                        APSTClass.ConnectPLCColumn.MachineID.ToString() + " = " + symbol_sheet_row["MachineID"]);
                     if (con_rows.Length > 0)
                     {
                         deviceName = ((con_rows[0]["MachineName"] == DBNull.Value) ?
@@ -1241,7 +1241,7 @@ namespace DradeVia.Symbol.Controls
         {
             DataRow[] rows =
                 APSTClass.TableManager.NPJTables.SymbolSheet.Select(
-                    APSTClass.SymbolSheetColumn.GLOBALSHEET.ToString() + " = 1");
+                    APSTClass.SymbolSheetColumn.SheetKind.ToString() + " = 1");
 
             // Equal counts return true without comparing IDs. Otherwise one missing or extra node
             // is fixed per call.

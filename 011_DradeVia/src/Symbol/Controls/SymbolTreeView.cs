@@ -256,7 +256,7 @@ namespace DradeVia.Symbol.Controls
 			TreeNode			Node			= this.Nodes.Add( name );
 
 			// 配下のシンボルを検出
-			DataRow[]			rows			= TableManager.NPJTables.Symbol.Select( SymbolColumn.SymbolSheetID + " = " + sheet.SymbolSheetID.ToString(), SymbolColumn.Num.ToString() );
+			DataRow[]			rows			= TableManager.NPJTables.Symbol.Select( SymbolColumn.SymbolSheetID + " = " + sheet.SymbolSheetID.ToString(), SymbolColumn.NumberInSheet.ToString() );
 
 			// Walking starts at the first symbol row of the sheet, ordered by Num.
 			int					index			= 0;

@@ -235,17 +235,17 @@ namespace DradeVia.Symbol.Controls
 					int Count = 0;
 					int Size = 0;
 					//HMI 
-					UnManageDLLCaller.GetCountOfSysVariable("#HMI_SYSTEM",ref Count);
+					UnManageDLLCaller.GetCountOfSysVariable("#HMI_SYSTEM",out Count);
 					SystemVariableInformation [] list_a = null;
-					UnManageDLLCaller.GetSysVariableInformation("#HMI_SYSTEM",Count,ref list_a,ref Size);
+					UnManageDLLCaller.GetSysVariableInformation("#HMI_SYSTEM",Count,out list_a,out Size);
 
 					MakeSystemNode("#HMI_SYSTEM",list_a);
 					//Logic 
 					Count = 0;
 					Size = 0;
-					UnManageDLLCaller.GetCountOfSysVariable("#LOGIC_SYSTEM",ref Count);
+					UnManageDLLCaller.GetCountOfSysVariable("#LOGIC_SYSTEM",out Count);
 					SystemVariableInformation [] list_b = null;
-					UnManageDLLCaller.GetSysVariableInformation("#LOGIC_SYSTEM",Count,ref list_b,ref Size);
+					UnManageDLLCaller.GetSysVariableInformation("#LOGIC_SYSTEM",Count,out list_b,out Size);
 
 					MakeSystemNode("#LOGIC_SYSTEM",list_b);
 				}

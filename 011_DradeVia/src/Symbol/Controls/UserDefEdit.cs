@@ -5,7 +5,7 @@ using System.Data;
 using ObsaTia;
 using ObsaTia.Class;
 using ObsaTia.Controls;
-using CALLEVOEnv;
+using APSTEnv;
 
 namespace DradeVia.Symbol.Controls
 {

@@ -973,6 +973,15 @@ namespace DradeVia.Thema.Controls
 		#endregion
         
         #region プロパティ
+        /// <summary>
+        /// The node kind ThemaManager compares SelectedSrcNodeType with: a node that holds PLCs
+        /// (the AGP the wizards make as source node).
+        /// </summary>
+        public enum NodeType
+        {
+            plc = NodeTypeNumber.AGP,
+        }
+
         public bool MakeOnThisNode
 		{
 			get{ return rbExecNodeYes.Checked; }
@@ -1134,7 +1143,7 @@ namespace DradeVia.Thema.Controls
             {
                 // A controller ID means something only for a memory-link source. Any other node
                 // type returns -1, and a memory-link source with no usable selection returns 0.
-                if (SelectedSrcNodeType == (byte)NodeTypeNumber.MemoryLink)
+                if (SelectedSrcNodeType == (byte)NodeTypeNumber.AGP)
                 {
                     if (cbsrcNodeUsePLC.SelectedValue != null)
                     {
@@ -1163,7 +1172,7 @@ namespace DradeVia.Thema.Controls
 				// Both new-node choices always create a memory-link node. An existing node takes
 				// its type from the registration, and 0xFF means the selected ID was not found.
 				if(IsSrcNodeEntry)
-					return(byte)NodeTypeNumber.MemoryLink;
+					return(byte)NodeTypeNumber.AGP;
 
 				T_NodeProperty prop = new T_NodeProperty();
 				prop.SetRow(SrcNodeID);
@@ -1266,7 +1275,7 @@ namespace DradeVia.Thema.Controls
             // Single quotes are doubled so the name can sit inside the DataTable filter string
             // literal. A null name is treated as empty.
             string escapedName = (sNodeName ?? "").Replace("'", "''");
-            DataRow[] dr = TableManager.NPJTables.NodeProperty.Select(NodePropertyColumn.NodeName.ToString() + " = '" + escapedName + "'");
+            DataRow[] dr = TableManager.NPJTables.NodeProperty.Select(NodePropertyColumn.My.ToString() + " = '" + escapedName + "'");
             if (dr.Length > 0)
 			{
                 T_NodeProperty prop = new T_NodeProperty();
@@ -1274,7 +1283,7 @@ namespace DradeVia.Thema.Controls
 
                 // An existing node with this name passes only if it is a memory-link type and has
                 // room. Any other node type is refused, and a name not found at all passes.
-                if (prop.NodeType == (byte)NodeTypeNumber.MemoryLink)
+                if (prop.NodeType == (byte)NodeTypeNumber.AGP)
 				{
 					T_ConnectDriver cd = new ObsaTia.Class.T_ConnectDriver();
                     DataRow[] Other_drs = TableManager.NPJTables.ConnectDriver.Select(ConnectDriverColumn.NodeID.ToString() + " = " + prop.NodeID.ToString());
@@ -1331,7 +1340,7 @@ namespace DradeVia.Thema.Controls
 			ObsaTia.Class.T_ConnectDriver cd = new ObsaTia.Class.T_ConnectDriver();
 			cd.AddNew(m_db.NodeID, m_tConnectDriver);
             cd.ProtoclDriverDLLName = "TELRINIA";
-			cd.PortType = (short)ObsaTia.Class.ComPortNumber.MemoryLink;		// データリンク
+			cd.PortType = (short)ObsaTia.Class.PortTypeNumber.SIO;		// データリンク
 
 			byte ConnectDriverID = cd.ConnectDriverID;
             ObsaTia.Class.T_ConnectPLC cp = new T_ConnectPLC();
@@ -1395,8 +1404,8 @@ namespace DradeVia.Thema.Controls
 			// them the combos stay unbound and empty, which disables the existing-node options.
 			if(ObsaTia.Class.TableManager.IsInitialized)
 			{
-				txtExecNode.MaxLength = ObsaTia.Class.TableManager.NPJTables.NodeProperty.Columns[(int)ObsaTia.Class.NodePropertyColumn.NodeName].MaxLength;
-				txtSrcNode.MaxLength = ObsaTia.Class.TableManager.NPJTables.NodeProperty.Columns[(int)ObsaTia.Class.NodePropertyColumn.NodeName].MaxLength;
+				txtExecNode.MaxLength = ObsaTia.Class.TableManager.NPJTables.NodeProperty.Columns[(int)ObsaTia.Class.NodePropertyColumn.My].MaxLength;
+				txtSrcNode.MaxLength = ObsaTia.Class.TableManager.NPJTables.NodeProperty.Columns[(int)ObsaTia.Class.NodePropertyColumn.My].MaxLength;
 
 				dvExecNode.Table = ObsaTia.Class.TableManager.NPJTables.NodeProperty;
 				dvExecNode.Sort = "ID";
@@ -1405,14 +1414,14 @@ namespace DradeVia.Thema.Controls
 				dvExecNode.RowFilter = ObsaTia.Class.NodePropertyColumn.NodeType.ToString() + " = " + ((byte)ObsaTia.Class.NodeTypeNumber.AGP).ToString();
 
                 cbExecNode.ValueMember = ObsaTia.Class.NodePropertyColumn.NodeID.ToString();
-				cbExecNode.DisplayMember = ObsaTia.Class.NodePropertyColumn.NodeName.ToString();
+				cbExecNode.DisplayMember = ObsaTia.Class.NodePropertyColumn.My.ToString();
 
 				dvSrcNode.Table = ObsaTia.Class.TableManager.NPJTables.NodeProperty;
 				dvSrcNode.Sort = "ID";
 				dvSrcNode.RowFilter = ObsaTia.Class.NodePropertyColumn.NodeType.ToString() + " <> " + ((byte)ObsaTia.Class.NodeTypeNumber.AGP).ToString();
 
                 cbSrcNodeUse.ValueMember = ObsaTia.Class.NodePropertyColumn.NodeID.ToString();
-                cbSrcNodeUse.DisplayMember = ObsaTia.Class.NodePropertyColumn.NodeName.ToString();
+                cbSrcNodeUse.DisplayMember = ObsaTia.Class.NodePropertyColumn.My.ToString();
 
                 SetPLCFilter();
 			}
@@ -1430,7 +1439,7 @@ namespace DradeVia.Thema.Controls
 
             // A node whose extended type is GPPLC leaves no controller to choose, so the
             // controller list stays disabled.
-            if (node.NodeTypeEx == (byte)NodeTypeNumberEx.GPPLC)
+            if (node.NodeTypeEx == (byte)NodeTypeNumberEx.GP)
             {
                 cbsrcNodeUsePLC.Enabled = false;
             }
@@ -1487,7 +1496,7 @@ namespace DradeVia.Thema.Controls
 			ObsaTia.Class.TableManager.CopyTableDef(ObsaTia.Class.TableManager.NPJTables.Symbol, m_tSymbol);
 
 			//レコードの初期追加
-			m_db.AddNewEx(ObsaTia.Class.NodeTypeNumberEx.MemoryLink, m_tNodeProperty, m_TmpMan.table);
+			m_db.AddNewEx(ObsaTia.Class.NodeTypeNumberEx.AGP, m_tNodeProperty, m_TmpMan.table);
 
 			ObsaTia.Class.T_ConnectDriver cd = new T_ConnectDriver();
 			cd.AddNew(m_db.NodeID, this.m_tConnectDriver);

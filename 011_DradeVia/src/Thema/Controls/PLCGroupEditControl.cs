@@ -1138,7 +1138,7 @@ namespace DradeVia.Thema.Controls
                         = dbPLC.TmpMachineInfo;
                     string communicateInfo
                         = m_db.ConnectInfo;
-                    string modelSummary;
+                    string modelSummary = "";
 				    // Submitted in communication driver DLL.
                     if (ObsaTia.Class.APSTManager.MDC.ShowMachineGUIControl(
                                     (Control)sender,
@@ -1147,7 +1147,7 @@ namespace DradeVia.Thema.Controls
                                     communicateInfo,
                                     ref model,
                                     ref modelInfo,
-                                    out modelSummary,
+                                    ref modelSummary,
                                     m_db.ExtFileID,
                                     sp.m_db.NodeTypeEx,
                                     sp.m_db.TagDataID))
@@ -1253,7 +1253,7 @@ namespace DradeVia.Thema.Controls
                     // selected rows give 10 names and "etc...".
                     if (arDataRows.Count < 10)
                     {
-                        deleteName += dv[cnt].Row[(int)ObsaTia.Class.ConnectPLCColumn.TmpMachineName].ToString() + "\n";
+                        deleteName += dv[cnt].Row[(int)ObsaTia.Class.ConnectPLCColumn.MachineName].ToString() + "\n";
                     }
                     else if (omissionSign == false)
                     {
@@ -1269,7 +1269,7 @@ namespace DradeVia.Thema.Controls
             // With no marked rows, the row holding the cursor is the delete target.
             if (arDataRows.Count == 0 && dg.CurrentRowIndex >= 0)
             {
-                deleteName = dv[dg.CurrentRowIndex].Row[(int)ObsaTia.Class.ConnectPLCColumn.TmpMachineName].ToString() + "\n";
+                deleteName = dv[dg.CurrentRowIndex].Row[(int)ObsaTia.Class.ConnectPLCColumn.MachineName].ToString() + "\n";
                 arDataRows.Add(dv[dg.CurrentRowIndex].Row);
             }
 
@@ -1527,9 +1527,9 @@ namespace DradeVia.Thema.Controls
 			dvMakerList.Table
 				= ObsaTia.Class.TableManager.WorkTables.Maker;
 			cbMaker.DisplayMember
-				= ObsaTia.Class.MakerColumn.MAKER.ToString();
+				= ObsaTia.Class.MakerColumn.Name.ToString();
 			cbMaker.ValueMember
-				= ObsaTia.Class.MakerColumn.MAKER.ToString();
+				= ObsaTia.Class.MakerColumn.Name.ToString();
 			cbMaker.DataSource
 				= dvMakerList;
 			
@@ -1538,9 +1538,9 @@ namespace DradeVia.Thema.Controls
 			dvDriverList.Table
 				= ObsaTia.Class.TableManager.WorkTables.AGPPLCList;
 			cbDriverList.DisplayMember
-				= ObsaTia.Class.PLCListColumn.PLCMODEL.ToString();
+				= ObsaTia.Class.PLCListColumn.DriverName.ToString();
 			cbDriverList.ValueMember
-				= ObsaTia.Class.PLCListColumn.FILENAME.ToString();
+				= ObsaTia.Class.PLCListColumn.DllName.ToString();
 			cbDriverList.DataSource
 				= dvDriverList;
 			
@@ -1549,9 +1549,9 @@ namespace DradeVia.Thema.Controls
 			m_tPort
 				= ObsaTia.Class.TableManager.WorkTables.PortList.Clone();
 			cbPort.DisplayMember
-				= ObsaTia.Class.PortListColumn.NAMES.ToString();
+				= ObsaTia.Class.PortListColumn.Name.ToString();
 			cbPort.ValueMember
-				= ObsaTia.Class.PortListColumn.PORT.ToString();
+				= ObsaTia.Class.PortListColumn.ID.ToString();
 			cbPort.DataSource
 				= m_tPort;
 			
@@ -1604,7 +1604,7 @@ namespace DradeVia.Thema.Controls
 				{
 					// With no driver stored, only entries with an empty file name stay visible.
 					dvDriverList.RowFilter =
-						ObsaTia.Class.PLCListColumn.FILENAME.ToString()
+						ObsaTia.Class.PLCListColumn.DllName.ToString()
 						+ " = ''";
 					return;
 				}
@@ -1615,7 +1615,7 @@ namespace DradeVia.Thema.Controls
 				// Single quotes are doubled so a maker name containing a quote still forms a valid
 				// RowFilter literal.
 				dvDriverList.RowFilter =
-					ObsaTia.Class.PLCListColumn.MAKER.ToString()
+					ObsaTia.Class.PLCListColumn.MakerName.ToString()
 					+ " = '"
 					+ makerName.Replace( "'", "''" )
 					+ "'";
@@ -1635,13 +1635,13 @@ namespace DradeVia.Thema.Controls
 				if( clear )
 				{
 					dvMakerList.RowFilter =
-						ObsaTia.Class.MakerColumn.MAKER.ToString()
+						ObsaTia.Class.MakerColumn.Name.ToString()
 						+ " = ''";
 				}
 				else
 				{
 					dvMakerList.RowFilter =
-						ObsaTia.Class.MakerColumn.MAKER.ToString()
+						ObsaTia.Class.MakerColumn.Name.ToString()
 						+ " <> ''";
 				}
 			}
@@ -1666,7 +1666,7 @@ namespace DradeVia.Thema.Controls
 				// A memory-link driver shows only the "#MEMLINK" row. Any other driver shows the
 				// rows with its connect number.
 				strRowFilter =
-					ObsaTia.Class.ConnectPLCColumn.TmpMachineName.ToString()
+					ObsaTia.Class.ConnectPLCColumn.MachineName.ToString()
 					+ " = '#MEMLINK'";
 			}
 			else
@@ -1750,7 +1750,7 @@ namespace DradeVia.Thema.Controls
 		private void ClearBinding()
 		{
 			dvPLC.RowFilter =
-				ObsaTia.Class.ConnectPLCColumn.TmpMachineName.ToString()
+				ObsaTia.Class.ConnectPLCColumn.MachineName.ToString()
 				+ " = ''";
 
 		}
@@ -1894,7 +1894,7 @@ namespace DradeVia.Thema.Controls
 			{
 				// The default communication address value is retrieved.
 				ObsaTia.Class.APSTManager.MDC
-					.GetDefaultPortInfo( m_db.ProtoclDriverDLLName , m_db.PortType , out connectInfo );
+					.GetDefaultPortInfo( m_db.ProtoclDriverDLLName , m_db.PortType , ref connectInfo );
 				// A port change replaces the communication settings with the driver defaults,
 				// discarding earlier edits.
 				m_db.ConnectInfo = connectInfo;
@@ -1979,9 +1979,9 @@ namespace DradeVia.Thema.Controls
         public void ResetMachineInfo(ObsaTia.Class.T_ConnectPLC dbPLC)
         {
             // Machine information is taken out.
-            int macId;
-            string macInfo;
-            string macSum;
+            int macId = 0;
+            string macInfo = "";
+            string macSum = "";
             if (m_db.PortType != -1)
             {
                 ObsaTia.Class.APSTManager.MDC
@@ -1989,20 +1989,20 @@ namespace DradeVia.Thema.Controls
                         m_db.ProtoclDriverDLLName,
                         m_db.PortType,
                         m_db.ConnectInfo,
-                        out macId,
-                        out macInfo,
-                        out macSum,
-                        (uint)m_db.ExtFileID,
-                        (uint)sp.m_db.NodeTypeEx,
-                        (uint)sp.m_db.TagDataID);
+                        ref macId,
+                        ref macInfo,
+                        ref macSum,
+                        m_db.ExtFileID,
+                        sp.m_db.NodeTypeEx,
+                        sp.m_db.TagDataID);
             }
             else
             {
-                // Without a port, rows get an unknown model and a summary built from empty fields.
-                macId = ObsaTia.DEVICE_TYPE.UNKNOWN_ID;
+                // Without a port, rows get model 0 and an empty machine info and summary, as on the
+                // station page.
+                macId = 0;
                 macInfo = "";
-                macSum = ObsaTia.Class.Connection.ConnectionExtend.bundle(
-                                                    macId, macInfo, "", "", "", "", "");
+                macSum = "";
             }
 
             // Machine information is registered.

@@ -3,14 +3,9 @@ using System.Drawing;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using BradeVel.Data;
-using BradeVel.GUI.Thema;
-using BradeVel.GUI;
 using System.IO;
-using BradeVel.Data.APSTClass;
 using ObsaTia;
 using ObsaTia.Class;
-using ObsaTia.Control;
 
 namespace DradeVia.Thema.Controls
 {

@@ -601,19 +601,19 @@ namespace DradeVia.Thema.Controls {
 			PDrvConPoint ppWork		= new PDrvConPoint(0,0,0);
 			// Each attempt resolves against the internal data device (INTERNAL_MACHINEID), not the
 			// connected machine, and sDestAdr is filled only when the call returns true.
-			if(UnManageDLLCaller.FairDeviceStringExW( m_cd.ProtoclDriverDLLName , m_np.NodeType , INTERNAL_MACHINEID , Property , "LS"+sSourceAdr , ppWork , ref sDestAdr )){
+			if(UnManageDLLCaller.FairDeviceStringExW( m_cd.ProtoclDriverDLLName , m_np.NodeType , INTERNAL_MACHINEID , Property , "LS"+sSourceAdr , ppWork , out sDestAdr )){
 				return sDestAdr;
 			}
 			// When the driver rejects the prefixed form of the source address, this retries with
 			// offset 0 on the same device, so a bit tag still lands on a usable internal address.
-			if(UnManageDLLCaller.FairDeviceStringExW( m_cd.ProtoclDriverDLLName , m_np.NodeType , INTERNAL_MACHINEID , Property , "LS0" , ppWork , ref sDestAdr )){
+			if(UnManageDLLCaller.FairDeviceStringExW( m_cd.ProtoclDriverDLLName , m_np.NodeType , INTERNAL_MACHINEID , Property , "LS0" , ppWork , out sDestAdr )){
 				return sDestAdr;
 			}
 			/*GP-Pro対応*/
-			if(UnManageDLLCaller.FairDeviceStringExW( m_cd.ProtoclDriverDLLName , m_np.NodeType , INTERNAL_MACHINEID , Property , "01/LS"+sSourceAdr , ppWork , ref sDestAdr )){
+			if(UnManageDLLCaller.FairDeviceStringExW( m_cd.ProtoclDriverDLLName , m_np.NodeType , INTERNAL_MACHINEID , Property , "01/LS"+sSourceAdr , ppWork , out sDestAdr )){
 				return sDestAdr;
 			}
-			if(UnManageDLLCaller.FairDeviceStringExW( m_cd.ProtoclDriverDLLName , m_np.NodeType , INTERNAL_MACHINEID, Property , "01/LS0" , ppWork , ref sDestAdr )){
+			if(UnManageDLLCaller.FairDeviceStringExW( m_cd.ProtoclDriverDLLName , m_np.NodeType , INTERNAL_MACHINEID, Property , "01/LS0" , ppWork , out sDestAdr )){
 				return sDestAdr;
 			}
 			/*変更できない場合は元のアドレス*/
@@ -639,7 +639,7 @@ namespace DradeVia.Thema.Controls {
 					PDrvConPoint	ppD			= new PDrvConPoint(0,0,0);
 					DradeVia.Thema.UnManaged.UnManageDLLCaller_WorkTable.GetHandleAndModelAGP( m_cd.ProtoclDriverDLLName , m_cp.MachineID , m_np , m_tConnectPLC , m_tConnectDriver , out uiHandle , out ppD);
 					/*カレントアドレスの取得*/
-					uiReturn = UnManageDLLCaller.GetNextDevice( uiHandle , ppD , Property , address , iDevCount , ref sWork );
+					uiReturn = UnManageDLLCaller.GetNextDevice( uiHandle , ppD , Property , address , iDevCount , out sWork );
 					// The address is replaced only on success, so a failed lookup leaves the
 					// previous tag's starting address in place for the next tag.
 					if(uiReturn == FUNCTION_OK){
@@ -856,7 +856,7 @@ namespace DradeVia.Thema.Controls {
 					string sResultAddress = dsSelect.Calculator.GetDevice(m_cd.ProtoclDriverDLLName, m_np.NodeType, INTERNAL_MACHINEID , ts.Property);
 					// The dialog's result is normalized through the driver, and the return value
 					// is not checked, so GPAddress may be left as it was.
-					UnManageDLLCaller.FairDeviceStringExW(m_cd.ProtoclDriverDLLName, m_np.NodeType, INTERNAL_MACHINEID, ts.Property, sResultAddress, new PDrvConPoint(0,0,0), ref ts.GPAddress);
+					UnManageDLLCaller.FairDeviceStringExW(m_cd.ProtoclDriverDLLName, m_np.NodeType, INTERNAL_MACHINEID, ts.Property, sResultAddress, new PDrvConPoint(0,0,0), out ts.GPAddress);
 					item.SubItems[COLUMN_ADDRESS].Text = ts.GPAddress;
 				}
 			}

@@ -138,7 +138,7 @@ namespace ObsaTia.Class.Consistency
 						|| trigger_wrapper.n1_ConditionType == (short)TriggerConditionType.change
 						)
 					{
-						trigger_wrapper.n1_ConditionType = (short)TriggerConditionType.always;
+						trigger_wrapper.n1_ConditionType = (byte)TriggerConditionType.always;
 						b = true;
 					}
 
@@ -150,14 +150,14 @@ namespace ObsaTia.Class.Consistency
 						|| trigger_wrapper.n2_ConditionType == (short)TriggerConditionType.change
 						)
 					{
-						trigger_wrapper.n2_ConditionType = (short)TriggerConditionType.always;
+						trigger_wrapper.n2_ConditionType = (byte)TriggerConditionType.always;
 						b = true;
 					}
 
 					// 論理演算子のデフォルトを【ＡＮＤ】に
 					if(trigger_wrapper.LogicalExpression != (short)LogicalExpression.AND)
 					{
-						trigger_wrapper.LogicalExpression = (short)LogicalExpression.AND;
+						trigger_wrapper.LogicalExpression = (byte)LogicalExpression.AND;
 						b = true;
 					}
 				}
@@ -310,7 +310,7 @@ namespace ObsaTia.Class.Consistency
 				{
 					if(!sym.IsGroupEdge)
 					{
-						casheRecord.CasheSizeType = (short)SizingKind.PT;
+						casheRecord.CasheSizeType = (byte)SizingKind.PT;
 						if(
 							sym.DataType != DataTypeNumber.UNKNOWN && (short)sym.DataType != 0 
 							)
@@ -350,7 +350,7 @@ namespace ObsaTia.Class.Consistency
 					{
 						// Group-edge symbols copy type and count straight from the symbol, with no
 						// range clamp.
-						casheRecord.CasheSizeType = (short)SizingKind.DG;
+						casheRecord.CasheSizeType = (byte)SizingKind.DG;
 						casheRecord.CasheAppKind = (short)sym.DataType;
 						casheRecord.CasheCount = (short)sym.DeviceCount;
 						b = true;

@@ -1,4 +1,3 @@
-using ObsaTia.Class.JumpMessage;
 using ObsaTia.Class;
 
 namespace ObsaTia.Class.CopyPaste

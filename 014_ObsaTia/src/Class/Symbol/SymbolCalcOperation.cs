@@ -8,7 +8,6 @@ using ObsaTia.Class;
 
 using APSTLw;
 using APSTEnv;
-using ObsaTia.Class.CalcSpecSymbol;
 
 namespace ObsaTia.Class.Symbol
 {

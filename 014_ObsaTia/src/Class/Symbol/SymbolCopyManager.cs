@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Collections;
 
-using NPJDb.Db;
-using NPJDb.Db.Table.NPJ;
 using ObsaTia.Data;
 using ObsaTia.Class.Import;
 using APSTEnv;

@@ -4,8 +4,8 @@ using System.Windows;
 using System.Data;
 using System.Windows.Forms;
 using ObsaTia.Class.Symbol.Checker;
-using CALLEVOLw;
-using CALLEVOEnv;
+using APSTLw;
+using APSTEnv;
 
 namespace ObsaTia.Class.Symbol
 {

@@ -3,7 +3,6 @@ using System.Collections;
 
 using NPJDb;
 using ObsaTia.Class;
-using ObsaTia.Class.Field.Attr.Value;
 using APSTLw;
 
 namespace ObsaTia.Class.Symbol

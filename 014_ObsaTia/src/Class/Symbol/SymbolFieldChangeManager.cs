@@ -1,8 +1,6 @@
 using System.Collections;
 using ObsaTia;
 using ObsaTia.Class;
-using ObsaTia.Class.Device;
-using ObsaTia.Class.DeviceGroup;
 
 namespace ObsaTia.Class.Symbol {
 	/// <summary>
@@ -18,7 +16,7 @@ namespace ObsaTia.Class.Symbol {
 		/// </summary>
 		protected int					m_LastChangeIndex;
 
-		private CALLEVOLw.Lw lw = new CALLEVOLw.Lw("SymbolFieldChangeManager");
+		private APSTLw.Lw lw = new APSTLw.Lw("SymbolFieldChangeManager");
 
 		#endregion
 

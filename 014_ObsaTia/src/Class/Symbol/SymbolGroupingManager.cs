@@ -2,10 +2,8 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-using CALLEVOLw;
-using APSTDAO;
-using CALLEVOEnv;
-using CALLEVOClient;
+using APSTLw;
+using APSTEnv;
 
 namespace ObsaTia.Class.Symbol
 {

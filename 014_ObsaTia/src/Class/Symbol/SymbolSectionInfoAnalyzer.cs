@@ -3,9 +3,8 @@ using System.Collections;
 using System.Windows.Forms;
 
 
-using CALLEVOLw;
-using CALLEVOEnv;
-using APSTDAO;
+using APSTLw;
+using APSTEnv;
 
 
 namespace ObsaTia.Class.Symbol

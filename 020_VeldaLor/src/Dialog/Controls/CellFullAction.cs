@@ -9,7 +9,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using VeldaLor.Interface;
-using VeldaLor.Interface.APSTV;
 using VeldaLor.UtilStr;
 using VeldaLor.OCXDefine;
 

@@ -65,7 +65,7 @@ namespace VeldaLor.Dialog.Controls
 
 		private System.ComponentModel.Container components = null;
 
-		public event VeldaLor.SendStringEventHandler OnChangeCellRange;
+		public event VeldaLor.Dialog.Controls.SendStringEventHandler OnChangeCellRange;
 
 		public CellRangeSelectCtrl()
 		{
@@ -245,7 +245,7 @@ namespace VeldaLor.Dialog.Controls
 			m_ipCellRangeCtrl.SetCellRangeParameter(rangeString, this);
 
 			if(OnChangeCellRange != null)
-				OnChangeCellRange(this, new VeldaLor.SendStringEventArgs(rangeString));
+				OnChangeCellRange(this, new VeldaLor.Dialog.Controls.SendStringEventArgs(rangeString));
 
 
 		}

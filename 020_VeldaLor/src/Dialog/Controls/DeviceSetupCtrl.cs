@@ -126,8 +126,8 @@ namespace VeldaLor.Dialog.Controls
             this.DataTypeLabel = new System.Windows.Forms.Label();
             this.AttentionForDiscontinuousLabel = new System.Windows.Forms.Label();
             this.DeviceSetupgroupBox = new System.Windows.Forms.GroupBox();
-            this.cbMachine = new VeldaLor.Dialog.ComboBoxExForForm();
-            this.cbNode = new VeldaLor.Dialog.ComboBoxExForForm();
+            this.cbMachine = new VeldaLor.Dialog.Controls.ComboBoxExForForm();
+            this.cbNode = new VeldaLor.Dialog.Controls.ComboBoxExForForm();
             this.NodeNameAddchkBox = new System.Windows.Forms.CheckBox();
             this.SymbolNameAddchkBox = new System.Windows.Forms.CheckBox();
             this.dataTypeSelecter1 = new VeldaLor.Dialog.Controls.DataTypeSelecter();
@@ -603,7 +603,7 @@ namespace VeldaLor.Dialog.Controls
             
 
             cbNode.DataSource = dummyNodeProperty.DummyTable;
-            cbNode.DisplayMember = NodePropertyColumn.NodeName.ToString();
+            cbNode.DisplayMember = NodePropertyColumn.My.ToString();
             cbNode.ValueMember = NodePropertyColumn.NodeID.ToString();
 			
             #endregion
@@ -1014,7 +1014,7 @@ namespace VeldaLor.Dialog.Controls
             {
                 cbNode.DataSource = null;
                 cbNode.DataSource = dummyNodeProperty.DummyTable;
-                cbNode.DisplayMember = NodePropertyColumn.NodeName.ToString();
+                cbNode.DisplayMember = NodePropertyColumn.My.ToString();
                 cbNode.ValueMember = NodePropertyColumn.NodeID.ToString();
             }
 		}
@@ -1119,7 +1119,7 @@ namespace VeldaLor.Dialog.Controls
         {
             ManageDLLCaller.TagInfo tagInfo = null;
             T_Symbol columns = new ObsaTia.Class.T_Symbol();
-            DradeVia.Symbol.Controls.eDeviceSymbolState deviceSymbolState = DeviceNameEdit.GetDeviceSymbolState(ref columns, ref tagInfo);
+            DradeVia.Symbol.Controls.eDeviceSymbolState deviceSymbolState = DeviceNameEdit.GetDeviceSymbolState(ref columns, out tagInfo);
             bool isTagDevice = tagInfo != null;
             bool isNotArrayElement = tagInfo != null ? !tagInfo.IsArrayElement : false;
             DataTypeNumber deviceType;
@@ -1148,7 +1148,7 @@ namespace VeldaLor.Dialog.Controls
                     case DradeVia.Symbol.Controls.eDeviceSymbolState.FINDER_DEVICE:
                         // An unknown data type falls back to BIT, and a zero device count falls
                         // back to 1.
-                        this.DeviceType = (OCXDefine.tagDeviceTypeEnum)(columns.DataType != DataTypeNumber.Unknown ? columns.DataType : DataTypeNumber.BIT);
+                        this.DeviceType = (OCXDefine.tagDeviceTypeEnum)(columns.DataType != DataTypeNumber.UNKNOWN ? columns.DataType : DataTypeNumber.BIT);
                         this.dataTypeSelecter1.Enabled = false;
                         this.DeviceNumber = columns.DeviceCount != 0 ? columns.DeviceCount : 1;
                         this.DeviceNumberUpDown.ReadOnly = true;
@@ -1200,7 +1200,7 @@ namespace VeldaLor.Dialog.Controls
                             break;
                         case DradeVia.Symbol.Controls.eDeviceSymbolState.DEVICE:
                         case DradeVia.Symbol.Controls.eDeviceSymbolState.FINDER_DEVICE:
-                            this.DeviceType = (OCXDefine.tagDeviceTypeEnum)(columns.DataType != DataTypeNumber.Unknown ? columns.DataType : DataTypeNumber.BIT);
+                            this.DeviceType = (OCXDefine.tagDeviceTypeEnum)(columns.DataType != DataTypeNumber.UNKNOWN ? columns.DataType : DataTypeNumber.BIT);
                             this.dataTypeSelecter1.Enabled = false;
                             this.DeviceNumberUpDown.ReadOnly = true;
                             if (OCXDefine.tagDeviceTypeEnum.TYPE_TXT == this.dataTypeSelecter1.DeviceType)
@@ -1236,7 +1236,7 @@ namespace VeldaLor.Dialog.Controls
                             }
                             break;
                         case DradeVia.Symbol.Controls.eDeviceSymbolState.TAGDEVICE_ARRAY:
-                            this.DeviceType = (OCXDefine.tagDeviceTypeEnum)(columns.DataType != DataTypeNumber.Unknown ? columns.DataType : DataTypeNumber.BIT);
+                            this.DeviceType = (OCXDefine.tagDeviceTypeEnum)(columns.DataType != DataTypeNumber.UNKNOWN ? columns.DataType : DataTypeNumber.BIT);
                             this.dataTypeSelecter1.Enabled = false;
                             if (OCXDefine.tagDeviceTypeEnum.TYPE_TXT == this.dataTypeSelecter1.DeviceType)
                             {
@@ -1379,7 +1379,7 @@ namespace VeldaLor.Dialog.Controls
 						// is dropped down again.
 						DataTable tmpTable = dummyNodeProperty.DummyTable.Copy();
 						
-						tmpTable.Rows[0][(int)NodePropertyColumn.NodeName] = value;
+						tmpTable.Rows[0][(int)NodePropertyColumn.My] = value;
 						cbNode.DataSource = tmpTable;
 
 						nonExistNode = true;

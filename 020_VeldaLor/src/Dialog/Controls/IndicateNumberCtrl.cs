@@ -68,7 +68,7 @@ namespace VeldaLor.Dialog.Controls
             }
             set
             {
-                if (!CALLEVOEnv.VisualStudioProperty.IsRuntimeMode()) return;
+                if (!APSTEnv.VisualStudioProperty.IsRuntimeMode()) return;
             	//□ バインドする場合	
                 if (value != "")
                 {
@@ -124,7 +124,7 @@ namespace VeldaLor.Dialog.Controls
             }
             set
             {
-                if (!CALLEVOEnv.VisualStudioProperty.IsRuntimeMode()) return;
+                if (!APSTEnv.VisualStudioProperty.IsRuntimeMode()) return;
                 if ((value != null) && (value != ""))
                 {
                     // Looked up before the list check so MakeMachineList can tell whether this ID
@@ -171,7 +171,7 @@ namespace VeldaLor.Dialog.Controls
             }
             set 
             {
-                if (!CALLEVOEnv.VisualStudioProperty.IsRuntimeMode()) return;
+                if (!APSTEnv.VisualStudioProperty.IsRuntimeMode()) return;
                 // Data type and number are updated from the name before the text is set, so the
                 // box parses the new name with matching settings.
                 DeviceNameEdit.UpdateDataTypeAndNumber(value);
@@ -188,7 +188,7 @@ namespace VeldaLor.Dialog.Controls
             }
             set 
             {
-                if (!CALLEVOEnv.VisualStudioProperty.IsRuntimeMode()) return;
+                if (!APSTEnv.VisualStudioProperty.IsRuntimeMode()) return;
                 // NumericUpDown throws ArgumentOutOfRangeException when the value is outside
                 // Minimum..Maximum, so set the range first.
                 FileNumberUpDown.Value = value;
@@ -639,8 +639,8 @@ namespace VeldaLor.Dialog.Controls
                 // Adds the dummy row with Node_ID 0 that stands for "no node".
                 dummyNodeProperty.AddNodeDummy();
                 this.cbNode.DataSource = this.dummyNodeProperty.DummyTable;
-                this.cbNode.DisplayMember = ObsaTia.Class.NodePropertyColumn.Node_Name.ToString();
-                this.cbNode.ValueMember   = ObsaTia.Class.NodePropertyColumn.Node_ID.ToString();
+                this.cbNode.DisplayMember = ObsaTia.Class.NodePropertyColumn.My.ToString();
+                this.cbNode.ValueMember   = ObsaTia.Class.NodePropertyColumn.NodeID.ToString();
                 // Columns are added only here, on Load; a second Load would try to add the same
                 // column names again and throw.
                 m_dtTmpMachine.Columns.Add("ID", typeof(System.Int32));
@@ -798,8 +798,8 @@ namespace VeldaLor.Dialog.Controls
                 // table object is given again.
                 this.cbNode.DataSource = null;
                 this.cbNode.DataSource = this.dummyNodeProperty.DummyTable;
-                this.cbNode.DisplayMember = ObsaTia.Class.NodePropertyColumn.Node_Name.ToString();
-                this.cbNode.ValueMember   = ObsaTia.Class.NodePropertyColumn.Node_ID.ToString();
+                this.cbNode.DisplayMember = ObsaTia.Class.NodePropertyColumn.My.ToString();
+                this.cbNode.ValueMember   = ObsaTia.Class.NodePropertyColumn.NodeID.ToString();
             }
         }
 
@@ -1021,9 +1021,9 @@ namespace VeldaLor.Dialog.Controls
                     {
                         ObsaTia.Class.MessageManager.InformationMessage   
                             (
-                            CALLEVOEnv.MMK.INPUT_VALUE_CHECK
-                            , CALLEVOEnv.MMK.TEXTVALUE_ERROR
-                            , ObsaTia.Class.StringManager.GetString(CALLEVOEnv.SMK.SYMBOLNAME)
+                            APSTEnv.MMK.INPUT_VALUE_CHECK
+                            , APSTEnv.MMK.TEXTVALUE_ERROR
+                            , ObsaTia.Class.StringManager.GetString(APSTEnv.SMK.SYMBOLNAME)
                             );
 
                         e.Cancel = true;
@@ -1035,9 +1035,9 @@ namespace VeldaLor.Dialog.Controls
                 {
                     ObsaTia.Class.MessageManager.InformationMessage   
                         (
-                        CALLEVOEnv.MMK.INPUT_VALUE_CHECK
-                        , CALLEVOEnv.MMK.TEXTVALUE_ERROR
-                        , ObsaTia.Class.StringManager.GetString(CALLEVOEnv.SMK.SYMBOLNAME)
+                        APSTEnv.MMK.INPUT_VALUE_CHECK
+                        , APSTEnv.MMK.TEXTVALUE_ERROR
+                        , ObsaTia.Class.StringManager.GetString(APSTEnv.SMK.SYMBOLNAME)
                         );
 
                     e.Cancel = true;

@@ -290,7 +290,7 @@ namespace VeldaLor.Dialog.Controls {
 				this.dummyNodeProperty = new dummyDataTableManager(TableManager.NPJTables.NodeProperty);
 				this.dummyNodeProperty.AddNodeDummy();
 				this.cbNode.DataSource = this.dummyNodeProperty.DummyTable;
-				this.cbNode.DisplayMember = NodePropertyColumn.NodeName.ToString();
+				this.cbNode.DisplayMember = NodePropertyColumn.My.ToString();
 				this.cbNode.ValueMember = NodePropertyColumn.NodeID.ToString();
 				this.m_dtTmpMachine.Columns.Add("ID", typeof(int));
 				this.m_dtTmpMachine.Columns.Add("Name", typeof(string));
@@ -540,7 +540,7 @@ namespace VeldaLor.Dialog.Controls {
 			if (!this.nonExistNode) {
 				this.cbNode.DataSource = null;
 				this.cbNode.DataSource = this.dummyNodeProperty.DummyTable;
-				this.cbNode.DisplayMember = NodePropertyColumn.NodeName.ToString();
+				this.cbNode.DisplayMember = NodePropertyColumn.My.ToString();
 				this.cbNode.ValueMember = NodePropertyColumn.NodeID.ToString();
 			}
 		}
@@ -645,7 +645,7 @@ namespace VeldaLor.Dialog.Controls {
 			ManageDLLCaller.TagInfo tagInfo = null;
 			// Symbols give their data type, Tag and Symbol entries may fix the type and string
 			// length, and Direct/StEx entries use the parsed type with BIT in place of ANY.
-			eDeviceSymbolState deviceSymbolState = this.DeviceNameEdit.GetDeviceSymbolState(ref t_Symbol, ref tagInfo);
+			eDeviceSymbolState deviceSymbolState = this.DeviceNameEdit.GetDeviceSymbolState(ref t_Symbol, out tagInfo);
 			if (deviceSymbolState == eDeviceSymbolState.Symbol) {
 				DataTypeNumber dataType = t_Symbol.TagDataType;
 				// TagDataTypeNone (512) means the symbol carries no tag type, so the type chosen

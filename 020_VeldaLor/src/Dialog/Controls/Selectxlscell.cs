@@ -672,12 +672,13 @@ namespace VeldaLor.Dialog.Controls {
 				} finally { 
 					
 					// XLオブジェクトの解放 
+					// Only COM objects are released: the objects of a managed Excel stand-in are not.
 					if( selectedRange is Range && selectedRange != null ) { 
-						Marshal.ReleaseComObject( selectedRange ); 
+						if( Marshal.IsComObject( selectedRange ) ) Marshal.ReleaseComObject( selectedRange ); 
 						selectedRange = null; 
 					} 
 					if (refRange != null) { 
-						Marshal.ReleaseComObject(refRange); 
+						if( Marshal.IsComObject( refRange ) ) Marshal.ReleaseComObject(refRange); 
 						refRange = null; 
 					} 
 					if( workbook != null ) { 
@@ -686,12 +687,12 @@ namespace VeldaLor.Dialog.Controls {
 							// still releases the workbook if Close throws.
 							workbook.Close(false, Type.Missing, Type.Missing); 
 						} finally { 
-							Marshal.ReleaseComObject( workbook ); 
+							if( Marshal.IsComObject( workbook ) ) Marshal.ReleaseComObject( workbook ); 
 							workbook = null; 
 						} 
 					} 
 					if( workbooks != null ) { 
-						Marshal.ReleaseComObject( workbooks ); 
+						if( Marshal.IsComObject( workbooks ) ) Marshal.ReleaseComObject( workbooks ); 
 						workbooks = null; 
 					} 
 					if( excelApp != null ) { 
@@ -701,7 +702,7 @@ namespace VeldaLor.Dialog.Controls {
 							// Quit throws.
 							excelApp.Quit(); 
 						} finally { 
-							Marshal.ReleaseComObject( excelApp ); 
+							if( Marshal.IsComObject( excelApp ) ) Marshal.ReleaseComObject( excelApp ); 
 							excelApp = null; 
 						} 
 					} 

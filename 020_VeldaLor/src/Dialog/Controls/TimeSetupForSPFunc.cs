@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using XL2000;
 
 using VeldaLor.Interface;
 using VeldaLor.OCXDefine;
@@ -91,7 +90,7 @@ namespace VeldaLor.Dialog.Controls
                             // whose first row carries the typed name, so the shared dummy table
                             // stays unchanged and the name still appears in the box.
                             DataTable dtNodeData = dummyNodeProperty.DummyTable.Copy();
-                            dtNodeData.Rows[0][(int)NodePropertyColumn.NodeBrowsername] = value;
+                            dtNodeData.Rows[0][(int)NodePropertyColumn.My] = value;
                             this.cbNode.DataSource = dtNodeData;
                             cbNode.Text = value;
                             MessageBox.Show(String.Format(UtilStr.RemoteStringManager.GetString("VeldaLor.InvalidNodeInclude"), value));
@@ -431,8 +430,8 @@ namespace VeldaLor.Dialog.Controls
                 dummyNodeProperty.AddNodeDummy();
 
                 this.cbNode.DataSource = dummyNodeProperty.DummyTable;
-                this.cbNode.DisplayMember = NodePropertyColumn.NodeBrowsername.ToString();
-                this.cbNode.ValueMember = NodePropertyColumn.NodeId.ToString();
+                this.cbNode.DisplayMember = NodePropertyColumn.My.ToString();
+                this.cbNode.ValueMember = NodePropertyColumn.NodeID.ToString();
             }
         }
 
@@ -445,8 +444,8 @@ namespace VeldaLor.Dialog.Controls
             dummyNodeProperty.Copy(TableManager.NPJTables.NodeProperty);
             dummyNodeProperty.AddNodeDummy();
             cbNode.DataSource = dummyNodeProperty.DummyTable;
-            this.cbNode.DisplayMember = NodePropertyColumn.NodeBrowsername.ToString();
-            this.cbNode.ValueMember = NodePropertyColumn.NodeId.ToString();
+            this.cbNode.DisplayMember = NodePropertyColumn.My.ToString();
+            this.cbNode.ValueMember = NodePropertyColumn.NodeID.ToString();
         }
         private void OnNodeListUpdateEventHandler()
         {

@@ -3,13 +3,9 @@ using System.Drawing;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DradeVia.Database;
 using VeldaLor.OCXDefine;
 using VeldaLor.UtilStr;
 using VeldaLor.Util;
-using CALLEVOLw.Util;
-using CALLEVOLw.Error;
-using DradeVia.Util;
 
 namespace VeldaLor.Dialog.Controls
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using ObsaTia;
 using APSTLw;
-using VeldaLor.APSTBaseObject;
 
 using VeldaLor.Interface;
 using VeldaLor.UtilStr;

@@ -1,7 +1,7 @@
 namespace VeldaLor.Dialog.Controls
 {
     using ObsaTia.Class;
-    using CALLEVOLw;
+    using APSTLw;
     using VeldaLor;
     using VeldaLor.Interface;
     using VeldaLor.RunOrderList;
@@ -61,7 +61,7 @@ namespace VeldaLor.Dialog.Controls
             
             // The run-order list is loaded only at runtime, not in the designer. At design time
             // m_infRunOrder stays null, and the grids never get a list.
-            if (CALLEVOEnv.VisualStudioProperty.IsRuntimeMode())
+            if (APSTEnv.VisualStudioProperty.IsRuntimeMode())
             {
                 RunOrderListManager.Instance.LoadTriggerList();
                 m_infRunOrder = RunOrderListManager.Instance.CurrentRunOrderList;
@@ -674,7 +674,7 @@ namespace VeldaLor.Dialog.Controls
             // changed.
             prevNode = GetNodeList();
 
-            CALLEVOFunctionsCaller call = new CALLEVOFunctionsCaller(this);
+            APSTFunctionsCaller call = new APSTFunctionsCaller(this);
             call.ShowTriggerEditDialog(Name);
 
             //追加・更新後のトリガーを読み直す

@@ -114,7 +114,7 @@ namespace VeldaLor.Dialog.Controls
 		/// </summary>
 		public void AddNodeDummy(string nodeName, int nodeID)
 		{
-			if (TableManager.IsContainValue(this.dummyTable, (int)NodePropertyColumn.NodeName, nodeName))
+			if (TableManager.IsContainValue(this.dummyTable, (int)NodePropertyColumn.My, nodeName))
 			{
 				return;		// 既に登録済み
 			}
@@ -126,7 +126,7 @@ namespace VeldaLor.Dialog.Controls
 		/// </summary>
 		public void AddNodeDummy(string nodeName)
 		{
-			if (TableManager.IsContainValue(this.dummyTable, (int)NodePropertyColumn.NodeName, nodeName))
+			if (TableManager.IsContainValue(this.dummyTable, (int)NodePropertyColumn.My, nodeName))
 			{
 				return;		// 既に登録済み
 			}
@@ -142,26 +142,28 @@ namespace VeldaLor.Dialog.Controls
 			// have that same column order.
 			object[] nowRow = new object[TableManager.NPJTables.NodeProperty.Columns.Count];
 
-			nowRow[(int)NodePropertyColumn.NodePropertyID]			= 0;
+			// The lines left as comments set columns of another NodeProperty layout, which this product's
+			// table does not have; its own ID, My (the node name) and IPAdr stand for the others.
+			nowRow[(int)NodePropertyColumn.ID]			= 0;
 			nowRow[(int)NodePropertyColumn.NodeID]					= nodeID;
-			nowRow[(int)NodePropertyColumn.InstanceCount]			= 0;
-			nowRow[(int)NodePropertyColumn.WarmUpUse]				= 0;
-			nowRow[(int)NodePropertyColumn.CoolDownUse]				= 0;
-			nowRow[(int)NodePropertyColumn.ConcurrentTaskNumber]	= 0;
-			nowRow[(int)NodePropertyColumn.SimultaneousTask]		= true;
+			//nowRow[(int)NodePropertyColumn.InstanceCount]			= 0;
+			//nowRow[(int)NodePropertyColumn.WarmUpUse]				= 0;
+			//nowRow[(int)NodePropertyColumn.CoolDownUse]				= 0;
+			//nowRow[(int)NodePropertyColumn.ConcurrentTaskNumber]	= 0;
+			//nowRow[(int)NodePropertyColumn.SimultaneousTask]		= true;
 			nowRow[(int)NodePropertyColumn.NodeType]				= 0;
-			nowRow[(int)NodePropertyColumn.NodeName]				= nodeName;
-			nowRow[(int)NodePropertyColumn.NodeVersion]				= DBNull.Value;
-			nowRow[(int)NodePropertyColumn.RequestTime]				= 0;
-			nowRow[(int)NodePropertyColumn.ProxyNodeRequestTime]	= 0;
-			nowRow[(int)NodePropertyColumn.ExecTime]				= 0;
-			nowRow[(int)NodePropertyColumn.ProxyNodeExecTime]		= 0;
-			nowRow[(int)NodePropertyColumn.ConnectIsolate]			= false;
-			nowRow[(int)NodePropertyColumn.ConnectAgent]			= false;
-			nowRow[(int)NodePropertyColumn.ConnectNIC]				= false;
-			nowRow[(int)NodePropertyColumn.LowerCriterion]			= 0;
-			nowRow[(int)NodePropertyColumn.NodeAddress]				= DBNull.Value;
-			nowRow[(int)NodePropertyColumn.QuotaRunningTimeControl]	= 0;
+			nowRow[(int)NodePropertyColumn.My]				= nodeName;
+			//nowRow[(int)NodePropertyColumn.NodeVersion]				= DBNull.Value;
+			//nowRow[(int)NodePropertyColumn.RequestTime]				= 0;
+			//nowRow[(int)NodePropertyColumn.ProxyNodeRequestTime]	= 0;
+			//nowRow[(int)NodePropertyColumn.ExecTime]				= 0;
+			//nowRow[(int)NodePropertyColumn.ProxyNodeExecTime]		= 0;
+			//nowRow[(int)NodePropertyColumn.ConnectIsolate]			= false;
+			//nowRow[(int)NodePropertyColumn.ConnectAgent]			= false;
+			//nowRow[(int)NodePropertyColumn.ConnectNIC]				= false;
+			//nowRow[(int)NodePropertyColumn.LowerCriterion]			= 0;
+			nowRow[(int)NodePropertyColumn.IPAdr]				= DBNull.Value;
+			//nowRow[(int)NodePropertyColumn.QuotaRunningTimeControl]	= 0;
 			// The row is not accepted, so it stays in the Added state, unlike the copied rows.
 			this.dummyTable.Rows.Add(nowRow);
 		}

@@ -3,11 +3,8 @@ using System.IO;
 using APSTLw;
 using NPJDb.Util;
 using NPJDb.Exceptions;
-using ObsaTia.UnitPro;
 using ObsaTia.Class;
 using APSTEnv;
-using APSTEnv.NpjFile;
-using APSTEnv.Resources;
 
 namespace CALLEVO.Save.IO
 {

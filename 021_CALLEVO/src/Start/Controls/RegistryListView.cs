@@ -4,10 +4,8 @@ using System.Data;
 using System.Text;
 using System.IO;
 using System.Windows.Forms;
-using CALLEVO.Common;
 using CALLEVO.Utility;
-using CALLEVO.Printer.Session;
-using CALLEVOLw;
+using APSTLw;
 
 namespace CALLEVO.Start.Controls
 {

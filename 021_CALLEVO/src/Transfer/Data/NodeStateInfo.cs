@@ -1,7 +1,6 @@
 using ObsaTia.Class;
 using APSTEnv;
 using APSTLw;
-using Npj;
 
 using System;
 using System.Drawing;

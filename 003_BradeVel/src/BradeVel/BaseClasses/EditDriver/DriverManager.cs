@@ -142,10 +142,18 @@ namespace BradeVel.BaseClasses.EditDriver
 				System.IO.Directory.SetCurrentDirectory(CommonDllFolder);//環境に依存しない
 				
 				string tmp = CommonDllFolder;
-				tmp+=@"\EditDriver.w32";
+				tmp=System.IO.Path.Combine(tmp, "EditDriver.w32");
 
 				//パータ交換で使います :2001/9/20
-				m_htCommonDllModule[0] = LoadLibraryExA( tmp , 0 , 0x00000008 );
+				try
+				{
+					m_htCommonDllModule[0] = LoadLibraryExA( tmp , 0 , 0x00000008 );
+				}
+				catch(TypeLoadException)
+				{
+					// No Windows module loader here (DllNotFound/EntryPointNotFound): no handle is
+					// kept, so Terminate frees nothing.
+				}
 				
 				System.IO.Directory.SetCurrentDirectory(strCurrent);//環境に依存しない
 			}
@@ -195,7 +203,7 @@ namespace BradeVel.BaseClasses.EditDriver
 		public virtual uint CreateDriver(uint DriverID , string DriverName)
 		{
 			// Each model has its own subfolder under the common folder, named exactly DriverName.
-			string strDriver=m_strCommonDir + @"\" + DriverName;//モデルの数だけディレクトリを用意しているのでここを指定してやればいい
+			string strDriver=System.IO.Path.Combine(m_strCommonDir, DriverName);//モデルの数だけディレクトリを用意しているのでここを指定してやればいい
 
 			//まず存在チェック『存在しない場合は、新規機器、ダウンロードなどでそのままモデルの番号を使ってきて作りに来る可能性が在るので
 			//検索/置換で 2AAA　⇒　000xをやった後なら存在場所は保証されるので問題ない。』
@@ -211,7 +219,7 @@ namespace BradeVel.BaseClasses.EditDriver
 			System.IO.Directory.SetCurrentDirectory(strDriver);//環境に依存しないこのために、このDLLはローカルになっていなければならない
 
 			/////////////////////////////////////////////////アセンブリを取得するのでここへ修正
-			string DGui = strDriver + @"\" + DriverName + "GUI.dll";
+			string DGui = System.IO.Path.Combine(strDriver, DriverName + "GUI.dll");
 
 			//こうしてやればパータ交換はほぼ可能？？？かも
 			string strchkDGui = DGui.ToLower(System.Globalization.CultureInfo.InvariantCulture);//アプリを交換しても大丈夫なように小さくしておく

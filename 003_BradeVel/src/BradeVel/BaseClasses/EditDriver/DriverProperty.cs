@@ -25,6 +25,16 @@ namespace BradeVel.BaseClasses.EditDriver
 		/// </summary>
 		protected static Hashtable	m_htDriverAPIs;
 
+		/// <summary>
+		/// The native driver file of each module (lower-cased GUI path -> <name>.w32)
+		/// </summary>
+		protected static Hashtable	m_htDriverFile;
+
+		/// <summary>
+		/// The native driver file of the driver being created, for NewDriverAPIsHelper
+		/// </summary>
+		protected string	m_strDriverFile;
+
 
 		/// <summary>
 		/// Both tables are static and shared by every instance, so drivers created through one
@@ -38,6 +48,9 @@ namespace BradeVel.BaseClasses.EditDriver
 
 			if (m_htDriverAPIs == null)
 				m_htDriverAPIs = new Hashtable();
+
+			if (m_htDriverFile == null)
+				m_htDriverFile = new Hashtable();
 		}
 
 		#region IDriverProperty 成員
@@ -203,9 +216,10 @@ namespace BradeVel.BaseClasses.EditDriver
 				// replaced by ".w32".
 				string filename = (index != -1) ? DriverName.Substring(0, index - 3) : DriverName;
 
-				index = filename.LastIndexOf("\\");
+				index = filename.LastIndexOfAny(new char[] { '\\', '/' });
 				string modname = (index != -1) ? filename.Substring(index + 1) : filename;
 				filename += ".w32";
+				m_htDriverFile[fullname] = filename;
 
 				AssemblyName asmname = new AssemblyName();
 				asmname.Name = modname + "_ASM";
@@ -224,6 +238,7 @@ namespace BradeVel.BaseClasses.EditDriver
 				}
 			}
 
+			m_strDriverFile = (string)m_htDriverFile[fullname];
 			IDriverAPIs drvapis = NewDriverAPIsHelper();
 			// A zero result means success; any other value is passed back to the caller and the
 			// helper is not stored, so DriverAPIs will return null for this ID.
@@ -243,6 +258,9 @@ namespace BradeVel.BaseClasses.EditDriver
 
 		protected virtual IDriverAPIs NewDriverAPIsHelper()
 		{
+			// Where the native driver file can't be had, the managed stand-in serves the driver.
+			if (!System.IO.File.Exists(m_strDriverFile))
+				return new DriverStub.ManagedDriverAPIs(GetType().Assembly);
 			return new DriverAPIs();
 		}
 
@@ -344,6 +362,15 @@ namespace BradeVel.BaseClasses.EditDriver
 		public virtual uint NodeDeleted(uint DriverID, ushort Model)
 		{
 			// The base class accepts every deletion and reports success.
+			return 0;
+		}
+
+		/// <summary>
+		/// Notifies the driver that a node using the given model was added.
+		/// </summary>
+		public virtual uint NodeAdded(uint DriverID, ushort Model)
+		{
+			// The base class accepts every addition and reports success.
 			return 0;
 		}
 

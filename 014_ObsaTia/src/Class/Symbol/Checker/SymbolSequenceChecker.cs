@@ -4,7 +4,6 @@ using ObsaTia.Data;
 using ObsaTia.Class.Symbol;
 using APSTEnv;
 using APSTLw;
-using NPJDb.Db.Common;
 
 namespace ObsaTia.Class.Symbol.Checker {
 	/// <summary>

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using DradeVia;
 
 namespace VeldaLor.RunOrderList.Dialog.Controls
 {
@@ -26,7 +25,7 @@ namespace VeldaLor.RunOrderList.Dialog.Controls
 		/// The button is created here but only shown during Edit; its parent is set when the column
 		/// joins a grid.
 		/// </summary>
-		private CALLEVOLw.Lw			lw = new CALLEVOLw.Lw("DataGridComboBoxColumn");
+		private APSTLw.Lw			lw = new APSTLw.Lw("DataGridComboBoxColumn");
 
 		/// <summary>
 		/// The arrow points are shared by every instance and computed once, from the first button

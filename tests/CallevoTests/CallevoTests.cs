@@ -1,0 +1,417 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using CALLEVO;
+using CALLEVO.Save;
+using CALLEVO.Start;
+using CALLEVO.Status;
+using CALLEVO.Transfer;
+using ObsaTia.Class;
+using Xunit;
+
+namespace Tests.CallevoTests
+{
+	/// <summary>
+	/// The program as a user drives it: the main window with a project (new, or the file named on
+	/// the command line), its step navigator and pages, and the dialogs they open. One project per
+	/// process, so these run in the NPJFactory collection; every dialog is answered by the test.
+	/// </summary>
+	[Collection("NPJFactory")]
+	public class CallevoTests : IDisposable
+	{
+		readonly string m_dir = Path.Combine(Path.GetTempPath(), "CallevoTests-" + Guid.NewGuid().ToString("N"));
+		MainForm m_form;
+
+		public CallevoTests()
+		{
+			Directory.CreateDirectory(m_dir);
+			TableManager.CloseProjectData();
+		}
+
+		public void Dispose()
+		{
+			Close();
+			TableManager.CloseProjectData();
+			Directory.Delete(m_dir, true);
+		}
+
+		/// <summary>
+		/// Starts the program as Main does, with the command-line argument file_path.
+		/// </summary>
+		MainForm Start(string file_path)
+		{
+			Close();
+			m_form = new MainForm(file_path);
+			m_form.Show();
+			Application.DoEvents();
+			return m_form;
+		}
+
+		/// <summary>
+		/// Ends the program's window. The help pane's browser is one per process (made once for the
+		/// one main window), so it is taken out first and the next window of this test process
+		/// finds it alive.
+		/// </summary>
+		void Close()
+		{
+			if (m_form == null || m_form.IsDisposed)
+				return;
+			foreach (Control browser in All(m_form).Where(c => c.GetType().Name == "StaticWebBrowser").ToArray())
+				browser.Parent = null;
+			m_form.Close();
+		}
+
+		static IEnumerable<Control> All(Control root)
+		{
+			foreach (Control child in root.Controls)
+			{
+				yield return child;
+				foreach (Control grandchild in All(child))
+					yield return grandchild;
+			}
+		}
+
+		static T C<T>(Control root, string name) where T : Control
+		{
+			return (T)root.Controls.Find(name, true).Single();
+		}
+
+		static T Page<T>(Form form) where T : Control
+		{
+			return form.Controls.OfType<T>().Single();
+		}
+
+		/// <summary>
+		/// A step of the navigator clicked; the page then shown.
+		/// </summary>
+		static Control Step(Form form, string button)
+		{
+			Raise(C<RadioButton>(form, button), "OnClick");
+			Application.DoEvents();
+			return form.Controls.Cast<Control>().Single(c => c.Visible && c.Dock == DockStyle.Fill);
+		}
+
+		static void Raise(Control control, string on)
+		{
+			typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EventArgs) }, null)
+				.Invoke(control, new object[] { EventArgs.Empty });
+		}
+
+		/// <summary>
+		/// Answers the windows the program opens, in order: each step waits for the topmost window
+		/// of the type it names ("MessageBox" for any message box) and acts on it. Every message box
+		/// is recorded; one no step names is answered with its first button. If nothing happens for
+		/// long, every open window is closed, so no test waits for a user.
+		/// </summary>
+		class Dialogs : IDisposable
+		{
+			readonly Timer m_timer = new Timer { Interval = 50 };
+			readonly Queue<Tuple<string, Action<Form>>> m_steps = new Queue<Tuple<string, Action<Form>>>();
+			readonly HashSet<Form> m_seen = new HashSet<Form>();
+			public readonly List<string> Messages = new List<string>();
+			public readonly List<string> Stalled = new List<string>();
+			int m_wait, m_idle;
+
+			public Dialogs()
+			{
+				m_timer.Tick += Tick;
+				m_timer.Start();
+			}
+
+			public Dialogs On(string form, Action<Form> act)
+			{
+				m_steps.Enqueue(Tuple.Create(form, act));
+				return this;
+			}
+
+			static bool IsMessageBox(Form f)
+			{
+				return f.GetType().Name.Contains("MessageBox");
+			}
+
+			void Tick(object sender, EventArgs e)
+			{
+				if (m_wait > 0) { m_wait--; return; }
+				Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.IsDisposed && !(f is MainForm));
+				if (top == null) { m_idle = 0; return; }
+				if (IsMessageBox(top) && m_seen.Add(top))
+				{
+					FieldInfo text = top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+					Messages.Add(text == null ? top.Text : (string)text.GetValue(top));
+				}
+				string name = IsMessageBox(top) ? "MessageBox" : top.GetType().Name;
+				if (m_steps.Count > 0 && m_steps.Peek().Item1 == name)
+				{
+					Action<Form> act = m_steps.Dequeue().Item2;
+					m_wait = 6;
+					m_idle = 0;
+					top.BeginInvoke((MethodInvoker)(() => act(top)));
+					return;
+				}
+				if (IsMessageBox(top))
+				{
+					m_wait = 6;
+					Button first = top.Controls.OfType<Button>().OrderBy(b => b.Left).First();
+					top.BeginInvoke((MethodInvoker)(() => first.PerformClick()));
+					return;
+				}
+				if (++m_idle > 200)
+				{
+					m_idle = 0;
+					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is MainForm)).ToArray())
+					{
+						Stalled.Add(f.GetType().Name);
+						f.Close();
+					}
+				}
+			}
+
+			public static void Press(Form form, string text)
+			{
+				form.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
+			}
+
+			/// <summary>
+			/// Answers the save-file dialog (a DialogForm under Mono) with path.
+			/// </summary>
+			public static void SaveAs(Form dialog, string path)
+			{
+				List<Control> all = new List<Control>();
+				Action<Control> walk = null;
+				walk = c => { foreach (Control child in c.Controls) { all.Add(child); walk(child); } };
+				walk(dialog);
+				all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+				all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+			}
+
+			public void Dispose()
+			{
+				m_timer.Stop();
+				m_timer.Dispose();
+			}
+		}
+
+		[Fact]
+		public void StartsWithANewProjectAndTheNavigatorShowsEveryPage()
+		{
+			MainForm form = Start("");
+
+			Assert.True(TableManager.IsInitialized);
+			Assert.Equal("", APSTManager.NpjFile);
+			Assert.Equal(0, TableManager.NPJTables.NodeProperty.Rows.Count);
+			Assert.IsType<StartMain>(form.Controls.Cast<Control>().Single(c => c.Visible && c.Dock == DockStyle.Fill));
+			Assert.Equal("DradeVia.Station.StationMain", Step(form, "rbeStation").GetType().FullName);
+			Assert.Equal("DradeVia.Symbol.SymbolMain", Step(form, "rbeSymbol").GetType().FullName);
+			Assert.Equal("DradeVia.Action.ActionMain2", Step(form, "rbeAction").GetType().FullName);
+			Assert.IsType<SaveMain>(Step(form, "rbeSave"));
+			Assert.IsType<TransferMain>(Step(form, "rbeForword"));
+			Assert.IsType<StatusMain>(Step(form, "rbeStatus"));
+			Assert.IsType<StartMain>(Step(form, "rbeStart"));
+		}
+
+		[Fact]
+		public void SavesANewProjectWithItsHistoryAndBackupAndReopensItFromTheCommandLine()
+		{
+			string path = Path.Combine(m_dir, "line.npx");
+			MainForm form = Start("");
+			Step(form, "rbeSave");
+			using (Dialogs dialogs = new Dialogs()
+				.On("DialogForm", d => Dialogs.SaveAs(d, path))
+				.On("HistoryInputDialog", d => { C<TextBox>(d, "txtComment").Text = "first cut"; C<Button>(d, "btnRegister").PerformClick(); }))
+			{
+				Assert.True(form.Save(true, true), string.Join(" | ", dialogs.Messages.Concat(dialogs.Stalled)));
+			}
+			Assert.True(File.Exists(path));
+			Assert.False(File.Exists(path + ".bak"));
+			Assert.Contains("line.npx", form.Text);
+
+			// Saved again in place: the file before it is kept as the backup.
+			C<Button>(form, "btnSave").PerformClick();
+			Assert.True(File.Exists(path + ".bak"));
+			using (RegistryKey recent = Registry.CurrentUser.OpenSubKey(@"software\Peltetro\Pro-Studio EX\Recent File List"))
+				Assert.Equal(path, recent.GetValue("File1"));
+
+			form = Start(path);
+			Assert.Equal(path, APSTManager.NpjFile);
+			Assert.Equal("first cut", TableManager.NPJTables.NpjLog.Rows[TableManager.NPJTables.NpjLog.Rows.Count - 1][(int)NpjLogColumn.Commnet]);
+			Assert.Equal(path, C<TextBox>(Step(form, "rbeSave"), "txtFullPath").Text);
+		}
+
+		[Fact]
+		public void TheLicenceCheckKeepsTheProductInTrialAndMarksTheSavedFileProvisional()
+		{
+			string path = Path.Combine(m_dir, "trial.npx");
+			MainForm form = Start("");
+			SaveMain save = (SaveMain)Step(form, "rbeSave");
+			save.NPJFile = "trial.npx";
+			save.NPJFolder = m_dir;
+			C<Button>(form, "btnSave").PerformClick();
+
+			Assert.False(APSTManager.IsProduct);
+			Start(path);
+			T_VersionInfo version = new T_VersionInfo();
+			version.Row = TableManager.NPJTables.VersionInfo.Rows[0];
+			Assert.Equal(0x80, version.Provisional & 0x80);
+		}
+
+		[Fact]
+		public void ASavePasswordIsDemandedAndAWrongOneRefused()
+		{
+			MainForm form = Start("");
+			SaveMain save = (SaveMain)Step(form, "rbeSave");
+			save.NPJFile = "locked.npx";
+			save.NPJFolder = m_dir;
+			using (Dialogs dialogs = new Dialogs()
+				.On("SavePassWordEditDialog", d =>
+				{
+					C<TextBox>(d, "txtNewPassWord").Text = "s3cret";
+					C<TextBox>(d, "txtSurePassWord").Text = "s3cret";
+					C<Button>(d, "btnChange").PerformClick();
+				}))
+			{
+				Raise(C<CheckBox>(form, "chkPassWord"), "OnClick");
+				Assert.Empty(dialogs.Stalled);
+			}
+			T_ProjectCommon common = new T_ProjectCommon();
+			common.SetRow();
+			Assert.Equal("s3cret", common.NpjSavePassword);
+
+			using (Dialogs dialogs = new Dialogs()
+				.On("SavePassWordInputDialog", d => { C<TextBox>(d, "txtPassWord").Text = "guess"; C<Button>(d, "btnOK").PerformClick(); })
+				.On("MessageBox", d => Dialogs.Press(d, "OK"))
+				.On("SavePassWordInputDialog", d => C<Button>(d, "btnCancel").PerformClick()))
+			{
+				Assert.False(form.Save(false, false));
+				Assert.Single(dialogs.Messages);
+				Assert.Empty(dialogs.Stalled);
+			}
+			Assert.False(File.Exists(Path.Combine(m_dir, "locked.npx")));
+
+			using (Dialogs dialogs = new Dialogs()
+				.On("SavePassWordInputDialog", d => { C<TextBox>(d, "txtPassWord").Text = "s3cret"; C<Button>(d, "btnOK").PerformClick(); }))
+				Assert.True(form.Save(false, false), string.Join(" | ", dialogs.Messages.Concat(dialogs.Stalled)));
+			Assert.True(File.Exists(Path.Combine(m_dir, "locked.npx")));
+		}
+
+		[Fact]
+		public void TheTransferPageListsTheNodesAndReportsThatNoneIsReachable()
+		{
+			MainForm form = Start("");
+			TableManager.NPJTables.SelfOpStart();
+			new T_NodeProperty().AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			TableManager.NPJTables.SelfOpEnd();
+
+			Control page = Step(form, "rbeForword");
+			ListView nodes = C<ListView>(page, "lvNode");
+			Assert.Equal(1, nodes.Items.Count);
+			nodes.Items[0].Checked = true;
+			using (Dialogs dialogs = new Dialogs())
+			{
+				C<Button>(page, "btnOnLineCheck").PerformClick();
+				Assert.Equal(2, dialogs.Messages.Count);
+				Assert.Contains("No device answers", dialogs.Messages[1]);
+			}
+			Assert.Equal(StringManager.GetString(APSTEnv.SMK.NodeStatus_Interrupted), nodes.Items[0].SubItems[2].Text);
+		}
+
+		[Fact]
+		public void TheStatusPageLoadsTheProjectIntoTheRuntimeAndReportsThatMonitorsCannotStart()
+		{
+			string path = Path.Combine(m_dir, "watched.npx");
+			MainForm form = Start("");
+			SaveMain save = (SaveMain)Step(form, "rbeSave");
+			save.NPJFile = "watched.npx";
+			save.NPJFolder = m_dir;
+			C<Button>(form, "btnSave").PerformClick();
+
+			Control page = Step(form, "rbeStatus");
+			try
+			{
+				using (Dialogs dialogs = new Dialogs())
+				{
+					C<Button>(page, "btnStatusMonitor").PerformClick();
+					Assert.Equal(2, dialogs.Messages.Count);
+				}
+				string loaded;
+				int build;
+				Assert.True(UnManageDLLCaller.IsProServerRunning(out loaded, out build));
+				Assert.Equal(path, loaded);
+				Assert.Equal(path, C<Label>(page, "lblServerFile").Text);
+			}
+			finally
+			{
+				LibWrap.EasyLoadNetworkProjectWithErrorMessageW("");
+			}
+		}
+
+		[Fact]
+		public void TheOptionsDialogReadsAndWritesItsSettings()
+		{
+			const string environment = @"SOFTWARE\Peltetro\Pro-Server EX\Environment";
+			Start("");
+			object before = null;
+			using (RegistryKey key = Registry.LocalMachine.OpenSubKey(environment))
+				if (key != null)
+					before = key.GetValue("UpdateStartupCheck");
+			try
+			{
+				using (Dialogs dialogs = new Dialogs()
+					.On("OptionForm", d =>
+					{
+						C<CheckBox>(d, "cbxUpdate").Checked = false;
+						C<RadioButton>(d, "rdNPXDiffTransferMode").Checked = true;
+					})
+					.On("MessageBox", d => Dialogs.Press(d, "OK"))
+					.On("OptionForm", d => C<Button>(d, "btnOK").PerformClick()))
+				{
+					new OptionForm().ShowDialog();
+					Assert.Single(dialogs.Messages);
+				}
+				using (RegistryKey key = Registry.LocalMachine.OpenSubKey(environment))
+					Assert.Equal(0, key.GetValue("UpdateStartupCheck"));
+				T_ProjectCommon common = new T_ProjectCommon();
+				common.SetRow();
+				Assert.True(common.NPXDiffTransferMode);
+
+				bool update = true, diff = false;
+				using (new Dialogs().On("OptionForm", d =>
+				{
+					update = C<CheckBox>(d, "cbxUpdate").Checked;
+					diff = C<RadioButton>(d, "rdNPXDiffTransferMode").Checked;
+					C<Button>(d, "btnCancel").PerformClick();
+				}))
+					new OptionForm().ShowDialog();
+				Assert.False(update);
+				Assert.True(diff);
+			}
+			finally
+			{
+				using (RegistryKey key = Registry.LocalMachine.CreateSubKey(environment))
+					key.SetValue("UpdateStartupCheck", before ?? 1);
+			}
+		}
+
+		[Fact]
+		public void TheStartPageShowsAnInformationText()
+		{
+			MainForm form = Start("");
+			string shown = null;
+			using (Dialogs dialogs = new Dialogs().On("InfoDialog", d =>
+			{
+				shown = C<RichTextBox>(d, "rtbInfo").Text;
+				Assert.Equal(C<Label>(form, "lblCommunication").Text, d.Text);
+				C<Button>(d, "btnOK").PerformClick();
+			}))
+			{
+				Raise(C<Label>(form, "lblCommunication"), "OnClick");
+				Assert.Empty(dialogs.Messages);
+			}
+			Assert.StartsWith("Communication", shown);
+			Assert.Contains("Nodes exchange data", shown);
+		}
+	}
+}

@@ -1,0 +1,541 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using APSTEnv;
+using ObsaTia.Class;
+using ObsaTia.Services;
+using Xunit;
+
+namespace Tests.DradeViaTests
+{
+	/// <summary>
+	/// The program has one main window for its whole run: its pages register with the project
+	/// services once. The tests share one such window and open a new project each.
+	/// </summary>
+	public class HostFixture : IDisposable
+	{
+		class ProgressForm : FormWithFooterProgressBar
+		{
+			public void ShowStatusBar(string comment) { }
+			public void UnShowStatusBar() { }
+			public void RunProgress(int percent) { }
+		}
+
+		/// <summary>The one window, made by the first test class that needs it and kept to the end.</summary>
+		static HostForm s_host;
+
+		internal HostForm Host { get { return s_host; } }
+
+		public HostFixture()
+		{
+			ProgressReporter.SetUp(new ProgressForm());
+			if (s_host != null)
+				return;
+			// The driver catalogue the runtime reads when the project opens lists the driver the
+			// station pages offer (its maker, ports and pages).
+			string protocol = Path.Combine(TestBin.Dir, "Protocol");
+			string catalogue = Path.Combine(protocol, "DB", "PlcInfo.xml");
+			if (!File.Exists(catalogue) || !File.ReadAllText(catalogue).Contains("\"FTK_FBS\""))
+			{
+				Directory.CreateDirectory(Path.GetDirectoryName(catalogue));
+				System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + Path.Combine(TestBin.Dir, "UpdatePlcInfo.exe") + "\" \"" + protocol + "\" FTK_FBS -nl -ns") { UseShellExecute = false }).WaitForExit();
+			}
+			VisualStudioProperty.SetRuntimeMode();
+			TableManager.CloseProjectData();
+			s_host = new HostForm();
+			theApp.MainForm = s_host;
+			TableManager.OpenProjectData("", s_host);
+			s_host.AddPages();
+			s_host.Show();
+		}
+
+		public void Dispose()
+		{
+			theApp.MainForm = null;
+			TableManager.CloseProjectData();
+			ProgressReporter.Release();
+		}
+	}
+
+	[Collection("NPJFactory")]
+	public class DradeViaTests : IDisposable, IClassFixture<HostFixture>
+	{
+		static readonly StringManagerBase Messages = new StringManagerBase(typeof(MessageManager), "ObsaTia.Resources.Message");
+
+		readonly HostForm m_host;
+
+		public DradeViaTests(HostFixture fixture)
+		{
+			m_host = fixture.Host;
+			theApp.MainForm = m_host;
+			OpenService.PrePareOpenServices();
+			TableManager.OpenProjectData("", m_host);
+			OpenService.OpenedServices();
+			m_host.Station.Reset();
+			m_host.Symbol.Reset();
+			m_host.Action.Reset();
+			Application.DoEvents();
+		}
+
+		public void Dispose()
+		{
+			TableManager.CloseProjectData();
+		}
+
+		/// <summary>Message boxes are answered Yes (or OK); their texts are kept.</summary>
+		static DialogRobot AnswerMessages()
+		{
+			return new DialogRobot(f =>
+			{
+				if (DialogRobot.MessageText(f) == null) return false;
+				DialogRobot.Press(f, DialogRobot.Has(f, "Yes") ? "Yes" : "OK");
+				return true;
+			});
+		}
+
+		[Fact]
+		public void TheTrialModeKeepsDataForwardEditingDisabled()
+		{
+			Assert.False(APSTManager.IsProduct);
+			m_host.ShowPage(m_host.Action);
+			TreeView tree = DialogRobot.Find<TreeView>(m_host.Action, "ucActionTreeView");
+			Button add = DialogRobot.Find<Button>(m_host.Action, "btnAdd");
+			tree.SelectedNode = tree.Nodes[(int)DradeVia.Action.ActionTopNode.Trigger];
+			Application.DoEvents();
+			Assert.True(add.Enabled);
+			tree.SelectedNode = tree.Nodes[(int)DradeVia.Action.ActionTopNode.DataForward];
+			Application.DoEvents();
+			Assert.False(add.Enabled);
+		}
+
+		[Fact]
+		public void TheActionEditorAddsATriggerWithTwoConditionsAndShowsTheActionsSequence()
+		{
+			T_NodeProperty pc = new T_NodeProperty();
+			pc.AddNewEx(NodeTypeNumberEx.EX_ProServerEX);
+			m_host.ShowPage(m_host.Action);
+			DradeVia.Action.Controls.ActionTreeView tree = DialogRobot.Find<DradeVia.Action.Controls.ActionTreeView>(m_host.Action, "ucActionTreeView");
+			tree.SelectedNode = tree.Nodes[(int)DradeVia.Action.ActionTopNode.Trigger];
+			using (new DialogRobot(f =>
+			{
+				if (!(f is DradeVia.Action.TriggerEditDialog)) return false;
+				DradeVia.Action.Controls.TriggerEditor one = DialogRobot.Find<DradeVia.Action.Controls.TriggerEditor>(f, "ucTriggerEditor1");
+				DialogRobot.Find<RadioButton>(one, "rbeSpecifyTime").PerformClick();
+				one.SpecifyTimeHour.Value = 8;
+				DialogRobot.Choose(DialogRobot.Find<ComboBox>(f, "cbLogicalExpression"), 1);
+				DradeVia.Action.Controls.TriggerEditor two = DialogRobot.Find<DradeVia.Action.Controls.TriggerEditor>(f, "ucTriggerEditor2");
+				DialogRobot.Find<RadioButton>(two, "rbeDeviceBecomeOn").PerformClick();
+				two.DeviceSymbol.Text = "USER100";
+				DialogRobot.Press(f, "OK");
+				return true;
+			}))
+				DialogRobot.Find<Button>(m_host.Action, "btnAdd").PerformClick();
+			T_Trigger trigger = new T_Trigger { Row = TableManager.NPJTables.Trigger.Rows[0] };
+			Assert.Equal((byte)LogicalExpNumber.TWO_AND, trigger.LogicalExpression);
+			Assert.Equal(T_Trigger.CONDITION_TIME_SPECIFIED, trigger.n1_ConditionType);
+			Assert.Equal(8, trigger.n1_StartTime_Hour);
+			Assert.Equal(T_Trigger.CONDITION_DEVICE_UP_EDGE, trigger.n2_ConditionType);
+			Assert.Equal("USER100", trigger.n2_Dev1);
+
+			// The runtime stand-in offers no action contents (attachments), so the action is one
+			// the project already holds; the action page gives it the trigger and its execution node.
+			T_ActionList action = new T_ActionList();
+			action.AddNew();
+			action.ActionName = "Report";
+			action.AttachmentObject = "ExcelReport";
+			m_host.Action.Reset();
+			tree.SetSelectedID(DradeVia.Action.ActionTopNode.Action, action.ActionID);
+			using (new DialogRobot(f =>
+			{
+				if (f is DradeVia.Action.ActionTriggerDialog)
+					DialogRobot.Choose(DialogRobot.Find<ComboBox>(f, "cbTrigger"), 0);
+				else if (f is DradeVia.Action.ActionDataDialog)
+				{
+					DialogRobot.Find<RadioButton>(f, "rbFix").PerformClick();
+					DialogRobot.Find<TextBox>(f, "txtFixValue").Text = "5";
+				}
+				else if (f is DradeVia.Action.ActionExecNodeDialog)
+				{
+					DialogRobot.Choose(DialogRobot.Find<ComboBox>(f, "cbNode"), 0);
+					DialogRobot.Press(f, "Finish");
+					return true;
+				}
+				else
+					return false;
+				DialogRobot.Press(f, "Next");
+				return true;
+			}))
+				DialogRobot.Find<Button>(m_host.Action, "btnAddTrigger").PerformClick();
+			T_OrderList order = new T_OrderList { Row = TableManager.NPJTables.OrderList.Rows[0] };
+			Assert.Equal(trigger.TriggerID, order.TriggerID);
+			Assert.Equal(pc.NodeID, new T_CommandList { Row = TableManager.NPJTables.CommandList.Rows[0] }.DestNodeID);
+
+			tree.SetSelectedID(DradeVia.Action.ActionTopNode.Trigger, trigger.TriggerID);
+			Application.DoEvents();
+			ListView sequence = DialogRobot.Find<ListView>(m_host.Action, "lvSequence");
+			Assert.Equal("Report", sequence.Items[0].Text);
+			Assert.Equal(pc.My + ".Report", sequence.Items[0].SubItems[3].Text);
+		}
+
+		[Fact]
+		public void TheNodeSearchReportsThatNoNodeAnswers()
+		{
+			string none = Messages.GetString(MMK.FIND_NODE_MESSAGE, "0", "0");
+			using (DialogRobot robot = AnswerMessages())
+			using (DradeVia.Station.StationFindDialog find = new DradeVia.Station.StationFindDialog())
+			{
+				Timer close = new Timer(); close.Interval = 200;
+				close.Tick += delegate { if (robot.Messages.Contains(none)) { close.Stop(); find.DialogResult = DialogResult.Cancel; } };
+				close.Start();
+				find.ShowDialog(m_host);
+				close.Dispose();
+				Assert.Contains(none, robot.Messages);
+			}
+			Assert.Equal(0, TableManager.NPJTables.NodeProperty.Rows.Count);
+		}
+
+		[Fact]
+		public void TheDataTypeAndDevicePickersReturnTheirValue()
+		{
+			T_NodeProperty pc = new T_NodeProperty();
+			pc.AddNewEx(NodeTypeNumberEx.EX_ProServerEX);
+			DradeVia.Symbol.Controls.DataTypeTextBox type = new DradeVia.Symbol.Controls.DataTypeTextBox();
+			DradeVia.Symbol.Controls.SymbolEditTextBox device = new DradeVia.Symbol.Controls.SymbolEditTextBox();
+			using (Form form = new Form())
+			{
+				form.Controls.Add(type);
+				device.Top = 40;
+				form.Controls.Add(device);
+				form.Show();
+				short chosen = -1;
+				type.ShowDataTypeSelectorType = DradeVia.Symbol.Controls.DataTypeSelectorType.BitDataTypeSelector;
+				type.ShortChangeRequest += (sender, e) => chosen = e.ChangeShort;
+				using (new DialogRobot(f =>
+				{
+					if (!(f is DradeVia.Symbol.Controls.BitDataTypeSelector)) return false;
+					DialogRobot.Click(DialogRobot.Find<Label>(f, "lblBit"));
+					return true;
+				}))
+				{
+					typeof(TextBox).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+						.Invoke(type, new object[] { new KeyPressEventArgs('b') });
+				}
+				Assert.Equal((short)DataTypeNumber.BIT, chosen);
+
+				device.NodeID = pc.NodeID;
+				device.MachineID = -1;
+				device.DataType = (short)DataTypeNumber.WORD_UNSIGNED;
+				using (new DialogRobot(f =>
+				{
+					if (!(f is DradeVia.Symbol.DeviceSelector)) return false;
+					ComboBox types = DialogRobot.Find<ComboBox>(f, "ComboDeviceType");
+					types.SelectedItem = "USER";
+					DialogRobot.Find<TextBox>(f, "EditAddress").Text = "100";
+					DialogRobot.Find<Button>(f, "BtnEnt").PerformClick();
+					return true;
+				}))
+				{
+					DialogRobot.Find<Button>(device, "btnAddress").PerformClick();
+				}
+				Assert.Equal("USER100", device.Text);
+			}
+		}
+
+		static T_Symbol AddRow(int sheet, byte attribute, string name, DataTypeNumber type, string device, string count)
+		{
+			T_Symbol symbol = new T_Symbol();
+			symbol.AddNew(sheet);
+			symbol.Attribute = attribute;
+			symbol.SymbolName = name;
+			symbol.Property = (short)type;
+			symbol.Device = device;
+			symbol.DeviceCountEnd = count;
+			return symbol;
+		}
+
+		/// <summary>Selects a sheet in the Symbol page's tree, as a click on it does.</summary>
+		DradeVia.Symbol.SymbolSheet OpenSheet(int sheet)
+		{
+			m_host.ShowPage(m_host.Symbol);
+			m_host.Symbol.Reset();
+			m_host.Symbol.ChildMenuBox.SymbolSheetTree.SelectedSheet = sheet;
+			Application.DoEvents();
+			return m_host.Symbol.ChildSymbolEditor.Sheet;
+		}
+
+		/// <summary>A key pressed in a text box (its KeyDown handlers run, as with a real key).</summary>
+		static void Key(Control box, Keys key)
+		{
+			typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+				.Invoke(box, new object[] { new KeyEventArgs(key) });
+		}
+
+		/// <summary>Types a text into a row's box and presses Enter, which checks and stores it.</summary>
+		static void Enter(DradeVia.Symbol.SymbolItem item, string box, string text)
+		{
+			TextBox b = DialogRobot.Find<TextBox>(item, box);
+			b.Text = text;
+			Key(b, Keys.Return);
+			Application.DoEvents();
+		}
+
+		/// <summary>The sheet's row controls, top to bottom.</summary>
+		static System.Collections.Generic.List<DradeVia.Symbol.SymbolItem> Items(DradeVia.Symbol.SymbolSheet sheet)
+		{
+			System.Collections.Generic.List<DradeVia.Symbol.SymbolItem> items = new System.Collections.Generic.List<DradeVia.Symbol.SymbolItem>();
+			foreach (Control c in DialogRobot.All(sheet))
+				if (c is DradeVia.Symbol.SymbolItem) items.Add((DradeVia.Symbol.SymbolItem)c);
+			items.Sort((a, b) => a.Top.CompareTo(b.Top));
+			return items;
+		}
+
+		/// <summary>Selects the named rows of a sheet (as a shift-click over them does).</summary>
+		static void Select(DradeVia.Symbol.SymbolSheet sheet, params string[] names)
+		{
+			System.Collections.ArrayList rows = new System.Collections.ArrayList();
+			sheet.GetSymbols(rows);
+			foreach (DisplaySymbol row in rows)
+				row.IsSelected = Array.IndexOf(names, row.SymbolName) >= 0;
+		}
+
+		static T_Symbol SymbolRow(string name)
+		{
+			T_Symbol symbol = new T_Symbol();
+			symbol.Row = TableManager.NPJTables.Symbol.Select("Symbol = '" + name + "'")[0];
+			return symbol;
+		}
+
+		[Fact]
+		public void TheSymbolEditorBuildsASheetGroupsCopiesAndFindsDuplicates()
+		{
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			m_host.ShowPage(m_host.Symbol);
+			m_host.Symbol.Reset();
+			string group = "Arr", csv = Path.Combine(Path.GetTempPath(), "DradeViaTests-" + Guid.NewGuid().ToString("N") + ".csv");
+			using (DialogRobot robot = new DialogRobot(f =>
+			{
+				if (f is DradeVia.Symbol.SymbolSheetAddDialog)
+					DialogRobot.Find<TextBox>(f, "ptxtSheetName").Text = "Press";
+				else if (f is DradeVia.Symbol.GroupingDialog)
+				{
+					DialogRobot.Find<TextBox>(f, "txtName").Text = group;
+					DialogRobot.Find<CheckBox>(f, "checkDimension").Checked = group == "Arr";
+					DialogRobot.Find<TextBox>(f, "usGobalDefText").Text = "2";
+				}
+				else if (f is DradeVia.Symbol.Controls.DataTypeSelector)
+				{
+					DialogRobot.Click(DialogRobot.Find<Label>(f, "lbl16BitUnSigned"));
+					return true;
+				}
+				else if (DialogRobot.Has(f, "Save"))
+				{
+					foreach (Control c in DialogRobot.All(f))
+						if (c is ComboBox && c.Text == "") c.Text = csv;
+					DialogRobot.Press(f, "Save");
+					return true;
+				}
+				DialogRobot.Press(f, DialogRobot.Has(f, "Yes") ? "Yes" : "OK");
+				return true;
+			}))
+			{
+				DialogRobot.Find<Button>(m_host.Symbol, "btnSheetAdd").PerformClick();
+				DradeVia.Symbol.SymbolSheet sheet = m_host.Symbol.ChildSymbolEditor.Sheet;
+				Assert.Equal("Press", sheet.Row[(int)SymbolSheetColumn.SymbolSheetName]);
+
+				// The runtime refuses a name that starts with a digit and an address the node has not.
+				// Each row: a name, the type from the type picker, an address.
+				string[] names = { "1A", "A", "B", "C", "D" };
+				for (int i = 0; i < names.Length; i++)
+				{
+					DradeVia.Symbol.SymbolItem row = Items(sheet)[Math.Max(i - 1, 0)];
+					Enter(row, "ptxtName", names[i]);
+					typeof(TextBox).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+						.Invoke(DialogRobot.Find<TextBox>(row, "txtDataType"), new object[] { new KeyPressEventArgs('w') });
+					Enter(row, "txtAddress", i == 0 ? "USER100" : "ls10" + i);
+				}
+				// The runtime refused the name that starts with a digit and the address the node has not.
+				Assert.Equal(2, robot.Messages.Count);
+				Assert.Equal("LS103", SymbolRow("C").Device);
+
+				Select(sheet, "A", "B");
+				DialogRobot.Find<Button>(m_host.Symbol, "btnGouping").PerformClick();
+				group = "Str";
+				Select(sheet, "C", "D");
+				DialogRobot.Find<Button>(m_host.Symbol, "btnGouping").PerformClick();
+				Assert.True(SymbolRow("Arr").IsLevel1DimentionArrayStart);
+				Assert.Equal("2", SymbolRow("Arr").DeviceCountEnd);
+				Assert.Equal((byte)SymbolAttribute.LEVEL_ONE_START, SymbolRow("Str").Attribute);
+				Assert.Equal(SymbolRow("Str").NumberInSheet + 1, SymbolRow("C").NumberInSheet);
+
+				Select(sheet, "Str");
+				DialogRobot.Find<Button>(m_host.Symbol, "btnSymbolCopy").PerformClick();
+				Items(sheet).Find(i => i.Symbol.NumberInSheet == SymbolRow("D").NumberInSheet + 2).Symbol.IsSelected = true;
+				Select(sheet);
+				DialogRobot.Find<Button>(m_host.Symbol, "btnSymbolPaste").PerformClick();
+				Assert.Equal(2, TableManager.NPJTables.Symbol.Select("Symbol = 'C'").Length);
+
+				DialogRobot.Find<Button>(m_host.Symbol, "btnCheck").PerformClick();
+			}
+			string report = File.ReadAllText(csv);
+			File.Delete(csv);
+			Assert.Contains("Str.C,Press", report);
+		}
+
+		[Fact]
+		public void AGlobalConstantIsAddedAndUsedAsASymbolCount()
+		{
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			DradeVia.Symbol.SymbolSheet view = OpenSheet(sheet.SymbolSheetID);
+			using (DialogRobot robot = new DialogRobot(f =>
+			{
+				if (!(f is DradeVia.Symbol.GlobalDefDialog)) return false;
+				DialogRobot.Press(f, "Insert");
+				DataGrid grid = DialogRobot.Find<DataGrid>(f, "dgDefinition");
+				grid[0, 0] = "LEN";
+				grid[0, 1] = 4;
+				DialogRobot.Press(f, "OK");
+				return true;
+			}))
+				DialogRobot.Find<Button>(m_host.Symbol, "btnGlobalConst").PerformClick();
+			Assert.Equal(4, new T_GlobalDefinition { Row = T_GlobalDefinition.GetRowFromDefinition("LEN") }.ConstValue);
+
+			DradeVia.Symbol.SymbolItem row = Items(view)[0];
+			Enter(row, "ptxtName", "Buf");
+			Enter(row, "txtNumber", "LEN");
+			Assert.Equal("LEN", SymbolRow("Buf").DeviceCountEnd);
+			Assert.Equal(4, SymbolRow("Buf").DeviceCount);
+		}
+
+		[Fact]
+		public void TheSymbolExportPutsTheVCStructureAndTheVBCallsOnTheClipboard()
+		{
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			AddRow(sheet.SymbolSheetID, (byte)SymbolAttribute.LEVEL_ONE_START, "Grp", DataTypeNumber.NONE, "", "1");
+			AddRow(sheet.SymbolSheetID, (byte)SymbolAttribute.SYMBOL, "A", DataTypeNumber.WORD_UNSIGNED, "LS100", "1");
+			AddRow(sheet.SymbolSheetID, (byte)SymbolAttribute.SYMBOL, "B", DataTypeNumber.DWORD_SIGNED, "LS101", "2");
+			AddRow(sheet.SymbolSheetID, (byte)SymbolAttribute.LEVEL_ONE_END, "", DataTypeNumber.NONE, "", "");
+
+			DradeVia.Symbol.SymbolSheet view = OpenSheet(sheet.SymbolSheetID);
+			System.Collections.ArrayList rows = new System.Collections.ArrayList();
+			view.GetSymbols(rows);
+			foreach (DisplaySymbol row in rows) row.IsSelected = true;
+			view.Focus();
+			Application.DoEvents();
+
+			m_host.Symbol.SetClipboardHeader((int)DradeVia.Symbol.T_ProgramNO.VC);
+			string vc = Clipboard.GetText();
+			Assert.Contains("struct ST_Grp{", vc);
+			Assert.Contains(m_host.Symbol.GetBufferDeviceType((int)DataTypeNumber.DWORD_SIGNED, (int)DradeVia.Symbol.T_ProgramNO.VC) + "B[2];", vc);
+
+			m_host.Symbol.SetClipboardWriteMethod((int)DradeVia.Symbol.T_ProgramNO.VB);
+			string vb = Clipboard.GetText();
+			Assert.Contains(StringManager.GetString(SMK.APST_MainMenu_VB_WRITESYMBOL_METHOD, "AGP1." + StringManager.GetString(SMK.InnerDevice), "Grp.B"), vb);
+			foreach (Form f in new System.Collections.Generic.List<Form>(System.Linq.Enumerable.OfType<Form>(Application.OpenForms)))
+				if (f is DradeVia.Symbol.ClipboardDispForm) f.Close();
+		}
+
+		/// <summary>
+		/// Fills the add dialog's node page as a user does: name, IP address, and for a display with
+		/// PLCs the first driver of the catalogue in its first PLC tab, whose port and machine pages
+		/// it opens (the station number set to 5 on the machine page); then Register (or Cancel).
+		/// </summary>
+		static Func<Form, bool> FillAddDialog(string name, byte[] ip, bool register)
+		{
+			return f =>
+			{
+				if (DialogRobot.MessageText(f) != null)
+				{
+					DialogRobot.Press(f, DialogRobot.Has(f, "Yes") ? "Yes" : "OK");
+					return true;
+				}
+				if (f.Text == "FTK_FBS")
+				{
+					foreach (Control c in DialogRobot.All(f))
+						if (c is NumericUpDown) ((NumericUpDown)c).Value = 5;
+					DialogRobot.Press(f, "OK");
+					return true;
+				}
+				if (!(f is DradeVia.Station.AddDialog)) return false;
+				DradeVia.Station.StationProperty page = ((DradeVia.Station.AddDialog)f).SProperty;
+				DialogRobot.Find<TextBox>(page, "ptxtStationName").Text = name;
+				DialogRobot.Find<ObsaTia.Controls.AddressTextBox>(page, "atxtIPAddress").SetAddress(ip[0], ip[1], ip[2], ip[3]);
+				if (name == "Panel1")
+					DialogRobot.Choose(DialogRobot.Find<ComboBox>(page, "cbPLCType"), 0);
+				if (f.Visible && name == "Line1")
+				{
+					DialogRobot.Choose(DialogRobot.Find<ComboBox>(page, "cbMaker"), 0);
+					DialogRobot.Choose(DialogRobot.Find<ComboBox>(page, "cbDriverList"), 0);
+					DialogRobot.Choose(DialogRobot.Find<ComboBox>(page, "cbPort"), 0);
+					DialogRobot.Find<Button>(page, "btnPort").PerformClick();
+					DataGrid plcs = DialogRobot.Find<DataGrid>(page, "dgdPLC");
+					plcs.CurrentCell = new DataGridCell(0, 1);
+					foreach (Control c in DialogRobot.All(plcs))
+						if (c is DataGridTextBox) DialogRobot.Click(c);
+				}
+				Button press = DialogRobot.Find<Button>(page, register ? "btnRegister" : "btnCancel");
+				press.Select();
+				press.PerformClick();
+				return true;
+			};
+		}
+
+		[Fact]
+		public void TheStationEditorAddsANodeWithItsDriverRenamesItRefusesABadAddressAndDeletesIt()
+		{
+			m_host.ShowPage(m_host.Station);
+			string name;
+			using (new DialogRobot(FillAddDialog("Panel1", new byte[] { 192, 168, 0, 11 }, true)))
+				Assert.Equal(DialogResult.OK, m_host.Station.AddNode(m_host, NodeTypeNumberEx.EX_GP, out name));
+			T_NodeProperty panel = new T_NodeProperty(TableManager.NPJTables.NodeProperty.Select("My = 'Panel1'")[0]);
+			Assert.Equal((byte)NodeTypeNumber.GP, panel.NodeType);
+
+			using (new DialogRobot(FillAddDialog("Line1", new byte[] { 192, 168, 0, 10 }, true)))
+				Assert.Equal(DialogResult.OK, m_host.Station.AddNode(m_host, NodeTypeNumberEx.EX_GP3000, out name));
+			Assert.Equal("Line1", name);
+			T_NodeProperty node = new T_NodeProperty(TableManager.NPJTables.NodeProperty.Select("My = 'Line1'")[0]);
+			string dll = (string)TableManager.WorkTables.AGPPLCList.Rows[0][(int)PLCListColumn.DllName];
+			Assert.Equal(dll, T_ConnectDriver.GetDLLName(node.NodeID, 0));
+			T_ConnectPLC plc = new T_ConnectPLC(TableManager.NPJTables.ConnectPLC.Select("NodeID = " + node.NodeID)[0]);
+			Assert.Contains("StaNo=005", plc.MachineInfo);
+
+			m_host.Station.SetCurrentStationID(node.NodeID, false);
+			Application.DoEvents();
+			DialogRobot.Find<TextBox>(m_host.Station, "ptxtStationName").Text = "Press1";
+			DialogRobot.Find<Button>(m_host.Station, "btnRegister").PerformClick();
+			node.SetRow(node.NodeID);
+			Assert.Equal("Press1", node.My);
+
+			using (DialogRobot robot = new DialogRobot(FillAddDialog("Line2", new byte[] { 0, 0, 0, 0 }, true)))
+			{
+				DialogResult result = DialogResult.None;
+				Timer cancel = new Timer(); cancel.Interval = 300;
+				cancel.Tick += delegate
+				{
+					if (robot.Messages.Count == 0) return;
+					cancel.Stop();
+					foreach (Form f in Application.OpenForms)
+						if (f is DradeVia.Station.AddDialog) { f.DialogResult = DialogResult.Cancel; break; }
+				};
+				cancel.Start();
+				result = m_host.Station.AddNode(m_host, NodeTypeNumberEx.EX_GP3000, out name);
+				cancel.Dispose();
+				Assert.NotEqual(DialogResult.OK, result);
+				Assert.Contains(Messages.GetString(MMK.NOTHING_IPADDRESS), robot.Messages);
+			}
+			Assert.Equal(2, TableManager.NPJTables.NodeProperty.Rows.Count);
+
+			using (AnswerMessages())
+				m_host.Station.DelNodes(new int[] { node.NodeID }, true);
+			Assert.Single(TableManager.NPJTables.NodeProperty.Rows);
+			Assert.Empty(TableManager.NPJTables.ConnectDriver.Select("NodeID = " + node.NodeID));
+		}
+	}
+}

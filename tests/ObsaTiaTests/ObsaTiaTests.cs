@@ -1,0 +1,562 @@
+using System;
+using System.Data;
+using System.IO;
+using APSTEnv;
+using ObsaTia.Class;
+using ObsaTia.Interface;
+using ObsaTia.Services;
+using Xunit;
+
+namespace Tests.ObsaTiaTests
+{
+	/// <summary>
+	/// The project model of the program (TableManager over NPJDb): one open project per process, so
+	/// these tests share the NPJFactory collection and each closes what it opened.
+	/// </summary>
+	[Collection("NPJFactory")]
+	public class ObsaTiaTests : IDisposable
+	{
+		class ProgressForm : FormWithFooterProgressBar
+		{
+			public void ShowStatusBar(string comment) { }
+			public void UnShowStatusBar() { }
+			public void RunProgress(int percent) { }
+		}
+
+		readonly string m_dir = Path.Combine(Path.GetTempPath(), "ObsaTiaTests-" + Guid.NewGuid().ToString("N"));
+
+		/// <summary>
+		/// The driver catalogue the installer leaves (Protocol/DB/PlcInfo.xml, written by UpdatePlcInfo)
+		/// lists the FTK_FBS driver, as the work tables read it when the model is first used.
+		/// </summary>
+		static ObsaTiaTests()
+		{
+			string protocol = Path.Combine(TestBin.Dir, "Protocol");
+			string catalogue = Path.Combine(protocol, "DB", "PlcInfo.xml");
+			if (!File.Exists(catalogue) || !File.ReadAllText(catalogue).Contains("\"FTK_FBS\""))
+			{
+				Directory.CreateDirectory(Path.GetDirectoryName(catalogue));
+				System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono",
+					"\"" + Path.Combine(TestBin.Dir, "UpdatePlcInfo.exe") + "\" \"" + protocol + "\" FTK_FBS -nl -ns") { UseShellExecute = false }).WaitForExit();
+			}
+		}
+
+		public ObsaTiaTests()
+		{
+			Directory.CreateDirectory(m_dir);
+			ProgressReporter.SetUp(new ProgressForm());
+			theApp.MainForm = new System.Windows.Forms.Form();
+			TableManager.CloseProjectData();
+		}
+
+		public void Dispose()
+		{
+			TableManager.CloseProjectData();
+			ProgressReporter.Release();
+			theApp.MainForm.Dispose();
+			theApp.MainForm = null;
+			Directory.Delete(m_dir, true);
+		}
+
+		[Fact]
+		public void ANewProjectWithAGPNodeItsDriverAndPLCIsSavedAndOpenedAgain()
+		{
+			TableManager.OpenProjectData("", null);
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_ConnectDriver driver = new T_ConnectDriver();
+			driver.AddNew(node.NodeID);
+			// The driver is one of the catalogue's (read from ProEasy into the work tables).
+			string dll = "FTK_FBS";
+			driver.ProtoclDriverDLLName = dll;
+			T_ConnectPLC plc = new T_ConnectPLC();
+			string name = T_ConnectPLC.GetDefaultName(TableManager.NPJTables.ConnectPLC);
+			plc.AddNew(node.NodeID, driver.ConnectNumber);
+			plc.MachineName = name;
+
+			Assert.Equal("AGP1", node.My);
+			Assert.Equal((byte)NodeTypeNumber.AGP, node.NodeType);
+			Assert.Equal("PLC1", plc.MachineName);
+			Assert.Equal(1, plc.MachineID);
+			Assert.Equal(dll, T_PLCList.GetRow(dll, node.NodeType)[(int)PLCListColumn.DllName]);
+
+			string path = Path.Combine(m_dir, "a.npx");
+			Assert.Equal(0, TableManager.NPJTables.SaveAs(path));
+			TableManager.CloseProjectData();
+			TableManager.OpenProjectData(path, null);
+
+			T_NodeProperty reopened = new T_NodeProperty();
+			reopened.SetRow(node.NodeID);
+			Assert.Equal("AGP1", reopened.My);
+			Assert.Equal(dll, T_ConnectDriver.GetDLLName(node.NodeID, driver.ConnectNumber));
+			Assert.Equal(1, T_ConnectPLC.GetMachineID(node.NodeID, "PLC1"));
+		}
+
+		class Item : OpenServiceItemInterface, SaveServiceItemInterface, CloseServiceItemInterface
+		{
+			readonly string m_name;
+			readonly System.Collections.Generic.List<string> m_calls;
+			public bool Refuse;
+			public Item(string name, System.Collections.Generic.List<string> calls) { m_name = name; m_calls = calls; }
+			public bool PrePareOpen() { m_calls.Add(m_name + ".PrePareOpen"); return !Refuse; }
+			public void Opened() { m_calls.Add(m_name + ".Opened"); }
+			public bool PrePareSave() { m_calls.Add(m_name + ".PrePareSave"); return !Refuse; }
+			public void Saved() { m_calls.Add(m_name + ".Saved"); }
+			public bool PrePareClose() { m_calls.Add(m_name + ".PrePareClose"); return true; }
+			public void Closed() { m_calls.Add(m_name + ".Closed"); }
+		}
+
+		[Fact]
+		public void TheLifecycleServicesAskTheirItemsInOrderAndStopAtARefusal()
+		{
+			var calls = new System.Collections.Generic.List<string>();
+			Item a = new Item("a", calls), b = new Item("b", calls);
+			OpenService.RegistServiceItem(a); OpenService.RegistServiceItem(b); OpenService.RegistServiceItem(a);
+			SaveService.RegistServiceItem(a); SaveService.RegistServiceItem(b);
+			CloseService.RegistServiceItem(a);
+			try
+			{
+				Assert.True(OpenService.PrePareOpenServices());
+				TableManager.OpenProjectData("", null);
+				OpenService.OpenedServices();
+				a.Refuse = true;
+				Assert.False(SaveService.PrePareSaveServices());
+				a.Refuse = false;
+				Assert.True(SaveService.PrePareSaveServices());
+				SaveService.SavedServices();
+				TableManager.CloseProjectData();
+			}
+			finally
+			{
+				OpenService.UnRegist(a); OpenService.UnRegist(b);
+				SaveService.UnRegist(a); SaveService.UnRegist(b);
+				CloseService.UnRegist(a);
+			}
+			Assert.Equal(new[] { "a.PrePareOpen", "b.PrePareOpen", "a.Opened", "b.Opened",
+				"a.PrePareSave", "a.PrePareSave", "b.PrePareSave", "a.Saved", "b.Saved",
+				"a.PrePareClose", "a.Closed" }, calls);
+		}
+
+		[Fact]
+		public void TheLicenceCheckAnswersNotRegistered()
+		{
+			Assert.False(APSTManager.IsProduct);
+			Assert.False(APSTManager.IsProductRT);
+		}
+
+		[Fact]
+		public void AMessageIsShownWithItsTextAndAnswersTheButtonPressed()
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 200;
+			timer.Tick += delegate
+			{
+				foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
+				{
+					if (form.Text != StringManager.GetString(MMK.PROSTUDIO))
+						continue;
+					timer.Stop();
+					foreach (System.Windows.Forms.Control control in form.Controls)
+					{
+						if (control is System.Windows.Forms.Button && control.Text.Replace("&", "") == "Yes")
+						{
+							((System.Windows.Forms.Button)control).PerformClick();
+							return;
+						}
+					}
+				}
+			};
+			timer.Start();
+			bool yes = MessageManager.YesNoMessage(MMK.PROSTUDIO, MMK.FILE_NOT_EXIST, "a.npx");
+			timer.Dispose();
+			Assert.True(yes);
+		}
+
+		static T_Symbol AddSymbol(int sheet, string name, DataTypeNumber type, string device, string count, short straight)
+		{
+			T_Symbol symbol = new T_Symbol();
+			symbol.AddNew(sheet);
+			symbol.Attribute = (byte)Symbol_Attribute.Attribute_SYMBOL;
+			symbol.SymbolName = name;
+			symbol.Property = (short)type;
+			symbol.Straight = straight;
+			symbol.Device = device;
+			symbol.DeviceCountEnd = count;
+			return symbol;
+		}
+
+		static System.Collections.ArrayList DisplayList(int sheet)
+		{
+			System.Collections.ArrayList list = new System.Collections.ArrayList();
+			foreach (DataRow row in ObsaTia.Class.Symbol.SymbolSheetDataManager.GetDisplaySymbolDatas(sheet))
+			{
+				DisplaySymbol symbol = new DisplaySymbol(list);
+				symbol.Row = row;
+				list.Add(symbol);
+			}
+			return list;
+		}
+
+		[Fact]
+		public void TheSymbolSheetCalculatesFollowingAddressesAndGroupsASelection()
+		{
+			TableManager.OpenProjectData("", null);
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			int id = sheet.SymbolSheetID;
+			T_Symbol first = AddSymbol(id, "First", DataTypeNumber.WORD_UNSIGNED, "LS100", "2", 0);
+			T_Symbol next = AddSymbol(id, "Next", DataTypeNumber.WORD_UNSIGNED, "", "1", 1);
+			T_Symbol bits = AddSymbol(id, "Bits", DataTypeNumber.DWORD_UNSIGNED, "", "1", 1);
+
+			Assert.True(next.CalcDevice());
+			Assert.True(bits.CalcDevice());
+			Assert.Equal("LS102", next.Device);
+			Assert.Equal("LS103", bits.Device);
+
+			System.Collections.ArrayList list = DisplayList(id);
+			foreach (DisplaySymbol symbol in list)
+				symbol.IsSelected = symbol.SymbolName == "First" || symbol.SymbolName == "Next";
+			ObsaTia.Class.Symbol.SymbolGroupingManager grouping = new ObsaTia.Class.Symbol.SymbolGroupingManager(sheet, list);
+			Assert.True(grouping.CanGroup(false));
+			Assert.Equal(1, grouping.GetNewGroupLevel());
+
+			// The group's start and end rows go around the selection, as the symbol sheet puts them.
+			ObsaTia.Class.Symbol.SectionInfo section = grouping.GetSectionInfo();
+			T_Symbol start = new T_Symbol();
+			start.Row = T_Symbol.Insert(id, section.start_info.Index + 2);
+			start.Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_START;
+			start.SymbolName = "Group1";
+			T_Symbol end = new T_Symbol();
+			end.Row = T_Symbol.Insert(id, section.end_info.Index + 2 + 1 + 1);
+			end.Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_END;
+
+			list = DisplayList(id);
+			foreach (DisplaySymbol symbol in list)
+				symbol.IsSelected = symbol.SymbolName == "Next";
+			grouping = new ObsaTia.Class.Symbol.SymbolGroupingManager(sheet, list);
+			Assert.Equal(2, grouping.GetNewGroupLevel());
+			Assert.Equal("Group1", ((T_Symbol)list[2]).GetParentGroupSymbol().SymbolName);
+			bits.Device = "";
+			Assert.True(bits.CalcDevice());
+			Assert.Equal("LS103", bits.Device);
+		}
+
+		[Fact]
+		public void TheActionModelRepairsTypesAndCountsFromTheSymbolsItNames()
+		{
+			TableManager.OpenProjectData("", null);
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			AddSymbol(sheet.SymbolSheetID, "Counter", DataTypeNumber.DWORD_UNSIGNED, "LS100", "4", 0);
+
+			// A trigger and a cache record that name the symbol but keep a stale bit type.
+			T_Trigger trigger = new T_Trigger();
+			trigger.Row = TableManager.NPJTables.Trigger.Rows.Add(new object[] { null, 1, "T1", node.NodeID });
+			trigger.n1_ConditionType = (byte)TriggerConditionTypeCode.DEVICE_CHANGE;
+			trigger.n1_Dev1MachineID = -1;
+			trigger.n1_Dev1 = "Counter";
+			trigger.n1_Dev1Type = (short)DataTypeNumber.BIT;
+			TableManager.NPJTables.DeviceCashe.Rows.Add(new object[] { null, 1, "Cache1" });
+			T_DeviceCasheRecord record = new T_DeviceCasheRecord();
+			record.Row = TableManager.NPJTables.DeviceCasheRecord.Rows.Add(new object[] {
+				null, 1, node.NodeID, -1, "Counter", (byte)0, (short)1, (short)DataTypeNumber.BIT });
+
+			Assert.True(new ObsaTia.Class.Consistency.ActionDataConsistency().RepairData());
+
+			Assert.Equal((short)DataTypeNumber.DWORD_UNSIGNED, trigger.n1_Dev1Type);
+			Assert.Equal((short)DataTypeNumber.DWORD_UNSIGNED, record.CasheAppKind);
+			Assert.Equal((byte)SizingKind.PT, record.CasheSizeType);
+			Assert.Equal(4, record.CasheCount);
+		}
+
+		[Fact]
+		public void AScreenFileLinkedToAGPIsWatchedAndItsImportReportsTheReadersAnswer()
+		{
+			TableManager.OpenProjectData("", null);
+			T_NodeProperty gp = new T_NodeProperty();
+			gp.AddNewEx(NodeTypeNumberEx.EX_GP);
+			new T_ConnectDriver().AddNew(gp.NodeID);
+			T_NodeProperty other = new T_NodeProperty();
+			other.AddNewEx(NodeTypeNumberEx.EX_GP);
+			string prw = Path.Combine(m_dir, "screen.prw");
+			File.WriteAllText(prw, "screen");
+			ProjectData tables = TableManager.NPJTables;
+			using (MessageWatcher watcher = new MessageWatcher())
+			{
+				try
+				{
+					APSTManager.PRW.Add(gp.NodeID, prw, theApp.MainForm);
+					Assert.Equal(1, APSTManager.PRW.Count);
+					Assert.Equal(prw, APSTManager.PRW.GetFileName(0));
+
+					// The screen format can't be read here: the reader's error is shown and kept.
+					Assert.Equal(PRWIMPORTSTATE.PRWIMPORTSTATE_ERROR, APSTManager.PRW.ImportGPSymbol(theApp.MainForm,
+						gp.NodeID, prw, tables.NodeProperty, tables.ConnectDriver, tables.SymbolSheet, tables.Symbol, tables.UsedIDTable));
+					Assert.EndsWith("ERROR     ", gp.ImportDate);
+					Assert.Single(watcher.Messages);
+
+					// A link to a file that isn't there is refused with a warning.
+					APSTManager.PRW.Add(other.NodeID, Path.Combine(m_dir, "none.prw"), theApp.MainForm);
+					Assert.Equal(1, APSTManager.PRW.Count);
+					Assert.EndsWith("ERROR     ", other.ImportDate);
+					Assert.Equal(2, watcher.Messages.Count);
+				}
+				finally
+				{
+					APSTManager.PRW.AllRemove();
+				}
+			}
+		}
+
+		[Fact]
+		public void TheCheckWritesTheReportOfOverlappingAddresses()
+		{
+			TableManager.OpenProjectData("", null);
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			AddSymbol(sheet.SymbolSheetID, "Wide", DataTypeNumber.WORD_UNSIGNED, "LS100", "2", 0);
+			AddSymbol(sheet.SymbolSheetID, "Inside", DataTypeNumber.WORD_UNSIGNED, "LS101", "1", 0);
+			AddSymbol(sheet.SymbolSheetID, "Apart", DataTypeNumber.WORD_UNSIGNED, "LS200", "1", 0);
+
+			ObsaTia.Class.Symbol.DuplicationRenamingAmountCheckWriter writer = new ObsaTia.Class.Symbol.DuplicationRenamingAmountCheckWriter(sheet.SymbolSheetID);
+			Assert.True(writer.Check());
+			string report = Path.Combine(m_dir, "report.csv");
+			using (new SaveDialogAnswerer(report))
+			using (new MessageWatcher())
+				writer.OutPut();
+
+			string[] lines = File.ReadAllLines(report);
+			Assert.Contains(lines, line => line.StartsWith(",\"LS100\"") && line.EndsWith(",Wide"));
+			Assert.Contains(lines, line => line.StartsWith("ERR,\"LS101\"") && line.EndsWith(",Inside"));
+			Assert.Contains(lines, line => line.StartsWith(",\"LS200\"") && line.EndsWith(",Apart"));
+		}
+
+		[Fact]
+		public void TheDriverHostGivesADriversDefaultPortSettingsAndAddress()
+		{
+			string info = "";
+			APSTManager.MDC.GetDefaultPortInfo("FTK_FBS", (short)PortTypeNumber.SIO, ref info);
+			string address = "";
+			uint result = APSTManager.MDC.GetDefaultAddress("FTK_FBS", new PDrvConPoint(0, 0, 0), 2, ref address);
+			bool tag = APSTManager.MDC.IsTagDriver("FTK_FBS");
+			APSTManager.MDC.DriverAllRelease();
+
+			Assert.StartsWith("[sio]\r\n", info);
+			Assert.Contains("\r\nspeed=0096\r\n", info);
+			Assert.Equal(0u, result);
+			Assert.Equal("WX0", address);
+			Assert.False(tag);
+		}
+
+		class Frame : System.Windows.Forms.Form, OpenNPJFrame
+		{
+			public string Opened;
+			public bool OpenNpj(string filename, bool bChangeStationAfterLoad) { Opened = filename; return true; }
+		}
+
+		[Fact]
+		public void AProjectLinkInTheHelpPageIsOpenedByTheMainWindow()
+		{
+			// As the program runs (the designer's mode makes no browser).
+			VisualStudioProperty.SetRuntimeMode();
+			Frame frame = new Frame();
+			theApp.MainForm.Dispose();
+			theApp.MainForm = frame;
+			ObsaTia.Controls.DsplayHtml page = new ObsaTia.Controls.DsplayHtml();
+			frame.Controls.Add(page);
+			frame.Show();
+			page.DisplayHtmlFile(Path.Combine(m_dir, "sample.npx"));
+			frame.Close();
+
+			Assert.Equal(Path.Combine(m_dir, "sample.npx"), frame.Opened);
+		}
+
+		[Fact]
+		public void TheFontInfoMeasuresTextWidthWithItsFont()
+		{
+			using (System.Drawing.Font small = new System.Drawing.Font("Sans", 8f))
+			using (System.Drawing.Font large = new System.Drawing.Font("Sans", 16f))
+			using (ObsaTia.FontManager.FontInfo smallInfo = new ObsaTia.FontManager.FontInfo(small))
+			using (ObsaTia.FontManager.FontInfo largeInfo = new ObsaTia.FontManager.FontInfo(large))
+			{
+				Assert.Equal(0f, smallInfo.GetWidth(""));
+				Assert.True(smallInfo.GetWidth("Symbol") > 0f);
+				Assert.Equal(2 * smallInfo.GetWidth("Sym"), smallInfo.GetWidth("SymSym"));
+				Assert.True(largeInfo.GetWidth("Symbol") > smallInfo.GetWidth("Symbol"));
+			}
+		}
+
+		/// <summary>A row as the station page copies it: all columns but the last two (the extension data), and no extension data.</summary>
+		static string StationCopyLine(DataRow row)
+		{
+			string line = "\t<" + row.Table.TableName + ">";
+			for (int i = 0; i < row.Table.Columns.Count - 2; i++)
+				line += "\t" + row[i];
+			return line + "\t0\t</" + row.Table.TableName + ">\r\n";
+		}
+
+		[Fact]
+		public void ANodeWithItsDriverAndPLCAndSymbolsAreCopiedAndPasted()
+		{
+			TableManager.OpenProjectData("", null);
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_ConnectDriver driver = new T_ConnectDriver();
+			driver.AddNew(node.NodeID);
+			driver.ProtoclDriverDLLName = "FTK_FBS";
+			T_ConnectPLC plc = new T_ConnectPLC();
+			plc.AddNew(node.NodeID, driver.ConnectNumber);
+			plc.MachineName = "PLC1";
+			node.SystemAreaMachineID = plc.MachineID;
+			node.SystemAreaDevice = "D100";
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			T_Symbol first = AddSymbol(sheet.SymbolSheetID, "First", DataTypeNumber.WORD_UNSIGNED, "LS100", "2", 0);
+			T_Symbol next = AddSymbol(sheet.SymbolSheetID, "Next", DataTypeNumber.WORD_UNSIGNED, "LS102", "1", 1);
+
+			using (MessageWatcher watcher = new MessageWatcher()) {
+			CopyManager cm = new CopyManager();
+			DataTable plcs = TableManager.NPJTables.ConnectPLC;
+			cm.SetClipboard("<npj>\r\n" + StationCopyLine(node.Row) + StationCopyLine(driver.Row)
+				+ "\t" + cm.MakeCopyString(plc.Row, cm.GetEditStrings(plcs)) + "</npj>\r\n");
+			Assert.Equal(ClipDataType.NodeProperty, CopyManager.CheckClipboard());
+			cm.NodeGroupPaste();
+
+			Assert.True(2 == TableManager.NPJTables.NodeProperty.Rows.Count, string.Join("|", watcher.Messages));
+			T_NodeProperty pasted = new T_NodeProperty(TableManager.NPJTables.NodeProperty.Rows[1]);
+			Assert.Equal("AGP2", pasted.My);
+			Assert.NotEqual(node.IPAdr, pasted.IPAdr);
+			Assert.Equal(driver.ProtoclDriverDLLName, T_ConnectDriver.GetDLLName(pasted.NodeID, 0));
+			Assert.Equal(T_ConnectPLC.GetMachineID(pasted.NodeID, "PLC1"), pasted.SystemAreaMachineID);
+			Assert.NotEqual(plc.MachineID, pasted.SystemAreaMachineID);
+
+			// The two symbols go on the clipboard as the symbol sheet copies them, and are pasted
+			// at the top of the sheet of the new node.
+			T_SymbolSheet target = new T_SymbolSheet();
+			target.Row = TableManager.NPJTables.SymbolSheet.Select("NodeID = " + pasted.NodeID)[0];
+			new T_Symbol().AddNew(target.SymbolSheetID);
+			string[] userdef = new string[0];
+			cm.SetClipboard("<npj>\r\n\t" + cm.MakeSymbolColumnHeader(TableManager.NPJTables.Symbol)
+				+ "\t" + cm.MakeSymbolCopyString(first.Row, cm.GetEditStrings(TableManager.NPJTables.Symbol), userdef)
+				+ "\t" + cm.MakeSymbolCopyString(next.Row, cm.GetEditStrings(TableManager.NPJTables.Symbol), userdef) + "</npj>\r\n");
+			Assert.Equal(ClipDataType.Symbol, CopyManager.CheckClipboard());
+			System.Collections.ArrayList list = DisplayList(target.SymbolSheetID);
+			Assert.True(new ObsaTia.Class.Symbol.SymbolCopyManager(list).SymbolPaste(target.SymbolSheetID, 0));
+
+			list = DisplayList(target.SymbolSheetID);
+			Assert.Equal("First", ((T_Symbol)list[0]).SymbolName);
+			Assert.Equal("LS100", ((T_Symbol)list[0]).Device);
+			Assert.Equal("Next", ((T_Symbol)list[1]).SymbolName);
+			Assert.Equal("LS102", ((T_Symbol)list[1]).Device);
+			Assert.True(((T_Symbol)list[2]).IsBlank);
+			Assert.Empty(watcher.Messages);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Answers the message boxes shown while it lives (the first button) and keeps their texts, so
+	/// a test can see what the code showed instead of waiting on a dialog.
+	/// </summary>
+	class MessageWatcher : IDisposable
+	{
+		readonly System.Windows.Forms.Timer m_timer = new System.Windows.Forms.Timer();
+		public readonly System.Collections.Generic.List<string> Messages = new System.Collections.Generic.List<string>();
+
+		public MessageWatcher()
+		{
+			m_timer.Interval = 100;
+			// Only the dialog that opens from now on: windows other tests left open are not it.
+			var before = new System.Collections.Generic.List<System.Windows.Forms.Form>();
+			foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
+				before.Add(form);
+			m_timer.Tick += delegate
+			{
+				foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
+				{
+					if (before.Contains(form))
+						continue;
+					if (!form.GetType().Name.Contains("MessageBox"))
+						continue;
+					var field = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+					Messages.Add(form.Text + ": " + (field == null ? "" : field.GetValue(form)));
+					foreach (System.Windows.Forms.Control control in form.Controls)
+						if (control is System.Windows.Forms.Button)
+						{
+							((System.Windows.Forms.Button)control).PerformClick();
+							return;
+						}
+				}
+			};
+			m_timer.Start();
+		}
+
+		public void Dispose()
+		{
+			m_timer.Dispose();
+		}
+	}
+
+	/// <summary>
+	/// Answers the save-file dialog shown while it lives with the given file.
+	/// </summary>
+	class SaveDialogAnswerer : IDisposable
+	{
+		readonly System.Windows.Forms.Timer m_timer = new System.Windows.Forms.Timer();
+
+		static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control parent)
+		{
+			foreach (System.Windows.Forms.Control child in parent.Controls)
+			{
+				yield return child;
+				foreach (System.Windows.Forms.Control grandchild in All(child))
+					yield return grandchild;
+			}
+		}
+
+		public SaveDialogAnswerer(string path)
+		{
+			m_timer.Interval = 100;
+			// Only the dialog that opens from now on: windows other tests left open are not it.
+			var before = new System.Collections.Generic.List<System.Windows.Forms.Form>();
+			foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
+				before.Add(form);
+			m_timer.Tick += delegate
+			{
+				foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
+				{
+					if (before.Contains(form))
+						continue;
+					System.Windows.Forms.ComboBox name = null;
+					System.Windows.Forms.Button save = null;
+					foreach (System.Windows.Forms.Control control in All(form))
+					{
+						if (control is System.Windows.Forms.ComboBox && ((System.Windows.Forms.ComboBox)control).DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown)
+							name = name ?? (System.Windows.Forms.ComboBox)control;
+						if (control is System.Windows.Forms.Button && control.Text.Replace("&", "") == "Save")
+							save = (System.Windows.Forms.Button)control;
+					}
+					if (name != null && save != null)
+					{
+						m_timer.Stop();
+						name.Text = path;
+						save.PerformClick();
+						return;
+					}
+				}
+			};
+			m_timer.Start();
+		}
+
+		public void Dispose()
+		{
+			m_timer.Dispose();
+		}
+	}
+}

@@ -1,0 +1,274 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using APSTEnv;
+using ObsaTia.Class;
+using Tests.DradeViaTests;
+using Xunit;
+
+namespace Tests.ThemaTests
+{
+	/// <summary>
+	/// The Thema wizards, started as the Start page starts them: a new ThemaManager whose
+	/// Report/Recipe/Logging/MailWizard gets the Start page, a control of the main window. Each test
+	/// opens a new project; the dialog robot works the wizard's pages as a user does.
+	/// </summary>
+	[Collection("NPJFactory")]
+	public class ThemaTests : IDisposable
+	{
+		static readonly StringManagerBase Messages = new StringManagerBase(typeof(MessageManager), "ObsaTia.Resources.Message");
+
+		readonly HostForm m_host = new HostForm();
+		readonly UserControl m_startPage = new UserControl();
+		readonly string m_folder = Path.Combine(Path.GetTempPath(), "ThemaTests-" + Guid.NewGuid().ToString("N"));
+
+		/// <summary>
+		/// The driver catalogue the installer leaves (Protocol/DB/PlcInfo.xml, written by UpdatePlcInfo)
+		/// lists the FTK_FBS driver, as the work tables read it when the model is first used.
+		/// </summary>
+		static ThemaTests()
+		{
+			string protocol = Path.Combine(TestBin.Dir, "Protocol");
+			string catalogue = Path.Combine(protocol, "DB", "PlcInfo.xml");
+			if (!File.Exists(catalogue) || !File.ReadAllText(catalogue).Contains("\"FTK_FBS\""))
+			{
+				Directory.CreateDirectory(Path.GetDirectoryName(catalogue));
+				System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono",
+					"\"" + Path.Combine(TestBin.Dir, "UpdatePlcInfo.exe") + "\" \"" + protocol + "\" FTK_FBS -nl -ns") { UseShellExecute = false }).WaitForExit();
+			}
+		}
+
+		public ThemaTests()
+		{
+			Directory.CreateDirectory(m_folder);
+			VisualStudioProperty.SetRuntimeMode();
+			TableManager.CloseProjectData();
+			theApp.MainForm = m_host;
+			TableManager.OpenProjectData("", m_host);
+			m_startPage.Dock = DockStyle.Fill;
+			m_host.Controls.Add(m_startPage);
+			m_host.Show();
+		}
+
+		public void Dispose()
+		{
+			m_host.Dispose();
+			theApp.MainForm = null;
+			TableManager.CloseProjectData();
+			Directory.Delete(m_folder, true);
+		}
+
+		/// <summary>
+		/// Works every page with what it proposes, the output folder set on the action page, and
+		/// Finish; a message box is answered OK (its text kept). A page the user fills first is
+		/// worked by <paramref name="fill"/> (true: it did the page).
+		/// </summary>
+		DialogRobot Walk(Func<Form, bool> fill = null)
+		{
+			return new DialogRobot(f =>
+			{
+				if (DialogRobot.MessageText(f) != null)
+				{
+					DialogRobot.Press(f, "OK");
+					return true;
+				}
+				if (fill != null && fill(f)) return true;
+				if (f is DradeVia.Thema.WizardActionSetDialog)
+					DialogRobot.Find<TextBox>(f, "txtFolder").Text = m_folder;
+				if (f is DradeVia.Thema.WizardFinishDialog)
+					DialogRobot.Press(f, "Finish");
+				else
+					DialogRobot.Press(f, "Next");
+				return true;
+			});
+		}
+
+		static DataRow Row(DataTable table, string filter)
+		{
+			DataRow[] rows = table.Select(filter);
+			Assert.Single(rows);
+			return rows[0];
+		}
+
+		/// <summary>
+		/// The rows a wizard registers on a new project: the operation node (this computer) and the
+		/// new source node with its driver and PLC, the symbols on both nodes' sheets,
+		/// the trigger on the source node, the action with its order and command; and the scenario's
+		/// template copied into the output folder. Returns the command.
+		/// </summary>
+		DataRow AssertRegistered(string driver, string machine, string triggerName, string attachment, string[] sourceSymbols, string[] execSymbols, string template)
+		{
+			ProjectData t = TableManager.NPJTables;
+			DataRow exec = Row(t.NodeProperty, "NodeType = " + (byte)NodeTypeNumber.PC);
+			DataRow source = Row(t.NodeProperty, "My = 'Sample_Node'");
+			int sourceID = (int)source["NodeID"];
+			Assert.Equal(driver, Row(t.ConnectDriver, "NodeID = " + sourceID)["ProtoclDriverDLLName"]);
+			int machineID = (int)Row(t.ConnectPLC, "NodeID = " + sourceID + " AND MachineName = '" + machine + "'")["MachineID"];
+
+			int sourceSheet = (int)Row(t.SymbolSheet, "NodeID = " + sourceID + " AND MachineID = " + machineID)["SymbolSheetID"];
+			int execSheet = (int)Row(t.SymbolSheet, "NodeID = " + exec["NodeID"] + " AND MachineID = -1")["SymbolSheetID"];
+			foreach (string name in sourceSymbols)
+				Row(t.Symbol, "SymbolSheetID = " + sourceSheet + " AND Symbol = '" + name + "'");
+			foreach (string name in execSymbols)
+				Row(t.Symbol, "SymbolSheetID = " + execSheet + " AND Symbol = '" + name + "'");
+
+			DataRow trigger = Row(t.Trigger, "TriggerName = '" + triggerName + "'");
+			Assert.Equal(sourceID, trigger[(int)TriggerColumn.TriggerNodeID]);
+			DataRow action = Row(t.ActionList, "AttachmentObject = '" + attachment + "'");
+			DataRow order = Row(t.OrderList, "TriggerID = " + trigger["TriggerID"]);
+			Assert.Equal(action["ActionName"], order["OrderName"]);
+			DataRow command = Row(t.CommandList, "OrderID = " + order["OrderID"]);
+			Assert.Equal(action["ActionID"], command["DestActionID"]);
+			Assert.Equal(exec["NodeID"], command["DestNodeID"]);
+			Assert.Equal(machineID, command[(int)CommandListColumn.SrcDevMachineID]);
+
+			Assert.True(File.Exists(Path.Combine(m_folder, template)));
+			return command;
+		}
+
+		/// <summary>
+		/// The report is made for a new node with a PLC: the node page's PLC dialog sets the first
+		/// driver of the catalogue; the wizard registers that driver and PLC and writes the PLC's
+		/// name into the copied workbook template.
+		/// </summary>
+		[Fact]
+		public void TheReportWizardRegistersTheReportForANodeWithAPLCAndWritesItIntoTheWorkbook()
+		{
+			using (DialogRobot robot = Walk(f =>
+			{
+				if (f is DradeVia.Thema.WizardNodeSelectDialog)
+				{
+					DialogRobot.Find<RadioButton>(f, "rbSrcNodeWithPLCNew").Checked = true;
+					DialogRobot.Find<Button>(f, "btnsrcNodeWithPLC").PerformClick();
+					DialogRobot.Press(f, "Next");
+					return true;
+				}
+				if (!(f is DradeVia.Thema.WizardPLCSelectDialog)) return false;
+				DialogRobot.Choose(DialogRobot.Find<ComboBox>(f, "cbMaker"), 0);
+				DialogRobot.Choose(DialogRobot.Find<ComboBox>(f, "cbDriverList"), 0);
+				DialogRobot.Choose(DialogRobot.Find<ComboBox>(f, "cbPort"), 0);
+				DialogRobot.Find<Button>(f, "btnRegist").PerformClick();
+				return true;
+			}))
+			{
+				Assert.True(new DradeVia.Thema.ThemaManager().ReportWizard(m_startPage));
+				Assert.Empty(robot.Messages);
+			}
+			string driver = (string)TableManager.WorkTables.AGPPLCList.Rows[0][(int)PLCListColumn.DllName];
+			DataRow command = AssertRegistered(driver, "PLC1", "DailyReport", "ExcelReport",
+				new[] { "ProductionCount" }, new[] { "ReportNumber" }, "Report.xlt");
+			Assert.Equal((byte)2, Row(TableManager.NPJTables.Trigger, "TriggerName = 'DailyReport'")[(int)TriggerColumn.n1_ConditionType]);
+			Assert.Equal("DailyReport", command["ConstData"]);
+
+			DradeVia.Action.ExcelManager workbook = new DradeVia.Action.ExcelManager();
+			Assert.True(workbook.Open(Path.Combine(m_folder, "Report.xlt"), true));
+			object[,] cells = workbook.GetValue("MachineName", "A1", 1, 2);
+			workbook.Close();
+			Assert.Equal("PLC1", cells[1, 1]);
+		}
+
+		[Fact]
+		public void TheRecipeWizardRegistersTheRecipeOfTheChosenKind()
+		{
+			using (DialogRobot robot = Walk(f =>
+			{
+				if (!(f is DradeVia.Thema.RecipeTypeSelectDialog)) return false;
+				DialogRobot.Find<RadioButton>(f, "rbCsv").Checked = true;
+				DialogRobot.Press(f, "Next");
+				return true;
+			}))
+			{
+				Assert.True(new DradeVia.Thema.ThemaManager().RecipeWizard(m_startPage));
+				Assert.Empty(robot.Messages);
+			}
+			DataRow command = AssertRegistered("TELRINIA", "#MEMLINK", "RecipeRequest", "RecipeCSV",
+				new[] { "RecipeNumber", "RecipeRequest" }, new string[0], "Recipe.csv");
+			Assert.Equal("RecipeNumber", command[(int)CommandListColumn.SrcDevice]);
+		}
+
+		[Fact]
+		public void TheLoggingWizardRegistersTheLog()
+		{
+			using (DialogRobot robot = Walk())
+			{
+				Assert.True(new DradeVia.Thema.ThemaManager().LoggingWizard(m_startPage));
+				Assert.Empty(robot.Messages);
+			}
+			AssertRegistered("TELRINIA", "#MEMLINK", "Logging", "LoggingCSV", new[] { "LoggingData" }, new string[0], "Logging.csv");
+			Assert.Equal(60, Row(TableManager.NPJTables.Trigger, "TriggerName = 'Logging'")[(int)TriggerColumn.n1_CyclicTime]);
+		}
+
+		[Fact]
+		public void TheMailWizardRegistersTheMailWithItsServerAndAddress()
+		{
+			using (DialogRobot robot = Walk(f =>
+			{
+				if (!(f is DradeVia.Thema.WizardActionSetDialog)) return false;
+				DialogRobot.Find<TextBox>(f, "txtSMTP").Text = "mail.example.com";
+				DialogRobot.Find<TextBox>(f, "txtAddress0").Text = "line@example.com";
+				DialogRobot.Find<TextBox>(f, "txtFolder").Text = m_folder;
+				DialogRobot.Press(f, "Next");
+				return true;
+			}))
+			{
+				Assert.True(new DradeVia.Thema.ThemaManager().MailWizard(m_startPage));
+				Assert.Empty(robot.Messages);
+			}
+			AssertRegistered("TELRINIA", "#MEMLINK", "Alarm", "SendMail", new[] { "AlarmCode", "Alarm" }, new string[0], "Mail.txt");
+			string parameter = (string)Row(TableManager.NPJTables.ActionList, "AttachmentObject = 'SendMail'")["Parameter"];
+			Assert.StartsWith("mail.example.com,,line@example.com,#,1,0,", parameter);
+		}
+
+		[Fact]
+		public void CancellingOnTheLastPageLeavesTheProjectUnchanged()
+		{
+			string before = Snapshot();
+			bool finish = false, done;
+			using (Walk(f =>
+			{
+				if (!(f is DradeVia.Thema.WizardFinishDialog)) return false;
+				finish = true;
+				DialogRobot.Press(f, "Cancel");
+				return true;
+			}))
+				done = new DradeVia.Thema.ThemaManager().LoggingWizard(m_startPage);
+			Assert.True(finish);
+			Assert.False(done);
+			Assert.Equal(before, Snapshot());
+			Assert.Empty(Directory.GetFiles(m_folder));
+		}
+
+		[Fact]
+		public void TheNodePageRefusesAMissingNodeName()
+		{
+			bool open = false, done;
+			using (DialogRobot robot = Walk(f =>
+			{
+				if (!(f is DradeVia.Thema.WizardNodeSelectDialog)) return false;
+				DialogRobot.Find<TextBox>(f, "txtSrcNode").Text = "";
+				DialogRobot.Press(f, "Next");
+				open = f.Visible;
+				DialogRobot.Press(f, "Cancel");
+				return true;
+			}))
+			{
+				done = new DradeVia.Thema.ThemaManager().ReportWizard(m_startPage);
+				Assert.Contains(Messages.GetString(MMK.NOT_INPUT, StringManager.GetString(SMK.NODE_NAME)), robot.Messages);
+			}
+			Assert.True(open);
+			Assert.False(done);
+			Assert.Empty(TableManager.NPJTables.NodeProperty.Rows);
+		}
+
+		/// <summary>The rows of every table the wizards write to, and the used-ID counters.</summary>
+		static string Snapshot()
+		{
+			System.Text.StringBuilder text = new System.Text.StringBuilder();
+			foreach (DataTable table in TableManager.NPJTables.Tables)
+				foreach (DataRow row in table.Rows)
+					text.Append(table.TableName).Append(':').Append(string.Join(",", row.ItemArray)).Append('\n');
+			return text.ToString();
+		}
+	}
+}
