@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using APSTEnv;
 using ObsaTia.Class;
-using ObsaTia.Services;
 using Tests.DradeViaTests;
 using Xunit;
 
@@ -18,17 +17,14 @@ namespace Tests.DataForwardTests
 	{
 		static readonly StringManagerBase Messages = new StringManagerBase(typeof(MessageManager), "ObsaTia.Resources.Message");
 
-		readonly HostForm m_host;
+		readonly HostFixture m_host;
 
 		public DataForwardTests(HostFixture fixture)
 		{
-			m_host = fixture.Host;
-			theApp.MainForm = m_host;
-			OpenService.PrePareOpenServices();
-			TableManager.OpenProjectData("", m_host);
-			OpenService.OpenedServices();
+			m_host = fixture;
+			m_host.NewProject();
 			m_host.Action.Reset();
-			m_host.ShowPage(m_host.Action);
+			m_host.ShowPage("rbeAction");
 		}
 
 		public void Dispose()

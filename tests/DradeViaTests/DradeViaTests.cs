@@ -1,37 +1,34 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using APSTEnv;
+using CALLEVO;
 using ObsaTia.Class;
-using ObsaTia.Services;
 using Xunit;
 
 namespace Tests.DradeViaTests
 {
 	/// <summary>
 	/// The program has one main window for its whole run: its pages register with the project
-	/// services once. The tests share one such window and open a new project each.
+	/// services once, and the help pane's browser is one per process. The tests share one such
+	/// window, CALLEVO.MainForm, never closed (closing it would dispose the browser), and open a
+	/// new project in it for each test.
 	/// </summary>
 	public class HostFixture : IDisposable
 	{
-		class ProgressForm : FormWithFooterProgressBar
-		{
-			public void ShowStatusBar(string comment) { }
-			public void UnShowStatusBar() { }
-			public void RunProgress(int percent) { }
-		}
+		/// <summary>The window, made by the first test class that needs it and kept open to the end.</summary>
+		static MainForm s_form;
 
-		/// <summary>The one window, made by the first test class that needs it and kept to the end.</summary>
-		static HostForm s_host;
-
-		internal HostForm Host { get { return s_host; } }
+		internal MainForm Form { get { return s_form; } }
+		internal DradeVia.Station.StationMain Station { get { return s_form.GetStationMain(); } }
+		internal DradeVia.Action.ActionMain2 Action { get { return s_form.GetActionMain(); } }
+		/// <summary>The Symbol page, one of the pages docked on the window.</summary>
+		internal DradeVia.Symbol.SymbolMain Symbol { get { return s_form.Controls.OfType<DradeVia.Symbol.SymbolMain>().Single(); } }
 
 		public HostFixture()
 		{
-			ProgressReporter.SetUp(new ProgressForm());
-			if (s_host != null)
-				return;
 			// The driver catalogue the runtime reads when the project opens lists the driver the
 			// station pages offer (its maker, ports and pages).
 			string protocol = Path.Combine(TestBin.Dir, "Protocol");
@@ -41,13 +38,32 @@ namespace Tests.DradeViaTests
 				Directory.CreateDirectory(Path.GetDirectoryName(catalogue));
 				System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + Path.Combine(TestBin.Dir, "UpdatePlcInfo.exe") + "\" \"" + protocol + "\" FTK_FBS -nl -ns") { UseShellExecute = false }).WaitForExit();
 			}
-			VisualStudioProperty.SetRuntimeMode();
-			TableManager.CloseProjectData();
-			s_host = new HostForm();
-			theApp.MainForm = s_host;
-			TableManager.OpenProjectData("", s_host);
-			s_host.AddPages();
-			s_host.Show();
+			// The program makes one main window, and its editors reach the last Station and Action
+			// pages made (StationMain.theStation). A main window made since by another test class
+			// (the CALLEVO tests make their own) took that over: the tests then get a new one.
+			if (s_form == null || DradeVia.Station.StationMain.theStation != s_form.GetStationMain())
+			{
+				TableManager.CloseProjectData();
+				s_form = new MainForm("");
+				s_form.Show();
+			}
+			// The window is the application's main window again: other test classes set their own
+			// (or none) in between.
+			theApp.MainForm = s_form;
+			ProgressReporter.SetUp(s_form);
+		}
+
+		/// <summary>A new project, opened as the program opens one.</summary>
+		internal void NewProject()
+		{
+			s_form.OpenNpj("", false);
+		}
+
+		/// <summary>Shows a page as a click on its step in the window's navigator does (rbeStation...).</summary>
+		internal void ShowPage(string step)
+		{
+			DialogRobot.Click(DialogRobot.Find<RadioButton>(s_form, step));
+			Application.DoEvents();
 		}
 
 		public void Dispose()
@@ -63,15 +79,12 @@ namespace Tests.DradeViaTests
 	{
 		static readonly StringManagerBase Messages = new StringManagerBase(typeof(MessageManager), "ObsaTia.Resources.Message");
 
-		readonly HostForm m_host;
+		readonly HostFixture m_host;
 
 		public DradeViaTests(HostFixture fixture)
 		{
-			m_host = fixture.Host;
-			theApp.MainForm = m_host;
-			OpenService.PrePareOpenServices();
-			TableManager.OpenProjectData("", m_host);
-			OpenService.OpenedServices();
+			m_host = fixture;
+			m_host.NewProject();
 			m_host.Station.Reset();
 			m_host.Symbol.Reset();
 			m_host.Action.Reset();
@@ -98,7 +111,7 @@ namespace Tests.DradeViaTests
 		public void TheTrialModeKeepsDataForwardEditingDisabled()
 		{
 			Assert.False(APSTManager.IsProduct);
-			m_host.ShowPage(m_host.Action);
+			m_host.ShowPage("rbeAction");
 			TreeView tree = DialogRobot.Find<TreeView>(m_host.Action, "ucActionTreeView");
 			Button add = DialogRobot.Find<Button>(m_host.Action, "btnAdd");
 			tree.SelectedNode = tree.Nodes[(int)DradeVia.Action.ActionTopNode.Trigger];
@@ -114,7 +127,7 @@ namespace Tests.DradeViaTests
 		{
 			T_NodeProperty pc = new T_NodeProperty();
 			pc.AddNewEx(NodeTypeNumberEx.EX_ProServerEX);
-			m_host.ShowPage(m_host.Action);
+			m_host.ShowPage("rbeAction");
 			DradeVia.Action.Controls.ActionTreeView tree = DialogRobot.Find<DradeVia.Action.Controls.ActionTreeView>(m_host.Action, "ucActionTreeView");
 			tree.SelectedNode = tree.Nodes[(int)DradeVia.Action.ActionTopNode.Trigger];
 			using (new DialogRobot(f =>
@@ -188,7 +201,7 @@ namespace Tests.DradeViaTests
 				Timer close = new Timer(); close.Interval = 200;
 				close.Tick += delegate { if (robot.Messages.Contains(none)) { close.Stop(); find.DialogResult = DialogResult.Cancel; } };
 				close.Start();
-				find.ShowDialog(m_host);
+				find.ShowDialog(m_host.Form);
 				close.Dispose();
 				Assert.Contains(none, robot.Messages);
 			}
@@ -257,7 +270,7 @@ namespace Tests.DradeViaTests
 		/// <summary>Selects a sheet in the Symbol page's tree, as a click on it does.</summary>
 		DradeVia.Symbol.SymbolSheet OpenSheet(int sheet)
 		{
-			m_host.ShowPage(m_host.Symbol);
+			m_host.ShowPage("rbeSymbol");
 			m_host.Symbol.Reset();
 			m_host.Symbol.ChildMenuBox.SymbolSheetTree.SelectedSheet = sheet;
 			Application.DoEvents();
@@ -311,7 +324,7 @@ namespace Tests.DradeViaTests
 		{
 			T_NodeProperty node = new T_NodeProperty();
 			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
-			m_host.ShowPage(m_host.Symbol);
+			m_host.ShowPage("rbeSymbol");
 			m_host.Symbol.Reset();
 			string group = "Arr", csv = Path.Combine(Path.GetTempPath(), "DradeViaTests-" + Guid.NewGuid().ToString("N") + ".csv");
 			using (DialogRobot robot = new DialogRobot(f =>
@@ -490,15 +503,15 @@ namespace Tests.DradeViaTests
 		[Fact]
 		public void TheStationEditorAddsANodeWithItsDriverRenamesItRefusesABadAddressAndDeletesIt()
 		{
-			m_host.ShowPage(m_host.Station);
+			m_host.ShowPage("rbeStation");
 			string name;
 			using (new DialogRobot(FillAddDialog("Panel1", new byte[] { 192, 168, 0, 11 }, true)))
-				Assert.Equal(DialogResult.OK, m_host.Station.AddNode(m_host, NodeTypeNumberEx.EX_GP, out name));
+				Assert.Equal(DialogResult.OK, m_host.Station.AddNode(m_host.Form, NodeTypeNumberEx.EX_GP, out name));
 			T_NodeProperty panel = new T_NodeProperty(TableManager.NPJTables.NodeProperty.Select("My = 'Panel1'")[0]);
 			Assert.Equal((byte)NodeTypeNumber.GP, panel.NodeType);
 
 			using (new DialogRobot(FillAddDialog("Line1", new byte[] { 192, 168, 0, 10 }, true)))
-				Assert.Equal(DialogResult.OK, m_host.Station.AddNode(m_host, NodeTypeNumberEx.EX_GP3000, out name));
+				Assert.Equal(DialogResult.OK, m_host.Station.AddNode(m_host.Form, NodeTypeNumberEx.EX_GP3000, out name));
 			Assert.Equal("Line1", name);
 			T_NodeProperty node = new T_NodeProperty(TableManager.NPJTables.NodeProperty.Select("My = 'Line1'")[0]);
 			string dll = (string)TableManager.WorkTables.AGPPLCList.Rows[0][(int)PLCListColumn.DllName];
@@ -525,7 +538,7 @@ namespace Tests.DradeViaTests
 						if (f is DradeVia.Station.AddDialog) { f.DialogResult = DialogResult.Cancel; break; }
 				};
 				cancel.Start();
-				result = m_host.Station.AddNode(m_host, NodeTypeNumberEx.EX_GP3000, out name);
+				result = m_host.Station.AddNode(m_host.Form, NodeTypeNumberEx.EX_GP3000, out name);
 				cancel.Dispose();
 				Assert.NotEqual(DialogResult.OK, result);
 				Assert.Contains(Messages.GetString(MMK.NOTHING_IPADDRESS), robot.Messages);

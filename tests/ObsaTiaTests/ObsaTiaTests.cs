@@ -372,6 +372,9 @@ namespace Tests.ObsaTiaTests
 			frame.Controls.Add(page);
 			frame.Show();
 			page.DisplayHtmlFile(Path.Combine(m_dir, "sample.npx"));
+			// The browser is one per process (the main window's help panes share it): it is taken
+			// out before this window is closed, as closing would dispose it.
+			page.Controls.Clear();
 			frame.Close();
 
 			Assert.Equal(Path.Combine(m_dir, "sample.npx"), frame.Opened);

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using APSTEnv;
 using ObsaTia.Class;
@@ -10,53 +11,45 @@ using Xunit;
 namespace Tests.ThemaTests
 {
 	/// <summary>
-	/// The Thema wizards, started as the Start page starts them: a new ThemaManager whose
-	/// Report/Recipe/Logging/MailWizard gets the Start page, a control of the main window. Each test
+	/// The Thema wizards, started as the Start page starts them: a press on the wizard's button of
+	/// the Start page of the program's main window (HostFixture of the DradeVia tests). Each test
 	/// opens a new project; the dialog robot works the wizard's pages as a user does.
 	/// </summary>
 	[Collection("NPJFactory")]
-	public class ThemaTests : IDisposable
+	public class ThemaTests : IDisposable, IClassFixture<HostFixture>
 	{
 		static readonly StringManagerBase Messages = new StringManagerBase(typeof(MessageManager), "ObsaTia.Resources.Message");
 
-		readonly HostForm m_host = new HostForm();
-		readonly UserControl m_startPage = new UserControl();
+		readonly HostFixture m_host;
 		readonly string m_folder = Path.Combine(Path.GetTempPath(), "ThemaTests-" + Guid.NewGuid().ToString("N"));
 
-		/// <summary>
-		/// The driver catalogue the installer leaves (Protocol/DB/PlcInfo.xml, written by UpdatePlcInfo)
-		/// lists the FTK_FBS driver, as the work tables read it when the model is first used.
-		/// </summary>
-		static ThemaTests()
-		{
-			string protocol = Path.Combine(TestBin.Dir, "Protocol");
-			string catalogue = Path.Combine(protocol, "DB", "PlcInfo.xml");
-			if (!File.Exists(catalogue) || !File.ReadAllText(catalogue).Contains("\"FTK_FBS\""))
-			{
-				Directory.CreateDirectory(Path.GetDirectoryName(catalogue));
-				System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono",
-					"\"" + Path.Combine(TestBin.Dir, "UpdatePlcInfo.exe") + "\" \"" + protocol + "\" FTK_FBS -nl -ns") { UseShellExecute = false }).WaitForExit();
-			}
-		}
-
-		public ThemaTests()
+		public ThemaTests(HostFixture fixture)
 		{
 			Directory.CreateDirectory(m_folder);
-			VisualStudioProperty.SetRuntimeMode();
-			TableManager.CloseProjectData();
-			theApp.MainForm = m_host;
-			TableManager.OpenProjectData("", m_host);
-			m_startPage.Dock = DockStyle.Fill;
-			m_host.Controls.Add(m_startPage);
-			m_host.Show();
+			m_host = fixture;
+			m_host.NewProject();
+			m_host.ShowPage("rbeStart");
 		}
 
 		public void Dispose()
 		{
-			m_host.Dispose();
-			theApp.MainForm = null;
 			TableManager.CloseProjectData();
 			Directory.Delete(m_folder, true);
+		}
+
+		/// <summary>
+		/// Presses a wizard's button on the Start page. True when the wizard ended with Finish: the
+		/// page then tells the window (WizardExecute).
+		/// </summary>
+		bool StartWizard(string button)
+		{
+			CALLEVO.Start.StartMain start = m_host.Form.Controls.OfType<CALLEVO.Start.StartMain>().Single();
+			bool done = false;
+			EventHandler finished = (sender, e) => done = true;
+			start.WizardExecute += finished;
+			DialogRobot.Find<Button>(start, button).PerformClick();
+			start.WizardExecute -= finished;
+			return done;
 		}
 
 		/// <summary>
@@ -152,7 +145,7 @@ namespace Tests.ThemaTests
 				return true;
 			}))
 			{
-				Assert.True(new DradeVia.Thema.ThemaManager().ReportWizard(m_startPage));
+				Assert.True(StartWizard("btnReport"));
 				Assert.Empty(robot.Messages);
 			}
 			string driver = (string)TableManager.WorkTables.AGPPLCList.Rows[0][(int)PLCListColumn.DllName];
@@ -179,7 +172,7 @@ namespace Tests.ThemaTests
 				return true;
 			}))
 			{
-				Assert.True(new DradeVia.Thema.ThemaManager().RecipeWizard(m_startPage));
+				Assert.True(StartWizard("btnRecipe"));
 				Assert.Empty(robot.Messages);
 			}
 			DataRow command = AssertRegistered("TELRINIA", "#MEMLINK", "RecipeRequest", "RecipeCSV",
@@ -192,7 +185,7 @@ namespace Tests.ThemaTests
 		{
 			using (DialogRobot robot = Walk())
 			{
-				Assert.True(new DradeVia.Thema.ThemaManager().LoggingWizard(m_startPage));
+				Assert.True(StartWizard("btnLogging"));
 				Assert.Empty(robot.Messages);
 			}
 			AssertRegistered("TELRINIA", "#MEMLINK", "Logging", "LoggingCSV", new[] { "LoggingData" }, new string[0], "Logging.csv");
@@ -212,7 +205,7 @@ namespace Tests.ThemaTests
 				return true;
 			}))
 			{
-				Assert.True(new DradeVia.Thema.ThemaManager().MailWizard(m_startPage));
+				Assert.True(StartWizard("btnMail"));
 				Assert.Empty(robot.Messages);
 			}
 			AssertRegistered("TELRINIA", "#MEMLINK", "Alarm", "SendMail", new[] { "AlarmCode", "Alarm" }, new string[0], "Mail.txt");
@@ -232,7 +225,7 @@ namespace Tests.ThemaTests
 				DialogRobot.Press(f, "Cancel");
 				return true;
 			}))
-				done = new DradeVia.Thema.ThemaManager().LoggingWizard(m_startPage);
+				done = StartWizard("btnLogging");
 			Assert.True(finish);
 			Assert.False(done);
 			Assert.Equal(before, Snapshot());
@@ -253,7 +246,7 @@ namespace Tests.ThemaTests
 				return true;
 			}))
 			{
-				done = new DradeVia.Thema.ThemaManager().ReportWizard(m_startPage);
+				done = StartWizard("btnReport");
 				Assert.Contains(Messages.GetString(MMK.NOT_INPUT, StringManager.GetString(SMK.NODE_NAME)), robot.Messages);
 			}
 			Assert.True(open);

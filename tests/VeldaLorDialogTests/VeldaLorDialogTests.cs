@@ -400,13 +400,14 @@ namespace Tests.VeldaLorDialogTests
 		{
 			FormRangeInfoClass area = Area(tagFunctionKindEnum.FUNKTIONKIND_DEVICEMONITOR);
 			area.AreaCellRange = "Sheet1!$A$1:$D$";
+			Form[] before = Application.OpenForms.Cast<Form>().ToArray();
 			using (Dialogs dialogs = new Dialogs())
 			{
 				Assert.Throws<System.Runtime.Remoting.RemotingException>(() => Show(area));
 				Assert.Contains(dialogs.Unexpected, m => m.Contains("The settings of the area are not valid."));
 			}
 			Assert.Equal("Sheet1!$A$1:$D$", area.AreaCellRange);
-			Assert.Equal(0, Application.OpenForms.Cast<Form>().Count(f => f.Visible && !(f is Host)));
+			Assert.Equal(0, Application.OpenForms.Cast<Form>().Count(f => f.Visible && !(f is Host) && !before.Contains(f)));
 		}
 	}
 }

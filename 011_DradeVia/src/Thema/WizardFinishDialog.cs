@@ -1,29 +1,18 @@
-using System;
-using System.Drawing;
-using System.ComponentModel;
-using System.Windows.Forms;
 using ObsaTia.Class;
 using APSTEnv;
-using DradeVia.Thema.Interface;
 
 namespace DradeVia.Thema
 {
 	/// <summary>
 	/// ウィザードの最終ページ: 完了で登録し、保存と転送の注意を示す。
 	/// </summary>
-	public class WizardFinishDialog : System.Windows.Forms.Form
+	public class WizardFinishDialog : WizardDialogBase
 	{
-		private System.Windows.Forms.Label lblTitle;
 		private System.Windows.Forms.Label lblExplanation;
 		private System.Windows.Forms.Label lblSaveCaution;
 		private System.Windows.Forms.Label lblForwardCaution;
 		private System.Windows.Forms.Button btnBack;
 		private System.Windows.Forms.Button btnFinish;
-		private System.Windows.Forms.Button btnCancel;
-		/// <summary>
-		/// 必要なデザイナ変数です。
-		/// </summary>
-		private System.ComponentModel.Container components = null;
 
 		public WizardFinishDialog()
 		{
@@ -34,21 +23,6 @@ namespace DradeVia.Thema
 			InitializeString();
 		}
 
-		/// <summary>
-		/// 使用されているリソースに後処理を実行します。
-		/// </summary>
-		protected override void Dispose( bool disposing )
-		{
-			if( disposing )
-			{
-				if (components != null) 
-				{
-					components.Dispose();
-				}
-			}
-			base.Dispose( disposing );
-		}
-
 		#region Windows フォーム デザイナで生成されたコード 
 		/// <summary>
 		/// デザイナ サポートに必要なメソッドです。このメソッドの内容を
@@ -57,22 +31,12 @@ namespace DradeVia.Thema
 		private void InitializeComponent()
 		{
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(WizardFinishDialog));
-			this.lblTitle = new System.Windows.Forms.Label();
 			this.lblExplanation = new System.Windows.Forms.Label();
 			this.lblSaveCaution = new System.Windows.Forms.Label();
 			this.lblForwardCaution = new System.Windows.Forms.Label();
 			this.btnBack = new System.Windows.Forms.Button();
 			this.btnFinish = new System.Windows.Forms.Button();
-			this.btnCancel = new System.Windows.Forms.Button();
 			this.SuspendLayout();
-			// 
-			// lblTitle
-			// 
-			this.lblTitle.Location = ((System.Drawing.Point)(resources.GetObject("lblTitle.Location")));
-			this.lblTitle.Name = "lblTitle";
-			this.lblTitle.Size = ((System.Drawing.Size)(resources.GetObject("lblTitle.Size")));
-			this.lblTitle.TabIndex = ((int)(resources.GetObject("lblTitle.TabIndex")));
-			this.lblTitle.Text = resources.GetString("lblTitle.Text");
 			// 
 			// lblExplanation
 			// 
@@ -116,42 +80,17 @@ namespace DradeVia.Thema
 			this.btnFinish.TabIndex = ((int)(resources.GetObject("btnFinish.TabIndex")));
 			this.btnFinish.Text = resources.GetString("btnFinish.Text");
 			// 
-			// btnCancel
-			// 
-			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btnCancel.Location = ((System.Drawing.Point)(resources.GetObject("btnCancel.Location")));
-			this.btnCancel.Name = "btnCancel";
-			this.btnCancel.Size = ((System.Drawing.Size)(resources.GetObject("btnCancel.Size")));
-			this.btnCancel.TabIndex = ((int)(resources.GetObject("btnCancel.TabIndex")));
-			this.btnCancel.Text = resources.GetString("btnCancel.Text");
-			// 
 			// WizardFinishDialog
 			// 
-			this.ClientSize = ((System.Drawing.Size)(resources.GetObject("$this.ClientSize")));
-			this.Controls.Add(this.btnCancel);
 			this.Controls.Add(this.btnFinish);
 			this.Controls.Add(this.btnBack);
 			this.Controls.Add(this.lblForwardCaution);
 			this.Controls.Add(this.lblSaveCaution);
 			this.Controls.Add(this.lblExplanation);
-			this.Controls.Add(this.lblTitle);
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
-			this.Name = "WizardFinishDialog";
-			this.ShowInTaskbar = false;
-			this.StartPosition = ((System.Windows.Forms.FormStartPosition)(resources.GetObject("$this.StartPosition")));
-			this.Text = resources.GetString("$this.Text");
 			this.ResumeLayout(false);
 
 		}
 		#endregion
-
-		/// <summary>
-		/// ウィザードのタイトル文字をセットする
-		/// </summary>
-		public void SetTitle(string title)
-		{
-			lblTitle.Text = title;
-		}
 
 		/// <summary>
 		/// 文字列を初期化
@@ -163,15 +102,6 @@ namespace DradeVia.Thema
 			lblForwardCaution.Text = GetLocalString("lblForwardCaution.Text");
 			btnBack.Text = StringManager.GetString(SMK.btnBack_Text);
 			btnFinish.Text = StringManager.GetString(SMK.btnFinish_Text);
-			btnCancel.Text = StringManager.GetString(SMK.btnCancel_Text);
-		}
-
-		/// <summary>
-		/// 指定した文字列をリソースから取得
-		/// </summary>
-		private string GetLocalString(string keyword)
-		{
-			return StringManager.GetString("DradeVia.Thema.WizardFinishDialog." + keyword);
 		}
 	}
 }

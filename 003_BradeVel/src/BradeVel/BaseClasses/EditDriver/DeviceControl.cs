@@ -40,7 +40,6 @@ namespace BradeVel.BaseClasses.EditDriver
 		private System.Windows.Forms.Button Btn0;
 		private System.Windows.Forms.Button BtnSep;
 		private System.Windows.Forms.Button BtnEnt;
-		private System.ComponentModel.IContainer components = null;
 
 		public DeviceControl()
 		{
@@ -48,18 +47,6 @@ namespace BradeVel.BaseClasses.EditDriver
 			InitializeComponent();
 
 			m_Tbl = new Hashtable();
-		}
-
-		protected override void Dispose( bool disposing )
-		{
-			if( disposing )
-			{
-				if(components != null)
-				{
-					components.Dispose();
-				}
-			}
-			base.Dispose( disposing );
 		}
 
 		#region コンポーネント デザイナで生成されたコード

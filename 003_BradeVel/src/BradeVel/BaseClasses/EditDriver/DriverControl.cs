@@ -512,6 +512,12 @@ namespace BradeVel.BaseClasses.EditDriver
 		{
 			return SetDefaultValue(true);
 		}
+		/// <summary>
+		/// デフォルト値設定ボタンが押されたときの処理
+		/// </summary>
+		public void DefaultClick(object sender, System.EventArgs e){
+			EventDefault();
+		}
 
 		/// <summary>
 		/// コントロールを取得する

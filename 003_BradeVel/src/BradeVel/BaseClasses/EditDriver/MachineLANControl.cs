@@ -1,6 +1,3 @@
-using System;
-using System.Windows.Forms;
-
 namespace BradeVel.BaseClasses.EditDriver
 {
 	/// <summary>
@@ -15,7 +12,6 @@ namespace BradeVel.BaseClasses.EditDriver
 		private System.Windows.Forms.Label lbPortNo;
 		private System.Windows.Forms.NumericUpDown udPortNo;
 		private System.Windows.Forms.Button bnDefault;
-		private System.ComponentModel.IContainer components = null;
 
 		public MachineLANControl()
 		{
@@ -25,18 +21,6 @@ namespace BradeVel.BaseClasses.EditDriver
 			// サマリー用のタイトル
 			m_TitleTbl[string.Format("[node],{0}", "ipaddress")] = lbIPAddress.Text;
 			m_TitleTbl[string.Format("[node],{0}", "portno")] = lbPortNo.Text;
-		}
-
-		protected override void Dispose( bool disposing )
-		{
-			if( disposing )
-			{
-				if(components != null)
-				{
-					components.Dispose();
-				}
-			}
-			base.Dispose( disposing );
 		}
 
 		#region コンポーネント デザイナで生成されたコード
@@ -76,7 +60,7 @@ namespace BradeVel.BaseClasses.EditDriver
 			// 
 			resources.ApplyResources(this.bnDefault, "bnDefault");
 			this.bnDefault.Name = "bnDefault";
-			this.bnDefault.Click += new System.EventHandler(this.bnDefault_Click);
+			this.bnDefault.Click += new System.EventHandler(this.DefaultClick);
 			// 
 			// MachineLANControl
 			// 
@@ -97,11 +81,6 @@ namespace BradeVel.BaseClasses.EditDriver
 			DDX_Text(bSave, ipControl, string.Format("[node],{0}", "ipaddress"));
 			DDX_Text(bSave, udPortNo, string.Format("[node],{0}", "portno"));
 			return 0;
-		}
-
-		private void bnDefault_Click(object sender, System.EventArgs e)
-		{
-			EventDefault();
 		}
 	}
 }

@@ -5,48 +5,11 @@ namespace BradeVel.BaseClasses.EditDriver
 	/// The base form of the GMU port page: a driver without settings here shows only the comment that there
 	/// is nothing to set.
 	/// </summary>
-	public class PortGMUControl : DriverControl
+	public class PortGMUControl : CommentControl
 	{
-		private System.Windows.Forms.Label lbComment;
-		private System.ComponentModel.IContainer components = null;
-
 		public PortGMUControl()
 		{
-			// この呼び出しは、Windows.Forms のデザイナで必要
-			InitializeComponent();
-		}
-
-		protected override void Dispose( bool disposing )
-		{
-			if( disposing )
-			{
-				if(components != null)
-				{
-					components.Dispose();
-				}
-			}
-			base.Dispose( disposing );
-		}
-
-		#region コンポーネント デザイナで生成されたコード
-		private void InitializeComponent()
-		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PortGMUControl));
-			this.lbComment = new System.Windows.Forms.Label();
-			this.SuspendLayout();
-			// 
-			// lbComment
-			// 
-			resources.ApplyResources(this.lbComment, "lbComment");
-			this.lbComment.Name = "lbComment";
-			// 
-			// PortGMUControl
-			// 
-			this.Controls.Add(this.lbComment);
-			resources.ApplyResources(this, "$this");
 			this.Name = "PortGMUControl";
-			this.ResumeLayout(false);
 		}
-		#endregion
 	}
 }

@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-
 namespace BradeVel.BaseClasses.EditDriver
 {
 	/// <summary>
@@ -34,7 +32,6 @@ namespace BradeVel.BaseClasses.EditDriver
 		private System.Windows.Forms.NumericUpDown udTxWait;
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.Button bnDefault;
-		private System.ComponentModel.IContainer components = null;
 
 		public PortLANControl()
 		{
@@ -50,18 +47,6 @@ namespace BradeVel.BaseClasses.EditDriver
 			m_TitleTbl[string.Format("[lan],{0}", "retry")] = label10.Text;
 			m_TitleTbl[string.Format("[lan],{0}", "txwait")] = label7.Text;
 			m_FooterTbl[string.Format("[lan],{0}", "txwait")] = label4.Text;
-		}
-
-		protected override void Dispose( bool disposing )
-		{
-			if( disposing )
-			{
-				if(components != null)
-				{
-					components.Dispose();
-				}
-			}
-			base.Dispose( disposing );
 		}
 
 		#region コンポーネント デザイナで生成されたコード
@@ -155,7 +140,7 @@ namespace BradeVel.BaseClasses.EditDriver
 			// 
 			resources.ApplyResources(this.bnDefault, "bnDefault");
 			this.bnDefault.Name = "bnDefault";
-			this.bnDefault.Click += new System.EventHandler(this.bnDefault_Click);
+			this.bnDefault.Click += new System.EventHandler(this.DefaultClick);
 			// 
 			// PortLANControl
 			// 
@@ -215,11 +200,6 @@ namespace BradeVel.BaseClasses.EditDriver
 		private void chAutoAlloc_CheckedChanged(object sender, System.EventArgs e)
 		{
 			udMyPort.Enabled = !chAutoAlloc.Checked;
-		}
-
-		private void bnDefault_Click(object sender, System.EventArgs e)
-		{
-			EventDefault();
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Windows.Forms;
 
 namespace BradeVel.BaseClasses.EditDriver
 {
@@ -49,7 +48,6 @@ namespace BradeVel.BaseClasses.EditDriver
 		private System.Windows.Forms.NumericUpDown udStation;
 		private System.Windows.Forms.Button bnDefault;
 		private VccControl m_VccControl;
-		private System.ComponentModel.IContainer components = null;
 
 		public PortSIOControl()
 		{
@@ -72,18 +70,6 @@ namespace BradeVel.BaseClasses.EditDriver
 			m_TitleTbl[string.Format("[sio],{0}", "retry")] = lbRetry.Text;
 			m_TitleTbl[string.Format("[sio],{0}", "txwait")] = lbTxWait.Text;
 			m_FooterTbl[string.Format("[sio],{0}", "txwait")] = lbTxWait1.Text;
-		}
-
-		protected override void Dispose( bool disposing )
-		{
-			if( disposing )
-			{
-				if(components != null)
-				{
-					components.Dispose();
-				}
-			}
-			base.Dispose( disposing );
 		}
 
 		#region コンポーネント デザイナで生成されたコード
@@ -343,7 +329,7 @@ namespace BradeVel.BaseClasses.EditDriver
 			// 
 			resources.ApplyResources(this.bnDefault, "bnDefault");
 			this.bnDefault.Name = "bnDefault";
-			this.bnDefault.Click += new System.EventHandler(this.bnDefault_Click);
+			this.bnDefault.Click += new System.EventHandler(this.DefaultClick);
 			// 
 			// PortSIOControl
 			// 
@@ -430,11 +416,6 @@ namespace BradeVel.BaseClasses.EditDriver
 			DDX_Text(bSave, "udRetry", string.Format("[sio],{0}", "retry"));
 			DDX_Text(bSave, "udTxWait", string.Format("[sio],{0}", "txwait"));
 			return 0;
-		}
-
-		private void bnDefault_Click(object sender, System.EventArgs e)
-		{
-			EventDefault();
 		}
 	}
 }

@@ -11,24 +11,11 @@ namespace BradeVel.BaseClasses.EditDriver
 	{
 		private System.Windows.Forms.GroupBox gpVccSet;
 		private System.Windows.Forms.Label lbVccComment;
-		private System.ComponentModel.IContainer components = null;
 
 		public VccControl()
 		{
 			// この呼び出しは、Windows.Forms のデザイナで必要
 			InitializeComponent();
-		}
-
-		protected override void Dispose( bool disposing )
-		{
-			if( disposing )
-			{
-				if(components != null)
-				{
-					components.Dispose();
-				}
-			}
-			base.Dispose( disposing );
 		}
 
 		#region コンポーネント デザイナで生成されたコード
