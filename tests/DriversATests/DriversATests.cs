@@ -4,6 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using BradeVel.BaseClasses.EditDriver;
 using Xunit;
+using static Tests.DriverPages;
 
 namespace Tests.DriversATests
 {
@@ -13,34 +14,6 @@ namespace Tests.DriversATests
 	/// </summary>
 	public class DriversATests
 	{
-		static uint s_id = 9000;
-
-		static DriverManager NewManager(string driver, out uint id)
-		{
-			id = s_id++;
-			var dm = new DriverManager();
-			Assert.Equal(0u, dm.Initialize(Path.Combine(TestBin.Dir, "Protocol")));
-			Assert.Equal(0u, dm.CreateDriver(id, driver));
-			return dm;
-		}
-
-		static T Get<T>(IDriverControl page, string name) where T : Control
-		{
-			return (T)((DriverControl)page.Control).ControlGet(name);
-		}
-
-		/// <summary>
-		/// The page on a shown form, as the host shows it.
-		/// </summary>
-		static Form Show(IDriverControl page)
-		{
-			var form = new Form();
-			form.Controls.Add(page.Control);
-			form.Show();
-			Application.DoEvents();
-			return form;
-		}
-
 		/// <summary>
 		/// Runs act on the next modal dialog the page opens (from a timer, while ShowDialog runs). A
 		/// failure in act closes the dialog and is thrown again when the using block ends.
@@ -81,20 +54,6 @@ namespace Tests.DriversATests
 			}
 		}
 
-		static T Find<T>(Form dlg, string name) where T : Control
-		{
-			return (T)dlg.Controls.Find(name, true)[0];
-		}
-
-		static void Edit(Control ctl, string value)
-		{
-			if (ctl is NumericUpDown) ((NumericUpDown)ctl).Value = decimal.Parse(value);
-			else if (ctl is ComboBox) ((ComboBox)ctl).SelectedItem = value;
-			else if (ctl is RadioButton) ((RadioButton)ctl).Checked = true;
-			else if (ctl is CheckBox) ((CheckBox)ctl).Checked = value == "1";
-			else ctl.Text = value;
-		}
-
 		/// <summary>
 		/// Every settings page the drivers' NewGUI offers opens; one value edited on it is stored
 		/// under its key by UpdateData(true) and the driver's summary reads it back. Rows without a
@@ -127,7 +86,7 @@ namespace Tests.DriversATests
 			string control, string value, string key, string stored, string summaryKey, string summaryPart)
 		{
 			uint id;
-			DriverManager dm = NewManager(driver, out id);
+			DriverManager dm = NewManager(driver, null, out id);
 			try
 			{
 				if (preset != null)
@@ -166,7 +125,7 @@ namespace Tests.DriversATests
 		public void DevicePageWritesTheAddressOnEnter(string driver, string group, string type, string number, string expected)
 		{
 			uint id;
-			DriverManager dm = NewManager(driver, out id);
+			DriverManager dm = NewManager(driver, null, out id);
 			try
 			{
 				IDriverControl page = dm.NewGUI(id, group);
@@ -198,7 +157,7 @@ namespace Tests.DriversATests
 		public void TelriniaLanOptionDialogStoresTheConnectionTable()
 		{
 			uint id;
-			DriverManager dm = NewManager("TELRINIA", out id);
+			DriverManager dm = NewManager("TELRINIA", null, out id);
 			try
 			{
 				IDriverControl page = dm.NewGUI(id, "guiportlan");
@@ -245,7 +204,7 @@ namespace Tests.DriversATests
 			string opt = Path.Combine(TestBin.Dir, "Protocol", "TELRINIA", "TELRINIA.opt");
 			File.WriteAllText(opt, "[SIO_COMMUNICATION]\r\nNoDoubleControl=1\r\n");
 			uint id;
-			DriverManager dm = NewManager("TELRINIA", out id);
+			DriverManager dm = NewManager("TELRINIA", null, out id);
 			try
 			{
 				dm[id, "[sio],machineaddr"] = "...20";
@@ -307,7 +266,7 @@ namespace Tests.DriversATests
 		public void GalbetoSignalPickerFillsTheAddress()
 		{
 			uint id;
-			DriverManager dm = NewManager("GALBETO", out id);
+			DriverManager dm = NewManager("GALBETO", null, out id);
 			try
 			{
 				IDriverControl page = dm.NewGUI(id, "guiworddevice");
@@ -345,7 +304,7 @@ namespace Tests.DriversATests
 		public void TalsarixMachinePageStoresTheIpAddressAndPort()
 		{
 			uint id;
-			DriverManager dm = NewManager("TALSARIX_HETH", out id);
+			DriverManager dm = NewManager("TALSARIX_HETH", null, out id);
 			try
 			{
 				IDriverControl page = dm.NewGUI(id, "guimachinelan");

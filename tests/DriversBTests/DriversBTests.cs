@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using BradeVel.BaseClasses.EditDriver;
 using Xunit;
+using static Tests.DriverPages;
 
 namespace Tests.DriversBTests
 {
@@ -16,8 +17,6 @@ namespace Tests.DriversBTests
 	/// </summary>
 	public class DriversBTests : IDisposable
 	{
-		static uint s_id = 11000;
-
 		// The dialog robot: while a test of this class runs, a thread watches for modal dialogs and
 		// answers each on its own thread with the next act queued by OnDialogs. A dialog with no
 		// act, or still open 10 s after its act, is closed and fails the test with its text.
@@ -122,42 +121,8 @@ namespace Tests.DriversBTests
 			dlg.Close();
 		}
 
-		/// <summary>
-		/// preset: "key=value;key=value" stored before a page opens. The native driver answers the
-		/// defaults of a driver's own node keys; the stand-in knows only the standard ones, and some
-		/// pages parse these keys on opening.
-		/// </summary>
-		static DriverManager NewManager(string driver, string preset, out uint id)
-		{
-			id = s_id++;
-			var dm = new DriverManager();
-			Assert.Equal(0u, dm.Initialize(Path.Combine(TestBin.Dir, "Protocol")));
-			Assert.Equal(0u, dm.CreateDriver(id, driver));
-			foreach (string kv in (preset ?? "").Split(';'))
-				if (kv.Length > 0)
-					dm[id, kv.Substring(0, kv.IndexOf('='))] = kv.Substring(kv.IndexOf('=') + 1);
-			return dm;
-		}
-
 		// The MOD_TELVABEX node keys its page parses on opening.
 		const string TelvabexNode = "[node],BitWtHR=0;[node],IECOdr=0;[node],DWOdr=0;[node],Adjust=0;[node],AdjustLen=0240;[node],CustomCnt=00";
-
-		static T Get<T>(IDriverControl page, string name) where T : Control
-		{
-			return (T)((DriverControl)page.Control).ControlGet(name);
-		}
-
-		/// <summary>
-		/// The page on a shown form, as the host shows it.
-		/// </summary>
-		static Form Show(IDriverControl page)
-		{
-			var form = new Form();
-			form.Controls.Add(page.Control);
-			form.Show();
-			Application.DoEvents();
-			return form;
-		}
 
 		/// <summary>
 		/// Queues the actions, one per modal dialog, for the dialogs the page opens in turn until
@@ -190,11 +155,6 @@ namespace Tests.DriversBTests
 			}
 		}
 
-		static T Find<T>(Form dlg, string name) where T : Control
-		{
-			return (T)dlg.Controls.Find(name, true)[0];
-		}
-
 		/// <summary>
 		/// The act that picks the file in the page's (Mono) file dialog and confirms it. The dialog
 		/// opens in the file's folder, not in the one Mono remembers for every process: Mono's
@@ -223,15 +183,6 @@ namespace Tests.DriversBTests
 		static object Field(object o, string name)
 		{
 			return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-		}
-
-		static void Edit(Control ctl, string value)
-		{
-			if (ctl is NumericUpDown) ((NumericUpDown)ctl).Value = decimal.Parse(value);
-			else if (ctl is ComboBox) ((ComboBox)ctl).SelectedItem = value;
-			else if (ctl is RadioButton) ((RadioButton)ctl).Checked = true;
-			else if (ctl is CheckBox) ((CheckBox)ctl).Checked = value == "1";
-			else ctl.Text = value;
 		}
 
 		/// <summary>

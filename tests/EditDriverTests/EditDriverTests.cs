@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using BradeVel.BaseClasses.EditDriver;
 using EditDriver;
 using Xunit;
+using static Tests.DriverPages;
 
 namespace Tests.EditDriverTests
 {
@@ -20,11 +21,6 @@ namespace Tests.EditDriverTests
 			Assert.Equal(0u, dm.Initialize(Path.Combine(TestBin.Dir, "Protocol")));
 			Assert.Equal(0u, dm.CreateDriver(id, "FTK_FBS"));
 			return dm;
-		}
-
-		static T Get<T>(IDriverControl page, string name) where T : Control
-		{
-			return (T)((DriverControl)page.Control).ControlGet(name);
 		}
 
 		[Fact]

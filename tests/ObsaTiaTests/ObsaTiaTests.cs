@@ -1,10 +1,12 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using APSTEnv;
 using ObsaTia.Class;
 using ObsaTia.Interface;
 using ObsaTia.Services;
+using Tests.DradeViaTests;
 using Xunit;
 
 namespace Tests.ObsaTiaTests
@@ -285,7 +287,7 @@ namespace Tests.ObsaTiaTests
 			string prw = Path.Combine(m_dir, "screen.prw");
 			File.WriteAllText(prw, "screen");
 			ProjectData tables = TableManager.NPJTables;
-			using (MessageWatcher watcher = new MessageWatcher())
+			using (DialogRobot watcher = AnswerMessages())
 			{
 				try
 				{
@@ -327,8 +329,8 @@ namespace Tests.ObsaTiaTests
 			ObsaTia.Class.Symbol.DuplicationRenamingAmountCheckWriter writer = new ObsaTia.Class.Symbol.DuplicationRenamingAmountCheckWriter(sheet.SymbolSheetID);
 			Assert.True(writer.Check());
 			string report = Path.Combine(m_dir, "report.csv");
-			using (new SaveDialogAnswerer(report))
-			using (new MessageWatcher())
+			using (AnswerSaveDialog(report))
+			using (AnswerMessages())
 				writer.OutPut();
 
 			string[] lines = File.ReadAllLines(report);
@@ -423,7 +425,7 @@ namespace Tests.ObsaTiaTests
 			T_Symbol first = AddSymbol(sheet.SymbolSheetID, "First", DataTypeNumber.WORD_UNSIGNED, "LS100", "2", 0);
 			T_Symbol next = AddSymbol(sheet.SymbolSheetID, "Next", DataTypeNumber.WORD_UNSIGNED, "LS102", "1", 1);
 
-			using (MessageWatcher watcher = new MessageWatcher()) {
+			using (DialogRobot watcher = AnswerMessages()) {
 			CopyManager cm = new CopyManager();
 			DataTable plcs = TableManager.NPJTables.ConnectPLC;
 			cm.SetClipboard("<npj>\r\n" + StationCopyLine(node.Row) + StationCopyLine(driver.Row)
@@ -461,105 +463,33 @@ namespace Tests.ObsaTiaTests
 			Assert.Empty(watcher.Messages);
 			}
 		}
-	}
 
-	/// <summary>
-	/// Answers the message boxes shown while it lives (the first button) and keeps their texts, so
-	/// a test can see what the code showed instead of waiting on a dialog.
-	/// </summary>
-	class MessageWatcher : IDisposable
-	{
-		readonly System.Windows.Forms.Timer m_timer = new System.Windows.Forms.Timer();
-		public readonly System.Collections.Generic.List<string> Messages = new System.Collections.Generic.List<string>();
-
-		public MessageWatcher()
+		/// <summary>
+		/// Answers the message boxes shown while it lives (the first button) and keeps their texts, so
+		/// a test can see what the code showed instead of waiting on a dialog.
+		/// </summary>
+		static DialogRobot AnswerMessages()
 		{
-			m_timer.Interval = 100;
-			// Only the dialog that opens from now on: windows other tests left open are not it.
-			var before = new System.Collections.Generic.List<System.Windows.Forms.Form>();
-			foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
-				before.Add(form);
-			m_timer.Tick += delegate
+			return new DialogRobot(f =>
 			{
-				foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
-				{
-					if (before.Contains(form))
-						continue;
-					if (!form.GetType().Name.Contains("MessageBox"))
-						continue;
-					var field = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-					Messages.Add(form.Text + ": " + (field == null ? "" : field.GetValue(form)));
-					foreach (System.Windows.Forms.Control control in form.Controls)
-						if (control is System.Windows.Forms.Button)
-						{
-							((System.Windows.Forms.Button)control).PerformClick();
-							return;
-						}
-				}
-			};
-			m_timer.Start();
+				if (DialogRobot.MessageText(f) == null) return false;
+				DialogRobot.All(f).OfType<System.Windows.Forms.Button>().First().PerformClick();
+				return true;
+			});
 		}
 
-		public void Dispose()
+		/// <summary>Answers the save-file dialog shown while it lives with the given file.</summary>
+		static DialogRobot AnswerSaveDialog(string path)
 		{
-			m_timer.Dispose();
-		}
-	}
-
-	/// <summary>
-	/// Answers the save-file dialog shown while it lives with the given file.
-	/// </summary>
-	class SaveDialogAnswerer : IDisposable
-	{
-		readonly System.Windows.Forms.Timer m_timer = new System.Windows.Forms.Timer();
-
-		static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control parent)
-		{
-			foreach (System.Windows.Forms.Control child in parent.Controls)
+			return new DialogRobot(f =>
 			{
-				yield return child;
-				foreach (System.Windows.Forms.Control grandchild in All(child))
-					yield return grandchild;
-			}
-		}
-
-		public SaveDialogAnswerer(string path)
-		{
-			m_timer.Interval = 100;
-			// Only the dialog that opens from now on: windows other tests left open are not it.
-			var before = new System.Collections.Generic.List<System.Windows.Forms.Form>();
-			foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
-				before.Add(form);
-			m_timer.Tick += delegate
-			{
-				foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
-				{
-					if (before.Contains(form))
-						continue;
-					System.Windows.Forms.ComboBox name = null;
-					System.Windows.Forms.Button save = null;
-					foreach (System.Windows.Forms.Control control in All(form))
-					{
-						if (control is System.Windows.Forms.ComboBox && ((System.Windows.Forms.ComboBox)control).DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown)
-							name = name ?? (System.Windows.Forms.ComboBox)control;
-						if (control is System.Windows.Forms.Button && control.Text.Replace("&", "") == "Save")
-							save = (System.Windows.Forms.Button)control;
-					}
-					if (name != null && save != null)
-					{
-						m_timer.Stop();
-						name.Text = path;
-						save.PerformClick();
-						return;
-					}
-				}
-			};
-			m_timer.Start();
-		}
-
-		public void Dispose()
-		{
-			m_timer.Dispose();
+				System.Windows.Forms.ComboBox name = DialogRobot.All(f).OfType<System.Windows.Forms.ComboBox>()
+					.FirstOrDefault(c => c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown);
+				if (name == null || !DialogRobot.Has(f, "Save")) return false;
+				name.Text = path;
+				DialogRobot.Press(f, "Save");
+				return true;
+			});
 		}
 	}
 }
