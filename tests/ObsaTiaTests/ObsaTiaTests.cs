@@ -276,7 +276,7 @@ namespace Tests.ObsaTiaTests
 		}
 
 		[Fact]
-		public void AScreenFileLinkedToAGPIsWatchedAndItsImportReportsTheReadersAnswer()
+		public void AScreenFileLinkedToAGPIsWatchedAndItsSymbolsAndDriverAreImported()
 		{
 			TableManager.OpenProjectData("", null);
 			T_NodeProperty gp = new T_NodeProperty();
@@ -284,8 +284,17 @@ namespace Tests.ObsaTiaTests
 			new T_ConnectDriver().AddNew(gp.NodeID);
 			T_NodeProperty other = new T_NodeProperty();
 			other.AddNewEx(NodeTypeNumberEx.EX_GP);
+			// The screen-file reader's own plain form: a record a line, fields split by tabs. One
+			// symbol is of a machine the file doesn't list (skipped), one has no number (an error).
 			string prw = Path.Combine(m_dir, "screen.prw");
-			File.WriteAllText(prw, "screen");
+			File.WriteAllLines(prw, new[] {
+				"node\t0\t0\t0\t0\t\t\t0",
+				"driver\tFTK_FBS\t\t\t0\t1\t0\t64\t0",
+				"plc\tPLC1\t\t0\t1\t0\t0",
+				"symbol\tStart\tM100\t1\t0\t1",
+				"symbol\tCount\tD200\t1\t0\t3",
+				"symbol\tElsewhere\tD300\t2\t0\t3",
+				"symbol\tBroken\tD400\tone\t0\t3" });
 			ProjectData tables = TableManager.NPJTables;
 			using (DialogRobot watcher = AnswerMessages())
 			{
@@ -295,17 +304,26 @@ namespace Tests.ObsaTiaTests
 					Assert.Equal(1, APSTManager.PRW.Count);
 					Assert.Equal(prw, APSTManager.PRW.GetFileName(0));
 
-					// The screen format can't be read here: the reader's error is shown and kept.
-					Assert.Equal(PRWIMPORTSTATE.PRWIMPORTSTATE_ERROR, APSTManager.PRW.ImportGPSymbol(theApp.MainForm,
+					Assert.Equal(PRWIMPORTSTATE.PRWIMPORTSTATE_NOERROR, APSTManager.PRW.ImportGPSymbol(theApp.MainForm,
 						gp.NodeID, prw, tables.NodeProperty, tables.ConnectDriver, tables.SymbolSheet, tables.Symbol, tables.UsedIDTable));
-					Assert.EndsWith("ERROR     ", gp.ImportDate);
-					Assert.Single(watcher.Messages);
+					Assert.EndsWith("OK        ", gp.ImportDate);
+					T_ConnectDriver driver = new T_ConnectDriver();
+					driver.SetRow(gp.NodeID, 0);
+					Assert.Equal("FTK_FBS", driver.ProtoclDriverDLLName);
+					Assert.Equal(64, driver.SeparateLimit);
+					string[] names = tables.Symbol.Rows.Cast<DataRow>().Select(r => new T_Symbol { Row = r }.SymbolName).ToArray();
+					Assert.Contains("Start", names);
+					Assert.Contains("Count", names);
+					Assert.DoesNotContain("Elsewhere", names);
+					Assert.Equal(new[] {
+						StringManager.GetString(SMK.ObsaTia_PrwImportManager_SkipSymbolMessage, 1),
+						StringManager.GetString(SMK.ObsaTia_PrwImportManager_InfomationMessage, 1, 2) }, watcher.Messages);
 
 					// A link to a file that isn't there is refused with a warning.
 					APSTManager.PRW.Add(other.NodeID, Path.Combine(m_dir, "none.prw"), theApp.MainForm);
 					Assert.Equal(1, APSTManager.PRW.Count);
 					Assert.EndsWith("ERROR     ", other.ImportDate);
-					Assert.Equal(2, watcher.Messages.Count);
+					Assert.Equal(3, watcher.Messages.Count);
 				}
 				finally
 				{
