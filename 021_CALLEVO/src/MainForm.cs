@@ -7,12 +7,15 @@ using APSTEnv;
 using NPJDb.Exceptions;
 using ObsaTia.Class;
 using ObsaTia.Services;
+using ObsaTia.Interface;
+using ObsaTia.Controls;
 using DradeVia.Interfaces;
 using DradeVia.Station;
 using DradeVia.Symbol;
 using DradeVia.Action;
 using CALLEVO.AdvanceMenu;
 using CALLEVO.Start;
+using CALLEVO.Start.Controls;
 using CALLEVO.Save;
 using CALLEVO.Transfer;
 using CALLEVO.Status;
@@ -20,8 +23,8 @@ using CALLEVO.Status;
 namespace CALLEVO
 {
 	/// <summary>
-	/// The main window: the step navigator on the left, the page of the chosen step beside it and
-	/// a footer with a progress bar. It owns the open project and the server runtime session.
+	/// The main window: a menu, the step navigator on the left, the page of the chosen step beside
+	/// it and a footer with a progress bar. It owns the open project and the server runtime session.
 	/// </summary>
 	public class MainForm : System.Windows.Forms.Form,
 		OpenNPJFrame, SaveNPJFrame, DeviceMonitorFrame, FormWithFooterProgressBar,
@@ -33,6 +36,22 @@ namespace CALLEVO
 		private StatusStrip ssFooter;
 		private ToolStripStatusLabel tslComment;
 		private ToolStripProgressBar tspProgress;
+		private MainMenu mmMain;
+		private MenuItem miFile;
+		private MenuItem miFileNew;
+		private MenuItem miFileOpen;
+		private MenuItem miFileHistory;
+		private MenuItem miFileExit;
+		private MenuItem miEdit;
+		private MenuItem miEditUndo;
+		private MenuItem miEditRedo;
+		private MenuItem miEditCut;
+		private MenuItem miEditCopy;
+		private MenuItem miEditPaste;
+		private MenuItem miConfigure;
+		private MenuItem miConfigureOption;
+		// Reads the recent files for File > History; it is never shown.
+		private RegistryListView lvRecentFiles = new RegistryListView();
 
 		private StartMain ucStart;
 		private StationMain ucStation;
@@ -72,9 +91,28 @@ namespace CALLEVO
 			this.ssFooter = new StatusStrip();
 			this.tslComment = new ToolStripStatusLabel();
 			this.tspProgress = new ToolStripProgressBar();
+			this.miFileNew = new MenuItem(StringManager.GetString(SMK.APST_MainMenu_FILE_NEW), new EventHandler(this.miFileNew_Click));
+			this.miFileOpen = new MenuItem(StringManager.GetString(SMK.APST_MainMenu_FILE_OPEN), new EventHandler(this.miFileOpen_Click));
+			this.miFileHistory = new MenuItem(StringManager.GetString(SMK.APST_MainMenu_FILE_HISTORY));
+			this.miFileExit = new MenuItem(StringManager.GetString(SMK.APST_MainMenu_FILE_EXIT), new EventHandler(this.miFileExit_Click));
+			this.miFile = new MenuItem(StringManager.GetString(SMK.APST_MainMenu_FILE),
+				new MenuItem[] { this.miFileNew, this.miFileOpen, this.miFileHistory, new MenuItem("-"), this.miFileExit });
+			this.miEditUndo = new MenuItem(StringManager.GetString(SMK.APST_MainMenu_EDIT_UNDO), new EventHandler(this.miEditUndo_Click));
+			this.miEditRedo = new MenuItem(StringManager.GetString(SMK.APST_MainMenu_EDIT_REDO), new EventHandler(this.miEditRedo_Click));
+			this.miEditCut = new MenuItem(StringManager.GetString(SMK.APST_MainMenu_EDIT_CUT), new EventHandler(this.miEditCut_Click));
+			this.miEditCopy = new MenuItem(StringManager.GetString(SMK.APST_MainMenu_EDIT_COPY), new EventHandler(this.miEditCopy_Click));
+			this.miEditPaste = new MenuItem(StringManager.GetString(SMK.APST_MainMenu_EDIT_PASTE), new EventHandler(this.miEditPaste_Click));
+			this.miEdit = new MenuItem(StringManager.GetString(SMK.APST_MainMenu_EDIT),
+				new MenuItem[] { this.miEditUndo, this.miEditRedo, new MenuItem("-"), this.miEditCut, this.miEditCopy, this.miEditPaste });
+			this.miConfigureOption = new MenuItem(StringManager.GetString(SMK.APST_MainMenu_CONFIGURE_OPTION), new EventHandler(this.miConfigureOption_Click));
+			this.miConfigure = new MenuItem(StringManager.GetString(SMK.APST_MainMenu_CONFIGURE), new MenuItem[] { this.miConfigureOption });
+			this.mmMain = new MainMenu(new MenuItem[] { this.miFile, this.miEdit, this.miConfigure });
 			this.SuspendLayout();
+			this.miFile.Popup += new EventHandler(this.miFile_Popup);
+			this.miEdit.Popup += new EventHandler(this.miEdit_Popup);
 			this.ucAdvanceMenu.Dock = DockStyle.Left;
 			this.ucAdvanceMenu.Name = "ucAdvanceMenu";
+			this.ucAdvanceMenu.BeforeChange += new BeforeChangeEventHandler(this.ucAdvanceMenu_BeforeChange);
 			this.ucAdvanceMenu.SelectedIndexChanged += new EventHandler(this.ucAdvanceMenu_SelectedIndexChanged);
 			this.tslComment.Name = "tslComment";
 			this.tslComment.Spring = true;
@@ -83,9 +121,10 @@ namespace CALLEVO
 			this.tspProgress.Visible = false;
 			this.ssFooter.Items.AddRange(new ToolStripItem[] { this.tslComment, this.tspProgress });
 			this.ssFooter.Name = "ssFooter";
-			this.ClientSize = new Size(1000, 680);
+			this.ClientSize = new Size(1272, 872);
 			this.Controls.Add(this.ucAdvanceMenu);
 			this.Controls.Add(this.ssFooter);
+			this.Menu = this.mmMain;
 			this.Name = "MainForm";
 			this.StartPosition = FormStartPosition.CenterScreen;
 			this.ResumeLayout(false);
@@ -102,7 +141,12 @@ namespace CALLEVO
 			ucStatus = new StatusMain();
 
 			ucStart.WizardExecute += new EventHandler(this.ucStart_WizardExecute);
+			ucStation.ExecFindNode += new EventHandler(this.ucStation_ExecFindNode);
+			ucStation.ChangedStation += new StationEventHandler(this.ucStation_ChangedStation);
+			ucStation.DeletedStation += new EventHandler(this.ucStation_DeletedStation);
+			ucStation.UndoStation += new EventHandler(this.ucStation_UndoStation);
 			ucAction.SaveExecRequest += new EventHandler(this.ucAction_SaveExecRequest);
+			ucAction.ActionAddCancel += new EventHandler(this.ucAction_ActionAddCancel);
 			ucSave.SymbolResetRequest += new EventHandler(this.ucSave_SymbolResetRequest);
 			ucSave.ReloadRequest += new EventHandler(this.ucSave_ReloadRequest);
 
@@ -148,6 +192,15 @@ namespace CALLEVO
 		private void ucAdvanceMenu_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			ShowPage(ucAdvanceMenu.ActiveMenu);
+		}
+
+		/// <summary>
+		/// The Node page is not left while its editor holds edits that are not registered.
+		/// </summary>
+		private void ucAdvanceMenu_BeforeChange(object sender, BeforeChangeEventArgs e)
+		{
+			if ((ADVANCENUMBER)e.NowTag == ADVANCENUMBER.STATION && !ucStation.CancelEditing)
+				e.Cancel = true;
 		}
 
 		/// <summary>
@@ -289,6 +342,126 @@ namespace CALLEVO
 		private void ucSave_ReloadRequest(object sender, EventArgs e)
 		{
 			ExportedReLoad();
+		}
+
+		private void ucStation_ExecFindNode(object sender, EventArgs e)
+		{
+			StationFindDialog dialog = new StationFindDialog();
+			dialog.NodeAdded += new EventHandler(this.StationFindDialog_NodeAdded);
+			dialog.ShowDialog(this);
+			dialog.Dispose();
+		}
+
+		private void StationFindDialog_NodeAdded(object sender, EventArgs e)
+		{
+			OnUpdateStation();
+		}
+
+		private void ucStation_ChangedStation(object sender, StationEventArgs e)
+		{
+			ucSymbol.ResetNodeText(e.Row);
+		}
+
+		private void ucStation_DeletedStation(object sender, EventArgs e)
+		{
+			ucSymbol.Reset();
+		}
+
+		private void ucStation_UndoStation(object sender, EventArgs e)
+		{
+			ucStation.Reset();
+		}
+
+		/// <summary>
+		/// A cancelled action wizard has undone the tables to where it began.
+		/// </summary>
+		private void ucAction_ActionAddCancel(object sender, EventArgs e)
+		{
+			ucAction.Reset();
+		}
+		#endregion
+
+		#region Menu
+		private void miFile_Popup(object sender, EventArgs e)
+		{
+			lvRecentFiles.Reset();
+			miFileHistory.MenuItems.Clear();
+			for (int i = 0; i < lvRecentFiles.Items.Count; i++)
+				miFileHistory.MenuItems.Add(lvRecentFiles.GetFullName(i), new EventHandler(this.miFileHistoryItem_Click));
+			miFileHistory.Enabled = miFileHistory.MenuItems.Count > 0;
+		}
+
+		private void miFileNew_Click(object sender, EventArgs e)
+		{
+			OpenNpj("", false);
+		}
+
+		private void miFileOpen_Click(object sender, EventArgs e)
+		{
+			using (OpenFileDialog dialog = new OpenFileDialog())
+			{
+				dialog.Filter = StringManager.GetString(SMK.NPJ_FILE_FILTER);
+				if (dialog.ShowDialog(this) == DialogResult.OK)
+					OpenNpj(dialog.FileName, true);
+			}
+		}
+
+		private void miFileHistoryItem_Click(object sender, EventArgs e)
+		{
+			OpenNpj(((MenuItem)sender).Text, true);
+		}
+
+		private void miFileExit_Click(object sender, EventArgs e)
+		{
+			Close();
+		}
+
+		/// <summary>
+		/// The edit commands of the page shown; null for a page without them.
+		/// </summary>
+		private IEditOperate EditPage
+		{
+			get { return Pages[(int)ucAdvanceMenu.ActiveMenu] as IEditOperate; }
+		}
+
+		private void miEdit_Popup(object sender, EventArgs e)
+		{
+			IEditOperate page = EditPage;
+			miEditUndo.Enabled = page != null && page.CanUndo();
+			miEditRedo.Enabled = page != null && page.CanRedo();
+			miEditCut.Enabled = page != null && page.CanCut();
+			miEditCopy.Enabled = page != null && page.CanCopy();
+			miEditPaste.Enabled = page != null && page.CanPaste();
+		}
+
+		private void miEditUndo_Click(object sender, EventArgs e)
+		{
+			EditPage.Undo();
+		}
+
+		private void miEditRedo_Click(object sender, EventArgs e)
+		{
+			EditPage.Redo();
+		}
+
+		private void miEditCut_Click(object sender, EventArgs e)
+		{
+			EditPage.Cut();
+		}
+
+		private void miEditCopy_Click(object sender, EventArgs e)
+		{
+			EditPage.Copy();
+		}
+
+		private void miEditPaste_Click(object sender, EventArgs e)
+		{
+			EditPage.Paste();
+		}
+
+		private void miConfigureOption_Click(object sender, EventArgs e)
+		{
+			new OptionForm().ShowDialog(this);
 		}
 		#endregion
 

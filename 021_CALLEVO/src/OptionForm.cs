@@ -219,11 +219,14 @@ namespace CALLEVO
             {
                 APSTEnv.APSTApplicationInfo.SetRTSymbolErrorChek(0);
             }
+			// Closed first: under Mono only closing a modal form enables its owner again.
+			this.Close();
 			this.Dispose();
 		}
 
 		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
+			this.Close();
 			this.Dispose();
 		}
 

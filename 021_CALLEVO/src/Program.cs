@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 
 namespace CALLEVO
@@ -12,7 +13,7 @@ namespace CALLEVO
 		[STAThread]
 		public static void Main(string[] args)
 		{
-			Application.Run(new MainForm(args.Length > 0 ? args[0] : ""));
+			Application.Run(new MainForm(args.Length > 0 ? Path.GetFullPath(args[0]) : ""));
 		}
 	}
 }

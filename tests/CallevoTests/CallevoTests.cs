@@ -95,6 +95,17 @@ namespace Tests.CallevoTests
 			return form.Controls.Cast<Control>().Single(c => c.Visible && c.Dock == DockStyle.Fill);
 		}
 
+		/// <summary>
+		/// A menu of the main window opened (so its items are enabled as they would be shown) and
+		/// the item named by its text key.
+		/// </summary>
+		static MenuItem Menu(Form form, APSTEnv.KeyString menu, APSTEnv.KeyString item)
+		{
+			MenuItem top = form.Menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == StringManager.GetString(menu));
+			typeof(MenuItem).GetMethod("OnPopup", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(top, new object[] { EventArgs.Empty });
+			return top.MenuItems.Cast<MenuItem>().Single(m => m.Text == StringManager.GetString(item));
+		}
+
 		static void Raise(Control control, string on)
 		{
 			typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EventArgs) }, null)
@@ -176,16 +187,16 @@ namespace Tests.CallevoTests
 			}
 
 			/// <summary>
-			/// Answers the save-file dialog (a DialogForm under Mono) with path.
+			/// Answers a file dialog (a DialogForm under Mono) with path and its button (Save, Open).
 			/// </summary>
-			public static void SaveAs(Form dialog, string path)
+			public static void ChooseFile(Form dialog, string path, string button)
 			{
 				List<Control> all = new List<Control>();
 				Action<Control> walk = null;
 				walk = c => { foreach (Control child in c.Controls) { all.Add(child); walk(child); } };
 				walk(dialog);
 				all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-				all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+				all.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
 			}
 
 			public void Dispose()
@@ -220,7 +231,7 @@ namespace Tests.CallevoTests
 			MainForm form = Start("");
 			Step(form, "rbeSave");
 			using (Dialogs dialogs = new Dialogs()
-				.On("DialogForm", d => Dialogs.SaveAs(d, path))
+				.On("DialogForm", d => Dialogs.ChooseFile(d, path, "Save"))
 				.On("HistoryInputDialog", d => { C<TextBox>(d, "txtComment").Text = "first cut"; C<Button>(d, "btnRegister").PerformClick(); }))
 			{
 				Assert.True(form.Save(true, true), string.Join(" | ", dialogs.Messages.Concat(dialogs.Stalled)));
@@ -239,6 +250,55 @@ namespace Tests.CallevoTests
 			Assert.Equal(path, APSTManager.NpjFile);
 			Assert.Equal("first cut", TableManager.NPJTables.NpjLog.Rows[TableManager.NPJTables.NpjLog.Rows.Count - 1][(int)NpjLogColumn.Commnet]);
 			Assert.Equal(path, C<TextBox>(Step(form, "rbeSave"), "txtFullPath").Text);
+		}
+
+		[Fact]
+		public void TheMenuOpensAProjectUndoesAndRedoesANodeAndSetsTheOptions()
+		{
+			string path = Path.Combine(m_dir, "menu.npx");
+			MainForm form = Start("");
+			SaveMain save = (SaveMain)Step(form, "rbeSave");
+			save.NPJFile = "menu.npx";
+			save.NPJFolder = m_dir;
+			C<Button>(form, "btnSave").PerformClick();
+
+			form = Start("");
+			using (new Dialogs().On("DialogForm", d => Dialogs.ChooseFile(d, path, "Open")))
+				Menu(form, APSTEnv.SMK.APST_MainMenu_FILE, APSTEnv.SMK.APST_MainMenu_FILE_OPEN).PerformClick();
+			Assert.Equal(path, APSTManager.NpjFile);
+			Control page = form.Controls.Cast<Control>().Single(c => c.Visible && c.Dock == DockStyle.Fill);
+			Assert.Equal("DradeVia.Station.StationMain", page.GetType().FullName);
+
+			TreeView tree = C<TreeView>(page, "ucStationTree");
+			Func<int> shown = () => tree.Nodes.Cast<TreeNode>().Sum(n => n.Nodes.Count);
+			using (new Dialogs().On("AddDialog", d => C<Button>(d, "btnRegister").PerformClick()))
+				C<Button>(page, "btnStationAdd").PerformClick();
+			Assert.Equal(1, TableManager.NPJTables.NodeProperty.Rows.Count);
+			Assert.Equal(1, shown());
+
+			MenuItem undo = Menu(form, APSTEnv.SMK.APST_MainMenu_EDIT, APSTEnv.SMK.APST_MainMenu_EDIT_UNDO);
+			Assert.True(undo.Enabled);
+			undo.PerformClick();
+			Assert.Equal(0, TableManager.NPJTables.NodeProperty.Rows.Count);
+			Assert.Equal(0, shown());
+			MenuItem redo = Menu(form, APSTEnv.SMK.APST_MainMenu_EDIT, APSTEnv.SMK.APST_MainMenu_EDIT_REDO);
+			Assert.True(redo.Enabled);
+			redo.PerformClick();
+			Assert.Equal(1, TableManager.NPJTables.NodeProperty.Rows.Count);
+			Assert.Equal(1, shown());
+
+			using (Dialogs dialogs = new Dialogs()
+				.On("OptionForm", d => C<RadioButton>(d, "rdNPXDiffTransferMode").Checked = true)
+				.On("MessageBox", d => Dialogs.Press(d, "OK"))
+				.On("OptionForm", d => C<Button>(d, "btnOK").PerformClick()))
+			{
+				Menu(form, APSTEnv.SMK.APST_MainMenu_CONFIGURE, APSTEnv.SMK.APST_MainMenu_CONFIGURE_OPTION).PerformClick();
+				Assert.Empty(dialogs.Stalled);
+			}
+			T_ProjectCommon common = new T_ProjectCommon();
+			common.SetRow();
+			Assert.True(common.NPXDiffTransferMode);
+			Assert.True(form.Enabled);
 		}
 
 		[Fact]
