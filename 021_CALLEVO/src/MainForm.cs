@@ -465,6 +465,16 @@ namespace CALLEVO
 		}
 		#endregion
 
+		/// <summary>
+		/// A linked screen file that changed while the user was away is imported on return.
+		/// </summary>
+		protected override void OnActivated(EventArgs e)
+		{
+			base.OnActivated(e);
+			if (ucStation != null && ucStation.IsImportPossible())
+				ucStation.ProjectImportStart();
+		}
+
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
 			base.OnFormClosing(e);

@@ -651,7 +651,7 @@ namespace ObsaTia.Class
 			{
 				return (PRWIMPORTSTATE.PRWIMPORTSTATE_CANCEL);
 			}
-			if (np.NodeType != (int)NodeTypeNumber.GP)
+			if (np.NodeType != (int)NodeTypeNumber.AGP)
 			{
 				return (PRWIMPORTSTATE.PRWIMPORTSTATE_CANCEL);
 			}
