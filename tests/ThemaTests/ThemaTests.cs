@@ -161,34 +161,49 @@ namespace Tests.ThemaTests
 			Assert.Equal("PLC1", cells[1, 1]);
 		}
 
-		[Fact]
-		public void TheRecipeWizardRegistersTheRecipeOfTheChosenKind()
+		/// <summary>
+		/// A wizard with the kind chosen on its first page. The CSV kind sends the node's values to
+		/// the action; the Excel kind is an Excel form action, which is sent the name of the trigger
+		/// that ran it.
+		/// </summary>
+		DialogRobot WalkKind<T>(string kind) where T : Form
 		{
-			using (DialogRobot robot = Walk(f =>
+			return Walk(f =>
 			{
-				if (!(f is DradeVia.Thema.RecipeTypeSelectDialog)) return false;
-				DialogRobot.Find<RadioButton>(f, "rbCsv").Checked = true;
+				if (!(f is T)) return false;
+				DialogRobot.Find<RadioButton>(f, kind).Checked = true;
 				DialogRobot.Press(f, "Next");
 				return true;
-			}))
+			});
+		}
+
+		[Theory]
+		[InlineData("rbCsv", "RecipeCSV", "Recipe.csv", "SrcDevice", "RecipeNumber")]
+		[InlineData("rbExcel", "ProExcelForm.ActionContent", "Recipe.xlt", "ConstData", "RecipeRequest")]
+		public void TheRecipeWizardRegistersTheRecipeOfTheChosenKind(string kind, string attachment, string template, string column, string data)
+		{
+			using (DialogRobot robot = WalkKind<DradeVia.Thema.RecipeTypeSelectDialog>(kind))
 			{
 				Assert.True(StartWizard("btnRecipe"));
 				Assert.Empty(robot.Messages);
 			}
-			DataRow command = AssertRegistered("TELRINIA", "#MEMLINK", "RecipeRequest", "RecipeCSV",
-				new[] { "RecipeNumber", "RecipeRequest" }, new string[0], "Recipe.csv");
-			Assert.Equal("RecipeNumber", command[(int)CommandListColumn.SrcDevice]);
+			DataRow command = AssertRegistered("TELRINIA", "#MEMLINK", "RecipeRequest", attachment,
+				new[] { "RecipeNumber", "RecipeRequest" }, new string[0], template);
+			Assert.Equal(data, command[column]);
 		}
 
-		[Fact]
-		public void TheLoggingWizardRegistersTheLog()
+		[Theory]
+		[InlineData("rbCsv", "LoggingCSV", "Logging.csv", "SrcDevice", "LoggingData")]
+		[InlineData("rbExcel", "ProExcelForm.ActionContent", "Logging.xlt", "ConstData", "Logging")]
+		public void TheLoggingWizardRegistersTheLogOfTheChosenKind(string kind, string attachment, string template, string column, string data)
 		{
-			using (DialogRobot robot = Walk())
+			using (DialogRobot robot = WalkKind<DradeVia.Thema.LoggingTypeSelectDialog>(kind))
 			{
 				Assert.True(StartWizard("btnLogging"));
 				Assert.Empty(robot.Messages);
 			}
-			AssertRegistered("TELRINIA", "#MEMLINK", "Logging", "LoggingCSV", new[] { "LoggingData" }, new string[0], "Logging.csv");
+			DataRow command = AssertRegistered("TELRINIA", "#MEMLINK", "Logging", attachment, new[] { "LoggingData" }, new string[0], template);
+			Assert.Equal(data, command[column]);
 			Assert.Equal(60, Row(TableManager.NPJTables.Trigger, "TriggerName = 'Logging'")[(int)TriggerColumn.n1_CyclicTime]);
 		}
 
