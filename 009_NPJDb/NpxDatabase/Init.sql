@@ -3,7 +3,11 @@
 -- stand-in in stubs/Jet). Tables are those of NPJ_Tables.table_names, columns in the order the callers
 -- index them by position (the *Column enums of ObsaTia); the declared types give the .NET column types:
 -- INT = Int32 (Jet Long), SMALLINT = Int16 (Integer), TINYINT = Byte, BIT = Boolean (Yes/No),
--- TEXT = String (Text/Memo), BLOB = Byte[] (OLE Object). An ID column is a Jet AutoNumber.
+-- TEXT(n) = String (Text of n characters, its DataColumn.MaxLength), TEXT = String (Memo), BLOB = Byte[]
+-- (OLE Object). An ID column is a Jet AutoNumber. Text is 255 long where the code names no other
+-- limit: 32 for the names it checks at 32 (node, PLC, symbol, trigger, action, data forward and cache
+-- names), 50 for an action's attachment (T_ActionContents.Name); the driver and machine settings,
+-- extension files, user fields and action parameters, which the code does not bound, are Memo.
 
 CREATE TABLE NodeProperty (
 	ID INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -14,8 +18,8 @@ CREATE TABLE NodeProperty (
 	LocalNumber SMALLINT,
 	Participation BIT,
 	NodeType TINYINT,
-	My TEXT,
-	ScreenData TEXT,
+	My TEXT(32),
+	ScreenData TEXT(255),
 	S100Date INT,
 	ScreenDataBuildNo INT,
 	S1Date INT,
@@ -24,8 +28,8 @@ CREATE TABLE NodeProperty (
 	OnlineUpdate BIT,
 	ScreenDataLink BIT,
 	SystemAreaMachineID INT,
-	SystemAreaDevice TEXT,
-	ImportDate TEXT,
+	SystemAreaDevice TEXT(255),
+	ImportDate TEXT(255),
 	InternalModel SMALLINT,
 	NodeTypeEx TINYINT,
 	TagData BLOB,
@@ -37,7 +41,7 @@ CREATE TABLE ConnectDriver (
 	NodeID INT,
 	ConnectNumber TINYINT,
 	ConnectDriverID TINYINT,
-	ProtoclDriverDLLName TEXT,
+	ProtoclDriverDLLName TEXT(255),
 	PortType SMALLINT,
 	ComNo SMALLINT,
 	EXTENDED_CHG_ASCI TINYINT,
@@ -53,10 +57,10 @@ CREATE TABLE ConnectPLC (
 	NodeID INT,
 	ConnectNumber TINYINT,
 	PLCID TINYINT,
-	MachineName TEXT,
+	MachineName TEXT(32),
 	MODEL INT,
 	MachineInfo TEXT,
-	MachineSummary TEXT
+	MachineSummary TEXT(255)
 );
 
 CREATE TABLE Symbol (
@@ -69,9 +73,9 @@ CREATE TABLE Symbol (
 	Straight SMALLINT,
 	LinkID INT,
 	Property SMALLINT,
-	Symbol TEXT,
-	Device TEXT,
-	DeviceCountEnd TEXT,
+	Symbol TEXT(32),
+	Device TEXT(255),
+	DeviceCountEnd TEXT(255),
 	SymbolCount SMALLINT,
 	DisplayColor INT,
 	UserDefinition TEXT
@@ -80,7 +84,7 @@ CREATE TABLE Symbol (
 CREATE TABLE SymbolSheet (
 	ID INTEGER PRIMARY KEY AUTOINCREMENT,
 	SymbolSheetID INT,
-	SymbolSheetName TEXT,
+	SymbolSheetName TEXT(255),
 	NodeID INT,
 	MachineID INT,
 	BuildInfo INT,
@@ -93,15 +97,15 @@ CREATE TABLE SymbolSheet (
 
 CREATE TABLE GlobalDefinition (
 	ID INTEGER PRIMARY KEY AUTOINCREMENT,
-	Definition TEXT,
+	Definition TEXT(255),
 	ConstValue INT,
-	Comment TEXT
+	Comment TEXT(255)
 );
 
 CREATE TABLE DeviceCashe (
 	ID INTEGER PRIMARY KEY AUTOINCREMENT,
 	CasheID INT,
-	CasheDevName TEXT,
+	CasheDevName TEXT(32),
 	StartTimming TINYINT,
 	EndControl BIT,
 	EndTime INT,
@@ -114,7 +118,7 @@ CREATE TABLE DeviceCasheRecord (
 	CasheID INT,
 	NodeID INT,
 	MachineID INT,
-	CasheDevName TEXT,
+	CasheDevName TEXT(255),
 	CasheSizeType TINYINT,
 	CasheCount SMALLINT,
 	CasheAppKind SMALLINT
@@ -123,7 +127,7 @@ CREATE TABLE DeviceCasheRecord (
 CREATE TABLE OrderList (
 	ID INTEGER PRIMARY KEY AUTOINCREMENT,
 	OrderID INT,
-	OrderName TEXT,
+	OrderName TEXT(32),
 	TriggerID INT,
 	OrderType TINYINT,
 	Sequence INT
@@ -132,19 +136,19 @@ CREATE TABLE OrderList (
 CREATE TABLE "Trigger" (
 	ID INTEGER PRIMARY KEY AUTOINCREMENT,
 	TriggerID INT,
-	TriggerName TEXT,
+	TriggerName TEXT(32),
 	NodeID INT,
 	FinishDevMachineID INT,
 	FinishDevType SMALLINT,
-	FinishDev TEXT,
+	FinishDev TEXT(255),
 	FinishDevData TINYINT,
 	FinishDevAutoOnOff BIT,
 	ResultDevMachineID INT,
-	ResultDev TEXT,
+	ResultDev TEXT(255),
 	ErrCodeDevMachineID INT,
-	ErrCodeDev TEXT,
+	ErrCodeDev TEXT(255),
 	ErrIPAdrDevMachineID INT,
-	ErrIPAdrDev TEXT,
+	ErrIPAdrDev TEXT(255),
 	HowToNodify TINYINT,
 	RetryCount SMALLINT,
 	RetryWaitTime INT,
@@ -159,13 +163,13 @@ CREATE TABLE "Trigger" (
 	n1_CyclicTime INT,
 	n1_Dev1MachineID INT,
 	n1_Dev1Type SMALLINT,
-	n1_Dev1 TEXT,
+	n1_Dev1 TEXT(255),
 	n1_Dev1AutoOnOff BIT,
 	n1_Comparison TINYINT,
 	n1_Dev2MachineID INT,
-	n1_Dev2 TEXT,
+	n1_Dev2 TEXT(255),
 	n1_ConstFlag BIT,
-	n1_ConstData TEXT,
+	n1_ConstData TEXT(255),
 	n1_ConnectNodeID INT,
 	n2_ConditionType TINYINT,
 	n2_StartTime_Hour TINYINT,
@@ -177,13 +181,13 @@ CREATE TABLE "Trigger" (
 	n2_CyclicTime INT,
 	n2_Dev1MachineID INT,
 	n2_Dev1Type SMALLINT,
-	n2_Dev1 TEXT,
+	n2_Dev1 TEXT(255),
 	n2_Dev1AutoOnOff BIT,
 	n2_Comparison TINYINT,
 	n2_Dev2MachineID INT,
-	n2_Dev2 TEXT,
+	n2_Dev2 TEXT(255),
 	n2_ConstFlag BIT,
-	n2_ConstData TEXT,
+	n2_ConstData TEXT(255),
 	n2_ConnectNodeID INT,
 	TransferTimeout INT
 );
@@ -195,27 +199,27 @@ CREATE TABLE CommandList (
 	Sequence INT,
 	SrcDeviceMachineID INT,
 	SrcDeviceType SMALLINT,
-	SrcDevice TEXT,
+	SrcDevice TEXT(255),
 	SrcSizeType TINYINT,
 	SrcSize SMALLINT,
 	ConstFlag BIT,
-	ConstData TEXT,
+	ConstData TEXT(255),
 	DestNodeID INT,
 	DestMachineID INT,
-	DestDevice TEXT,
+	DestDevice TEXT(255),
 	DestActionID INT,
 	DestDeviceType SMALLINT,
 	ConsumerFinFlag BIT,
 	ConsumerFinMachineID INT,
 	ConsumerFinDevType SMALLINT,
-	ConsumerFinDev TEXT
+	ConsumerFinDev TEXT(255)
 );
 
 CREATE TABLE ActionList (
 	ID INTEGER PRIMARY KEY AUTOINCREMENT,
 	ActionID INT,
-	ActionName TEXT,
-	AttachmentObject TEXT,
+	ActionName TEXT(32),
+	AttachmentObject TEXT(50),
 	ActionNo SMALLINT,
 	Parameter TEXT
 );
@@ -228,10 +232,10 @@ CREATE TABLE ProjectCommon (
 	FrameTime INT,
 	TCPIPTime INT,
 	PortNo SMALLINT,
-	NpjRemotePassword TEXT,
+	NpjRemotePassword TEXT(255),
 	ProjectFlags INT,
 	ProtoclTime2 INT,
-	NpjSavePassword TEXT,
+	NpjSavePassword TEXT(255),
 	NpjRevisionNumber INT,
 	BackUP BIT,
 	History BIT,
@@ -262,25 +266,25 @@ CREATE TABLE ProjectCommonComunication (
 CREATE TABLE NpjLog (
 	ID INTEGER PRIMARY KEY AUTOINCREMENT,
 	ReconizeID INT,
-	VerNPJ TEXT,
+	VerNPJ TEXT(255),
 	NPJBuildNumber INT,
-	Commnet TEXT,
-	Company TEXT,
-	Charged TEXT,
-	LogDate TEXT,
-	FileName TEXT,
-	FileFolder TEXT
+	Commnet TEXT(255),
+	Company TEXT(255),
+	Charged TEXT(255),
+	LogDate TEXT(255),
+	FileName TEXT(255),
+	FileFolder TEXT(255)
 );
 
 CREATE TABLE RelationDocument (
 	ID INTEGER PRIMARY KEY AUTOINCREMENT,
-	Relation TEXT,
-	FileFolder TEXT,
-	FileName TEXT
+	Relation TEXT(255),
+	FileFolder TEXT(255),
+	FileName TEXT(255)
 );
 
 CREATE TABLE VersionInfo (
-	Title TEXT,
+	Title TEXT(255),
 	Major TINYINT,
 	Minor TINYINT,
 	Provisional TINYINT,

@@ -169,9 +169,14 @@ namespace Jet.OleDb
 			catch (SqliteException e) { throw OleDbException.From(e); }
 		}
 
+		/// <summary>The MaxLength Jet's schema gives a Memo column.</summary>
+		private const int JetMemoLength = 536870910;
+
 		/// <summary>
 		/// A Jet AutoNumber is a 32-bit Long; SQLite's autoincrement key reads as a 64-bit integer, so
-		/// such a column gets Jet's type before any row is loaded.
+		/// such a column gets Jet's type before any row is loaded. A Text column's MaxLength is the
+		/// length its type declares (TEXT(n)), as SQLite's schema gives it; a text column declared
+		/// without one is a Memo, which SQLite gives int.MaxValue and Jet its Memo length.
 		/// </summary>
 		public DataTable FillSchema(DataTable dataTable, SchemaType schemaType)
 		{
@@ -185,6 +190,8 @@ namespace Jet.OleDb
 				{
 					if (column.AutoIncrement && column.DataType == typeof(long))
 						column.DataType = typeof(int);
+					else if (column.DataType == typeof(string) && column.MaxLength == int.MaxValue)
+						column.MaxLength = JetMemoLength;
 				}
 			}
 			return table;

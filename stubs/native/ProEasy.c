@@ -16,8 +16,10 @@
  *    the node's sheets): a device memory kept in the process, which the writes and reads share;
  *    backup data, which only a display unit on the network holds, there is none of;
  *  - what needs devices on a network, other programs or the maker's plug-ins answers that there
- *    is none here: node search finds no node, monitors cannot be started, no action attachment
- *    is installed, no system variable is defined;
+ *    is none here: node search finds no node, monitors cannot be started, no system variable
+ *    is defined;
+ *  - the action attachments: the kinds listed in ProEasyActions.txt beside this library (the
+ *    plug-ins are not here: a kind's parameter sheet confirms what it is handed);
  *  - the licence calls always answer "not registered".
  * Strings are UTF-16 (CharSet.Unicode) unless the declaration is Ansi (UTF-8 under Mono).
  */
@@ -925,28 +927,89 @@ BOOL IsSystemSymbolName(const wchar16 *sheet, const wchar16 *name, short *appKin
 	return 0;
 }
 
-unsigned int GetAttachmentCountW(void) { return 0; }
+/* The action kinds of ProEasyActions.txt beside this library, in its order. */
+typedef struct { wchar16 object[257]; wchar16 title[257]; int32_t legacy; uint32_t flags; } AttachmentInfoW;
+static AttachmentInfoW *attachments;
+static int attachment_count = -1;
 
-unsigned int GetAttachmentInfoW(unsigned int index, void *info)
+static void load_attachments(void)
 {
-	(void)index, (void)info;
-	return ERR_NO_ATTACHMENT;
+	char path[PATH_MAX], line[1024], name[257], title[257];
+	int legacy;
+	unsigned int flags;
+	int count = 0;
+	pthread_mutex_lock(&lock);
+	if (attachment_count >= 0) {
+		pthread_mutex_unlock(&lock);
+		return;
+	}
+	snprintf(path, sizeof path, "%s/ProEasyActions.txt", install_dir());
+	FILE *f = fopen(path, "r");
+	while (f && fgets(line, sizeof line, f))
+		if (line[0] != '#' && sscanf(line, "%256[^\t]\t%d\t%x\t%256[^\t\r\n]", name, &legacy, &flags, title) == 4) {
+			attachments = realloc(attachments, sizeof(AttachmentInfoW) * (count + 1));
+			AttachmentInfoW *a = &attachments[count++];
+			u8to16(name, a->object, 257);
+			u8to16(title, a->title, 257);
+			a->legacy = legacy;
+			a->flags = flags;
+		}
+	if (f)
+		fclose(f);
+	attachment_count = count;
+	pthread_mutex_unlock(&lock);
 }
 
+static int find_attachment(const wchar16 *object)
+{
+	load_attachments();
+	for (int i = 0; object && i < attachment_count; i++)
+		if (u16len(object) == u16len(attachments[i].object) &&
+		    memcmp(object, attachments[i].object, u16len(object) * sizeof(wchar16)) == 0)
+			return i;
+	return -1;
+}
+
+unsigned int GetAttachmentCountW(void)
+{
+	load_attachments();
+	return (unsigned int)attachment_count;
+}
+
+unsigned int GetAttachmentInfoW(unsigned int index, AttachmentInfoW *info)
+{
+	load_attachments();
+	if (index >= (unsigned int)attachment_count)
+		return ERR_NO_ATTACHMENT;
+	*info = attachments[index];
+	return 0;
+}
+
+/* The kind's own parameter sheet is not here: the name and parameter handed in are confirmed
+ * unchanged (0, as the sheet's OK). The caller sizes outName to the action-name column's length
+ * and a terminator, which the name handed in fits. */
 unsigned int ActionParameterSheetW(const wchar16 *object, const wchar16 *inName, wchar16 *outName,
 				   const wchar16 *inParam, wchar16 **outParam, uint16_t *appKind)
 {
-	(void)object, (void)inName, (void)outName, (void)inParam, (void)appKind;
+	(void)appKind;
 	*outParam = NULL;
-	return ERR_NO_ATTACHMENT;
+	if (find_attachment(object) < 0)
+		return ERR_NO_ATTACHMENT;
+	copy16(outName, inName, u16len(inName) + 1);
+	*outParam = calloc(u16len(inParam) + 1, sizeof(wchar16));
+	copy16(*outParam, inParam, u16len(inParam) + 1);
+	return 0;
 }
 
 void FreeActionParameterWorkW(void *param) { free(param); }
 
+/* The title written for an action: its parameter (the caller's buffer holds 1024 characters). */
 unsigned int GetWriteTitleW(const wchar16 *object, const wchar16 *param, wchar16 *title)
 {
-	(void)object, (void)param, (void)title;
-	return ERR_NO_ATTACHMENT;
+	if (find_attachment(object) < 0)
+		return ERR_NO_ATTACHMENT;
+	copy16(title, param, 1025);
+	return 0;
 }
 
 /* ------------------------------------------------------------------ other programs, devices, licence */

@@ -151,12 +151,12 @@ namespace Tests.DradeViaTests
 			Assert.Equal(T_Trigger.CONDITION_DEVICE_UP_EDGE, trigger.n2_ConditionType);
 			Assert.Equal("USER100", trigger.n2_Dev1);
 
-			// The runtime stand-in offers no action contents (attachments), so the action is one
-			// the project already holds; the action page gives it the trigger and its execution node.
+			// An action the project already holds; the action page gives it the trigger and its
+			// execution node.
 			T_ActionList action = new T_ActionList();
 			action.AddNew();
 			action.ActionName = "Report";
-			action.AttachmentObject = "ExcelReport";
+			action.AttachmentObject = "SendMail";
 			m_host.Action.Reset();
 			tree.SetSelectedID(DradeVia.Action.ActionTopNode.Action, action.ActionID);
 			using (new DialogRobot(f =>
@@ -189,6 +189,63 @@ namespace Tests.DradeViaTests
 			ListView sequence = DialogRobot.Find<ListView>(m_host.Action, "lvSequence");
 			Assert.Equal("Report", sequence.Items[0].Text);
 			Assert.Equal(pc.My + ".Report", sequence.Items[0].SubItems[3].Text);
+		}
+
+		/// <summary>
+		/// Add on the Action branch of the action page: the kind is picked in the list of the
+		/// runtime's action kinds, its parameter sheet confirmed, and the action gets its name,
+		/// trigger, data and execution node.
+		/// </summary>
+		[Fact]
+		public void AnActionOfAKindIsAddedWithItsNameTriggerAndExecutionNode()
+		{
+			T_NodeProperty pc = new T_NodeProperty();
+			pc.AddNewEx(NodeTypeNumberEx.EX_ProServerEX);
+			T_Trigger trigger = new T_Trigger();
+			trigger.AddNew();
+			trigger.TriggerName = "Alarm";
+			m_host.ShowPage("rbeAction");
+			TreeView tree = DialogRobot.Find<TreeView>(m_host.Action, "ucActionTreeView");
+			tree.SelectedNode = tree.Nodes[(int)DradeVia.Action.ActionTopNode.Action];
+			ListView kinds = DialogRobot.Find<ListView>(m_host.Action, "lvAction");
+			kinds.FindItemWithText("Send mail").Selected = true;
+			using (new DialogRobot(f =>
+			{
+				if (DialogRobot.MessageText(f) != null)
+				{
+					DialogRobot.Press(f, "OK");
+					return true;
+				}
+				if (f is DradeVia.Action.ActionParamDialog)
+				{
+					DialogRobot.Find<TextBox>(f, "txtActionName").Text = "Mail1";
+					DialogRobot.Press(f, "Param");
+				}
+				else if (f is DradeVia.Action.ActionTriggerDialog)
+					DialogRobot.Choose(DialogRobot.Find<ComboBox>(f, "cbTrigger"), 0);
+				else if (f is DradeVia.Action.ActionDataDialog)
+				{
+					DialogRobot.Find<RadioButton>(f, "rbFix").PerformClick();
+					DialogRobot.Find<TextBox>(f, "txtFixValue").Text = "5";
+				}
+				else if (f is DradeVia.Action.ActionExecNodeDialog)
+				{
+					DialogRobot.Choose(DialogRobot.Find<ComboBox>(f, "cbNode"), 0);
+					DialogRobot.Press(f, "Finish");
+					return true;
+				}
+				else
+					return false;
+				DialogRobot.Press(f, "Next");
+				return true;
+			}))
+				DialogRobot.Find<Button>(m_host.Action, "btnAdd").PerformClick();
+			T_ActionList action = new T_ActionList { Row = Assert.Single(TableManager.NPJTables.ActionList.Select()) };
+			Assert.Equal(new[] { "Mail1", "SendMail" }, new[] { action.ActionName, action.AttachmentObject });
+			T_OrderList order = new T_OrderList { Row = Assert.Single(TableManager.NPJTables.OrderList.Select()) };
+			Assert.Equal(new object[] { "Mail1", trigger.TriggerID }, new object[] { order.OrderName, order.TriggerID });
+			T_CommandList command = new T_CommandList { Row = Assert.Single(TableManager.NPJTables.CommandList.Select()) };
+			Assert.Equal(new object[] { order.OrderID, action.ActionID, pc.NodeID }, new object[] { command.OrderID, command.DestActionID, command.DestNodeID });
 		}
 
 		[Fact]

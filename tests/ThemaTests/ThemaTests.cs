@@ -149,7 +149,7 @@ namespace Tests.ThemaTests
 				Assert.Empty(robot.Messages);
 			}
 			string driver = (string)TableManager.WorkTables.AGPPLCList.Rows[0][(int)PLCListColumn.DllName];
-			DataRow command = AssertRegistered(driver, "PLC1", "DailyReport", "ExcelReport",
+			DataRow command = AssertRegistered(driver, "PLC1", "DailyReport", "ProExcelForm.ActionContent",
 				new[] { "ProductionCount" }, new[] { "ReportNumber" }, "Report.xlt");
 			Assert.Equal((byte)2, Row(TableManager.NPJTables.Trigger, "TriggerName = 'DailyReport'")[(int)TriggerColumn.n1_ConditionType]);
 			Assert.Equal("DailyReport", command["ConstData"]);

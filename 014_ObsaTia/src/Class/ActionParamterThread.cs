@@ -47,7 +47,7 @@ namespace ObsaTia.Class
 			m_ret = LibWrap.ActionParameterSheetW(m_sAttachmentObject, m_sActionName, builder, m_sParameter, out IntPtrParameter, ref m_wDataType);
 			m_sActionName = builder.ToString();
 
-            m_sParameter = Marshal.PtrToStringAuto(IntPtrParameter);
+            m_sParameter = Marshal.PtrToStringUni(IntPtrParameter);
 			// The native parameter buffer is released only after its text has been copied into a
 			// managed string.
 			LibWrap.FreeActionParameterWorkW(IntPtrParameter);

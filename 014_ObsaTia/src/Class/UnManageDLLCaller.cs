@@ -904,7 +904,7 @@ namespace ObsaTia.Class
                 ActionName = sbActionName.ToString();
                 // The native buffer is copied into a managed string first and then freed with the
                 // library's own release call. Reversing these two steps would read freed memory.
-                Parameter = Marshal.PtrToStringAuto(pcParam);
+                Parameter = Marshal.PtrToStringUni(pcParam);
                 LibWrap.FreeActionParameterWorkW(pcParam);
             }
 
