@@ -705,7 +705,7 @@ namespace DradeVia.Action
 						// A GP node offers no second condition, so the logical expression is
 						// pinned to NOT_USE and written back to the row, and the second tab is
 						// hidden.
-						cbLogicalExpression.SelectedValue = LogicalExpNumber.NOT_USE;
+						cbLogicalExpression.SelectedValue = (byte)LogicalExpNumber.NOT_USE;
 						cbLogicalExpression.Enabled = false; // 他の選択枝が無いため
 						// The value is read back from the combo rather than from the constant so
 						// the row holds the same byte the combo reports.
@@ -885,7 +885,7 @@ namespace DradeVia.Action
 							ucTriggerEditor2.GPTypeLayout = true;
 
 							// GPはLogicalExpressionが常に0
-							cbLogicalExpression.SelectedValue = LogicalExpNumber.NOT_USE;
+							cbLogicalExpression.SelectedValue = (byte)LogicalExpNumber.NOT_USE;
 							cbLogicalExpression.Enabled = false; // 他の選択枝は無し
 							m_db.LogicalExpression = (byte)LogicalExpNumber.NOT_USE;
 
