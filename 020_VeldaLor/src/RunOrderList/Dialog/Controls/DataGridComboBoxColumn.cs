@@ -504,6 +504,13 @@ namespace VeldaLor.RunOrderList.Dialog.Controls
 				}
 			}
 
+			// A pick on the grid's new-row line needs its row: Windows' grid adds it as the edit starts,
+			// Mono's only when the line becomes the current cell, so a line current from the start has
+			// none yet. It is added before the edit starts, as the grid commits the cell when it adds.
+			if (sender != null && m_intRowNumber >= m_cmSource.Count)
+			{
+				m_cmSource.AddNew();
+			}
 			m_bEditing					= true;
 			if (sender != null)
 			{
