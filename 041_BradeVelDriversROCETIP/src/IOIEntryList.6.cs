@@ -336,10 +336,11 @@ namespace BradeVel.Drivers.ROC_ETIP
                 // controller scope. Program n (starting at 1) sits at combo index n+1.
                 if (this.cmbScope.SelectedIndex <= 1)
                 {
-                    this.lbEntryList.Items.Add("Controller");
                     // Scope headers use the key "<scope>!!!", with the scope number in decimal, so
                     // int.Parse can read it back on double-click. Tag keys never contain "!!!".
+                    // The key goes in before its line: the list may draw the line at once.
                     this.m_ListTag.Add("0!!!");
+                    this.lbEntryList.Items.Add("Controller");
                     tagList = CreateTagNode(0, strFilter);
                     if (tagList.Count > 0)
                     {
@@ -358,8 +359,8 @@ namespace BradeVel.Drivers.ROC_ETIP
                     {
                         if (bAllFilter || cmbScope.SelectedIndex - 1 == ePrg)
                         {
-                            this.lbEntryList.Items.Add("PRG:" + prgName);
                             this.m_ListTag.Add(String.Format("{0}!!!", ePrg));
+                            this.lbEntryList.Items.Add("PRG:" + prgName);
                             tagList = CreateTagNode(ePrg, strFilter);
                             if (tagList.Count > 0)
                             {

@@ -8,7 +8,7 @@
  *    beside this library, and the runtime's own ">PS" and ">AGP" device sets;
  *  - the device-address calls: a device is a device-type prefix and a decimal address, over
  *    the per-driver type lists in ProEasyDevices.txt beside this library (no station or member
- *    parts: no driver list declares any);
+ *    parts: no driver list declares any), and the tag paths of a connect point with tag data;
  *  - the server runtime: the project it loads is remembered in a state file in the temporary
  *    folder, and the project questions are answered from that project file (an SQLite file, read
  *    through the system's libsqlite3); with nothing loaded it is "not running";
@@ -40,6 +40,7 @@
 #include <netinet/in.h>
 #include <pthread.h>
 #include <sys/stat.h>
+#include <regex.h>
 #include "winstr.h"
 #include "errors.h"
 
@@ -477,6 +478,7 @@ typedef struct {
 	int32_t m_iExtFileID;
 	uint16_t m_wModel;
 	uint8_t m_bCalledByXXX, m_bDummy;
+	int32_t m_iTagFileID;
 } PDrvConPoint;
 
 typedef struct { char driver[64]; int code; wchar16 prefix[16]; } DevType;
@@ -556,6 +558,34 @@ static int parse_dev(unsigned int h, const wchar16 *dev, Dev *out)
 	return 0;
 }
 
+/* Whether the cache entry holds data. */
+static int holds_data(int kind, uint8_t by, int id)
+{
+	Entry **e = id ? find_entry(kind, by, id) : NULL;
+	return e && ((CfgHeader *)(*e)->image)->ul_FileSize > sizeof(CfgHeader);
+}
+
+/* A tag of the connect point's tag data: its extension file or its node's tag file holds data
+ * (a tag driver's tag database), and dev is a tag path in the grammar the driver stand-in takes
+ * (DriverStub TagPath). */
+static int is_tag(PDrvConPoint *cp, const wchar16 *dev)
+{
+	static regex_t re;
+	static int compiled;
+	pthread_mutex_lock(&lock);
+	int data = cp && (holds_data(EXT_FILE, cp->m_bCalledByXXX, cp->m_iExtFileID) ||
+			  holds_data(TAG_FILE, cp->m_bCalledByXXX, cp->m_iTagFileID));
+	if (!compiled)
+		compiled = regcomp(&re, "^[A-Za-z_][A-Za-z0-9_:]*(\\[[0-9]+(,[0-9]+){0,2}\\])?"
+				   "(\\.([A-Za-z_][A-Za-z0-9_]*(\\[[0-9]+(,[0-9]+){0,2}\\])?|[0-9]+))*$",
+				   REG_EXTENDED | REG_NOSUB) ? -1 : 1;
+	pthread_mutex_unlock(&lock);
+	char *s = data && compiled == 1 ? u16to8(dev) : NULL;
+	int ok = s && u16len(dev) < 257 && regexec(&re, s, 0, NULL, 0) == 0;
+	free(s);
+	return ok;
+}
+
 /* Writes the device: a prefix ending in a digit keeps the address digits' width. */
 static unsigned int format_dev(const Dev *d, wchar16 *out, size_t cap)
 {
@@ -594,15 +624,18 @@ static unsigned long addresses(int type, uint16_t appKind, unsigned long count)
 BOOL IsDeviceStringExW(unsigned int h, PDrvConPoint *cp, uint16_t appKind, const wchar16 *dev)
 {
 	Dev d;
-	(void)cp, (void)appKind;
-	return parse_dev(h, dev, &d);
+	(void)appKind;
+	return parse_dev(h, dev, &d) || is_tag(cp, dev);
 }
 
+/* A tag is written as it is. */
 BOOL FairDeviceStringExW(unsigned int h, PDrvConPoint *cp, uint16_t appKind, const wchar16 *dev, wchar16 *out)
 {
 	Dev d;
-	(void)cp, (void)appKind;
-	return parse_dev(h, dev, &d) && format_dev(&d, out, 257) == 0;
+	(void)appKind;
+	if (!parse_dev(h, dev, &d))
+		return is_tag(cp, dev) && (copy16(out, dev, 257), 1);
+	return format_dev(&d, out, 257) == 0;
 }
 
 unsigned int PS4_SplitDevAddrW(unsigned int h, PDrvConPoint *cp, uint16_t appKind, const wchar16 *dev,
@@ -762,13 +795,18 @@ unsigned int GetNextDeviceListExW(unsigned int h, PDrvConPoint *cp, uint16_t app
 }
 
 /* The internal model of a device: its read size (0x0100 one point for a bit device, 0x0300 one
- * word for a word device, see 014 TdaAT_ReadSize) and its type code. */
+ * word for a word device, see 014 TdaAT_ReadSize) and its type code; a tag has no type code and
+ * is read as words. */
 unsigned int GetATHeaderW(unsigned int h, PDrvConPoint *cp, const wchar16 *dev, uint16_t *model, BOOL checkPair)
 {
 	Dev d;
-	(void)cp, (void)checkPair;
-	if (!parse_dev(h, dev, &d))
-		return ERR_BAD_DEVICE;
+	(void)checkPair;
+	if (!parse_dev(h, dev, &d)) {
+		if (!is_tag(cp, dev))
+			return ERR_BAD_DEVICE;
+		*model = 0x0300;
+		return 0;
+	}
 	*model = (uint16_t)((is_bit(d.type) ? 0x0100 : 0x0300) | (types[d.type].code & 0xFF));
 	return 0;
 }

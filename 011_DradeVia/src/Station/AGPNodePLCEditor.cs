@@ -798,6 +798,13 @@ namespace DradeVia.Station
 		{
 			if (m_db.Row != null)
 			{
+				// The active control leaves the pages before they go: under Mono, removing the page
+				// that holds it enters the tab control while its selected index still names a
+				// removed page, and the tab control throws.
+				if (tabCtrAGP.Contains(ActiveControl))
+				{
+					tabCtrAGP.Focus();
+				}
 				tabCtrAGP.Controls.Clear();
 				DataRow[] rows = StationProperty.SelectConnectDriver(m_db.NodeID, sp.m_PropertyWork.m_tConnectDriver);
 				int i;

@@ -1140,10 +1140,24 @@ namespace DradeVia.Station
 		private void PLCSummaryButton_Click(object sender, System.EventArgs e)
 		{
             int rowIndex = this.dgdPLC.CurrentRowIndex;
+            if (sender == this.dgdPLC)
+            {
+                // A left click on the grid counts on a summary cell of an existing row, and names
+                // that row itself.
+                MouseEventArgs me = (MouseEventArgs)e;
+                DataGrid.HitTestInfo hit = this.dgdPLC.HitTest(me.X, me.Y);
+                if (me.Button != MouseButtons.Left || hit.Type != DataGrid.HitTestType.Cell
+                    || hit.Row >= this.dvPLC.Count
+                    || this.dgtsPLC.GridColumnStyles[hit.Column] != this.dgtbcSummary)
+                {
+                    return;
+                }
+                rowIndex = hit.Row;
+            }
 
             // Ignores a re-entry on the same row within the span held by SummaryEntryChecker, so
-            // that entering the cell and then clicking it, or clicking it twice, opens the machine
-            // dialog only once; Touch at the end restarts the span for this row.
+            // that clicking the cell twice opens the machine dialog only once; Touch at the end
+            // restarts the span for this row.
             if (!this.SummaryEntryChecker.Check(400000, rowIndex))
             {
                 //マウスで連続クリックしたときに繰り返して仕様を表示させない
@@ -1627,9 +1641,11 @@ namespace DradeVia.Station
 				//InfoName(Summary)に関してPLC選択メニューの表示のみ許可
 				dgtbcSummary.TextBox.KeyPress += new KeyPressEventHandler(Summary_KeyPress);
 				dgtbcSummary.TextBox.KeyDown  += new KeyEventHandler(Summary_KeyDown);
-				// Entering the summary cell and clicking it both open the machine dialog; the
-				// SummaryEntryChecker guard keeps one gesture to one dialog.
-				dgtbcSummary.TextBox.Enter += new EventHandler(PLCSummaryButton_Click);
+				// A click on the summary cell opens the machine dialog: on the grid, or on the cell's
+				// text box while it is shown. Entering the text box is no trigger: under Mono the grid
+				// may not move into the cell, and focus coming back after the dialog enters it again.
+				// The SummaryEntryChecker guard keeps one gesture to one dialog.
+				dgdPLC.MouseUp += new MouseEventHandler(PLCSummaryButton_Click);
 				dgtbcSummary.TextBox.Click += new EventHandler(PLCSummaryButton_Click);
 
                 m_RegistTopPLC.m_IsMtoM    = false;
