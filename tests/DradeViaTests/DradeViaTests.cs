@@ -192,6 +192,44 @@ namespace Tests.DradeViaTests
 		}
 
 		[Fact]
+		public void TheSecondConditionIsStoredAndShownOnItsNode()
+		{
+			T_NodeProperty pc1 = new T_NodeProperty(), pc2 = new T_NodeProperty();
+			pc1.AddNewEx(NodeTypeNumberEx.EX_ProServerEX);
+			pc2.AddNewEx(NodeTypeNumberEx.EX_ProServerEX);
+			m_host.ShowPage("rbeAction");
+			DradeVia.Action.Controls.ActionTreeView tree = DialogRobot.Find<DradeVia.Action.Controls.ActionTreeView>(m_host.Action, "ucActionTreeView");
+			tree.SelectedNode = tree.Nodes[(int)DradeVia.Action.ActionTopNode.Trigger];
+			using (new DialogRobot(f =>
+			{
+				if (!(f is DradeVia.Action.TriggerEditDialog)) return false;
+				DialogRobot.Find<RadioButton>(DialogRobot.Find<DradeVia.Action.Controls.TriggerEditor>(f, "ucTriggerEditor1"), "rbePowerOn").PerformClick();
+				DialogRobot.Choose(DialogRobot.Find<ComboBox>(f, "cbLogicalExpression"), 1);
+				DradeVia.Action.Controls.TriggerEditor two = DialogRobot.Find<DradeVia.Action.Controls.TriggerEditor>(f, "ucTriggerEditor2");
+				DialogRobot.Find<RadioButton>(two, "rbeNodeDisconnect").PerformClick();
+				DialogRobot.Choose(two.ConnectNode, two.ConnectNode.FindStringExact(pc2.My));
+				DialogRobot.Press(f, "OK");
+				return true;
+			}))
+				DialogRobot.Find<Button>(m_host.Action, "btnAdd").PerformClick();
+			T_Trigger trigger = new T_Trigger { Row = TableManager.NPJTables.Trigger.Rows[0] };
+			Assert.Equal(pc2.NodeID, trigger.n2_ConnectNodeID);
+			Assert.Contains(pc2.My, trigger.ConditionString2);
+
+			string shown = null;
+			tree.SetSelectedID(DradeVia.Action.ActionTopNode.Trigger, trigger.TriggerID);
+			using (new DialogRobot(f =>
+			{
+				if (!(f is DradeVia.Action.TriggerEditDialog)) return false;
+				shown = DialogRobot.Find<DradeVia.Action.Controls.TriggerEditor>(f, "ucTriggerEditor2").ConnectNode.Text;
+				DialogRobot.Press(f, "Cancel");
+				return true;
+			}))
+				DialogRobot.Find<Button>(DialogRobot.Find<Control>(m_host.Action, "ucMenuBox"), "btnEdit").PerformClick();
+			Assert.Equal(pc2.My, shown);
+		}
+
+		[Fact]
 		public void TheNodeSearchReportsThatNoNodeAnswers()
 		{
 			string none = Messages.GetString(MMK.FIND_NODE_MESSAGE, "0", "0");
@@ -394,6 +432,48 @@ namespace Tests.DradeViaTests
 			string report = File.ReadAllText(csv);
 			File.Delete(csv);
 			Assert.Contains("Str.C,Press", report);
+		}
+
+		[Fact]
+		public void TheFirstSymbolRowOpensInTheSymbolDialogAndKeepsTheAddressPicked()
+		{
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_ProServerEX);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			AddRow(sheet.SymbolSheetID, (byte)SymbolAttribute.SYMBOL, "A", DataTypeNumber.WORD_UNSIGNED, "USER100", "1");
+			AddRow(sheet.SymbolSheetID, (byte)SymbolAttribute.SYMBOL, "B", DataTypeNumber.WORD_UNSIGNED, "USER101", "1");
+			DradeVia.Symbol.SymbolSheet view = OpenSheet(sheet.SymbolSheetID);
+			string shown = null;
+			using (DialogRobot robot = new DialogRobot(f =>
+			{
+				if (f is DradeVia.Symbol.DeviceSelector)
+				{
+					DialogRobot.Find<ComboBox>(f, "ComboDeviceType").SelectedItem = "USER";
+					DialogRobot.Find<TextBox>(f, "EditAddress").Text = "200";
+					DialogRobot.Find<Button>(f, "BtnEnt").PerformClick();
+					return true;
+				}
+				if (!(f is DradeVia.Symbol.SymbolEditDialog)) return false;
+				// The address box shows its picker button while it has the focus.
+				ObsaTia.Controls.TextBoxWithButton address = DialogRobot.Find<ObsaTia.Controls.TextBoxWithButton>(f, "ucAddressTextWithButton");
+				address.Focus();
+				DialogRobot.Click(DialogRobot.Find<Button>(address, "m_btn"));
+				shown = address.Text;
+				// OK takes the focus from the address box, which checks and stores the address.
+				Button ok = DialogRobot.Find<Button>(f, "btnOK");
+				ok.Select();
+				ok.PerformClick();
+				return true;
+			}))
+			{
+				typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.Invoke(DialogRobot.Find<TextBox>(Items(view)[0], "txtAddress"), new object[] { EventArgs.Empty });
+				Application.DoEvents();
+				Assert.Null(robot.Failure);
+			}
+			Assert.Equal("USER200", shown);
+			Assert.Equal("USER200", SymbolRow("A").Device);
 		}
 
 		[Fact]

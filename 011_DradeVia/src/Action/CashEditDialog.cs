@@ -843,9 +843,14 @@ namespace DradeVia.Action
                 // The row is added with only its first column given, and CopyTo then fills the
                 // record columns. Column 0 is the key btnEdit and btnDelete pass to SetRow to find
                 // the record in m_dtCacheRec again.
+                // The grid is unbound while the row comes in and bound again once it is made:
+                // Mono's grid moves to a first row before it has made its rows, and then shows
+                // none and fails on a click.
+                this.dgCash.DataSource = null;
                 DataRow newRow = this.m_dtTmp.Rows.Add(new object[1]);
                 cachedef.CopyTo(newRow);
                 SetDiaplayValue(newRow);
+                this.dgCash.DataSource = this.m_dv;
             }
             dlg.Dispose();
         }
@@ -1081,6 +1086,7 @@ namespace DradeVia.Action
                 // The same rule applies here: PollingSpeedSecond must lie in 0.1..10000.
                 nudCycle.Value = this.m_db.PollingSpeedSecond;
 
+                this.dgCash.DataSource = null;
                 this.m_dtTmp.Rows.Clear();
                 if ( m_db.Row != null ) {
                     for ( int i=0; i<m_dtCacheRec.Rows.Count; i++ ) {
@@ -1093,6 +1099,8 @@ namespace DradeVia.Action
                 }
                 // Accepting changes makes the display rows start out unchanged.
                 this.m_dtTmp.AcceptChanges();
+                // The grid is bound again once its rows are made (see btnAdd_Click).
+                this.dgCash.DataSource = this.m_dv;
             }
             get { 
                 return this.m_db.CasheID;

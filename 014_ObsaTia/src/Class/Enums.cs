@@ -33,7 +33,7 @@ namespace ObsaTia.Class
         TOD = 18,
         DATE = 19,
         DT = 20,
-        UNKNOWN = 512,          // 未定義なデバイスID
+        UNKNOWN = 0,            // 型の決まらない記号（親の記号がないときの ParentProperty も 0）
 
         // Other names the editor pages (DradeVia) use for the values above.
         Bit = BIT,

@@ -2335,7 +2335,7 @@ namespace ObsaTia.Class
 			NextDevice = "";
 			string BitOffset = "";
 
-            if (ParentProperty != (short)DataTypeNumber.UNKNOWN)
+            if (ParentProperty != (byte)DataTypeNumber.UNKNOWN)
 			{
 				return UnManageDLLCaller.GetNextDeviceList(GetDLLName(), NodeType, 
 					MachineID, ParentProperty, GetParentStartAddress(), ParentDeviceEndCount, DriverConnectPoint,

@@ -1866,7 +1866,7 @@ namespace DradeVia.Action.Controls
 										+ " <> " + ownNodeType.ToString();
 					cbNode.DataSource = dvNode;
 					cbNode.DisplayMember = ObsaTia.Class.NodePropertyColumn.My.ToString();
-					cbNode.ValueMember = ObsaTia.Class.NodePropertyColumn.ID.ToString();
+					cbNode.ValueMember = ObsaTia.Class.NodePropertyColumn.NodeID.ToString();
 
 				}
 				finally
