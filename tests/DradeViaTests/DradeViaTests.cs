@@ -219,7 +219,7 @@ namespace Tests.DradeViaTests
 				if (f is DradeVia.Action.ActionParamDialog)
 				{
 					DialogRobot.Find<TextBox>(f, "txtActionName").Text = "Mail1";
-					DialogRobot.Press(f, "Param");
+					DialogRobot.Press(f, "Settings...");
 				}
 				else if (f is DradeVia.Action.ActionTriggerDialog)
 					DialogRobot.Choose(DialogRobot.Find<ComboBox>(f, "cbTrigger"), 0);
