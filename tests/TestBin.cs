@@ -20,6 +20,13 @@ namespace Tests
 		public static readonly string Dir = Path.GetFullPath(Path.Combine(
 			Path.GetDirectoryName(typeof(TestBin).Assembly.Location), "..", "..", "bin"));
 
+		/// <summary>
+		/// The tests' own folder (tests/bin), whose copies of the libraries bind the native stand-ins
+		/// copied beside them: the runtime stand-in of the test run reads the driver catalogue here
+		/// (Protocol/DB/PlcInfo.xml, which the tests write), not the one the build made in bin/.
+		/// </summary>
+		public static readonly string Own = Path.GetDirectoryName(typeof(TestBin).Assembly.Location);
+
 		[ModuleInitializer]
 		internal static void PointStartUpPathAtBin()
 		{

@@ -43,7 +43,7 @@ namespace Tests.CalcTests
 			RegistryKey env = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Peltetro\Pro-Server EX\Environment");
 			env.SetValue("Dir", TestBin.Dir);
 			env.Close();
-			string protocol = Path.Combine(TestBin.Dir, "Protocol");
+			string protocol = Path.Combine(TestBin.Own, "Protocol");
 			string catalogue = Path.Combine(protocol, "DB", "PlcInfo.xml");
 			if (!File.Exists(catalogue) || !File.ReadAllText(catalogue).Contains("\"" + Driver + "\""))
 			{

@@ -31,7 +31,7 @@ namespace Tests.DradeViaTests
 		{
 			// The driver catalogue the runtime reads when the project opens lists the driver the
 			// station pages offer (its maker, ports and pages).
-			string protocol = Path.Combine(TestBin.Dir, "Protocol");
+			string protocol = Path.Combine(TestBin.Own, "Protocol");
 			string catalogue = Path.Combine(protocol, "DB", "PlcInfo.xml");
 			if (!File.Exists(catalogue) || !File.ReadAllText(catalogue).Contains("\"FTK_FBS\""))
 			{

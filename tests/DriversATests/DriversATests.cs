@@ -62,9 +62,7 @@ namespace Tests.DriversATests
 		[Theory]
 		[InlineData("DIG_GENS", "guiportsio", null, "udCtrlAreaAddr", "100", "[sio],CtrlArea", "0100", "[sio,summary]", "Control Area=0100")]
 		[InlineData("DIG_GENS", "guimachinesio", null, null, null, null, null, null, null)]
-		// The stand-in's codec reads an address as one of the page's type names plus a number;
-		// TELRINIA's one type is "..." (any address), and its SIO page saves only with a valid one.
-		[InlineData("TELRINIA", "guiportsio", "[sio],machineaddr=...20", "cbSpeed", "19200", "[sio],speed", "0192", "[sio,summary]", "Speed (bps)=19200")]
+		[InlineData("TELRINIA", "guiportsio", null, "cbSpeed", "19200", "[sio],speed", "0192", "[sio,summary]", "Speed (bps)=19200")]
 		[InlineData("TELRINIA", "guiportlan", null, "nupPollingCycle", "50", "[lan],polcycle", "050", "[lan,summary]", "Polling Cycle=050ms")]
 		[InlineData("TELRINIA", "guimachinesio", null, null, null, null, null, null, null)]
 		[InlineData("TELRINIA", "guimachinelan", null, "udPortNo", "5000", "[node],portno", "05000", null, null)]
@@ -207,7 +205,6 @@ namespace Tests.DriversATests
 			DriverManager dm = NewManager("TELRINIA", null, out id);
 			try
 			{
-				dm[id, "[sio],machineaddr"] = "...20";
 				IDriverControl page = dm.NewGUI(id, "guiportsio");
 				Form form = Show(page);
 				Get<RadioButton>(page, "rdExtension").Checked = true;

@@ -121,9 +121,6 @@ namespace Tests.DriversBTests
 			dlg.Close();
 		}
 
-		// The MOD_TELVABEX node keys its page parses on opening.
-		const string TelvabexNode = "[node],BitWtHR=0;[node],IECOdr=0;[node],DWOdr=0;[node],Adjust=0;[node],AdjustLen=0240;[node],CustomCnt=00";
-
 		/// <summary>
 		/// Queues the actions, one per modal dialog, for the dialogs the page opens in turn until
 		/// the result is disposed; each dialog's title is kept. An action not taken by then fails
@@ -200,7 +197,7 @@ namespace Tests.DriversBTests
 		[InlineData("KEY_KCPU", "guiportsio", null, "cbSpeed", "19200", "[sio],speed", "0192", "[sio,summary]", "Speed (bps)=19200")]
 		[InlineData("KEY_KCPU", "guimachinesio", null, "cbSeries", "Series 2", "[node],model", "1", "[node,summary]", "Series=Series 2")]
 		[InlineData("ELTENIA", "guiportlan", null, "udMyPort", "5000", "[lan],myport", "05000", "[lan,summary]", "Own Port No.=05000")]
-		[InlineData("ELTENIA", "guimachinelan", "[node],ListReg=0;[node],IPAddress=192.168.0.1;[node],PortNo=8501", "cbSeries", "Series 2", "[node],model", "1", "[node,summary]", "Series=Series 2")]
+		[InlineData("ELTENIA", "guimachinelan", null, "cbSeries", "Series 2", "[node],model", "1", "[node,summary]", "Series=Series 2")]
 		[InlineData("KEYKZCPU", "guiportsio", null, "rdStop1", "1", "[sio],stop", "1", "[sio,summary]", "Stop Bits=1 bit")]
 		[InlineData("KEYKZCPU", "guimachinesio", null, null, null, null, null, "[node,summary]", "No node settings")]
 		[InlineData("TELTADOR_CSIO", "guiportsio", null, "rdParityOdd", "1", "[sio],parity", "4", "[sio,summary]", "Parity=Odd")]
@@ -214,7 +211,7 @@ namespace Tests.DriversBTests
 		[InlineData("MITFXCPU", "guiportsio", null, "radioButtonAdapterDirect", "1", "[sio],Adapter", "0", "[sio,summary]", "Adapter=Direct")]
 		[InlineData("MITFXCPU", "guimachinesio", null, null, null, null, null, null, null)]
 		[InlineData("MOD_TELVABEX", "guiportlan", null, "udTxWait", "100", "[lan],txwait", "0100", "[lan,summary]", "Send Wait=0100")]
-		[InlineData("MOD_TELVABEX", "guimachinelan", TelvabexNode, "udSlaveAddr", "7", "[node],SlvAddr", "007", "[node,summary]", "Function Codes=Adjust automatically (240 bytes)")]
+		[InlineData("MOD_TELVABEX", "guimachinelan", null, "udSlaveAddr", "7", "[node],SlvAddr", "007", "[node,summary]", "Function Codes=Adjust automatically (258 bytes)")]
 		[InlineData("TSMTC200", "guiportsio", null, "cbSpeed", "19200", "[sio],speed", "0192", "[sio,summary]", "Speed (bps)=19200")]
 		[InlineData("TSMTC200", "guimachinesio", null, "udPCNo", "12", "[node],PCNo", "12", "[node,summary]", "PC No.=12")]
 		[InlineData("RALDETRO_MODS", "guiportsio", null, "cbSpeed", "19200", "[sio],speed", "0192", "[sio,summary]", "Speed (bps)=19200")]
@@ -431,7 +428,7 @@ namespace Tests.DriversBTests
 			File.WriteAllText(good, "ホスト一覧\r\nID,IP Address,Port No.\r\n1,192.168.0.10,8501\r\n2,192.168.0.11,8502\r\n", sjis);
 			File.WriteAllText(bad, "ID,IP Address,Port No.\r\n5,192.168.0.20,8501\r\n6,300.168.0.21,8502\r\n", sjis);
 			uint id;
-			DriverManager dm = NewManager("ELTENIA", "[node],ListReg=0;[node],IPAddress=192.168.0.1;[node],PortNo=8501", out id);
+			DriverManager dm = NewManager("ELTENIA", null, out id);
 			try
 			{
 				IDriverControl page = dm.NewGUI(id, "guimachinelan");
@@ -477,11 +474,10 @@ namespace Tests.DriversBTests
 			string xml = Path.Combine(dir, "codes.xml");
 			// A node set to custom codes for the holding registers only. (The stand-in can't give
 			// the coil and input areas' addresses back in a form it reads again.)
-			string custom = TelvabexNode.Replace("[node],Adjust=0", "[node],Adjust=1").Replace("CustomCnt=00",
-				"CustomCnt=01;[node],Custom01=0000,00000,40      ,65536,03,0125,10,0100");
+			string custom = "[node],Adjust=1;[node],CustomCnt=01;[node],Custom01=0000,00000,40      ,65536,03,0125,10,0100";
 			uint id, id2;
 			DriverManager dm = NewManager("MOD_TELVABEX", custom, out id);
-			DriverManager dm2 = NewManager("MOD_TELVABEX", TelvabexNode, out id2);
+			DriverManager dm2 = NewManager("MOD_TELVABEX", null, out id2);
 			try
 			{
 				IDriverControl page = dm.NewGUI(id, "guimachinelan");

@@ -33,7 +33,7 @@ namespace Tests.ObsaTiaTests
 		/// </summary>
 		static ObsaTiaTests()
 		{
-			string protocol = Path.Combine(TestBin.Dir, "Protocol");
+			string protocol = Path.Combine(TestBin.Own, "Protocol");
 			string catalogue = Path.Combine(protocol, "DB", "PlcInfo.xml");
 			if (!File.Exists(catalogue) || !File.ReadAllText(catalogue).Contains("\"FTK_FBS\""))
 			{

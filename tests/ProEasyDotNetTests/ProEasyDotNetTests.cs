@@ -36,7 +36,7 @@ namespace Tests.ProEasyDotNetTests
 		public ProEasyDotNetTests()
 		{
 			// The driver catalogue listing the driver the machine uses, as the installer leaves it.
-			string protocol = Path.Combine(TestBin.Dir, "Protocol");
+			string protocol = Path.Combine(TestBin.Own, "Protocol");
 			string catalogue = Path.Combine(protocol, "DB", "PlcInfo.xml");
 			if (!File.Exists(catalogue) || !File.ReadAllText(catalogue).Contains("\"" + Driver + "\""))
 			{

@@ -219,7 +219,10 @@ namespace BradeVel.BaseClasses.EditDriver
 								DDX_Text(false, ctl, strPropertyName);
 								return;
 							}
-							string str = ((uint)spinInfo.Value).ToString("X");
+							// The value written is the text checked above: under Mono, Value can lag
+							// behind the text (a reload sets only the text, and the first edit after a
+							// reload that left the text as it was doesn't reach Value).
+							string str = ((uint)num).ToString("X");
 							for(k=(uint)str.Length;k<keta;k++){
 								strValue += "0";
 							}
@@ -234,11 +237,11 @@ namespace BradeVel.BaseClasses.EditDriver
 								DDX_Text(false, ctl, strPropertyName);
 								return;
 							}
-							string str = spinInfo.Value.ToString();
+							string str = decimal.Parse(ctl.Text).ToString();
 							for(k=(uint)str.Length;k<keta;k++){
 								strValue += "0";
 							}
-							strValue += spinInfo.Value.ToString();
+							strValue += str;
 						}
 						//値のセット
 						m_api[strPropertyName] = strValue;
