@@ -147,6 +147,9 @@ namespace CALLEVO
 			ucStation.UndoStation += new EventHandler(this.ucStation_UndoStation);
 			ucAction.SaveExecRequest += new EventHandler(this.ucAction_SaveExecRequest);
 			ucAction.ActionAddCancel += new EventHandler(this.ucAction_ActionAddCancel);
+			// The node buttons of the trigger dialog and of the wizards' node choice.
+			ActionManager.FindNodeExecute += new EventHandler(this.ucStation_ExecFindNode);
+			ActionManager.AddNodeExecute += new EventHandler(ucStation.NodeAdd);
 			ucSave.SymbolResetRequest += new EventHandler(this.ucSave_SymbolResetRequest);
 			ucSave.ReloadRequest += new EventHandler(this.ucSave_ReloadRequest);
 
