@@ -45,10 +45,30 @@ namespace VeldaLor
 		//②ICBProxyStubのCloseDialogからListenerのRecievemassage()へ「ユーザーから操作あり」を通知
 		protected void ReturnParameterSetUp()
 		{
+			CommitTypedNumbers(this.Controls);
 			// Echoes the dialog class name from the incoming table so the receiver can match the
 			// response to its dialog.
 			object socket_object_name = paramter_table.data_table[ICBProxyStub.DialogClassName];
 			response_table.AddParameter(ICBProxyStub.DialogClassName, socket_object_name);
+		}
+		/// <summary>
+		/// A number typed into a spin box becomes its Value here, before the dialog's values are
+		/// read, as it does on Windows when the box loses the focus. Mono's box takes the first
+		/// edit after its text was set to the same text again for its own and keeps the old
+		/// Value; the text is range-checked the way the box does it.
+		/// </summary>
+		private static void CommitTypedNumbers(Control.ControlCollection controls)
+		{
+			foreach(Control ctl in controls)
+			{
+				NumericUpDown upDown = ctl as NumericUpDown;
+				decimal typed;
+				if(upDown != null && !upDown.ReadOnly && decimal.TryParse(upDown.Text, out typed))
+				{
+					upDown.Value = Math.Max(upDown.Minimum, Math.Min(upDown.Maximum, typed));
+				}
+				CommitTypedNumbers(ctl.Controls);
+			}
 		}
 		protected void SetDialogRetrun(int dialong_rtn)
 		{

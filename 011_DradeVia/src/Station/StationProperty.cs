@@ -790,12 +790,14 @@ namespace DradeVia.Station
 				SetCurrentStationID(m_PropertyWork.m_db.NodeID, false, default(NodeTypeNumberEx));
 			}
 
+			// The edit ends before the owner hears of the cancel: under Mono the add dialog's
+			// DialogResult closes it at once, and its Closing runs this method again.
+			EditFlagOff();
+
 			if(m_CancelEventHandler != null)
 			{
 				m_CancelEventHandler(this, e);
 			}
-
-			EditFlagOff();
 		}
 
 		/// <summary>

@@ -164,12 +164,14 @@ namespace ObsaTia.Controls
 		#endregion
 
 		/// <summary>
-		/// リサイズイベント
+		/// レイアウトイベント
+		/// Layout follows every resize and also the scaling of the fields, so the fields fit
+		/// the box after a dialog is scaled to its font (a placement on Resize was scaled again).
 		/// </summary>
 		/// <param name="e"></param>
-		protected override void OnResize(EventArgs e)
+		protected override void OnLayout(LayoutEventArgs e)
 		{
-			base.OnResize(e);
+			base.OnLayout(e);
 
 			LocationSet();
 		}
