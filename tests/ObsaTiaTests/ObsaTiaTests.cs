@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using APSTEnv;
 using ObsaTia.Class;
 using ObsaTia.Interface;
@@ -318,6 +319,18 @@ namespace Tests.ObsaTiaTests
 					Assert.Equal(new[] {
 						StringManager.GetString(SMK.ObsaTia_PrwImportManager_SkipSymbolMessage, 1),
 						StringManager.GetString(SMK.ObsaTia_PrwImportManager_InfomationMessage, 1, 2) }, watcher.Messages);
+
+					// Another program's later write to the file (a second on, so its time differs
+					// from the one imported) is noticed as a change to import.
+					using (ManualResetEventSlim changed = new ManualResetEventSlim())
+					{
+						EventHandler noticed = delegate { changed.Set(); };
+						APSTManager.PRW.PrwFileChangedStart += noticed;
+						Thread.Sleep(1100);
+						File.AppendAllText(prw, "symbol\tStop\tM101\t1\t0\t1\n");
+						Assert.True(changed.Wait(10000));
+						APSTManager.PRW.PrwFileChangedStart -= noticed;
+					}
 
 					// A link to a file that isn't there is refused with a warning.
 					APSTManager.PRW.Add(other.NodeID, Path.Combine(m_dir, "none.prw"), theApp.MainForm);

@@ -212,10 +212,11 @@ namespace DradeVia.Station
 		private void ucStationProperty_NodeRegist(object sender, StationEventArgs e)
 		{
 			this.ucMenuBox.ChangeNodeProperty(e.Row);
+			// Published before the reload below, which clears the editor's table and so e.Row.
+			OnChangedStation(e);
 			// The editor is reloaded for the current station after a register, so it shows the
 			// saved row.
 			this.ucStationProperty.SetCurrentStationID(m_CurrentStationID, false, (NodeTypeNumberEx)0);
-			OnChangedStation(e);
 		}
 		
 		#region implementation of IEditOperate

@@ -356,8 +356,9 @@ namespace ObsaTia.Class
 					pie.m_szFile = filename;
 					string szFilePath = fi.DirectoryName;
 					// ディレクトリにはスラッシュがついていないので、後からつける
-					if(szFilePath.LastIndexOf('\\') < szFilePath.Length - 1){
-						szFilePath += @"\";
+					// (the system's separator: Mono watches no folder named with a backslash)
+					if(szFilePath.LastIndexOf(Path.DirectorySeparatorChar) < szFilePath.Length - 1){
+						szFilePath += Path.DirectorySeparatorChar;
 					}
 					pie.m_fsw.Path = szFilePath;
 					// Only write-time changes raise events, and the filter is the file's own name,
