@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -79,6 +80,7 @@ namespace CALLEVO
 			OpenProject(file_path);
 			InitializePages();
 			OpenService.OpenedServices();
+			WatchLinkedScreenFiles(false);
 
 			TitleOpenFileNameUpdate();
 			ucAdvanceMenu.ActiveMenu = ADVANCENUMBER.START;
@@ -245,12 +247,30 @@ namespace CALLEVO
 			TableManager.CloseProjectData();
 			OpenProject(filename);
 			OpenService.OpenedServices();
+			WatchLinkedScreenFiles(bChangeStationAfterLoad);
 			TitleOpenFileNameUpdate();
 			ucSave.Reset();
 			if (bChangeStationAfterLoad)
 				ucAdvanceMenu.ActiveMenu = ADVANCENUMBER.STATION;
 			ShowPage(ucAdvanceMenu.ActiveMenu);
 			return true;
+		}
+
+		/// <summary>
+		/// Watches the screen files that the open project's nodes keep up to date; those changed
+		/// since their last import are imported when the window is next activated.
+		/// </summary>
+		private void WatchLinkedScreenFiles(bool bChangeStationAfterLoad)
+		{
+			APSTManager.PRW.AllRemove();
+			T_NodeProperty node = new T_NodeProperty();
+			foreach (DataRow row in TableManager.NPJTables.NodeProperty.Rows)
+			{
+				node.Row = row;
+				if (node.ScreenDataLink && node.ScreenDataUpdate && !node.OnlineUpdate)
+					APSTManager.PRW.Add(node.NodeID, node.ScreenData, this);
+			}
+			APSTManager.PRW.prw_FirstChanged(this, bChangeStationAfterLoad);
 		}
 
 		public bool Save(bool NewFile, bool IsHistoryDialogShow)
