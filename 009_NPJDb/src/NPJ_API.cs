@@ -512,7 +512,7 @@ namespace NPJDb
 					event_start_flag =false;
 					m_undostack.Push( new ActionInfo( false ) );
                     //フラグ設定
-					m_DataSet.AcceptChanges();
+					AcceptChangedTables();
 				}
 			}
 		}
@@ -564,7 +564,7 @@ namespace NPJDb
 			// Changes are committed only when no group is still open; inside a group, PackEnd
 			// commits them.
 			if( event_start_flag == false && pack_flag == true ){
-				m_DataSet.AcceptChanges();
+				AcceptChangedTables();
 			}
 		}
 
@@ -637,7 +637,7 @@ namespace NPJDb
                     rev_numb=(int)(m_ProjectCommon.Rows[0]["NpjRevisionNumber"]);
 					UndoPlayer.PlayUntilMark( m_DataSet, m_undostack, 
 						m_redostack, mark_name );
-		    		m_DataSet.AcceptChanges();
+		    		AcceptChangedTables();
 					not_event_chain = false;
                     if( rev_numb > (int)(m_ProjectCommon.Rows[0]["NpjRevisionNumber"]))
                     {
@@ -674,7 +674,7 @@ namespace NPJDb
 					}else{
 		    			UndoPlayer.PlayOnePack( m_DataSet, m_undostack );
 					}
-		    		m_DataSet.AcceptChanges();
+		    		AcceptChangedTables();
 					not_event_chain = false;
 
                     if( rev_numb > (int)(m_ProjectCommon.Rows[0]["NpjRevisionNumber"]))
@@ -700,7 +700,7 @@ namespace NPJDb
 					not_event_chain = true;
 	                rev_numb=(int)(m_ProjectCommon.Rows[0]["NpjRevisionNumber"]);
 		    		RedoPlayer.PlayOnePack( m_DataSet, m_undostack, m_redostack );
-		    		m_DataSet.AcceptChanges();
+		    		AcceptChangedTables();
 					not_event_chain = false;
                     if( rev_numb < (int)(m_ProjectCommon.Rows[0]["NpjRevisionNumber"]))
                     {
@@ -740,7 +740,7 @@ namespace NPJDb
 			if( event_start_flag == true && pack_flag==true ){
 				event_start_flag =false;
 				ret = m_undostack.Push( new ActionInfo( false ) );
-				m_DataSet.AcceptChanges();
+				AcceptChangedTables();
 			}
 
 			return ret;
@@ -776,10 +776,26 @@ namespace NPJDb
 
 		public void SelfOpEnd()
         {
-			m_DataSet.AcceptChanges();
+			AcceptChangedTables();
 			pack_flag = true;
 
         }
+
+		/// <summary>
+		/// Commits the tables that hold changes. A commit resets the lists bound to its table:
+		/// Windows' combo boxes keep their item quietly, Mono's raise a selection change and then
+		/// show none, so a table with nothing to commit is left alone.
+		/// </summary>
+		private void AcceptChangedTables()
+		{
+			foreach (DataTable dt in m_DataSet.Tables)
+				foreach (DataRow row in dt.Rows)
+					if (row.RowState != DataRowState.Unchanged)
+					{
+						dt.AcceptChanges();
+						break;
+					}
+		}
 
 		private void BuildNumberUp()
 		{

@@ -990,6 +990,9 @@ namespace DradeVia.Action
 
 				//処理本体 2004.09.10
 				btnParam_Click_ProcessLap(al,e);
+				// The pack's AcceptChanges resets the action list, after which Mono's combo box
+				// shows no action; the action set stays the one chosen.
+				cbActionName.SelectedValue = al.ActionID;
 			}
 		}
 		private void btnParam_Click_ProcessLap(T_ActionList al, EventArgs e)

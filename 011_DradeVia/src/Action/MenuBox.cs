@@ -285,6 +285,9 @@ namespace DradeVia.Action
 			this.ucAddFunc.TabStop = false;
 			this.ucAddFunc.Visible = ((bool)(resources.GetObject("ucAddFunc.Visible")));
 			this.ucAddFunc.TriggerAdded += new System.EventHandler(this.ucAddFunc_TriggerAdded);
+			this.ucAddFunc.ActionAdded += new System.EventHandler(this.ucAddFunc_ActionAdded);
+			this.ucAddFunc.DeviceCashAdded += new System.EventHandler(this.ucAddFunc_DeviceCashAdded);
+			this.ucAddFunc.DataForwardAdded += new System.EventHandler(this.ucAddFunc_DataForwardAdded);
 			this.ucAddFunc.ActionAddCancel += new System.EventHandler(this.ucAddFunction_AddCancelRequest);
 			// 
 			// btnImport
@@ -766,6 +769,23 @@ namespace DradeVia.Action
 			{
 				this.TriggerAdded(this, e);
 			}
+		}
+
+		// The panel's own add buttons: the tree (and the view) show what they added. Add on the
+		// tree blocks the tree while it adds, so these change nothing there.
+		private void ucAddFunc_ActionAdded(object sender, EventArgs e)
+		{
+			if ( ActionAdded != null ) this.ActionAdded(this, e);
+		}
+
+		private void ucAddFunc_DeviceCashAdded(object sender, EventArgs e)
+		{
+			if ( DeviceCasheAdded != null ) this.DeviceCasheAdded(this, e);
+		}
+
+		private void ucAddFunc_DataForwardAdded(object sender, EventArgs e)
+		{
+			if ( OrderAdded != null ) this.OrderAdded(this, e);
 		}
 
 		//アクション＞キャッシュ追加ボタン
