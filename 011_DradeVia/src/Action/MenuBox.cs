@@ -1010,6 +1010,9 @@ namespace DradeVia.Action
 		//アクション > アクション追加処理 : キャンセル要求
 		private void ucAddFunction_AddCancelRequest(object sender, System.EventArgs e)
 		{
+			// Add on the tree blocks it until the wizard returns; the page rebuilt on a cancel
+			// needs the tree open, or its branches come back empty.
+			SetTreeViewBlock(false);	//ツリーコントロールのタスク遮断解除
 			if (this.ActionAddCancel != null)
 			{
 				this.ActionAddCancel(sender, e);
