@@ -285,6 +285,9 @@ namespace DradeVia.Action
 			this.ucAddFunc.TabStop = false;
 			this.ucAddFunc.Visible = ((bool)(resources.GetObject("ucAddFunc.Visible")));
 			this.ucAddFunc.TriggerAdded += new System.EventHandler(this.ucAddFunc_TriggerAdded);
+			this.ucAddFunc.ActionAdded += new System.EventHandler(this.ucAddFunc_ActionAdded);
+			this.ucAddFunc.DeviceCashAdded += new System.EventHandler(this.ucAddFunc_DeviceCashAdded);
+			this.ucAddFunc.DataForwardAdded += new System.EventHandler(this.ucAddFunc_DataForwardAdded);
 			this.ucAddFunc.ActionAddCancel += new System.EventHandler(this.ucAddFunction_AddCancelRequest);
 			// 
 			// btnImport
@@ -768,6 +771,23 @@ namespace DradeVia.Action
 			}
 		}
 
+		// The panel's own add buttons: the tree (and the view) show what they added. Add on the
+		// tree blocks the tree while it adds, so these change nothing there.
+		private void ucAddFunc_ActionAdded(object sender, EventArgs e)
+		{
+			if ( ActionAdded != null ) this.ActionAdded(this, e);
+		}
+
+		private void ucAddFunc_DeviceCashAdded(object sender, EventArgs e)
+		{
+			if ( DeviceCasheAdded != null ) this.DeviceCasheAdded(this, e);
+		}
+
+		private void ucAddFunc_DataForwardAdded(object sender, EventArgs e)
+		{
+			if ( OrderAdded != null ) this.OrderAdded(this, e);
+		}
+
 		//アクション＞キャッシュ追加ボタン
 		private void btnImport_Click(object sender, System.EventArgs e)
 		{
@@ -990,6 +1010,9 @@ namespace DradeVia.Action
 		//アクション > アクション追加処理 : キャンセル要求
 		private void ucAddFunction_AddCancelRequest(object sender, System.EventArgs e)
 		{
+			// Add on the tree blocks it until the wizard returns; the page rebuilt on a cancel
+			// needs the tree open, or its branches come back empty.
+			SetTreeViewBlock(false);	//ツリーコントロールのタスク遮断解除
 			if (this.ActionAddCancel != null)
 			{
 				this.ActionAddCancel(sender, e);
