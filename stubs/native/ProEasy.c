@@ -499,8 +499,9 @@ static void load_types(void)
 	}
 	snprintf(path, sizeof path, "%s/ProEasyDevices.txt", install_dir());
 	FILE *f = fopen(path, "r");
+	/* An empty prefix is a bare address number. */
 	while (f && fgets(line, sizeof line, f))
-		if (line[0] != '#' && sscanf(line, "%63[^\t]\t%x\t%63[^\t\r\n]", drv, &code, prefix) == 3) {
+		if (line[0] != '#' && (prefix[0] = 0, sscanf(line, "%63[^\t]\t%x\t%63[^\t\r\n]", drv, &code, prefix)) >= 2) {
 			types = realloc(types, sizeof(DevType) * (count + 1));
 			DevType *t = &types[count++];
 			snprintf(t->driver, sizeof t->driver, "%s", drv);

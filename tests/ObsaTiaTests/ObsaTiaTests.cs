@@ -378,6 +378,11 @@ namespace Tests.ObsaTiaTests
 			string address = "";
 			uint result = APSTManager.MDC.GetDefaultAddress("FTK_FBS", new PDrvConPoint(0, 0, 0), 2, ref address);
 			bool tag = APSTManager.MDC.IsTagDriver("FTK_FBS");
+			// The start-up device of a driver whose files name no device type (a bare number), and
+			// of one whose device page fills its type list as it is shown (ROC_ETIP).
+			string bare = "", shown = "";
+			APSTManager.MDC.GetDefaultAddress("ELTENIA", new PDrvConPoint(0, 0, 0), 0, ref bare);
+			APSTManager.MDC.GetDefaultAddress("ROC_ETIP", new PDrvConPoint(0, 0, 0), 0, ref shown);
 			APSTManager.MDC.DriverAllRelease();
 
 			Assert.StartsWith("[sio]\r\n", info);
@@ -385,6 +390,8 @@ namespace Tests.ObsaTiaTests
 			Assert.Equal(0u, result);
 			Assert.Equal("WX0", address);
 			Assert.False(tag);
+			Assert.Equal("0", bare);
+			Assert.Equal("N0", shown);
 		}
 
 		class Frame : System.Windows.Forms.Form, OpenNPJFrame
