@@ -1680,6 +1680,8 @@ int WriteSymbolVariant(const char *node, const char *symbol, const VARIANT *data
 		free(path);
 		return (int)ERR_NOT_RUNNING;
 	}
+	if (!node_exists(db, node ? node : ""))
+		ret = ERR_NO_NODE;
 	sqlite3_stmt *st = query(db, "SELECT s.Symbol, c.MachineName, s.Device, s.Property, s.SymbolCount FROM Symbol s "
 				 "JOIN SymbolSheet ss ON ss.SymbolSheetID = s.SymbolSheetID "
 				 "JOIN NodeProperty n ON n.NodeID = ss.NodeID "

@@ -9,6 +9,7 @@
  *   node     dateOfFile dateOfS1File dateOfS100File dateOfS10002File sysAreaStartDevice
  *            sysAreaDevice sysDevMachineID
  *   driver   dllName driverInfo extFile portType comNo connectNumber separateLimit extendedChgAscii
+ *            (separateLimit 1-255 and extendedChgAscii 1-8, as the Node page takes them)
  *   plc      machineName machineInfo plcID machineID model connectNumber
  *   symbol   name device machineID arrayCount appKind
  *   group    name device machineID arrayCount appKind     (a member is named group.member)
