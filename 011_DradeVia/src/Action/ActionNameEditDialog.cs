@@ -85,6 +85,7 @@ namespace DradeVia.Action
 			set
 			{
 				m_db.SetRow(value);
+				this.txtName.MaxLength = TableManager.NPJTables.ActionList.Columns[(int)T_ActionList.ActionListNames.ActionName].MaxLength;
 				this.txtName.Text = (m_db.Row != null) ? m_db.ActionName : "";
 			}
 		}
