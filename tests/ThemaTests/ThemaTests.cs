@@ -192,6 +192,44 @@ namespace Tests.ThemaTests
 			Assert.Equal(data, command[column]);
 		}
 
+		/// <summary>
+		/// A second wizard in the same project takes the nodes the first one made: this computer as
+		/// the operation node and the source node with its PLC, each from its list of nodes
+		/// already in the project.
+		/// </summary>
+		[Fact]
+		public void ASecondWizardTakesTheNodesAlreadyInTheProject()
+		{
+			using (WalkKind<DradeVia.Thema.RecipeTypeSelectDialog>("rbCsv"))
+				Assert.True(StartWizard("btnRecipe"));
+			int nodes = TableManager.NPJTables.NodeProperty.Rows.Count;
+			object pc = Row(TableManager.NPJTables.NodeProperty, "NodeType = " + (byte)NodeTypeNumber.PC)["My"];
+			using (DialogRobot robot = Walk(f =>
+			{
+				if (f is DradeVia.Thema.LoggingTypeSelectDialog)
+					DialogRobot.Find<RadioButton>(f, "rbCsv").Checked = true;
+				else if (!(f is DradeVia.Thema.WizardNodeSelectDialog)) return false;
+				else
+				{
+					DialogRobot.Find<RadioButton>(f, "rbExecNodeNo").Checked = true;
+					DialogRobot.Find<RadioButton>(f, "rbSrcNodeUse").Checked = true;
+					// Offered another kind of node as the operation node, the wizard is left.
+					if (!pc.Equals(DialogRobot.Find<ComboBox>(f, "cbExecNode").Text))
+					{
+						f.DialogResult = DialogResult.Cancel;
+						return true;
+					}
+				}
+				DialogRobot.Press(f, "Next");
+				return true;
+			}))
+			{
+				Assert.True(StartWizard("btnLogging"));
+				Assert.Empty(robot.Messages);
+			}
+			Assert.Equal(nodes, TableManager.NPJTables.NodeProperty.Rows.Count);
+		}
+
 		[Theory]
 		[InlineData("rbCsv", "LoggingCSV", "Logging.csv", "SrcDevice", "LoggingData")]
 		[InlineData("rbExcel", "ProExcelForm.ActionContent", "Logging.xlt", "ConstData", "Logging")]

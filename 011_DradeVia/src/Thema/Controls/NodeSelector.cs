@@ -1409,16 +1409,16 @@ namespace DradeVia.Thema.Controls
 
 				dvExecNode.Table = ObsaTia.Class.TableManager.NPJTables.NodeProperty;
 				dvExecNode.Sort = "ID";
-				// The execution list shows only AGP-type nodes; the source list below shows every
-				// other type.
-				dvExecNode.RowFilter = ObsaTia.Class.NodePropertyColumn.NodeType.ToString() + " = " + ((byte)ObsaTia.Class.NodeTypeNumber.AGP).ToString();
+				// The execution list shows only PC-type nodes (the type ThemaManager requires of
+				// it); the source list below shows every other type.
+				dvExecNode.RowFilter = ObsaTia.Class.NodePropertyColumn.NodeType.ToString() + " = " + ((byte)ObsaTia.Class.NodeTypeNumber.PC).ToString();
 
                 cbExecNode.ValueMember = ObsaTia.Class.NodePropertyColumn.NodeID.ToString();
 				cbExecNode.DisplayMember = ObsaTia.Class.NodePropertyColumn.My.ToString();
 
 				dvSrcNode.Table = ObsaTia.Class.TableManager.NPJTables.NodeProperty;
 				dvSrcNode.Sort = "ID";
-				dvSrcNode.RowFilter = ObsaTia.Class.NodePropertyColumn.NodeType.ToString() + " <> " + ((byte)ObsaTia.Class.NodeTypeNumber.AGP).ToString();
+				dvSrcNode.RowFilter = ObsaTia.Class.NodePropertyColumn.NodeType.ToString() + " <> " + ((byte)ObsaTia.Class.NodeTypeNumber.PC).ToString();
 
                 cbSrcNodeUse.ValueMember = ObsaTia.Class.NodePropertyColumn.NodeID.ToString();
                 cbSrcNodeUse.DisplayMember = ObsaTia.Class.NodePropertyColumn.My.ToString();
