@@ -29,6 +29,9 @@ namespace ObsaTia.Class
 					if(control.DataBindings[i].BindingManagerBase!=null)
 					{
 						control.DataBindings[i].BindingManagerBase.ResumeBinding();
+						// Mono's manager of a binding to a plain object does not push its values
+						// on resuming, as .NET's does: they are read here.
+						control.DataBindings[i].ReadValue();
 					}
 				}
 
