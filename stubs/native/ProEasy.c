@@ -8,7 +8,8 @@
  *    beside this library, and the runtime's own ">PS" and ">AGP" device sets;
  *  - the device-address calls: a device is a device-type prefix and a decimal address, over
  *    the per-driver type lists in ProEasyDevices.txt beside this library (no station or member
- *    parts: no driver list declares any), and the tag paths of a connect point with tag data;
+ *    parts: no driver list declares any), and the tag paths of a connect point with tag data
+ *    or of a model whose tag database the driver keeps in its own file;
  *  - the server runtime: the project it loads is remembered in a state file in the temporary
  *    folder, and the project questions are answered from that project file (an SQLite file, read
  *    through the system's libsqlite3); with nothing loaded it is "not running";
@@ -568,10 +569,38 @@ static int holds_data(int kind, uint8_t by, int id)
 	return e && ((CfgHeader *)(*e)->image)->ul_FileSize > sizeof(CfgHeader);
 }
 
+/* Whether the driver's own file of its models' tag databases, Protocol/<X>/<X>.ext, which the
+ * driver stand-in keeps (DriverStub ArchiveExtFile: block count and length, then a block a model,
+ * its model at 0 and its data length at 68 of a 72-byte header), holds data for model. */
+static int driver_holds_data(unsigned int h, uint16_t model)
+{
+	const char *drv = handle_driver(h);
+	char path[PATH_MAX];
+	struct stat st;
+	int found = 0;
+	if (!drv || *drv == '>')
+		return 0;
+	snprintf(path, sizeof path, "%s/Protocol/%s/%s.ext", install_dir(), drv, drv);
+	FILE *f = stat(path, &st) == 0 ? fopen(path, "rb") : NULL;
+	if (!f)
+		return 0;
+	uint8_t *a = malloc((size_t)st.st_size + 1);
+	size_t n = fread(a, 1, (size_t)st.st_size, f);
+	fclose(f);
+	for (size_t pos = 8; !found && pos + 72 <= n;) {
+		uint32_t len;
+		memcpy(&len, a + pos + 68, 4);
+		found = (a[pos] | a[pos + 1] << 8) == model && len > 0;
+		pos += 72 + (size_t)len;
+	}
+	free(a);
+	return found;
+}
+
 /* A tag of the connect point's tag data: its extension file or its node's tag file holds data
- * (a tag driver's tag database), and dev is a tag path in the grammar the driver stand-in takes
- * (DriverStub TagPath). */
-static int is_tag(PDrvConPoint *cp, const wchar16 *dev)
+ * (a tag driver's tag database), or else the driver's own file does for its model, and dev is a
+ * tag path in the grammar the driver stand-in takes (DriverStub TagPath). */
+static int is_tag(unsigned int h, PDrvConPoint *cp, const wchar16 *dev)
 {
 	static regex_t re;
 	static int compiled;
@@ -583,6 +612,7 @@ static int is_tag(PDrvConPoint *cp, const wchar16 *dev)
 				   "(\\.([A-Za-z_][A-Za-z0-9_]*(\\[[0-9]+(,[0-9]+){0,2}\\])?|[0-9]+))*$",
 				   REG_EXTENDED | REG_NOSUB) ? -1 : 1;
 	pthread_mutex_unlock(&lock);
+	data = data || (cp && driver_holds_data(h, cp->m_wModel));
 	char *s = data && compiled == 1 ? u16to8(dev) : NULL;
 	int ok = s && u16len(dev) < 257 && regexec(&re, s, 0, NULL, 0) == 0;
 	free(s);
@@ -628,7 +658,7 @@ BOOL IsDeviceStringExW(unsigned int h, PDrvConPoint *cp, uint16_t appKind, const
 {
 	Dev d;
 	(void)appKind;
-	return parse_dev(h, dev, &d) || is_tag(cp, dev);
+	return parse_dev(h, dev, &d) || is_tag(h, cp, dev);
 }
 
 /* A tag is written as it is. */
@@ -637,7 +667,7 @@ BOOL FairDeviceStringExW(unsigned int h, PDrvConPoint *cp, uint16_t appKind, con
 	Dev d;
 	(void)appKind;
 	if (!parse_dev(h, dev, &d))
-		return is_tag(cp, dev) && (copy16(out, dev, 257), 1);
+		return is_tag(h, cp, dev) && (copy16(out, dev, 257), 1);
 	return format_dev(&d, out, 257) == 0;
 }
 
@@ -805,7 +835,7 @@ unsigned int GetATHeaderW(unsigned int h, PDrvConPoint *cp, const wchar16 *dev, 
 	Dev d;
 	(void)checkPair;
 	if (!parse_dev(h, dev, &d)) {
-		if (!is_tag(cp, dev))
+		if (!is_tag(h, cp, dev))
 			return ERR_BAD_DEVICE;
 		*model = 0x0300;
 		return 0;
