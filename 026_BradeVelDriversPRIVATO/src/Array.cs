@@ -229,7 +229,6 @@ namespace BradeVel.Drivers.PRIVATO
             BackgroundImage       = (Image)resources.GetObject("$this.BackgroundImage");
             CancelButton          = btCancel;
             ClientSize            = (Size)resources.GetObject("$this.ClientSize");
-            ControlBox            = false;
             Controls.Add(lbEnd);
             Controls.Add(udEnd);
             Controls.Add(lbStart);
@@ -254,6 +253,7 @@ namespace BradeVel.Drivers.PRIVATO
             SizeGripStyle         = SizeGripStyle.Hide;
             StartPosition         = (FormStartPosition)resources.GetObject("$this.StartPosition");
             Text                  = resources.GetString("$this.Text");
+            ControlBox            = false;
             Load                 += new EventHandler(Array_Load);
 
             ((ISupportInitialize)udStart).EndInit();

@@ -347,7 +347,6 @@ namespace BradeVel.Drivers.PRIVATO
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
 			this.CancelButton = this.btCancel;
 			this.ClientSize = ((System.Drawing.Size)(resources.GetObject("$this.ClientSize")));
-			this.ControlBox = false;
 			this.Controls.Add(this.tbDataType);
 			this.Controls.Add(this.btCancel);
 			this.Controls.Add(this.btOK);
@@ -370,6 +369,7 @@ namespace BradeVel.Drivers.PRIVATO
 			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
 			this.StartPosition = ((System.Windows.Forms.FormStartPosition)(resources.GetObject("$this.StartPosition")));
 			this.Text = resources.GetString("$this.Text");
+			this.ControlBox = false;
 			this.Load += new System.EventHandler(this.DataType_Load);
 			((System.ComponentModel.ISupportInitialize)(this.dgDataTypeMembers)).EndInit();
 			this.ResumeLayout(false);

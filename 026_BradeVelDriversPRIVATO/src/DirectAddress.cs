@@ -577,7 +577,6 @@ namespace BradeVel.Drivers.PRIVATO
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
 			this.CancelButton = this.btCancel;
 			this.ClientSize = ((System.Drawing.Size)(resources.GetObject("$this.ClientSize")));
-			this.ControlBox = false;
 			this.Controls.Add(this.btCancel);
 			this.Controls.Add(this.lbSXNo);
 			this.Controls.Add(this.udCPUNo);
@@ -613,6 +612,7 @@ namespace BradeVel.Drivers.PRIVATO
 			this.ShowInTaskbar = false;
 			this.StartPosition = ((System.Windows.Forms.FormStartPosition)(resources.GetObject("$this.StartPosition")));
 			this.Text = resources.GetString("$this.Text");
+			this.ControlBox = false;
 			this.Load += new System.EventHandler(this.Address_Load);
 			((System.ComponentModel.ISupportInitialize)(this.udCPUNo)).EndInit();
 			this.ResumeLayout(false);

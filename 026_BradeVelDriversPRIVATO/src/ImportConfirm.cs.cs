@@ -235,7 +235,6 @@ namespace BradeVel.Drivers.PRIVATO
 			this.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("$this.AutoScrollMinSize")));
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
 			this.ClientSize = ((System.Drawing.Size)(resources.GetObject("$this.ClientSize")));
-			this.ControlBox = false;
 			this.Controls.Add(this.panelBtn);
 			this.Controls.Add(this.chApplyToAll);
 			this.Controls.Add(this.panelIcon);
@@ -257,6 +256,7 @@ namespace BradeVel.Drivers.PRIVATO
 			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
 			this.StartPosition = ((System.Windows.Forms.FormStartPosition)(resources.GetObject("$this.StartPosition")));
 			this.Text = resources.GetString("$this.Text");
+			this.ControlBox = false;
 			this.panelBtn.ResumeLayout(false);
 			this.ResumeLayout(false);
 

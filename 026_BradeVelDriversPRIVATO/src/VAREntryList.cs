@@ -926,7 +926,6 @@ namespace BradeVel.Drivers.PRIVATO
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
 			this.CancelButton = this.btCancel;
 			this.ClientSize = ((System.Drawing.Size)(resources.GetObject("$this.ClientSize")));
-			this.ControlBox = false;
 			this.Controls.Add(this.btView);
 			this.Controls.Add(this.tbVarFileName);
 			this.Controls.Add(this.lbVariableDataName);
@@ -957,6 +956,7 @@ namespace BradeVel.Drivers.PRIVATO
 			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
 			this.StartPosition = ((System.Windows.Forms.FormStartPosition)(resources.GetObject("$this.StartPosition")));
 			this.Text = resources.GetString("$this.Text");
+			this.ControlBox = false;
 			this.ttVarInformation.SetToolTip(this, resources.GetString("$this.ToolTip"));
 			this.Load += new System.EventHandler(this.VAREntryList_Load);
 			this.ResumeLayout(false);

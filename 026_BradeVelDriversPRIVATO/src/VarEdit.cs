@@ -366,7 +366,6 @@ namespace BradeVel.Drivers.PRIVATO
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject( "$this.BackgroundImage" )));
 			this.CancelButton = this.btCancel;
 			this.ClientSize = ((System.Drawing.Size)(resources.GetObject( "$this.ClientSize" )));
-			this.ControlBox = false;
 			this.Controls.Add( this.btAddress );
 			this.Controls.Add( this.lbAddress );
 			this.Controls.Add( this.tbAddress );
@@ -393,6 +392,7 @@ namespace BradeVel.Drivers.PRIVATO
 			this.ShowInTaskbar = false;
 			this.StartPosition = (System.Windows.Forms.FormStartPosition)resources.GetObject( "$this.StartPosition" );
 			this.Text = resources.GetString( "$this.Text" );
+			this.ControlBox = false;
 			this.Load += new System.EventHandler( this.VarEdit_Load );
 			this.ResumeLayout( false );
 		}

@@ -308,7 +308,6 @@ namespace BradeVel.Drivers.PRIVATO
             this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
             this.CancelButton = this.btCancel;
             this.ClientSize = ((System.Drawing.Size)(resources.GetObject("$this.ClientSize")));
-            this.ControlBox = false;
             this.Controls.Add(this.tbWorksheet);
             this.Controls.Add(this.tbResource);
             this.Controls.Add(this.tbConfiguration);
@@ -332,6 +331,7 @@ namespace BradeVel.Drivers.PRIVATO
             this.ShowInTaskbar = false;
             this.StartPosition = ((System.Windows.Forms.FormStartPosition)(resources.GetObject("$this.StartPosition")));
             this.Text = resources.GetString("$this.Text");
+            this.ControlBox = false;
             this.Load += new System.EventHandler(this.WorkSheet_Load);
             this.ResumeLayout(false);
 
