@@ -255,7 +255,7 @@ namespace Tests.DriversBTests
 		[InlineData("MIT_ACPU", "D", "12", "D12")]
 		[InlineData("MIT_QMC", "D", "12", "D12")]
 		[InlineData("MITFXCPU", "D", "12", "D12")]
-		[InlineData("MOD_TELVABEX", "4", "12", "412")]
+		[InlineData("MOD_TELVABEX", "4", "12", "400012")]
 		[InlineData("TSMTC200", "D", "12", "D12")]
 		public void DevicePageWritesTheAddressOnEnter(string driver, string type, string number, string expected)
 		{
@@ -472,9 +472,9 @@ namespace Tests.DriversBTests
 		{
 			string dir = NewFolder();
 			string xml = Path.Combine(dir, "codes.xml");
-			// A node set to custom codes for the holding registers only. (The stand-in can't give
-			// the coil and input areas' addresses back in a form it reads again.)
-			string custom = "[node],Adjust=1;[node],CustomCnt=01;[node],Custom01=0000,00000,40      ,65536,03,0125,10,0100";
+			// A node set to custom codes, which start from the default rows: coils, inputs, input
+			// and holding registers, each over its whole area.
+			string custom = "[node],Adjust=1";
 			uint id, id2;
 			DriverManager dm = NewManager("MOD_TELVABEX", custom, out id);
 			DriverManager dm2 = NewManager("MOD_TELVABEX", null, out id2);
@@ -489,17 +489,16 @@ namespace Tests.DriversBTests
 				var titles = new ArrayList();
 				using (OnDialogs(titles, dlg =>
 				{
-					Find<TextBox>(dlg, "textAddress").Text = "400100";
+					Find<TextBox>(dlg, "textAddress").Text = "400101";
 					Find<NumericUpDown>(dlg, "spingRange").Value = 10;
 					Find<Button>(dlg, "btnOK").PerformClick();
 				}))
 				{
 					ClickLink(rows, "linkAdd");
 				}
-				// The row is cut out of the holding-register area. The stand-in gives addresses back
-				// as type + number.
-				int added = Row(list, "4100");
-				Assert.Equal(new[] { "4100", "10", "03", "125", "10", "100" }, Cells(list, added));
+				// The row is cut out of the holding-register area.
+				int added = Row(list, "400101");
+				Assert.Equal(new[] { "400101", "10", "03", "125", "10", "100" }, Cells(list, added));
 
 				list.Items[added].Selected = true;
 				using (OnDialogs(titles, dlg =>
@@ -511,7 +510,7 @@ namespace Tests.DriversBTests
 					ClickLink(rows, "linkConfig");
 				}
 				Assert.Equal(new object[] { "Add Function Code", "Edit Function Code" }, titles.ToArray());
-				Assert.Equal("20", list.Items[Row(list, "4100")].SubItems[1].Text);
+				Assert.Equal("20", list.Items[Row(list, "400101")].SubItems[1].Text);
 
 				Assert.Equal(0u, page.UpdateData(true));
 				int count = list.Items.Count;
@@ -519,13 +518,15 @@ namespace Tests.DriversBTests
 				var stored = new ArrayList();
 				for (int i = 1; i <= count; i++)
 					stored.Add(dm[id, "[node],Custom0" + i]);
-				Assert.Contains("0000,00100,4100    ,00020,03,0125,10,0100", stored.ToArray());
+				Assert.Equal(6, count);
+				Assert.Contains("0080,00000,000001  ,65536,01,2000,0F,0800", stored.ToArray());
+				Assert.Contains("0000,00100,400101  ,00020,03,0125,10,0100", stored.ToArray());
 
 				object saveDialog = Field(page.Control, "ExportFileDialog");
 				using (OnDialogs(titles, Pick(saveDialog, xml)))
 					ClickLink(page.Control, "linkExport");
 				form.Close();
-				Assert.Contains("<Setting><Address>4100</Address><Range>20</Range><Read><FunctionCode>03</FunctionCode>",
+				Assert.Contains("<Setting><Address>400101</Address><Range>20</Range><Read><FunctionCode>03</FunctionCode>",
 					System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(xml), @">\s+<", "><"));
 
 				IDriverControl page2 = dm2.NewGUI(id2, "guimachinelan");
