@@ -196,7 +196,6 @@ namespace BradeVel.Drivers.GALBETO
             this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
             this.CancelButton = this.btCancle;
             this.ClientSize = ((System.Drawing.Size)(resources.GetObject("$this.ClientSize")));
-            this.ControlBox = false;
             this.Controls.Add(this.btCancle);
             this.Controls.Add(this.btSelect);
             this.Controls.Add(this.btSearch);
@@ -215,6 +214,7 @@ namespace BradeVel.Drivers.GALBETO
             this.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("$this.RightToLeft")));
             this.StartPosition = ((System.Windows.Forms.FormStartPosition)(resources.GetObject("$this.StartPosition")));
             this.Text = resources.GetString("$this.Text");
+            this.ControlBox = false;
             this.SizeChanged += new System.EventHandler(this.ReferenceSizeChange);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.lbSignalName_Paint);
             this.ResumeLayout(false);

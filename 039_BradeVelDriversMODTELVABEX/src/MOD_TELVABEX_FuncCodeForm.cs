@@ -782,7 +782,6 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
 			this.CancelButton = this.btnCancel;
 			this.ClientSize = ((System.Drawing.Size)(resources.GetObject("$this.ClientSize")));
-			this.ControlBox = false;
 			this.Controls.AddRange(new System.Windows.Forms.Control[] {
 																		  this.panel_StartAddr,
 																		  this.tbFunCode,
@@ -818,6 +817,7 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 			this.ShowInTaskbar = false;
 			this.StartPosition = ((System.Windows.Forms.FormStartPosition)(resources.GetObject("$this.StartPosition")));
 			this.Text = resources.GetString("$this.Text");
+			this.ControlBox = false;
 			this.TopMost = true;
 			((System.ComponentModel.ISupportInitialize)(this.spingRange)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.spinReadBoundary)).EndInit();

@@ -354,7 +354,6 @@ namespace BradeVel.Drivers.ROC_ETIP
 			this.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("$this.AutoScrollMinSize")));
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
 			this.ClientSize = ((System.Drawing.Size)(resources.GetObject("$this.ClientSize")));
-			this.ControlBox = false;
 			this.Controls.Add(this.chkCustomStr);
 			this.Controls.Add(this.comboName);
 			this.Controls.Add(this.btPasteMembers);
@@ -381,6 +380,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
 			this.StartPosition = ((System.Windows.Forms.FormStartPosition)(resources.GetObject("$this.StartPosition")));
 			this.Text = resources.GetString("$this.Text");
+			this.ControlBox = false;
 			((System.ComponentModel.ISupportInitialize)(this.dgStructMembers)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.udMaxChar)).EndInit();
 			this.ResumeLayout(false);

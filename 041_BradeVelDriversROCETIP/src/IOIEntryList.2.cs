@@ -662,7 +662,6 @@ namespace BradeVel.Drivers.ROC_ETIP
 			this.CancelButton = this.btCancel;
 			this.CausesValidation = false;
 			this.ClientSize = ((System.Drawing.Size)(resources.GetObject("$this.ClientSize")));
-			this.ControlBox = false;
 			this.Controls.Add(this.cmbVer);
 			this.Controls.Add(this.lblVer);
 			this.Controls.Add(this.radioDataType);
@@ -689,6 +688,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
 			this.StartPosition = ((System.Windows.Forms.FormStartPosition)(resources.GetObject("$this.StartPosition")));
 			this.Text = resources.GetString("$this.Text");
+			this.ControlBox = false;
 			this.ttTagInformation.SetToolTip(this, resources.GetString("$this.ToolTip"));
 			this.groupBox1.ResumeLayout(false);
 			this.ResumeLayout(false);

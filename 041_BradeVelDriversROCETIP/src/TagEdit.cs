@@ -495,7 +495,6 @@ namespace BradeVel.Drivers.ROC_ETIP
             this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
             this.CancelButton = this.btCancel;
             this.ClientSize = ((System.Drawing.Size)(resources.GetObject("$this.ClientSize")));
-            this.ControlBox = false;
             this.Controls.Add(this.chkEnable);
             this.Controls.Add(this.cmbScope);
             this.Controls.Add(this.lblScope);
@@ -521,6 +520,7 @@ namespace BradeVel.Drivers.ROC_ETIP
             this.ShowInTaskbar = false;
             this.StartPosition = ((System.Windows.Forms.FormStartPosition)(resources.GetObject("$this.StartPosition")));
             this.Text = resources.GetString("$this.Text");
+            this.ControlBox = false;
             this.Load += new System.EventHandler(this.TagEdit_Load);
             this.gbArray.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.udDim2)).EndInit();

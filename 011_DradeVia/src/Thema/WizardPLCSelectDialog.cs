@@ -266,7 +266,6 @@ namespace DradeVia.Thema
             this.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("$this.AutoScrollMinSize")));
             this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
             this.ClientSize = ((System.Drawing.Size)(resources.GetObject("$this.ClientSize")));
-            this.ControlBox = false;
             this.Controls.Add(this.btnRegist);
             this.Controls.Add(this.plcGroupEditControl);
             this.Controls.Add(this.btnSysDevice);
@@ -290,6 +289,7 @@ namespace DradeVia.Thema
             this.ShowInTaskbar = false;
             this.StartPosition = ((System.Windows.Forms.FormStartPosition)(resources.GetObject("$this.StartPosition")));
             this.Text = resources.GetString("$this.Text");
+            this.ControlBox = false;
             this.ResumeLayout(false);
 
         }
