@@ -600,15 +600,15 @@ namespace ObsaTia.Class
 		private void GetMachine(int DriverNo, short port_type, ref int model, ref string machine_info, ref string summary)
 		{
 			object node_model = Manager[(uint)DriverNo, "[node],model"];
-			if (node_model != null && Convert.ToInt32(node_model.ToString()) >= 0)
-			{
-				model = Convert.ToInt32(node_model.ToString());
-			}
-			else if (node_model != null)
+			if (node_model != null)
 			{
 				// A negative model marks the machine's own model as changed (-1 download, -2
 				// renamed, ROC_ETIP): it keeps that model.
-				Manager[(uint)DriverNo, "[node],model"] = model.ToString();
+				int answered = Convert.ToInt32(node_model.ToString());
+				if (answered >= 0)
+					model = answered;
+				else
+					Manager[(uint)DriverNo, "[node],model"] = model.ToString();
 			}
 			machine_info = PropertiesToInfo(DriverNo, "guimachine" + PortSection(port_type));
 			object node_summary = Manager[(uint)DriverNo, "[node,summary]"];
