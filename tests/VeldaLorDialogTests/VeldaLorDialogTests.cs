@@ -236,6 +236,24 @@ namespace Tests.VeldaLorDialogTests
 				: control == "JpegNumberUpDown" ? (object)(byte)3
 				: control == "RecordNumUpDown" ? (object)3 : (object)3F, setting(area));
 		}
+
+		[Fact]
+		public void TheArrowheadPickedForACellArrowShowsItsLineAndComesBackOnOk()
+		{
+			FormRangeInfoClass area = Area(tagFunctionKindEnum.FUNKTIONKIND_SPECIAL);
+			area.SPFuncKind = (byte)tagSPFuncKindEnum.SPFUNCKIND_ARROW;
+			System.Drawing.Image shown = null;
+			using (Dialogs dialogs = new Dialogs()
+				.On("PSPFunc", f => Click(C(f, "LineStyle")))
+				.On("LineStyle", f => Click(C(f, "Dual")))
+				.On("PSPFunc", f => { shown = ((Label)C(f, "LineStyle")).Image; Click(C(f, "button_OK")); }))
+			{
+				Assert.Equal(1, Show(area));
+				Assert.Empty(dialogs.Unexpected);
+			}
+			Assert.NotNull(shown);
+			Assert.Equal((byte)tagSPFuncArrowLineStyle.SPFUNCARROWLINESTYLE_DUAL, area.SPFuncArrowLineStyle);
+		}
 		static string[] Rows(IRunOrder list)
 		{
 			List<string> rows = new List<string>();
