@@ -83,6 +83,7 @@ namespace CALLEVO
 			WatchLinkedScreenFiles(false);
 
 			TitleOpenFileNameUpdate();
+			ucSave.Reset();
 			ucAdvanceMenu.ActiveMenu = ADVANCENUMBER.START;
 			ShowPage(ADVANCENUMBER.START);
 		}
@@ -242,7 +243,7 @@ namespace CALLEVO
 		/// </summary>
 		public bool OpenNpj(string filename, bool bChangeStationAfterLoad)
 		{
-			if (!OpenService.PrePareOpenServices())
+			if (!ProjectMayClose() || !OpenService.PrePareOpenServices())
 				return false;
 			TableManager.CloseProjectData();
 			OpenProject(filename);
@@ -254,6 +255,28 @@ namespace CALLEVO
 				ucAdvanceMenu.ActiveMenu = ADVANCENUMBER.STATION;
 			ShowPage(ucAdvanceMenu.ActiveMenu);
 			return true;
+		}
+
+		/// <summary>
+		/// Whether the open project may be given up: not while the Node page holds an edit not yet
+		/// registered (as the navigator refuses to leave it); a changed project is first offered to
+		/// be saved as the Save page saves it (one without a file through its Save As). False on
+		/// Cancel or when that save does not happen.
+		/// </summary>
+		private bool ProjectMayClose()
+		{
+			if (!TableManager.IsInitialized)
+				return true;
+			if (!ucStation.CancelEditing)
+				return false;
+			if (!APSTManager.IsChanged)
+				return true;
+			switch (MessageManager.YesNoCancelMessage(MMK.PROSTUDIO, MMK.NPJ_SAVE_MESSAGE))
+			{
+				case DialogResult.Yes:	return Save(false, false);
+				case DialogResult.No:	return true;
+				default:				return false;
+			}
 		}
 
 		/// <summary>
@@ -498,10 +521,20 @@ namespace CALLEVO
 				ucStation.ProjectImportStart();
 		}
 
+		/// <summary>
+		/// Closing validates the control being edited only, as .NET's window does: Mono's validates
+		/// every child, and its bindings then write back values nobody changed (the Save page's
+		/// options), so the project counted as changed at each close.
+		/// </summary>
+		public override bool ValidateChildren()
+		{
+			return Validate(true);
+		}
+
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
 			base.OnFormClosing(e);
-			if (!e.Cancel && !EndAppService.PrePareEndAppServices())
+			if (!e.Cancel && (!ProjectMayClose() || !EndAppService.PrePareEndAppServices()))
 				e.Cancel = true;
 		}
 

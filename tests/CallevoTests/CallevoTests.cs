@@ -52,9 +52,9 @@ namespace Tests.CallevoTests
 		}
 
 		/// <summary>
-		/// Ends the program's window. The help pane's browser is one per process (made once for the
-		/// one main window), so it is taken out first and the next window of this test process
-		/// finds it alive.
+		/// Ends the program's window, a changed project unsaved (No to the save question). The help
+		/// pane's browser is one per process (made once for the one main window), so it is taken
+		/// out first and the next window of this test process finds it alive.
 		/// </summary>
 		void Close()
 		{
@@ -62,7 +62,8 @@ namespace Tests.CallevoTests
 				return;
 			foreach (Control browser in All(m_form).Where(c => c.GetType().Name == "StaticWebBrowser").ToArray())
 				browser.Parent = null;
-			m_form.Close();
+			using (new Dialogs().On("MessageBox", d => Dialogs.Press(d, "No")))
+				m_form.Close();
 		}
 
 		static IEnumerable<Control> All(Control root)
@@ -104,6 +105,17 @@ namespace Tests.CallevoTests
 			MenuItem top = form.Menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == StringManager.GetString(menu));
 			typeof(MenuItem).GetMethod("OnPopup", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(top, new object[] { EventArgs.Empty });
 			return top.MenuItems.Cast<MenuItem>().Single(m => m.Text == StringManager.GetString(item));
+		}
+
+		/// <summary>
+		/// The Node page, a node added through its Add dialog.
+		/// </summary>
+		static Control AddNode(Form form)
+		{
+			Control page = Step(form, "rbeStation");
+			using (new Dialogs().On("AddDialog", d => C<Button>(d, "btnRegister").PerformClick()))
+				C<Button>(page, "btnStationAdd").PerformClick();
+			return page;
 		}
 
 		static void Raise(Control control, string on)
@@ -299,6 +311,29 @@ namespace Tests.CallevoTests
 			common.SetRow();
 			Assert.True(common.NPXDiffTransferMode);
 			Assert.True(form.Enabled);
+		}
+
+		[Fact]
+		public void NewAsksToSaveAChangedProjectAndCancelKeepsIt()
+		{
+			MainForm form = Start("");
+			AddNode(form);
+			MenuItem file_new = Menu(form, APSTEnv.SMK.APST_MainMenu_FILE, APSTEnv.SMK.APST_MainMenu_FILE_NEW);
+			using (Dialogs dialogs = new Dialogs().On("MessageBox", d => Dialogs.Press(d, "Cancel")))
+			{
+				file_new.PerformClick();
+				Assert.Equal(new[] { "Save the changes to the project file?" }, dialogs.Messages);
+			}
+			Assert.Equal(1, TableManager.NPJTables.NodeProperty.Rows.Count);
+
+			using (new Dialogs().On("MessageBox", d => Dialogs.Press(d, "No")))
+				file_new.PerformClick();
+			Assert.Equal(0, TableManager.NPJTables.NodeProperty.Rows.Count);
+			using (Dialogs dialogs = new Dialogs())
+			{
+				file_new.PerformClick();
+				Assert.Empty(dialogs.Messages);
+			}
 		}
 
 		[Fact]
