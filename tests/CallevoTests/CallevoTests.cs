@@ -251,6 +251,9 @@ namespace Tests.CallevoTests
 			Assert.True(File.Exists(path));
 			Assert.False(File.Exists(path + ".bak"));
 			Assert.Contains("line.npx", form.Text);
+			C<TabControl>(form, "tcSave").SelectedIndex = 1;
+			Application.DoEvents();
+			Assert.Equal(1, C<DataGrid>(form, "dgHistory").VisibleRowCount);
 
 			// Saved again in place: the file before it is kept as the backup.
 			C<Button>(form, "btnSave").PerformClick();

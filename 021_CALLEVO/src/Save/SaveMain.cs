@@ -1559,6 +1559,10 @@ namespace CALLEVO.Save
 
 			TableManager.NPJTables.RelationDocument.DefaultView.AllowNew = false;
 			this.dgDocument.DataSource = TableManager.NPJTables.RelationDocument.DefaultView;
+			// The history is bound anew: bound again to the same table, a grid keeps the rows it
+			// had read, and Mono reports the first row of an empty table as a change, not an add
+			// (a first save's entry stayed unshown until the next save).
+			this.dgHistory.DataSource = null;
 			this.dgHistory.DataSource = TableManager.NPJTables.NpjLog;
 			
 
