@@ -340,6 +340,22 @@ namespace Tests.CallevoTests
 		}
 
 		[Fact]
+		public void TheNodeStepClickedDuringANodeEditKeepsTheEdit()
+		{
+			MainForm form = Start("");
+			Control page = AddNode(form);
+			Button add = C<Button>(page, "btnStationAdd");
+			C<TextBox>(page, "ptxtStationName").Text = "Press1";
+			Assert.False(add.Enabled);
+
+			Step(form, "rbeStation");
+			Assert.Equal("Press1", C<TextBox>(page, "ptxtStationName").Text);
+			using (new Dialogs().On("MessageBox", d => Dialogs.Press(d, "Yes")))
+				C<Button>(page, "btnCancel").PerformClick();
+			Assert.True(add.Enabled);
+		}
+
+		[Fact]
 		public void TheLicenceCheckKeepsTheProductInTrialAndMarksTheSavedFileProvisional()
 		{
 			string path = Path.Combine(m_dir, "trial.npx");

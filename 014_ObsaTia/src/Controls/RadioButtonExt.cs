@@ -63,6 +63,8 @@ namespace ObsaTia.Controls
 		/// Checked on a click even with AutoCheck off.
 		/// </summary>
 		private bool m_clickToggles = false;
+		/// <summary>True while that toggle is undone.</summary>
+		private bool m_undoingToggle = false;
 		private static readonly bool s_clickToggles = Type.GetType("Mono.Runtime") != null;
 
 		protected override void OnClick(EventArgs e)
@@ -81,13 +83,18 @@ namespace ObsaTia.Controls
 		protected override void OnCheckedChanged(EventArgs e)
 		{
 			// With AutoCheck off only the owner checks the button (Refresh): the toggle such a
-			// runtime makes on a click is undone before any handler sees it.
+			// runtime makes on a click is undone before any handler sees it, and so is its undoing
+			// (a click on the checked button raises nothing, as on .NET).
 			if(m_clickToggles)
 			{
 				m_clickToggles = false;
+				m_undoingToggle = true;
 				Checked = !Checked;
+				m_undoingToggle = false;
 				return;
 			}
+			if(m_undoingToggle)
+				return;
 			// The colour is set before the base call, so CheckedChanged handlers already see the
 			// new colour.
 			if(Checked)
