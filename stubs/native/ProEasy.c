@@ -14,7 +14,8 @@
  *    folder, and the project questions are answered from that project file (an SQLite file, read
  *    through the system's libsqlite3); with nothing loaded it is "not running";
  *  - the devices of the loaded project's machines ("[machine]device" on a node, or a symbol of
- *    the node's sheets): a device memory kept in the process, which the writes and reads share;
+ *    the node's sheets; a PC or GP/AGP node's inner device is the machine "#INTERNAL" on the
+ *    runtime's own device set): a device memory kept in the process, which the writes and reads share;
  *    backup data, which only a display unit on the network holds, there is none of;
  *  - what needs devices on a network, other programs or the maker's plug-ins answers that there
  *    is none here: node search finds no node, monitors cannot be started, no system variable
@@ -471,8 +472,13 @@ void GetAGPEditorDriverDirW(wchar16 *dir)
 	u8to16(path, dir, 8192);
 }
 
-/* The catalogue carries no M-to-M or soft-PLC flag: no driver is either. */
-BOOL IsAGPMtoM(unsigned int h) { (void)h; return 0; }
+/* The catalogue carries no M-to-M or soft-PLC flag: the M-to-M (memory-link) driver is the one
+ * 014 names (APSTDef.AGP_MTOM), and no driver is a soft PLC. */
+BOOL IsAGPMtoM(unsigned int h)
+{
+	const char *d = handle_driver(h);
+	return d && same_dll(d, "TELRINIA");
+}
 BOOL IsSoftPLCDriver(unsigned int h) { (void)h; return 0; }
 
 /* ------------------------------------------------------------------ device addresses */
@@ -484,13 +490,13 @@ typedef struct {
 	int32_t m_iTagFileID;
 } PDrvConPoint;
 
-typedef struct { char driver[64]; int code; wchar16 prefix[16]; } DevType;
+typedef struct { char driver[64]; int code, bit; wchar16 prefix[16]; } DevType;
 static DevType *types;
 static int type_count = -1;
 
 static void load_types(void)
 {
-	char path[PATH_MAX], line[256], drv[64], prefix[64];
+	char path[PATH_MAX], line[256], drv[64], kind[8], prefix[64];
 	unsigned int code;
 	int count = 0;
 	pthread_mutex_lock(&lock);
@@ -502,11 +508,12 @@ static void load_types(void)
 	FILE *f = fopen(path, "r");
 	/* An empty prefix is a bare address number. */
 	while (f && fgets(line, sizeof line, f))
-		if (line[0] != '#' && (prefix[0] = 0, sscanf(line, "%63[^\t]\t%x\t%63[^\t\r\n]", drv, &code, prefix)) >= 2) {
+		if (line[0] != '#' && (prefix[0] = 0, sscanf(line, "%63[^\t]\t%x\t%7[a-z]\t%63[^\t\r\n]", drv, &code, kind, prefix)) >= 3) {
 			types = realloc(types, sizeof(DevType) * (count + 1));
 			DevType *t = &types[count++];
 			snprintf(t->driver, sizeof t->driver, "%s", drv);
 			t->code = (int)code;
+			t->bit = !strcmp(kind, "bit");
 			u8to16(prefix, t->prefix, 16);
 		}
 	if (f)
@@ -518,7 +525,7 @@ static void load_types(void)
 /* A device of a driver: its type (index into types), address and address digits as written. */
 typedef struct { int type; unsigned long addr; int width; } Dev;
 
-static int is_bit(int type) { return types[type].code >= 0x80; }
+static int is_bit(int type) { return types[type].bit; }
 
 static int prefix_len(int type) { return (int)u16len(types[type].prefix); }
 
@@ -1413,7 +1420,7 @@ int NPX_GetNodeInfoFromIndex(unsigned int start, int max, NPX_NodeInformation *n
 		return (int)ERR_NOT_RUNNING;
 	}
 	sqlite3_stmt *st = query(db, "SELECT IPAdr, LocalNumber, NodeTypeEx, My, "
-				 "(SELECT COUNT(*) FROM ConnectPLC c WHERE c.NodeID = n.NodeID) "
+				 "(SELECT COUNT(*) FROM ConnectPLC c WHERE c.NodeID = n.NodeID) + IFNULL(n.NodeType IN (0, 1), 0) "
 				 "FROM NodeProperty n ORDER BY ID LIMIT ? OFFSET ?", NULL, max, (int)start);
 	while (st && *got < max && sql.step(st) == SQLITE_ROW) {
 		NPX_NodeInformation *n = &nodes[(*got)++];
@@ -1431,11 +1438,16 @@ int NPX_GetNodeInfoFromIndex(unsigned int start, int max, NPX_NodeInformation *n
 	return 0;
 }
 
+/* A node's machines: a PC or GP/AGP node's inner device first, as the machine "#INTERNAL" (014
+ * APSTDef.RESERVE_MACHINE_NAME_INTERNAL) on the runtime's own device set (USER of ">PS", LS of
+ * ">AGP", as 014 UnManageDLLCaller.GetDLLName gives them), then its PLCs. */
 static const char machine_sql[] =
-	"SELECT c.MachineName, d.ProtoclDriverDLLName, c.MODEL, d.ExtFile FROM ConnectPLC c "
+	"SELECT '#INTERNAL', CASE NodeType WHEN 0 THEN '>PS' ELSE '>AGP' END, 0, NULL, 0 FROM NodeProperty "
+	"WHERE My = ?1 AND NodeType IN (0, 1) UNION ALL "
+	"SELECT c.MachineName, d.ProtoclDriverDLLName, c.MODEL, d.ExtFile, c.ID FROM ConnectPLC c "
 	"JOIN NodeProperty n ON n.NodeID = c.NodeID "
 	"LEFT JOIN ConnectDriver d ON d.NodeID = c.NodeID AND d.ConnectNumber = c.ConnectNumber "
-	"WHERE n.My = ? ORDER BY c.ID LIMIT ? OFFSET ?";
+	"WHERE n.My = ?1 ORDER BY 5 LIMIT ?2 OFFSET ?3";
 
 static int node_exists(sqlite3 *db, const char *node)
 {
@@ -1697,8 +1709,8 @@ int ReadDevice16(const char *node, const char *dev, uint16_t *buf, uint16_t coun
 	return 0;
 }
 
-/* A symbol of the node's symbol sheets: written to its machine's device as its data type and
- * count (Symbol.Property, Symbol.SymbolCount) say. */
+/* A symbol of the node's symbol sheets: written to its machine's device (the inner device's for a
+ * sheet of MachineID -1) as its data type and count (Symbol.Property, Symbol.SymbolCount) say. */
 int WriteSymbolVariant(const char *node, const char *symbol, const VARIANT *data)
 {
 	char *path, dev[400];
@@ -1712,10 +1724,11 @@ int WriteSymbolVariant(const char *node, const char *symbol, const VARIANT *data
 	}
 	if (!node_exists(db, node ? node : ""))
 		ret = ERR_NO_NODE;
-	sqlite3_stmt *st = query(db, "SELECT s.Symbol, c.MachineName, s.Device, s.Property, s.SymbolCount FROM Symbol s "
+	sqlite3_stmt *st = query(db, "SELECT s.Symbol, CASE ss.MachineID WHEN -1 THEN '#INTERNAL' ELSE c.MachineName END, "
+				 "s.Device, s.Property, s.SymbolCount FROM Symbol s "
 				 "JOIN SymbolSheet ss ON ss.SymbolSheetID = s.SymbolSheetID "
 				 "JOIN NodeProperty n ON n.NodeID = ss.NodeID "
-				 "JOIN ConnectPLC c ON c.MachineID = ss.MachineID WHERE n.My = ?", node ? node : "", 0, 0);
+				 "LEFT JOIN ConnectPLC c ON c.MachineID = ss.MachineID WHERE n.My = ?", node ? node : "", 0, 0);
 	while (st && ret == ERR_NO_SYMBOL && sql.step(st) == SQLITE_ROW) {
 		const unsigned char *name = sql.column_text(st, 0), *machine = sql.column_text(st, 1), *device = sql.column_text(st, 2);
 		if (!name || !symbol || strcmp((const char *)name, symbol))

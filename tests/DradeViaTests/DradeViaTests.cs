@@ -30,14 +30,15 @@ namespace Tests.DradeViaTests
 		public HostFixture()
 		{
 			// The driver catalogue the runtime reads when the project opens lists the driver the
-			// station pages offer (its maker, ports and pages).
+			// station pages offer (its maker, ports and pages) and the wizards' memory link.
 			string protocol = Path.Combine(TestBin.Own, "Protocol");
 			string catalogue = Path.Combine(protocol, "DB", "PlcInfo.xml");
-			if (!File.Exists(catalogue) || !File.ReadAllText(catalogue).Contains("\"FTK_FBS\""))
-			{
-				Directory.CreateDirectory(Path.GetDirectoryName(catalogue));
-				System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + Path.Combine(TestBin.Dir, "UpdatePlcInfo.exe") + "\" \"" + protocol + "\" FTK_FBS -nl -ns") { UseShellExecute = false }).WaitForExit();
-			}
+			foreach (string driver in new[] { "FTK_FBS", "TELRINIA" })
+				if (!File.Exists(catalogue) || !File.ReadAllText(catalogue).Contains("\"" + driver + "\""))
+				{
+					Directory.CreateDirectory(Path.GetDirectoryName(catalogue));
+					System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + Path.Combine(TestBin.Dir, "UpdatePlcInfo.exe") + "\" \"" + protocol + "\" " + driver + " -nl -ns") { UseShellExecute = false }).WaitForExit();
+				}
 			// The program makes one main window, and its editors reach the last Station and Action
 			// pages made (StationMain.theStation). A main window made since by another test class
 			// (the CALLEVO tests make their own) took that over: the tests then get a new one.
@@ -489,6 +490,47 @@ namespace Tests.DradeViaTests
 			string report = File.ReadAllText(csv);
 			File.Delete(csv);
 			Assert.Contains("Str.C,Press", report);
+		}
+
+		/// <summary>
+		/// The check of a PLC sheet on FTK_FBS: D is a word device, so 16-bit symbols on D400 and
+		/// D401 don't overlap; X is a bit device, so those on X0 and X1 do.
+		/// </summary>
+		[Fact]
+		public void TheSymbolCheckCountsAWordDeviceAWordAnAddress()
+		{
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_ConnectDriver driver = new T_ConnectDriver();
+			driver.AddNew(node.NodeID);
+			driver.ProtoclDriverDLLName = "FTK_FBS";
+			T_ConnectPLC plc = new T_ConnectPLC();
+			plc.AddNew(node.NodeID, driver.ConnectNumber);
+			plc.MachineName = "PLC1";
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, plc.MachineID);
+			string[] devices = { "D400", "D401", "X0", "X1" };
+			for (int i = 0; i < devices.Length; i++)
+				AddRow(sheet.SymbolSheetID, (byte)SymbolAttribute.SYMBOL, "S" + i, DataTypeNumber.WORD_SIGNED, devices[i], "1");
+			OpenSheet(sheet.SymbolSheetID);
+			string csv = Path.Combine(Path.GetTempPath(), "DradeViaTests-" + Guid.NewGuid().ToString("N") + ".csv");
+			using (new DialogRobot(f =>
+			{
+				if (DialogRobot.Has(f, "Save"))
+				{
+					foreach (Control c in DialogRobot.All(f))
+						if (c is ComboBox && c.Text == "") c.Text = csv;
+					DialogRobot.Press(f, "Save");
+				}
+				else
+					DialogRobot.Press(f, "OK");
+				return true;
+			}))
+				DialogRobot.Find<Button>(m_host.Symbol, "btnCheck").PerformClick();
+			string report = File.ReadAllText(csv);
+			File.Delete(csv);
+			Assert.Contains("\n,\"D401\"", report);
+			Assert.Contains("ERR,\"X1\"", report);
 		}
 
 		[Fact]

@@ -13,7 +13,8 @@ namespace Tests.ProEasyDotNetTests
 {
 	/// <summary>
 	/// The .NET interface over the runtime (004) against a project the runtime has loaded: node GP1
-	/// with machine PLC1 on the driver, and a string symbol on the machine's HR20. The project is
+	/// with machine PLC1 on the driver, a string symbol on the machine's HR20 and a word symbol on the
+	/// node's inner device (LS200). The project is
 	/// made through NPJFactory and the loaded project is one for the machine, so these run in the
 	/// NPJFactory collection.
 	/// </summary>
@@ -47,12 +48,15 @@ namespace Tests.ProEasyDotNetTests
 			NPJFactory.Close();
 			INPJ npj = NPJFactory.GetNPJ("", null);
 			npj.PackStart();
-			npj.Tables["NodeProperty"].Rows.Add(Row(npj, "NodeProperty", "NodeID", 1, "My", "GP1", "NodeTypeEx", (byte)0x02));
+			npj.Tables["NodeProperty"].Rows.Add(Row(npj, "NodeProperty", "NodeID", 1, "My", "GP1", "NodeType", (byte)NodeTypeNumber.AGP, "NodeTypeEx", (byte)0x02));
 			npj.Tables["ConnectDriver"].Rows.Add(Row(npj, "ConnectDriver", "NodeID", 1, "ConnectNumber", (byte)0, "ProtoclDriverDLLName", Driver));
 			npj.Tables["ConnectPLC"].Rows.Add(Row(npj, "ConnectPLC", "MachineID", 10, "NodeID", 1, "ConnectNumber", (byte)0, "MachineName", "PLC1", "MODEL", 0));
 			npj.Tables["SymbolSheet"].Rows.Add(Row(npj, "SymbolSheet", "SymbolSheetID", 100, "SymbolSheetName", "Sheet1", "NodeID", 1, "MachineID", 10));
 			npj.Tables["Symbol"].Rows.Add(Row(npj, "Symbol", "SymbolID", 1, "SymbolSheetID", 100, "Symbol", "Name", "Device", "HR20",
 				"Property", (short)ProEasy.eEASY_AppKind.Str, "SymbolCount", (short)4));
+			npj.Tables["SymbolSheet"].Rows.Add(Row(npj, "SymbolSheet", "SymbolSheetID", 101, "SymbolSheetName", "Inner", "NodeID", 1, "MachineID", -1));
+			npj.Tables["Symbol"].Rows.Add(Row(npj, "Symbol", "SymbolID", 2, "SymbolSheetID", 101, "Symbol", "Count", "Device", "LS200",
+				"Property", (short)ProEasy.eEASY_AppKind.SignedWord, "SymbolCount", (short)1));
 			npj.PackEnd();
 			Assert.Equal(NPJFactory.SAVE_RTN.SAVE_OK, NPJFactory.SaveAs(m_project, npj));
 			NPJFactory.Close();
@@ -131,6 +135,14 @@ namespace Tests.ProEasyDotNetTests
 			Assert.Equal(0, ProEasy.WriteSymbolVariant("GP1", "Name", new ProEasy.EasyObject("AB")));
 			// Four bytes as the symbol's count says: the text, then zeros.
 			Assert.Equal(new ushort[] { 0x4241, 0 }, Read("GP1", "[PLC1]HR20", 2));
+		}
+
+		[Fact]
+		public void ASymbolOfTheInnerDeviceSheetIsWrittenToTheNodesInnerDevice()
+		{
+			Load();
+			Assert.Equal(0, ProEasy.WriteSymbolVariant("GP1", "Count", new ProEasy.EasyObject((short)7)));
+			Assert.Equal(new ushort[] { 7 }, Read("GP1", "[" + APSTDef.RESERVE_MACHINE_NAME_INTERNAL + "]LS200", 1));
 		}
 
 		[Fact]

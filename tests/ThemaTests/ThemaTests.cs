@@ -228,6 +228,8 @@ namespace Tests.ThemaTests
 				Assert.Empty(robot.Messages);
 			}
 			Assert.Equal(nodes, TableManager.NPJTables.NodeProperty.Rows.Count);
+			// The source node's driver is the memory link (M-to-M): the template's address is kept.
+			Assert.Equal("LS400", Row(TableManager.NPJTables.Symbol, "Symbol = 'LoggingData'")["Device"]);
 		}
 
 		[Theory]
