@@ -11,8 +11,11 @@
  *   driver   dllName driverInfo extFile portType comNo connectNumber separateLimit extendedChgAscii
  *            (separateLimit 1-255 and extendedChgAscii 1-8, as the Node page takes them)
  *   plc      machineName machineInfo plcID machineID model connectNumber
- *   symbol   name device machineID arrayCount appKind
- *   group    name device machineID arrayCount appKind     (a member is named group.member)
+ *   symbol   name device machineID arrayCount appKind     (a screen symbol: the import takes it as
+ *            a bit when appKind is 1, else as a 16-bit signed word, and reads no arrayCount)
+ *   group    name device machineID arrayCount appKind     (a logic symbol of any data type, as a
+ *            string, appKind 12, of arrayCount bytes; arrayCount 0 for one item; a member is
+ *            named group.member)
  *   tagfile  tagFileID file     (.PRX only: the file, its path taken from this file's folder,
  *            is the tag file's image)
  * A line it can't read (an unknown record, fields missing or too many, a number that isn't one,
