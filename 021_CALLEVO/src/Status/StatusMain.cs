@@ -37,14 +37,16 @@ namespace CALLEVO.Status
 			this.splitter1 = new System.Windows.Forms.Splitter();
 			this.pnlMain = new System.Windows.Forms.Panel();
 			this.lblTitle = NewLabel("lblTitle", 16, 16, 376);
-			this.lblFileTitle = NewLabel("lblFileTitle", 160, 48, 176);
-			this.lblBuildTitle = NewLabel("lblBuildTitle", 344, 48, 48);
+			this.lblFileTitle = NewLabel("lblFileTitle", 160, 48, 400);
+			this.lblBuildTitle = NewLabel("lblBuildTitle", 568, 48, 48);
 			this.lblStudioProject = NewLabel("lblStudioProject", 16, 72, 136);
-			this.lblStudioFile = NewLabel("lblStudioFile", 160, 72, 176);
-			this.lblStudioBuild = NewLabel("lblStudioBuild", 344, 72, 48);
-			this.lblServerProject = NewLabel("lblServerProject", 16, 96, 136);
-			this.lblServerFile = NewLabel("lblServerFile", 160, 96, 176);
-			this.lblServerBuild = NewLabel("lblServerBuild", 344, 96, 48);
+			this.lblStudioFile = NewLabel("lblStudioFile", 160, 72, 400);
+			this.lblStudioBuild = NewLabel("lblStudioBuild", 568, 72, 48);
+			this.lblServerProject = NewLabel("lblServerProject", 16, 120, 136);
+			this.lblServerFile = NewLabel("lblServerFile", 160, 120, 400);
+			this.lblServerBuild = NewLabel("lblServerBuild", 568, 120, 48);
+			// A path wraps at its folders onto a second line.
+			this.lblStudioFile.Height = this.lblServerFile.Height = 40;
 			this.pnlMain.SuspendLayout();
 			this.SuspendLayout();
 			this.ucMenuBox.Dock = DockStyle.Left;
@@ -62,7 +64,7 @@ namespace CALLEVO.Status
 			this.Controls.Add(this.splitter1);
 			this.Controls.Add(this.ucMenuBox);
 			this.Name = "StatusMain";
-			this.Size = new Size(760, 480);
+			this.Size = new Size(1000, 480);
 			this.pnlMain.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
