@@ -24,11 +24,16 @@ namespace BradeVel.Drivers.GALBETO
         private int iWindowWidth = 0;
         private int iWindowHeight = 0;
         private int iFixedDistance = 0;       
+        private bool bLoaded = false;
         private DeviceControl CtlDevice = new DeviceControl();
         #endregion
         public SignalName(DeviceControl Ctl)
 		{
 			InitializeComponent();           
+            // The signal file's columns (code, name, range) are tab-separated; fixed tab stops
+            // line them up (offsets first: Mono takes them when they are switched on).
+            this.lbSignalName.CustomTabOffsets.AddRange(new int[] { 40, 200 });
+            this.lbSignalName.UseCustomTabOffsets = true;
             this.CtlDevice = Ctl;
             // Captured before ControlInitialize, because preselecting an item there writes a new
             // value into EditAddress through lb_SelectedIndexChange.
@@ -439,6 +444,17 @@ namespace BradeVel.Drivers.GALBETO
             return false;
         }
 
+        /// <summary>
+        /// The size the form is shown at (after Mono's scaling) is the baseline for resizing.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            this.iWindowWidth = this.Width;
+            this.iWindowHeight = this.Height;
+            this.bLoaded = true;
+            base.OnLoad(e);
+        }
+
         private void lbSignalName_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
             // On the first paint after loading, the preselected item is scrolled to the top.
@@ -456,6 +472,11 @@ namespace BradeVel.Drivers.GALBETO
         /// </summary>
         private void ReferenceSizeChange(object sender, System.EventArgs e)
         {
+            // Mono scales the form and its controls to the font before Load: no resize to follow.
+            if (!this.bLoaded)
+            {
+                return;
+            }
             Point thisPoint = this.Location;
 
             Point changePoint = tbSearch.Location;

@@ -257,7 +257,8 @@ namespace Tests.DriversATests
 
 		/// <summary>
 		/// GALBETO device page: Details opens the signal list of the model's .sdf file for the
-		/// chosen type; the signal picked fills the address, which Enter then stores.
+		/// chosen type (its Cancel inside the dialog as Mono scales it); the signal picked fills the
+		/// address, which Enter then stores.
 		/// </summary>
 		[Fact]
 		public void GalbetoSignalPickerFillsTheAddress()
@@ -270,10 +271,12 @@ namespace Tests.DriversATests
 				Form form = Show(page);
 				Get<ComboBox>(page, "ComboDeviceType").SelectedItem = "F";
 				int count = 0;
+				bool cancelShown = false;
 				using (new OnDialog(form, dlg =>
 				{
 					ListBox list = Find<ListBox>(dlg, "lbSignalName");
 					count = list.Items.Count;
+					cancelShown = Find<Button>(dlg, "btCancle").Right <= dlg.ClientSize.Width;
 					list.SelectedIndex = 3;
 					Find<Button>(dlg, "btSelect").PerformClick();
 				}))
@@ -281,6 +284,7 @@ namespace Tests.DriversATests
 					Get<Button>(page, "bnDetails").PerformClick();
 				}
 				Assert.Equal(8, count);
+				Assert.True(cancelShown);
 				Assert.Equal("03", Get<TextBox>(page, "EditAddress").Text);
 				Get<Button>(page, "BtnEnt").PerformClick();
 				form.Close();
