@@ -393,6 +393,7 @@ namespace BradeVel.Drivers.TELRINIA
 				dlg.copyTcpSetting(ref stTcpInfo, dlg.TcpInfo);
 				dlg.copyUdpSetting(ref stUdpInfo, dlg.UdpInfo);
 			}
+			dlg.Dispose();
 		}
 			
 		/// <summary>

@@ -720,6 +720,7 @@ namespace BradeVel.Drivers.TELRINIA
             {
                 textMachineAddr.Text = cstAddrInput.strAddress;
             }
+            cstAddrInput.Dispose();
 
         }
 

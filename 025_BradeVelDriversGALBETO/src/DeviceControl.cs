@@ -897,6 +897,7 @@ namespace BradeVel.Drivers.GALBETO
 
 			SignalName signal_dlg = new SignalName(this);
 			signal_dlg.ShowDialog();
+			signal_dlg.Dispose();
 		}
 
 		private void ComboDeviceType_SelectedIndexChanged(object sender, System.EventArgs e)

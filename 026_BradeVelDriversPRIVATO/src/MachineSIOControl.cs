@@ -529,6 +529,7 @@ namespace BradeVel.Drivers.PRIVATO
 				if (Frm.Initialize(m_EXTFile, m_XMLSettings, (ushort)Model, strVARFileName, true, DriverProperty.IsSupportRenameVariable(m_api)))
 				{
 					System.Windows.Forms.DialogResult Result = Frm.ShowDialog(this);
+					Frm.Dispose();
 					// Cancelling the editor undoes the creation: the slot count goes back to 0,
 					// the file data and combo item are removed, and the previous model is selected
 					// again.
@@ -686,6 +687,7 @@ namespace BradeVel.Drivers.PRIVATO
 			if(Frm.Initialize(m_EXTFile, m_XMLSettings, (ushort)m_NewModel, cbVARFile.Text, m_bEnableEdit, DriverProperty.IsSupportRenameVariable(m_api)))
 			{
 				System.Windows.Forms.DialogResult Result = Frm.ShowDialog(this);
+				Frm.Dispose();
 				if(Result == System.Windows.Forms.DialogResult.OK && Frm.IsFileChanged())
 				{
 					m_iRefreshVARFile = Frm.GetFileChanged();

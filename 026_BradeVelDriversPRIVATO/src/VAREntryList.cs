@@ -1150,6 +1150,7 @@ namespace BradeVel.Drivers.PRIVATO
 			}
 			varEdit.Initialize( m_EXTFile, m_usModel, m_bEnableEdit );
 			DialogResult result = varEdit.ShowDialog( this );
+			varEdit.Dispose();
 			if ( result == DialogResult.OK )
 			{
 				AddVAREntry( varEdit.m_stVAREntry );
@@ -1171,6 +1172,7 @@ namespace BradeVel.Drivers.PRIVATO
 			datType.Initialize( m_VARFile, m_MyVAREntryList, m_bEnableEdit );
 			datType.m_DataTypeIndex = -1;
 			DialogResult result = datType.ShowDialog( this );
+			datType.Dispose();
 			if (result == DialogResult.OK)
 			{
 				SetFileChanged();
@@ -1202,6 +1204,7 @@ namespace BradeVel.Drivers.PRIVATO
 			array.Initialize( m_VARFile, m_MyVAREntryList, m_bEnableEdit );
 			array.m_DataTypeIndex = -1;
 			DialogResult result = array.ShowDialog( this );
+			array.Dispose();
 			if ( result == DialogResult.OK )
 			{
 				SetFileChanged();
@@ -1234,6 +1237,7 @@ namespace BradeVel.Drivers.PRIVATO
 			workSheet.m_stWorkSheet.m_strWorkSheetName = "";
 			
 			DialogResult result = workSheet.ShowDialog( this );
+			workSheet.Dispose();
 			
 			if ( result == DialogResult.OK )
 			{
@@ -3192,6 +3196,7 @@ namespace BradeVel.Drivers.PRIVATO
 			}
 			varEdit.Initialize( m_EXTFile, m_usModel, m_bEnableEdit );
 			DialogResult result = varEdit.ShowDialog( this );
+			varEdit.Dispose();
 			if ( result == DialogResult.OK )
 			{
 				ModifyVAREntry( index, varEdit.m_stVAREntry );
@@ -3213,6 +3218,7 @@ namespace BradeVel.Drivers.PRIVATO
 			workSheet.m_iIndexInList = index;
 
 			DialogResult result = workSheet.ShowDialog( this );
+			workSheet.Dispose();
 			if ( result == DialogResult.OK )
 			{
 				// Variables keep the same worksheet index, so this counts as a rename-only change.
@@ -3243,6 +3249,7 @@ namespace BradeVel.Drivers.PRIVATO
 			dType.Initialize( m_VARFile, m_MyVAREntryList, bEnable );
 			dType.m_DataTypeIndex = iDataType;
 			DialogResult result = dType.ShowDialog( this );
+			dType.Dispose();
 
 			if (result == DialogResult.OK)
 			{
@@ -3280,6 +3287,7 @@ namespace BradeVel.Drivers.PRIVATO
 			array.Initialize( m_VARFile, m_MyVAREntryList, bEnable );
 			array.m_DataTypeIndex = iDataType;
 			DialogResult result = array.ShowDialog( this );
+			array.Dispose();
 
 			if (result == DialogResult.OK)
 			{

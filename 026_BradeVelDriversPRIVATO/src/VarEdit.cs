@@ -567,6 +567,7 @@ namespace BradeVel.Drivers.PRIVATO
             DirectAddress dlgPort	=	new	DirectAddress();
             dlgPort.Initialize( m_EXTFile , m_usModel , strGUIDeviceData, tbAddress.Text);
             DialogResult result = dlgPort.ShowDialog(this);
+            dlgPort.Dispose();
             if(result == DialogResult.OK)
             {
                 tbAddress.Text = dlgPort.m_strAddress;

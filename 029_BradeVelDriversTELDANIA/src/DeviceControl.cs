@@ -205,6 +205,7 @@ namespace BradeVel.Drivers.TELDANIA
 
 			SignalName	SignalNameDlg = new SignalName(this);
 			SignalNameDlg.ShowDialog(this.FindForm());
+			SignalNameDlg.Dispose();
 		}
 
 		/// <summary>

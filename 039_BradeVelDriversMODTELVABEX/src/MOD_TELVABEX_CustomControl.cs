@@ -269,6 +269,7 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 				listFunCode.listView.Items[iTemp].EnsureVisible();
 				listFunCode.listView.Select();
 			}
+			m_FuncDlg.Dispose();
 		}
 
 		private void linkConfig_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
@@ -297,6 +298,7 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 					listFunCode.listView.Items[iRtn].EnsureVisible();
 					listFunCode.listView.Select();
 				}
+				m_FuncDlg.Dispose();
 			}
 			else
 			{

@@ -560,6 +560,7 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 				listView.Select();
 
 			}
+			fcSet.Dispose();
 
 		}
 

@@ -882,6 +882,7 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 			// check is run on its result.
 			if(DeviceInput.ShowDialog() == DialogResult.OK)
 				textAddress_Leave(sender,e);
+			DeviceInput.Dispose();
 		}
 
 

@@ -140,6 +140,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 				UpdateFilters();
 				lbEntryList.SetSelected(lbEntryList.FindString(dataType.DataTypeName), true);
 			}
+			dataType.Dispose();
 		}
 
 		private void AddTag()
@@ -171,6 +172,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 				}
 				SelectTagItem(dlg.TagEntry);
 			}
+			dlg.Dispose();
 		}
 
 		private void btDeleteClick(object sender, System.EventArgs e)
@@ -376,6 +378,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 				DataType viewDlg = new DataType();
 				viewDlg.Initialize(m_DriverStorage, lbEntryList.Text, true);
 				viewDlg.ShowDialog();		
+				viewDlg.Dispose();
 				return;
 			}
 
@@ -411,6 +414,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 				UpdateFilters();
 				lbEntryList.SetSelected(lbEntryList.FindString(dataType.DataTypeName), true);
 			}
+			dataType.Dispose();
 		}
 
 		private void EditTag()
@@ -435,6 +439,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 			{
 				TagEdit dlg = new TagEdit(m_DriverStorage, anyTag, dataType, false, m_bStopTrackInUseTag, m_bSupportRenameVariable, m_Changed);
 				dlg.ShowDialog();
+				dlg.Dispose();
 				return;
 			}
 
@@ -475,6 +480,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 				UpdateList();
 				SelectTagItem(dlg1.TagEntry);
 			}
+			dlg1.Dispose();
 		}
 
 		private void btViewClick(object sender, System.EventArgs e)
@@ -494,6 +500,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 					}
 
 				}
+				viewDlg.Dispose();
 				return;
 			}
 
@@ -512,6 +519,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 				return;
 			TagEdit dlg = new TagEdit(m_DriverStorage, anyTag, dataType, false, m_bStopTrackInUseTag, m_bSupportRenameVariable, m_Changed);
 			dlg.ShowDialog();		
+			dlg.Dispose();
 		}
 
 		private void btOKClick(object sender, System.EventArgs e)

@@ -472,6 +472,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 					UpdateFilters();
 					lbEntryList.SetSelected(lbEntryList.FindString(nameDlg.AddedName), true);
 				}
+				nameDlg.Dispose();
 			}
 		}
 

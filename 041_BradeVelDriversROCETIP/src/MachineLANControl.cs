@@ -900,11 +900,13 @@ namespace BradeVel.Drivers.ROC_ETIP
             {
                 if (ret == INIT_RET_VALUE.VALID_NO_DLG || (dlg.ShowDialog() == DialogResult.OK))
                 {
+                    dlg.Dispose();
                     LoadIOIFileList();
                     cbIOIFile.SelectedItem = m_EXTFile.GetModelName(ioiStorage.Model);
                     return true;
                 }
             }
+            dlg.Dispose();
             // On failure or cancel, the model held by ioiStorage is deleted so no entry is left
             // without a file.
             m_EXTFile.DeleteModel(ioiStorage.Model);
@@ -968,6 +970,7 @@ namespace BradeVel.Drivers.ROC_ETIP
                         m_ChangedModel = dlg.Changed;
                 }
             }
+            dlg.Dispose();
         }
 
         private void btEdit_Click(object sender, System.EventArgs e)

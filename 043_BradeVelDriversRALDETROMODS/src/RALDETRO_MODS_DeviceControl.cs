@@ -303,6 +303,7 @@ namespace BradeVel.Drivers.RALDETRO_MODS
             strAddress = EditAddress.Text;
             SignalName frmSignalName = new SignalName(this);
             frmSignalName.ShowDialog();
+            frmSignalName.Dispose();
         }
 
         /// <summary>

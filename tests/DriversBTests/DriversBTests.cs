@@ -548,6 +548,49 @@ namespace Tests.DriversBTests
 			}
 		}
 
+		/// <summary>
+		/// A row added after a wrong address (refused in a message box over the row dialog): the
+		/// dialog is disposed as it closes. Left to the finalizer, Mono's would lay the dialog out
+		/// again for the message box it still owns, over fonts already finalized, and end the
+		/// program (the test host's policy hides that, so the disposal is what is checked).
+		/// </summary>
+		[Fact]
+		public void TelvabexRowDialogIsDisposedWhenItCloses()
+		{
+			uint id;
+			DriverManager dm = NewManager("MOD_TELVABEX", "[node],Adjust=1", out id);
+			try
+			{
+				IDriverControl page = dm.NewGUI(id, "guimachinelan");
+				Form form = Show(page);
+				Get<TabControl>(page, "tabSetting").SelectedIndex = 1;
+				var rows = (Control)Field(page.Control, "ctlCustom");
+				Form row = null;
+				using (OnDialogs(new ArrayList(), dlg =>
+				{
+					row = dlg;
+					Find<TextBox>(dlg, "textAddress").Text = "zzz";
+					Find<Button>(dlg, "btnOK").PerformClick();
+					Find<TextBox>(dlg, "textAddress").Text = "400101";
+					Find<Button>(dlg, "btnOK").PerformClick();
+				}, box => box.Close()))
+				{
+					ClickLink(rows, "linkAdd");
+				}
+				Assert.True(Row((ListView)rows.Controls.Find("listView", true)[0], "400101") >= 0);
+				Assert.True(row.IsDisposed);
+				row = null;
+				GC.Collect();
+				GC.WaitForPendingFinalizers();
+				Assert.Equal(0u, page.UpdateData(true));
+				form.Close();
+			}
+			finally
+			{
+				dm.Terminate();
+			}
+		}
+
 		static int Row(ListView list, string address)
 		{
 			foreach (ListViewItem item in list.Items)

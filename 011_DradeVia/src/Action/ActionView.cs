@@ -1570,6 +1570,7 @@ namespace DradeVia.Action
 			//選択したノードを取得
 			T_CommandList tcWork = new T_CommandList();
 			tcWork.Row = a.CommandRow;
+			a.Dispose();
 			string nodeName = tcWork.DestNodeName;
 			
 			//取得終了したので、データ消去

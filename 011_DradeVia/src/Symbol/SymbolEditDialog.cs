@@ -1427,8 +1427,10 @@ namespace DradeVia.Symbol
 					if (dselector.DialogResult == DialogResult.OK)
 					{
 						address = dselector.Calculator.GetDevice(m_db.SymbolSheetID, m_db.Property);
+						dselector.Dispose();
 						return true;
 					}
+					dselector.Dispose();
 				}
 			}
 			return false;
@@ -2125,8 +2127,10 @@ namespace DradeVia.Symbol
 					if (dselector.DialogResult == DialogResult.OK)
 					{
 						address = dselector.Calculator.GetDevice(m_db.SymbolSheetID, m_db.Property);
+						dselector.Dispose();
 						return true;
 					}
+					dselector.Dispose();
 				}
 			}
 			// Reached when there is no row or the selector is not confirmed; address is then left

@@ -2941,6 +2941,7 @@ namespace DradeVia.Symbol
 					if( dialog.DialogResult ==	DialogResult.OK )
 					{
 						address = dialog.Calculator.GetDevice( ((ObsaTia.Class.T_Symbol)m_db).SymbolSheetID, ((ObsaTia.Class.T_Symbol)m_db).Property);
+						dialog.Dispose();
 						
 						// Validatedイベントの呼び出し
 						txtAddress.Text = address;
@@ -2954,6 +2955,7 @@ namespace DradeVia.Symbol
 
 						return true;
 					}
+					dialog.Dispose();
 				}
 			}
 

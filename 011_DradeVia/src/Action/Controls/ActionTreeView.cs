@@ -1627,6 +1627,7 @@ namespace DradeVia.Action.Controls {
 
       T_CommandList c = new T_CommandList();
       c.Row = execNodeDialog.CommandRow;
+      execNodeDialog.Dispose();
       string nodeName = c.DestNodeName;
       cl.Delete();
       return nodeName;

@@ -969,6 +969,7 @@ namespace DradeVia.Thema.Controls
                     textsrcNodeWithPLCConnectPLC.Text = cp.MachineName;
                 }
             }
+            PLCSelect.Dispose();
         }
 		#endregion
         

@@ -859,6 +859,7 @@ namespace DradeVia.Thema.Controls {
 					UnManageDLLCaller.FairDeviceStringExW(m_cd.ProtoclDriverDLLName, m_np.NodeType, INTERNAL_MACHINEID, ts.Property, sResultAddress, new PDrvConPoint(0,0,0), out ts.GPAddress);
 					item.SubItems[COLUMN_ADDRESS].Text = ts.GPAddress;
 				}
+				dsSelect.Dispose();
 			}
 			return true;
 		}
