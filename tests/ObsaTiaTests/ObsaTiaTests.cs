@@ -370,6 +370,42 @@ namespace Tests.ObsaTiaTests
 			Assert.Contains(lines, line => line.StartsWith(",\"LS200\"") && line.EndsWith(",Apart"));
 		}
 
+		/// <summary>
+		/// A choice whose default the driver's files don't give starts on its first entry: a node
+		/// registered without opening the page stores it, and a new node's page shows it chosen.
+		/// </summary>
+		[Theory]
+		[InlineData("TELRINIA", "guiportsio", "rdCompatibility", "mode=0")]
+		[InlineData("CYDENOR_UTLW", "guimachinesio", "rdMinimum", "framelen=0")]
+		[InlineData("RALDETRO_MODS", "guimachinesio", "cbSeries", "Series=000")]
+		public void ANewNodesChoiceStartsOnItsFirstEntry(string driver, string group, string control, string stored)
+		{
+			string info = "", summary = "";
+			int model = 0;
+			if (group == "guiportsio")
+				APSTManager.MDC.GetDefaultPortInfo(driver, (short)PortTypeNumber.SIO, ref info);
+			else
+				APSTManager.MDC.GetDefaultMachineInfo(driver, (short)PortTypeNumber.SIO, "", ref model, ref info, ref summary, 0, 0, 0);
+			APSTManager.MDC.DriverAllRelease();
+			Assert.Contains("\r\n" + stored + "\r\n", info);
+
+			uint id;
+			var dm = DriverPages.NewManager(driver, null, out id);
+			try
+			{
+				var page = dm.NewGUI(id, group);
+				var form = DriverPages.Show(page);
+				var chosen = DriverPages.Get<System.Windows.Forms.Control>(page, control);
+				Assert.True(chosen is System.Windows.Forms.RadioButton ? ((System.Windows.Forms.RadioButton)chosen).Checked
+					: ((System.Windows.Forms.ComboBox)chosen).SelectedIndex == 0);
+				form.Close();
+			}
+			finally
+			{
+				dm.Terminate();
+			}
+		}
+
 		[Fact]
 		public void TheDriverHostGivesADriversDefaultPortSettingsAndAddress()
 		{
