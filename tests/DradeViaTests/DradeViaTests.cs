@@ -123,7 +123,7 @@ namespace Tests.DradeViaTests
 		}
 
 		[Fact]
-		public void TheActionEditorAddsATriggerWithTwoConditionsAndShowsTheActionsSequence()
+		public void TheActionEditorAddsATriggerWithTwoConditionsAndShowsItOnTheActionAndItsSequence()
 		{
 			T_NodeProperty pc = new T_NodeProperty();
 			pc.AddNewEx(NodeTypeNumberEx.EX_ProServerEX);
@@ -189,6 +189,18 @@ namespace Tests.DradeViaTests
 			ListView sequence = DialogRobot.Find<ListView>(m_host.Action, "lvSequence");
 			Assert.Equal("Report", sequence.Items[0].Text);
 			Assert.Equal(pc.My + ".Report", sequence.Items[0].SubItems[3].Text);
+
+			// Chosen in the tree, each action shows its own execution nodes and trigger rows.
+			T_ActionList other = new T_ActionList();
+			other.AddNew();
+			other.ActionName = "Other";
+			m_host.Action.Reset();
+			ListBox nodes = DialogRobot.Find<ListBox>(m_host.Action, "lbExecNode");
+			tree.SetSelectedID(DradeVia.Action.ActionTopNode.Action, other.ActionID);
+			Assert.Empty(nodes.Items);
+			tree.SetSelectedID(DradeVia.Action.ActionTopNode.Action, action.ActionID);
+			Assert.Equal(new object[] { pc.My }, nodes.Items.Cast<object>());
+			Assert.Equal(1, DialogRobot.Find<DradeVia.Action.ActionTriggerList>(m_host.Action, "ucActionTriggerList").Count);
 		}
 
 		/// <summary>
