@@ -122,12 +122,14 @@ namespace Tests.ThemaTests
 
 		/// <summary>
 		/// The report is made for a new node with a PLC: the node page's PLC dialog sets the first
-		/// driver of the catalogue; the wizard registers that driver and PLC and writes the PLC's
-		/// name into the copied workbook template.
+		/// driver of the catalogue, and a click of the PLC's summary cell opens the driver's machine
+		/// page (station 5); the wizard registers that driver and PLC with its machine settings and
+		/// writes the PLC's name into the copied workbook template.
 		/// </summary>
 		[Fact]
 		public void TheReportWizardRegistersTheReportForANodeWithAPLCAndWritesItIntoTheWorkbook()
 		{
+			string driver = (string)TableManager.WorkTables.AGPPLCList.Rows[0][(int)PLCListColumn.DllName];
 			using (DialogRobot robot = Walk(f =>
 			{
 				if (f is DradeVia.Thema.WizardNodeSelectDialog)
@@ -137,10 +139,21 @@ namespace Tests.ThemaTests
 					DialogRobot.Press(f, "Next");
 					return true;
 				}
+				if (f.Text == driver)
+				{
+					DialogRobot.Find<NumericUpDown>(f, "udStaNo").Value = 5;
+					DialogRobot.Press(f, "OK");
+					return true;
+				}
 				if (!(f is DradeVia.Thema.WizardPLCSelectDialog)) return false;
 				DialogRobot.Choose(DialogRobot.Find<ComboBox>(f, "cbMaker"), 0);
 				DialogRobot.Choose(DialogRobot.Find<ComboBox>(f, "cbDriverList"), 0);
 				DialogRobot.Choose(DialogRobot.Find<ComboBox>(f, "cbPort"), 0);
+				// A left click on the PLC's summary cell opens the driver's machine page.
+				DataGrid plcs = DialogRobot.Find<DataGrid>(f, "dgdPLC");
+				System.Drawing.Rectangle cell = plcs.GetCellBounds(0, 1);
+				typeof(Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.Invoke(plcs, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
 				DialogRobot.Find<Button>(f, "btnRegist").PerformClick();
 				return true;
 			}))
@@ -148,9 +161,9 @@ namespace Tests.ThemaTests
 				Assert.True(StartWizard("btnReport"));
 				Assert.Empty(robot.Messages);
 			}
-			string driver = (string)TableManager.WorkTables.AGPPLCList.Rows[0][(int)PLCListColumn.DllName];
 			DataRow command = AssertRegistered(driver, "PLC1", "DailyReport", "ProExcelForm.ActionContent",
 				new[] { "ProductionCount" }, new[] { "ReportNumber" }, "Report.xlt");
+			Assert.Contains("StaNo=005", (string)Row(TableManager.NPJTables.ConnectPLC, "MachineName = 'PLC1'")["MachineInfo"]);
 			Assert.Equal((byte)2, Row(TableManager.NPJTables.Trigger, "TriggerName = 'DailyReport'")[(int)TriggerColumn.n1_ConditionType]);
 			Assert.Equal("DailyReport", command["ConstData"]);
 

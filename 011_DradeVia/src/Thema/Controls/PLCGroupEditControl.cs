@@ -1112,6 +1112,20 @@ namespace DradeVia.Thema.Controls
 		{
 			// current row.
             int rowIndex = dgdPLC.CurrentRowIndex;
+            if (sender == dgdPLC)
+            {
+                // A left click on the grid counts on a summary cell of an existing row, and names
+                // that row itself.
+                MouseEventArgs me = (MouseEventArgs)e;
+                DataGrid.HitTestInfo hit = dgdPLC.HitTest(me.X, me.Y);
+                if (me.Button != MouseButtons.Left || hit.Type != DataGrid.HitTestType.Cell
+                    || hit.Row >= dvPLC.Count
+                    || dgtsPLC.GridColumnStyles[hit.Column] != dgtbcSummary)
+                {
+                    return;
+                }
+                rowIndex = hit.Row;
+            }
 
             // Repeated requests on the same row within a short time are ignored.
             if (SummaryEntryChecker.Check(400000, rowIndex)
@@ -1191,7 +1205,7 @@ namespace DradeVia.Thema.Controls
         private void Summary_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             // The summary column cannot be typed into. It is changed only through the machine
-            // dialog opened on Enter or Click.
+            // dialog opened on a click of the cell.
             e.Handled = true;
         }
 
@@ -1570,8 +1584,11 @@ namespace DradeVia.Thema.Controls
 				+= new KeyPressEventHandler(this.Summary_KeyPress);
 			this.dgtbcSummary.TextBox.KeyDown
 				+= new KeyEventHandler(this.Summary_KeyDown);
-			this.dgtbcSummary.TextBox.Enter 
-				+= new System.EventHandler(this.PLCSummaryButton_Click);
+			// A click on the summary cell opens the machine dialog: on the grid, or on the cell's
+			// text box while it is shown. Entering the text box is no trigger: under Mono the grid
+			// may not move into the cell, and focus coming back after the dialog enters it again.
+			this.dgdPLC.MouseUp
+				+= new MouseEventHandler(this.PLCSummaryButton_Click);
 			this.dgtbcSummary.TextBox.Click 
 				+= new System.EventHandler(this.PLCSummaryButton_Click);
         }
