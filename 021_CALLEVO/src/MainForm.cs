@@ -88,6 +88,28 @@ namespace CALLEVO
 			ShowPage(ADVANCENUMBER.START);
 		}
 
+		static MainForm()
+		{
+			Application.AddMessageFilter(new MessageBoxKeys());
+		}
+
+		/// <summary>
+		/// An I (or Alt+I) typed into a message box of one or two buttons does nothing, as on Windows.
+		/// Mono's box (MessageBox.Show's, PTMessageBox's too) takes it for its Ignore button, looks
+		/// for that as its third button, which it hasn't, and the NullReferenceException closed
+		/// every window of the program.
+		/// </summary>
+		private class MessageBoxKeys : IMessageFilter
+		{
+			public bool PreFilterMessage(ref Message m)
+			{
+				Control target = (m.Msg == 0x102 || m.Msg == 0x106) && char.ToUpperInvariant((char)(int)m.WParam) == 'I'
+					? Control.FromHandle(m.HWnd) : null;
+				Form box = target == null ? null : target.FindForm();
+				return box != null && box.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm" && box.Controls.Count < 3;
+			}
+		}
+
 		private void InitializeComponent()
 		{
 			this.ucAdvanceMenu = new AdvanceMenuControl();

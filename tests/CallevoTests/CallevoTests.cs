@@ -199,6 +199,18 @@ namespace Tests.CallevoTests
 			}
 
 			/// <summary>
+			/// A key typed into a window: the keyboard's message (WM_KEYDOWN, WM_CHAR) posted to its
+			/// focused control, for the window's message loop.
+			/// </summary>
+			public static void Type(Form form, int msg, int key)
+			{
+				Type msg_type = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+				typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
+					null, new[] { typeof(IntPtr), msg_type, typeof(IntPtr), typeof(IntPtr) }, null)
+					.Invoke(null, new object[] { (form.ActiveControl ?? form).Handle, Enum.ToObject(msg_type, msg), (IntPtr)key, IntPtr.Zero });
+			}
+
+			/// <summary>
 			/// Answers a file dialog (a DialogForm under Mono) with path and its button (Save, Open).
 			/// </summary>
 			public static void ChooseFile(Form dialog, string path, string button)
@@ -337,6 +349,22 @@ namespace Tests.CallevoTests
 				file_new.PerformClick();
 				Assert.Empty(dialogs.Messages);
 			}
+		}
+
+		[Fact]
+		public void AnITypedIntoTheNodeDeleteQuestionDoesNothingAndEscapeAnswersNo()
+		{
+			MainForm form = Start("");
+			Control page = AddNode(form);
+			using (Dialogs dialogs = new Dialogs()
+				.On("MessageBox", d => Dialogs.Type(d, 0x102, 'i'))
+				.On("MessageBox", d => Dialogs.Type(d, 0x100, (int)Keys.Escape)))
+			{
+				C<Button>(page, "btnStationDelete").PerformClick();
+				Assert.Single(dialogs.Messages);
+			}
+			Assert.False(form.IsDisposed);
+			Assert.Equal(1, TableManager.NPJTables.NodeProperty.Rows.Count);
 		}
 
 		[Fact]
