@@ -493,6 +493,52 @@ namespace Tests.DradeViaTests
 		}
 
 		/// <summary>
+		/// Two nodes' machine pages opened in turn from a click on the summary cell, as a user does
+		/// (on the cell's edit box where it is up, else on the grid), each registered: the second
+		/// node's machine row neither shows nor keeps the first node's summary.
+		/// </summary>
+		[Fact]
+		public void EachNodesMachineRowKeepsItsOwnSummary()
+		{
+			m_host.ShowPage("rbeStation");
+			DataGrid grid = DialogRobot.Find<DataGrid>(m_host.Station, "dgdPLC");
+			TextBox box = ((DataGridTextBoxColumn)grid.TableStyles[0].GridColumnStyles[1]).TextBox;
+			System.Reflection.MethodInfo wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+			string[] summaries = new string[2];
+			for (int i = 0; i < 2; i++)
+			{
+				T_NodeProperty node = new T_NodeProperty();
+				node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+				T_ConnectDriver driver = new T_ConnectDriver();
+				driver.AddNew(node.NodeID);
+				driver.ProtoclDriverDLLName = "FTK_FBS";
+				driver.PortType = 0;
+				T_ConnectPLC plc = new T_ConnectPLC();
+				plc.AddNew(node.NodeID, driver.ConnectNumber);
+				plc.MachineName = "PLC1";
+				m_host.Station.SetCurrentStationID(node.NodeID, false);
+				Application.DoEvents();
+				Assert.False(box.Visible && i > 0 && box.Text == summaries[0]);
+				Control target = box.Visible ? box : (Control)grid;
+				System.Drawing.Point at = box.Visible ? new System.Drawing.Point(2, 2) : grid.GetCellBounds(0, 1).Location + new System.Drawing.Size(2, 2);
+				using (new DialogRobot(f =>
+				{
+					foreach (Control c in DialogRobot.All(f))
+						if (c is NumericUpDown) ((NumericUpDown)c).Value = 5 + i;
+					DialogRobot.Press(f, "OK");
+					return true;
+				}))
+					foreach (int message in new[] { 0x201, 0x202 })	// WM_LBUTTONDOWN, WM_LBUTTONUP
+						wndProc.Invoke(target, new object[] { Message.Create(target.Handle, message, (IntPtr)(message & 1), (IntPtr)(at.Y << 16 | at.X)) });
+				DialogRobot.Find<Button>(m_host.Station, "btnRegister").PerformClick();
+				plc.SetRow("PLC1", node.NodeID);
+				summaries[i] = plc.MachineSummary;
+			}
+			Assert.Contains("5", summaries[0]);
+			Assert.Contains("6", summaries[1]);
+		}
+
+		/// <summary>
 		/// The check of a PLC sheet on FTK_FBS: D is a word device, so 16-bit symbols on D400 and
 		/// D401 don't overlap; X is a bit device, so those on X0 and X1 do.
 		/// </summary>

@@ -1202,7 +1202,9 @@ namespace DradeVia.Station
                 this.sp.m_PropertyWork.m_db.TagDataID))
 			{
 				// The grid edit and the row edit are opened around the Tmp field writes so the new
-				// summary is committed to the grid in one step; the table is then committed with
+				// summary reaches the grid in one step; the grid edit is then ended without writing
+				// its edit box back (under Mono a click on the box marks it edited, and its text, the
+				// summary shown before, would replace the new one). The table is then committed with
 				// AcceptChanges.
 				this.dgdPLC.BeginEdit(this.dgtbcSummary, rowIndex);
 				rowView.BeginEdit();
@@ -1211,7 +1213,7 @@ namespace DradeVia.Station
 				dbPLC.TmpMachineInfo = machineInfo;
 				dbPLC.TmpMachineSummary = newMachineName;
 				rowView.EndEdit();
-				this.dgdPLC.EndEdit(this.dgtbcSummary, rowIndex, false);
+				this.dgdPLC.EndEdit(this.dgtbcSummary, rowIndex, true);
                 this.sp.m_PropertyWork.m_tConnectPLC.AcceptChanges();
 
 				SendPLCChanged(dbPLC);
@@ -1348,6 +1350,14 @@ namespace DradeVia.Station
 				// the row is not changed.
 				if (lckCtrlSetting.CheckLock())
 				{
+					// The grid's edits are ended, not committed, before other rows are shown: Mono
+					// leaves a cell's edit box up (the summary's after its machine page, while the
+					// current cell has moved on), with the text of the rows shown before, over the
+					// same cell of the next node's rows, and a later commit writes it there.
+					foreach (DataGridColumnStyle column in dgtsPLC.GridColumnStyles)
+					{
+						dgdPLC.EndEdit(column, dgdPLC.CurrentRowIndex, true);
+					}
 					if(value == null)
 					{
 						//行情報がないときは、バインドを解除する
