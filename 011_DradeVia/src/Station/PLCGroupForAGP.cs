@@ -1204,8 +1204,8 @@ namespace DradeVia.Station
 				// The grid edit and the row edit are opened around the Tmp field writes so the new
 				// summary reaches the grid in one step; the grid edit is then ended without writing
 				// its edit box back (under Mono a click on the box marks it edited, and its text, the
-				// summary shown before, would replace the new one). The table is then committed with
-				// AcceptChanges.
+				// summary shown before, would replace the new one), and the grid is drawn again, as
+				// ending the edit that way doesn't. The table is then committed with AcceptChanges.
 				this.dgdPLC.BeginEdit(this.dgtbcSummary, rowIndex);
 				rowView.BeginEdit();
 				m_db.ConnectInfo = connectInfo;
@@ -1214,6 +1214,7 @@ namespace DradeVia.Station
 				dbPLC.TmpMachineSummary = newMachineName;
 				rowView.EndEdit();
 				this.dgdPLC.EndEdit(this.dgtbcSummary, rowIndex, true);
+				this.dgdPLC.Invalidate();
                 this.sp.m_PropertyWork.m_tConnectPLC.AcceptChanges();
 
 				SendPLCChanged(dbPLC);
