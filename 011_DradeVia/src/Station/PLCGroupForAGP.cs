@@ -1135,6 +1135,23 @@ namespace DradeVia.Station
 		}
 
 		/// <summary>
+		/// The row of a left click on the summary cell of an existing row of a PLC grid, else -1:
+		/// such a click on the grid opens that row's machine dialog (here and in the wizard's PLC
+		/// group).
+		/// </summary>
+		internal static int SummaryRowClicked(DataGrid grid, DataGridColumnStyle summary, int rowCount, MouseEventArgs me)
+		{
+			DataGrid.HitTestInfo hit = grid.HitTest(me.X, me.Y);
+			if (me.Button != MouseButtons.Left || hit.Type != DataGrid.HitTestType.Cell
+				|| hit.Row >= rowCount
+				|| summary.DataGridTableStyle.GridColumnStyles[hit.Column] != summary)
+			{
+				return -1;
+			}
+			return hit.Row;
+		}
+
+		/// <summary>
 		/// Summaryフィールドを選択したとき
 		/// </summary>
 		private void PLCSummaryButton_Click(object sender, System.EventArgs e)
@@ -1142,17 +1159,11 @@ namespace DradeVia.Station
             int rowIndex = this.dgdPLC.CurrentRowIndex;
             if (sender == this.dgdPLC)
             {
-                // A left click on the grid counts on a summary cell of an existing row, and names
-                // that row itself.
-                MouseEventArgs me = (MouseEventArgs)e;
-                DataGrid.HitTestInfo hit = this.dgdPLC.HitTest(me.X, me.Y);
-                if (me.Button != MouseButtons.Left || hit.Type != DataGrid.HitTestType.Cell
-                    || hit.Row >= this.dvPLC.Count
-                    || this.dgtsPLC.GridColumnStyles[hit.Column] != this.dgtbcSummary)
+                rowIndex = SummaryRowClicked(this.dgdPLC, this.dgtbcSummary, this.dvPLC.Count, (MouseEventArgs)e);
+                if (rowIndex < 0)
                 {
                     return;
                 }
-                rowIndex = hit.Row;
             }
 
             // Ignores a re-entry on the same row within the span held by SummaryEntryChecker, so

@@ -1114,17 +1114,11 @@ namespace DradeVia.Thema.Controls
             int rowIndex = dgdPLC.CurrentRowIndex;
             if (sender == dgdPLC)
             {
-                // A left click on the grid counts on a summary cell of an existing row, and names
-                // that row itself.
-                MouseEventArgs me = (MouseEventArgs)e;
-                DataGrid.HitTestInfo hit = dgdPLC.HitTest(me.X, me.Y);
-                if (me.Button != MouseButtons.Left || hit.Type != DataGrid.HitTestType.Cell
-                    || hit.Row >= dvPLC.Count
-                    || dgtsPLC.GridColumnStyles[hit.Column] != dgtbcSummary)
+                rowIndex = DradeVia.Station.PLCGroupForAGP.SummaryRowClicked(dgdPLC, dgtbcSummary, dvPLC.Count, (MouseEventArgs)e);
+                if (rowIndex < 0)
                 {
                     return;
                 }
-                rowIndex = hit.Row;
             }
 
             // Repeated requests on the same row within a short time are ignored.
