@@ -661,6 +661,31 @@ namespace Tests.DradeViaTests
 			Assert.Equal(4, SymbolRow("Buf").DeviceCount);
 		}
 
+		/// <summary>
+		/// A name typed into the row after a sheet's last symbol, undone and redone, is saved: the
+		/// save drops a sheet's empty rows at its end, and a named row without a data type is not
+		/// empty.
+		/// </summary>
+		[Fact]
+		public void ANameRedoneAtTheEndOfASheetIsSaved()
+		{
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			AddRow(sheet.SymbolSheetID, (byte)SymbolAttribute.SYMBOL, "U5", DataTypeNumber.WORD_SIGNED, "LS105", "1");
+			DradeVia.Symbol.SymbolSheet view = OpenSheet(sheet.SymbolSheetID);
+			Enter(Items(view)[1], "ptxtName", "U6");
+			view.Undo();
+			view.Redo();
+			CALLEVO.Save.SaveMain save = m_host.Form.Controls.OfType<CALLEVO.Save.SaveMain>().Single();
+			DialogRobot.Find<TextBox>(save, "txtFolder").Text = Path.GetTempPath();
+			DialogRobot.Find<TextBox>(save, "txtFile").Text = "DradeViaTests-" + Guid.NewGuid().ToString("N") + ".npx";
+			Assert.True(m_host.Form.Save(false, false));
+			File.Delete(APSTManager.NpjFile);
+			Assert.Single(TableManager.NPJTables.Symbol.Select("Symbol = 'U6'"));
+		}
+
 		[Fact]
 		public void TheSymbolExportPutsTheVCStructureAndTheVBCallsOnTheClipboard()
 		{

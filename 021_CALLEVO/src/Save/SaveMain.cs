@@ -1817,10 +1817,10 @@ namespace CALLEVO.Save
 					{
 						sym.Row = symrows[i];
 						// Rows are visited in descending NumberInSheet order. Rows are deleted until the
-						// first one that is not a skip line, or that has no data type but names a
-						// device. That row is kept and the scan for this sheet stops there, so
+						// first one that is not a skip line, or that has no data type but a name or
+						// a device. That row is kept and the scan for this sheet stops there, so
 						// only the rows ranked above it are removed.
-						if (sym.IsSkipLine == false || (sym.IsDataTypeNone && sym.Device != ""))
+						if (sym.IsSkipLine == false || (sym.IsDataTypeNone && (sym.Device != "" || sym.SymbolName != "")))
 						{			
 							// Column 7 is set to 0 when it is null, so the kept symbol never
 							// carries a DBNull in that column.
