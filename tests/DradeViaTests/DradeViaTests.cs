@@ -662,6 +662,42 @@ namespace Tests.DradeViaTests
 		}
 
 		/// <summary>
+		/// Two constants typed into the empty list's new rows under one name: both rows are kept
+		/// and the first OK reports the name used twice.
+		/// </summary>
+		[Fact]
+		public void AConstantTypedTwiceIsReportedOnTheFirstOK()
+		{
+			int kept = 0;
+			m_host.ShowPage("rbeSymbol");
+			using (DialogRobot robot = AnswerMessages())
+			using (new DialogRobot(f =>
+			{
+				if (!(f is DradeVia.Symbol.GlobalDefDialog)) return false;
+				// Typed as keys into the cells' edit boxes, the list entered first.
+				DataGrid grid = DialogRobot.Find<DataGrid>(f, "dgDefinition");
+				System.Reflection.MethodInfo wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+				typeof(Control).GetMethod("OnEnter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { EventArgs.Empty });
+				for (int cell = 0; cell < 4; cell++)
+				{
+					TextBox box = ((DataGridTextBoxColumn)grid.TableStyles[0].GridColumnStyles[cell % 2]).TextBox;
+					foreach (char c in cell % 2 == 0 ? "MAXLEN" : "8")
+						wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x102, (IntPtr)c, IntPtr.Zero) });	// WM_CHAR
+					grid.CurrentCell = new DataGridCell((cell + 1) / 2, (cell + 1) % 2);
+				}
+				DialogRobot.Press(f, "OK");
+				kept = TableManager.WorkTables.GlobalDefinition_Tmp.Rows.Count;
+				DialogRobot.Press(f, "Cancel");
+				return true;
+			}))
+			{
+				DialogRobot.Find<Button>(m_host.Symbol, "btnGlobalConst").PerformClick();
+				Assert.Contains("MAXLEN is already used", Assert.Single(robot.Messages));
+			}
+			Assert.Equal(2, kept);
+		}
+
+		/// <summary>
 		/// A name typed into the row after a sheet's last symbol, undone and redone, is saved: the
 		/// save drops a sheet's empty rows at its end, and a named row without a data type is not
 		/// empty.

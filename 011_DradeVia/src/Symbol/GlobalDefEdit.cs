@@ -257,6 +257,16 @@ namespace DradeVia.Symbol
 			}
 		}
 
+		/// <summary>
+		/// Mono's grid edits its current cell when it is entered without starting a new row for it,
+		/// so in an empty list the first name typed went to no row. Setting the cell again starts
+		/// the new row as a move into it does.
+		/// </summary>
+		private void dgDefinition_Enter(object sender, System.EventArgs e)
+		{
+			dgDefinition.CurrentCell = dgDefinition.CurrentCell;
+		}
+
 		private void dgDefinition_MouseDown(object sender, MouseEventArgs e)
 		{
 			mouse_point.X = e.X;
@@ -666,6 +676,7 @@ namespace DradeVia.Symbol
 			dgcDefinition.TextBox.KeyPress += new KeyPressEventHandler(DefinitionKeyPress);
 			dgcValue.TextBox.KeyPress += new KeyPressEventHandler(ValueKeyPress);
 			dgcComment.TextBox.KeyPress += new KeyPressEventHandler(CommentKeyPress);
+			dgDefinition.Enter += new EventHandler(dgDefinition_Enter);
 
 			if(TableManager.IsInitialized == true)
 			{

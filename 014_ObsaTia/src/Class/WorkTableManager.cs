@@ -41,7 +41,8 @@ namespace ObsaTia.Class
 			m_actionContents.Columns.Add(ActionContentsColumn.Flags.ToString(), typeof(uint));
 
 			m_globalDefinitionTmp = new DataTable("GlobalDefinition");
-			m_globalDefinitionTmp.Columns.Add(GlobalDefinitionColumn.ID.ToString(), typeof(int));
+			// Rows typed into the dialog's grid take the next ID, as in the project's table.
+			m_globalDefinitionTmp.Columns.Add(GlobalDefinitionColumn.ID.ToString(), typeof(int)).AutoIncrement = true;
 			m_globalDefinitionTmp.Columns.Add(GlobalDefinitionColumn.Definition.ToString(), typeof(string));
 			m_globalDefinitionTmp.Columns.Add(GlobalDefinitionColumn.ConstValue.ToString(), typeof(int));
 			m_globalDefinitionTmp.Columns.Add(GlobalDefinitionColumn.Comment.ToString(), typeof(string));
