@@ -299,6 +299,45 @@ namespace Tests.DradeViaTests
 			Assert.Equal(pc2.My, shown);
 		}
 
+		/// <summary>
+		/// The Symbol button of a device condition, clicked, and a symbol double-clicked in its
+		/// list: the symbol is the condition's device.
+		/// </summary>
+		[Fact]
+		public void TheSymbolPickedForADeviceConditionIsItsDevice()
+		{
+			T_NodeProperty pc = new T_NodeProperty();
+			pc.AddNewEx(NodeTypeNumberEx.EX_ProServerEX);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(pc.NodeID, -1);
+			AddRow(sheet.SymbolSheetID, (byte)SymbolAttribute.SYMBOL, "Lamp", DataTypeNumber.BIT, "USER100", "1");
+			m_host.ShowPage("rbeAction");
+			TreeView tree = DialogRobot.Find<TreeView>(m_host.Action, "ucActionTreeView");
+			tree.SelectedNode = tree.Nodes[(int)DradeVia.Action.ActionTopNode.Trigger];
+			string device = null;
+			using (new DialogRobot(f =>
+			{
+				if (f is DradeVia.Symbol.Controls.SymbolSelectorEx)
+				{
+					DradeVia.Symbol.Controls.SymbolTreeViewEx list = DialogRobot.Find<DradeVia.Symbol.Controls.SymbolTreeViewEx>(f, "ucSymbolTreeView");
+					list.SelectedSymbol = "Lamp";
+					typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+					return true;
+				}
+				if (!(f is DradeVia.Action.TriggerEditDialog)) return false;
+				DradeVia.Action.Controls.TriggerEditor one = DialogRobot.Find<DradeVia.Action.Controls.TriggerEditor>(f, "ucTriggerEditor1");
+				DialogRobot.Find<RadioButton>(one, "rbeDeviceBecomeOn").PerformClick();
+				Button symbol = DialogRobot.Find<Button>(one.DeviceSymbol, "btnSymbol");
+				symbol.Select();
+				symbol.PerformClick();
+				device = one.DeviceSymbol.Text;
+				DialogRobot.Press(f, "Cancel");
+				return true;
+			}))
+				DialogRobot.Find<Button>(m_host.Action, "btnAdd").PerformClick();
+			Assert.Equal("Lamp", device);
+		}
+
 		[Fact]
 		public void TheNodeSearchReportsThatNoNodeAnswers()
 		{

@@ -311,6 +311,7 @@ namespace DradeVia.Symbol.Controls
             d.NodeID = m_iNodeID;//追加20150209
             d.MachineID = m_iMachineID;
 			d.SelectedSymbol = txtSymbol.Text;
+            d.Closing += new CancelEventHandler(this.SymbolSelector_Closing);
             d.ShowDialog((Control)sender);
 			if (d.DialogResult == DialogResult.OK )
 			{
@@ -318,12 +319,22 @@ namespace DradeVia.Symbol.Controls
 				// SymbolTextChanged is raised below instead. The flag is reset to false here, not
 				// to its earlier value.
 				m_bStopTextEditEvent = true;
-				txtSymbol.Text = d.SelectedSymbol;
+				txtSymbol.Text = m_sSelectedSymbol;
 				m_bStopTextEditEvent = false;
 				txtSymbol.Focus();
                 if (SymbolTextChanged != null) SymbolTextChanged(this, e);
 			}
 			d.Dispose();
+		}
+
+        string m_sSelectedSymbol = "";
+		/// <summary>
+		/// Under Mono the symbol list loses its selection with the closed list's window, so the
+		/// symbol picked is read as the list closes.
+		/// </summary>
+		private void SymbolSelector_Closing(object sender, CancelEventArgs e)
+		{
+			m_sSelectedSymbol = ((SymbolSelectorEx)sender).SelectedSymbol;
 		}
 
         bool m_nowEditing = false;
