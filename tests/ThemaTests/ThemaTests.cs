@@ -257,7 +257,7 @@ namespace Tests.ThemaTests
 			}
 			DataRow command = AssertRegistered("TELRINIA", "#MEMLINK", "Logging", attachment, new[] { "LoggingData" }, new string[0], template);
 			Assert.Equal(data, command[column]);
-			Assert.Equal(60, Row(TableManager.NPJTables.Trigger, "TriggerName = 'Logging'")[(int)TriggerColumn.n1_CyclicTime]);
+			Assert.Equal(60000, Row(TableManager.NPJTables.Trigger, "TriggerName = 'Logging'")[(int)TriggerColumn.n1_CyclicTime]);
 		}
 
 		[Fact]

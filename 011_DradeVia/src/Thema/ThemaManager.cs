@@ -2862,8 +2862,8 @@ namespace DradeVia.Thema
                     string sz = xnl.Item(0).InnerText;
                     char[] c = { '\t' };
                     string[] val = sz.Split(c);
-                    // The condition text is tab-separated. "Cycle\t60" gives condition type 3 with
-                    // cycle 60. "Time\t8\t30" gives type 2 at 08:30.
+                    // The condition text is tab-separated. "Cycle\t60000" gives condition type 3 with
+                    // cycle 60000 ms. "Time\t8\t30" gives type 2 at 08:30.
                     if (val[0] == "Cycle" && val.Length > 1)
                     {
                         try
