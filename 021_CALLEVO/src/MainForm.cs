@@ -544,6 +544,17 @@ namespace CALLEVO
 		}
 
 		/// <summary>
+		/// One that changed before the start is imported once the window shows, as Windows
+		/// activates it then: Mono raises no Activated where no window manager activates it.
+		/// </summary>
+		protected override void OnShown(EventArgs e)
+		{
+			base.OnShown(e);
+			if (ucStation.IsImportPossible())
+				ucStation.ProjectImportStart();
+		}
+
+		/// <summary>
 		/// Closing validates the control being edited only, as .NET's window does: Mono's validates
 		/// every child, and its bindings then write back values nobody changed (the Save page's
 		/// options), so the project counted as changed at each close.

@@ -461,6 +461,31 @@ namespace Tests.CallevoTests
 		}
 
 		[Fact]
+		public void AScreenFileChangedSinceItsImportIsOfferedWhenTheProgramStartsWithTheProject()
+		{
+			string path = Path.Combine(m_dir, "linked.npx"), prw = Path.Combine(m_dir, "line1.prw");
+			File.WriteAllText(prw, "");
+			MainForm form = Start("");
+			TableManager.NPJTables.SelfOpStart();
+			T_NodeProperty agp = new T_NodeProperty();
+			agp.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			agp.ScreenDataLink = agp.ScreenDataUpdate = true;
+			agp.ScreenData = prw;
+			agp.ImportDate = "2000-01-01 00:00:00 2000-01-01 00:00:00 OK        ";
+			TableManager.NPJTables.SelfOpEnd();
+			SaveMain save = (SaveMain)Step(form, "rbeSave");
+			save.NPJFile = "linked.npx";
+			save.NPJFolder = m_dir;
+			C<Button>(form, "btnSave").PerformClick();
+
+			using (Dialogs dialogs = new Dialogs().On("MessageBox", d => Dialogs.Press(d, "No")))
+			{
+				Start(path);
+				Assert.Equal(new[] { StringManager.GetString(APSTEnv.SMK.ObsaTia_PrwImportManager_AutoImportMessage, agp.My) }, dialogs.Messages);
+			}
+		}
+
+		[Fact]
 		public void TheStatusPageLoadsTheProjectIntoTheRuntimeAndReportsThatMonitorsCannotStart()
 		{
 			string path = Path.Combine(m_dir, "watched.npx");
