@@ -88,7 +88,7 @@ namespace ObsaTia.Controls
 			{				
 				//コントロールが所属するスクリーンを取得する
 				System.Windows.Forms.Screen currScreen = System.Windows.Forms.Screen.FromControl(control);
-				System.Drawing.Rectangle currScreenRect = currScreen.Bounds;				
+				System.Drawing.Rectangle currScreenRect = currScreen.WorkingArea;				
 				
 				//実際に表示する位置を設定する
 				System.Drawing.Rectangle boundRect = this.RectangleToScreen(control.Bounds); 
@@ -113,6 +113,9 @@ namespace ObsaTia.Controls
 					newTop = currScreenRect.Bottom - newHeight;
 				}
 				this.Location = new System.Drawing.Point(newLeft,newTop);
+				// Loading scales the form to its font (Mono's is larger than the one it was drawn
+				// for), so its final size is kept inside the screen too.
+				this.Load += delegate { this.Location = new System.Drawing.Point(System.Math.Min(this.Left, currScreenRect.Right - this.Width), System.Math.Min(this.Top, currScreenRect.Bottom - this.Height)); };
 				
 				//以下、フォームを表示する
 				this.TopMost = true;

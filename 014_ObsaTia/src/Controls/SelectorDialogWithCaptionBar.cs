@@ -95,7 +95,7 @@ namespace ObsaTia.Controls
 
 			// フォームの存在するスクリーンを得る
 			Screen srn = Screen.FromControl( control );
-			Rectangle rect_screen = srn.Bounds;
+			Rectangle rect_screen = srn.WorkingArea;
 			
 			// このコントロールをスクリーン座標系に変換した座標を取得
 			Rectangle rect_ctrl = this.RectangleToScreen( control.Bounds );
@@ -141,6 +141,9 @@ namespace ObsaTia.Controls
 
 			// 表示位置を更新
 			this.Location = new Point( x, y );
+			// Loading scales the form to its font (Mono's is larger than the one it was drawn
+			// for), so its final size is kept inside the screen too.
+			this.Load += delegate { this.Location = new Point( System.Math.Min( this.Left, rect_screen.Right - this.Width ), System.Math.Min( this.Top, rect_screen.Bottom - this.Height ) ); };
 
 			// Kept above other windows while modal.
 			this.TopMost = true;
