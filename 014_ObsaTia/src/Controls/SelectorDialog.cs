@@ -88,7 +88,7 @@ namespace ObsaTia.Controls
 			{				
 				//コントロールが所属するスクリーンを取得する
 				System.Windows.Forms.Screen currScreen = System.Windows.Forms.Screen.FromControl(control);
-				System.Drawing.Rectangle currScreenRect = currScreen.WorkingArea;				
+				System.Drawing.Rectangle currScreenRect = currScreen.Bounds;				
 				
 				//実際に表示する位置を設定する
 				System.Drawing.Rectangle boundRect = this.RectangleToScreen(control.Bounds); 

@@ -95,7 +95,7 @@ namespace ObsaTia.Controls
 
 			// フォームの存在するスクリーンを得る
 			Screen srn = Screen.FromControl( control );
-			Rectangle rect_screen = srn.WorkingArea;
+			Rectangle rect_screen = srn.Bounds;
 			
 			// このコントロールをスクリーン座標系に変換した座標を取得
 			Rectangle rect_ctrl = this.RectangleToScreen( control.Bounds );
