@@ -141,6 +141,9 @@ namespace ObsaTia.Controls
 
 			// 表示位置を更新
 			this.Location = new Point( x, y );
+			// Loading scales the form to its font (Mono's is larger than the one it was drawn
+			// for), so its final size is kept inside the screen too.
+			this.Load += delegate { this.Location = new Point( System.Math.Min( this.Left, rect_screen.Right - this.Width ), System.Math.Min( this.Top, rect_screen.Bottom - this.Height ) ); };
 
 			// Kept above other windows while modal.
 			this.TopMost = true;
