@@ -44,6 +44,21 @@ namespace Tests.DataForwardTests
 			return node.NodeID;
 		}
 
+		/// <summary>A GP node with the FTK_FBS driver and its machine PLC1; the machine's ID is returned.</summary>
+		static int AddPLCNode(out int node)
+		{
+			T_NodeProperty gp = new T_NodeProperty();
+			gp.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_ConnectDriver driver = new T_ConnectDriver();
+			driver.AddNew(gp.NodeID);
+			driver.ProtoclDriverDLLName = "FTK_FBS";
+			T_ConnectPLC plc = new T_ConnectPLC();
+			plc.AddNew(gp.NodeID, driver.ConnectNumber);
+			plc.MachineName = "PLC1";
+			node = gp.NodeID;
+			return plc.MachineID;
+		}
+
 		static int AddTrigger(string name, int node)
 		{
 			T_Trigger trigger = new T_Trigger();
@@ -250,6 +265,38 @@ namespace Tests.DataForwardTests
 			Assert.Empty(TableManager.NPJTables.CommandList.Select("OrderID = " + order.OrderID));
 		}
 
+		/// <summary>A receiver on a PLC node: its machine is offered and the rows are saved on it.</summary>
+		[Fact]
+		public void ADistributeOrderHandsItsSourceToTheMachineOfAPLCNode()
+		{
+			int trigger = AddTrigger("Dist1", AddNode());
+			int plcNode, machine = AddPLCNode(out plcNode);
+			T_OrderList order;
+			using (new DialogRobot(f =>
+			{
+				if (ChooseType(f, false)) return true;
+				if (f is DradeVia.Action.DistributeAddDialog)
+				{
+					ChooseTrigger(f, trigger);
+					DialogRobot.Find<Button>(f, "btnAdd").PerformClick();
+					DialogRobot.Find<Button>(f, "btnOK").PerformClick();
+					return true;
+				}
+				if (!(f is DradeVia.Action.DistributeEditDialog)) return false;
+				Type(DialogRobot.Find<Control>(f, "ucDataSelector"), "USER10");
+				Control selector = DialogRobot.Find<Control>(f, "ucDistributeRecieveList").Controls[0];
+				DialogRobot.Find<ComboBox>(selector, "cbNode").SelectedValue = plcNode;
+				DialogRobot.Choose(DialogRobot.Find<ComboBox>(selector, "cbMachine"), 1);
+				Type(selector, "R20");
+				DialogRobot.Find<Button>(f, "btnOK").PerformClick();
+				return true;
+			}))
+				order = AddPanel.AddForward(null, EventArgs.Empty);
+			T_CommandList command = new T_CommandList();
+			command.Row = Assert.Single(TableManager.NPJTables.CommandList.Select("OrderID = " + order.OrderID));
+			Assert.Equal(new object[] { plcNode, machine, "R20" }, new object[] { command.RecieveNodeID, command.DestMachineID, command.DestDeviceName });
+		}
+
 		[Fact]
 		public void TheAddPanelRefusesAForwardOrderOverTheLimitOf3000()
 		{
@@ -358,6 +405,33 @@ namespace Tests.DataForwardTests
 				PressInMenu(DradeVia.Action.ActionTopNode.DeviceCache, cache.CasheID, "btnDelete");
 			Assert.Empty(TableManager.NPJTables.DeviceCashe.Rows);
 			Assert.Empty(TableManager.NPJTables.DeviceCasheRecord.Rows);
+		}
+
+		/// <summary>A cache member on a PLC node: its machine is offered and the member is saved on it.</summary>
+		[Fact]
+		public void ADeviceCacheMemberIsSavedOnTheMachineOfAPLCNode()
+		{
+			AddNode();
+			int plcNode, machine = AddPLCNode(out plcNode);
+			T_DeviceCashe cache;
+			using (new DialogRobot(f =>
+			{
+				if (f is DradeVia.Action.CashDeviceEditDialogEX)
+				{
+					DialogRobot.Find<ComboBox>(f, "cbNode").SelectedValue = plcNode;
+					DialogRobot.Choose(DialogRobot.Find<ComboBox>(f, "cbMachine"), 1);
+					return FillCacheMember(f, 0, "D100");
+				}
+				if (!(f is DradeVia.Action.CashEditDialog)) return false;
+				DialogRobot.Find<TextBox>(f, "txtCacheName").Text = "Cache1";
+				DialogRobot.Find<Button>(f, "btnAdd").PerformClick();
+				DialogRobot.Find<Button>(f, "btnOK").PerformClick();
+				return true;
+			}))
+				cache = AddPanel.AddDeviceCash(null, EventArgs.Empty);
+			DataRow member = Assert.Single(TableManager.NPJTables.DeviceCasheRecord.Select("CasheID = " + cache.CasheID));
+			Assert.Equal(new object[] { plcNode, machine, "D100" },
+				new object[] { member[(int)DeviceCasheRecordColumn.NodeID], member[(int)DeviceCasheRecordColumn.MachineID], member[(int)DeviceCasheRecordColumn.CasheDevName] });
 		}
 
 		[Fact]

@@ -116,9 +116,9 @@ namespace ObsaTia.Class
         /// </summary>
         public static bool IsContainValue(DataTable table, int FieldNo, object Value)
         {
-            // Values are compared as strings, so 1 and "1" match. When the table has rows, Value
-            // must not be null.
-            if (table == null) return false;
+            // Values are compared as strings, so 1 and "1" match. No value (a bound box with
+            // nothing chosen) is in no table.
+            if (table == null || Value == null) return false;
             if (FieldNo < 0 || FieldNo >= table.Columns.Count) return false;
 
             for (int i = 0; i < table.Rows.Count; i++)
