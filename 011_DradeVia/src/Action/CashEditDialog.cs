@@ -875,9 +875,11 @@ namespace DradeVia.Action
                     }
                     if ( dlg.DialogResult == DialogResult.OK ) {
                         // Results are copied back into the display row and its display text is
-                        // refreshed, so the grid matches the record.
+                        // refreshed. Mono's grid is not told of a row changed outside its own
+                        // edit, so it is drawn again to match the record.
                         cachedef.CopyTo(this.m_dtTmp.Rows[this.dgCash.CurrentRowIndex]);
                         SetDiaplayValue(this.m_dtTmp.Rows[this.dgCash.CurrentRowIndex]);
+                        this.dgCash.Invalidate();
                     }
                     dlg.Dispose();
                 }
