@@ -23,11 +23,13 @@ namespace DradeVia.Action
 		private DradeVia.Action.Controls.CollectDataSelectorEX ucCollectDataSelector;
 		private DradeVia.Action.Controls.CollectRecieveSelector ucCollectRecieveSelector;
 		private DradeVia.Action.ConsumerSymbolItem ucConsumerSymbolItem;
+		private System.Windows.Forms.Label lblNotice;
 
 		public CollectAddDialog()
 		{
 			InitializeComponent();
 			InitializeString();
+			lblNotice.Text = StringManager.GetString( SMK.DradeVia_Action_CollectAddDialog_btnNotice_Text );
 			InitializeControls();
 		}
 
@@ -40,6 +42,7 @@ namespace DradeVia.Action
 			this.ucCollectDataSelector = new DradeVia.Action.Controls.CollectDataSelectorEX();
 			this.ucCollectRecieveSelector = new DradeVia.Action.Controls.CollectRecieveSelector();
 			this.ucConsumerSymbolItem = new DradeVia.Action.ConsumerSymbolItem();
+			this.lblNotice = new System.Windows.Forms.Label();
 			this.gbCommand.Controls.Add(this.ucCollectItemList);
 			resources.ApplyResources(this.ucCollectItemList, "ucCollectItemList");
 			this.ucCollectItemList.Name = "ucCollectItemList";
@@ -55,6 +58,9 @@ namespace DradeVia.Action
 			resources.ApplyResources(this.ucConsumerSymbolItem, "ucConsumerSymbolItem");
 			this.ucConsumerSymbolItem.Name = "ucConsumerSymbolItem";
 			this.Controls.Add(this.ucConsumerSymbolItem);
+			resources.ApplyResources(this.lblNotice, "lblNotice");
+			this.lblNotice.Name = "lblNotice";
+			this.Controls.Add(this.lblNotice);
 			this.Controls.Add(this.ucCollectRecieveSelector);
 			this.Controls.Add(this.ucCollectDataSelector);
 			this.gbCommand.ResumeLayout(false);
