@@ -208,11 +208,19 @@ namespace Tests.ThemaTests
 		/// <summary>
 		/// A second wizard in the same project takes the nodes the first one made: this computer as
 		/// the operation node and the source node with its PLC, each from its list of nodes
-		/// already in the project.
+		/// already in the project. Beside a node made before (AGP1 with PLC1), the source node's
+		/// sheet is filed on its own memory link.
 		/// </summary>
 		[Fact]
 		public void ASecondWizardTakesTheNodesAlreadyInTheProject()
 		{
+			T_NodeProperty agp = new T_NodeProperty();
+			agp.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			agp.IPAdr = 0x0A000001;
+			T_ConnectDriver driver = new T_ConnectDriver();
+			driver.AddNew(agp.NodeID);
+			driver.ProtoclDriverDLLName = "FTK_FBS";
+			new T_ConnectPLC().AddNew(agp.NodeID, driver.ConnectNumber);
 			using (WalkKind<DradeVia.Thema.RecipeTypeSelectDialog>("rbCsv"))
 				Assert.True(StartWizard("btnRecipe"));
 			int nodes = TableManager.NPJTables.NodeProperty.Rows.Count;
@@ -226,6 +234,7 @@ namespace Tests.ThemaTests
 				{
 					DialogRobot.Find<RadioButton>(f, "rbExecNodeNo").Checked = true;
 					DialogRobot.Find<RadioButton>(f, "rbSrcNodeUse").Checked = true;
+					DialogRobot.Choose(DialogRobot.Find<ComboBox>(f, "cbSrcNodeUse"), 1);
 					// Offered another kind of node as the operation node, the wizard is left.
 					if (!pc.Equals(DialogRobot.Find<ComboBox>(f, "cbExecNode").Text))
 					{
@@ -242,7 +251,10 @@ namespace Tests.ThemaTests
 			}
 			Assert.Equal(nodes, TableManager.NPJTables.NodeProperty.Rows.Count);
 			// The source node's driver is the memory link (M-to-M): the template's address is kept.
-			Assert.Equal("LS400", Row(TableManager.NPJTables.Symbol, "Symbol = 'LoggingData'")["Device"]);
+			DataRow symbol = Row(TableManager.NPJTables.Symbol, "Symbol = 'LoggingData'");
+			Assert.Equal("LS400", symbol["Device"]);
+			Assert.Equal(Row(TableManager.NPJTables.ConnectPLC, "MachineName = '#MEMLINK'")["MachineID"],
+				Row(TableManager.NPJTables.SymbolSheet, "SymbolSheetID = " + symbol["SymbolSheetID"])["MachineID"]);
 		}
 
 		[Theory]

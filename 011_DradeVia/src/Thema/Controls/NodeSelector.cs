@@ -1467,7 +1467,7 @@ namespace DradeVia.Thema.Controls
                 dvSrcPLC.Sort = "ID";
                 dvSrcPLC.RowFilter = ConnectPLCColumn.NodeID.ToString() + " = " + nodeid.ToString();
 
-                cbsrcNodeUsePLC.ValueMember = ConnectPLCColumn.ID.ToString();
+                cbsrcNodeUsePLC.ValueMember = ConnectPLCColumn.MachineID.ToString();
                 cbsrcNodeUsePLC.DisplayMember = ConnectPLCColumn.MachineName.ToString();
             }
         }
