@@ -591,6 +591,49 @@ namespace Tests.DradeViaTests
 			Assert.Contains("ERR,\"X1\"", report);
 		}
 
+		/// <summary>
+		/// The memory link's sheet takes an LS address, as the wizards write its symbols, and the
+		/// runtime writes the symbol there once the saved project is loaded into it.
+		/// </summary>
+		[Fact]
+		public void AMemoryLinkSymbolOnLSIsTakenAndWritten()
+		{
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_ConnectDriver driver = new T_ConnectDriver();
+			driver.AddNew(node.NodeID);
+			driver.ProtoclDriverDLLName = "TELRINIA";
+			T_ConnectPLC plc = new T_ConnectPLC();
+			plc.AddNew(node.NodeID, driver.ConnectNumber);
+			plc.MachineName = APSTDef.AGP_MTOM_MACHINE_NAME;
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, plc.MachineID);
+			DradeVia.Symbol.SymbolItem row = Items(OpenSheet(sheet.SymbolSheetID))[0];
+			using (DialogRobot robot = new DialogRobot(f =>
+			{
+				if (f is DradeVia.Symbol.Controls.DataTypeSelector)
+					DialogRobot.Click(DialogRobot.Find<Label>(f, "lbl16BitUnSigned"));
+				else
+					DialogRobot.Press(f, "OK");
+				return true;
+			}))
+			{
+				Enter(row, "ptxtName", "Data");
+				typeof(TextBox).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.Invoke(DialogRobot.Find<TextBox>(row, "txtDataType"), new object[] { new KeyPressEventArgs('w') });
+				Enter(row, "txtAddress", "LS500");
+				Assert.Empty(robot.Messages);
+			}
+			Assert.Equal("LS500", SymbolRow("Data").Device);
+			string file = Path.Combine(Path.GetTempPath(), "DradeViaTests-" + Guid.NewGuid().ToString("N") + ".npx");
+			Assert.Equal(0, TableManager.NPJTables.SaveAs(file));
+			int err = 0;
+			Assert.True(UnManageDLLCaller.ProServerLoadNetworkProject(file, false, ref err));
+			Assert.Equal(0, ProEasyDotNet.ProEasy.WriteSymbolVariant(node.My, "Data", new ProEasyDotNet.ProEasy.EasyObject((short)5)));
+			UnManageDLLCaller.ProServerLoadNetworkProject("", false, ref err);
+			File.Delete(file);
+		}
+
 		[Fact]
 		public void TheFirstSymbolRowOpensInTheSymbolDialogAndKeepsTheAddressPicked()
 		{
