@@ -34,13 +34,18 @@ namespace Tests.CalcTests
 		const uint ServerNotRunning = 0xC0F50006;
 		const string Driver = "FTK_FBS";
 
+		const string EnvironmentKey = @"SOFTWARE\Peltetro\Pro-Server EX\Environment";
+
 		readonly string m_project = Path.Combine(Path.GetTempPath(), "CalcTests-" + Guid.NewGuid().ToString("N") + ".npx");
+		// The folder the registry held before, given back when the test ends (null: none).
+		readonly object m_dir;
 
 		public CalcTests()
 		{
 			// What the server product's installer leaves: its folder in the registry (Protocol/ is
 			// under it) and the driver catalogue listing the driver the machines use.
-			RegistryKey env = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Peltetro\Pro-Server EX\Environment");
+			RegistryKey env = Registry.LocalMachine.CreateSubKey(EnvironmentKey);
+			m_dir = env.GetValue("Dir");
 			env.SetValue("Dir", TestBin.Dir);
 			env.Close();
 			string protocol = Path.Combine(TestBin.Own, "Protocol");
@@ -57,6 +62,11 @@ namespace Tests.CalcTests
 		{
 			Unload();
 			File.Delete(m_project);
+			using (RegistryKey env = Registry.LocalMachine.CreateSubKey(EnvironmentKey))
+				if (m_dir == null)
+					env.DeleteValue("Dir", false);
+				else
+					env.SetValue("Dir", m_dir);
 		}
 
 		/// <summary>A GP node and an AGP node, each with machine PLC1 on the driver.</summary>
