@@ -464,7 +464,8 @@ namespace Tests.CallevoTests
 		public void AScreenFileChangedSinceItsImportIsOfferedWhenTheProgramStartsWithTheProject()
 		{
 			string path = Path.Combine(m_dir, "linked.npx"), prw = Path.Combine(m_dir, "line1.prw");
-			File.WriteAllText(prw, "");
+			// Its node line names no start-up machine or device.
+			File.WriteAllLines(prw, new[] { "node\t0\t0\t0\t0\t\t\t0", "driver\tFTK_FBS\t\t\t0\t1\t0\t64\t1", "plc\tPLC1\t\t0\t1\t0\t0", "symbol\tStart\tM100\t1\t0\t1" });
 			MainForm form = Start("");
 			TableManager.NPJTables.SelfOpStart();
 			T_NodeProperty agp = new T_NodeProperty();
@@ -478,11 +479,14 @@ namespace Tests.CallevoTests
 			save.NPJFolder = m_dir;
 			C<Button>(form, "btnSave").PerformClick();
 
-			using (Dialogs dialogs = new Dialogs().On("MessageBox", d => Dialogs.Press(d, "No")))
+			// Yes to the update; the node is registered with the start-up machine the Node page gives.
+			using (Dialogs dialogs = new Dialogs())
 			{
 				Start(path);
-				Assert.Equal(new[] { StringManager.GetString(APSTEnv.SMK.ObsaTia_PrwImportManager_AutoImportMessage, agp.My) }, dialogs.Messages);
+				Assert.Equal(StringManager.GetString(APSTEnv.SMK.ObsaTia_PrwImportManager_AutoImportMessage, agp.My), dialogs.Messages[0]);
 			}
+			agp.SetRow(agp.NodeID);
+			Assert.Equal("PLC1", T_ConnectPLC.GetMachineName(agp.SystemAreaMachineID));
 		}
 
 		[Fact]

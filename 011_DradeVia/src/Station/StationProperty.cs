@@ -2582,10 +2582,9 @@ namespace DradeVia.Station
 				ucProjectLink.LinkFileName = m_PropertyWork.m_db.ScreenData;
 				ucProjectLink.AutoUpdate = m_PropertyWork.m_db.ScreenDataUpdate;
 				SetLinkMessage();
-				if(!m_bAutoImport)
-				{
-					EnableControls();
-				}
+				// An automatic import too: its AGP editor gives the node the default start-up
+				// machine and device, as the Node page does, when the file names none.
+				EnableControls();
 				// Release the lock only after every control has been written, so later user input
 				// is handled again.
 				lckResumeBinding.Unlock();
