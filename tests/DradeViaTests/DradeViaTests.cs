@@ -551,6 +551,38 @@ namespace Tests.DradeViaTests
 		}
 
 		/// <summary>
+		/// A node and a memory-link node (TELRINIA, its #MEMLINK row) shown in turn, the grid
+		/// entered (a click on it) on each: the node's machine row is in the grid and edited.
+		/// </summary>
+		[Fact]
+		public void ANodeShownAfterAMemoryLinkNodeKeepsItsMachineRowInTheGrid()
+		{
+			m_host.ShowPage("rbeStation");
+			DataGrid grid = DialogRobot.Find<DataGrid>(m_host.Station, "dgdPLC");
+			int[] nodes = new int[2];
+			for (int i = 0; i < 2; i++)
+			{
+				T_NodeProperty node = new T_NodeProperty();
+				node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+				T_ConnectDriver driver = new T_ConnectDriver();
+				driver.AddNew(node.NodeID);
+				driver.ProtoclDriverDLLName = i == 0 ? "FTK_FBS" : "TELRINIA";
+				driver.PortType = 0;
+				T_ConnectPLC plc = new T_ConnectPLC();
+				plc.AddNew(node.NodeID, driver.ConnectNumber);
+				plc.MachineName = i == 0 ? "PLC1" : "#MEMLINK";
+				nodes[i] = node.NodeID;
+			}
+			foreach (int i in new[] { 0, 1, 0 })
+			{
+				m_host.Station.SetCurrentStationID(nodes[i], false);
+				Application.DoEvents();
+				grid.Focus();
+			}
+			Assert.Equal("PLC1", grid[grid.CurrentCell]);
+		}
+
+		/// <summary>
 		/// The check of a PLC sheet on FTK_FBS: D is a word device, so 16-bit symbols on D400 and
 		/// D401 don't overlap; X is a bit device, so those on X0 and X1 do.
 		/// </summary>

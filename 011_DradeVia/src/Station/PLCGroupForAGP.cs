@@ -980,6 +980,19 @@ namespace DradeVia.Station
                             SetMaxPLCCount();           //PLC最大数のラベル変更と接続先追加の可否チェック
                             SendPLCDeleted();
                             break;
+
+                        // The rows shown are gone (the page loads another node's, hidden by this
+                        // filter until the node's driver is bound when its link type differs,
+                        // #MEMLINK): the grid keeps its new-row line until the driver's limit is
+                        // set again. Under Mono a grid left without any row still ends the edit of
+                        // its current row, or moves to the rows the next filter shows before making
+                        // them, out of its row array, and the program ended.
+                        case ListChangedType.Reset:
+                            if (dvPLC.Count == 0)
+                            {
+                                dvPLC.AllowNew = true;
+                            }
+                            break;
                     }
 
                     lckCtrlSetting.Unlock();
