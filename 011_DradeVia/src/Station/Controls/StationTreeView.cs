@@ -126,6 +126,10 @@ namespace DradeVia.Station.Controls {
 		/// <param name="e"></param>
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
+			// A click gives the tree the focus, as on Windows, where the Edit menu looks for it:
+			// Mono leaves it where it is while the tree is still its container's active control
+			// (after a message box, or when a node's machine grid took it).
+			this.Focus();
 			// The right-clicked node is selected before the context menu opens, so the Popup
 			// handler enables items for that node rather than the previously selected one.
 			if(e.Button == MouseButtons.Right){
@@ -146,7 +150,15 @@ namespace DradeVia.Station.Controls {
             if (m_ReqForChangeCurStationID.CheckLock())
             {
                 int m_SelectedStationID = this.SelectedStationID;
+                // The tree keeps the focus it had (a click gives it): under Mono the node's
+                // machine grids, bound while the node is shown, put it in their edit box, and
+                // the Edit menu stayed grey. A machine chosen moves it to its grid afterwards.
+                bool focused = this.Focused;
                 StationMain.theStation.SetCurrentStationID(m_SelectedStationID, false);
+                if (focused)
+                {
+                    this.Focus();
+                }
                 int m_SelectedMachineID = this.SelectedMachineID;
                 StationMain.theStation.SetCurrentMachineID(m_SelectedMachineID);
                 base.OnAfterSelect(e);
