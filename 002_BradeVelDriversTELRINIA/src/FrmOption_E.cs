@@ -942,7 +942,13 @@ namespace BradeVel.Drivers.TELRINIA
                             // later visit retries the rebuild.
                             bTcpFirstTimeTabChanged = false;        // 起動1回だけ通過
                             TcpDataGrid(ckDefineDeviceTCP.Checked);
-                            dataGridTCP.CurrentCell = new DataGridCell(0, 0);
+                            // Only rows (connections limited) get a current cell: given one on an
+                            // empty table, Mono's grid scrolls past its first row, and the rows
+                            // added later showed one short, with the edit box on the header.
+                            if (ckDefineDeviceTCP.Checked)
+                            {
+                                dataGridTCP.CurrentCell = new DataGridCell(0, 0);
+                            }
                         }
                         catch
                         {
@@ -957,7 +963,11 @@ namespace BradeVel.Drivers.TELRINIA
                         {
                             bUdpFirstTimeTabChanged = false;        // 起動1回だけ通過
                             UdpDataGrid(ckDefineDeviceUDP.Checked);
-                            dataGridUDP.CurrentCell = new DataGridCell(0, 0);
+                            // As for TCP: only rows get a current cell.
+                            if (ckDefineDeviceUDP.Checked)
+                            {
+                                dataGridUDP.CurrentCell = new DataGridCell(0, 0);
+                            }
                         }
                         catch
                         {
@@ -1247,6 +1257,10 @@ namespace BradeVel.Drivers.TELRINIA
             DataTable table = (DataTable)dataGridTCP.DataSource;
             int iValidCount = (int)dValue;
 
+            // The view takes new rows while rows are added: under Mono a grid holding no row at
+            // all (not even the new-row line) moves to the first row added before making it, out
+            // of its row array, and the error, swallowed by the view, left the grid a row short.
+            table.DefaultView.AllowNew = true;
             // 行数が指定行数となるまで、保持している接続情報から行を追加
             while (table.Rows.Count < iValidCount)
             {
@@ -1263,6 +1277,7 @@ namespace BradeVel.Drivers.TELRINIA
                 dataGridTCP[iPos, 1] = m_stTcpInfo.stConInfo[iPos].bUseIpAddress ? m_stTcpInfo.stConInfo[iPos].strIpAddress.ToString() : keyUnused;
                 dataGridTCP[iPos, 2] = m_stTcpInfo.stConInfo[iPos].bUsePort ? m_stTcpInfo.stConInfo[iPos].usPortNo.ToString() : keyUnused;
             }
+            table.DefaultView.AllowNew = false;
 
             // 行数が指定行数より多い場合、最終行の内容を接続情報に保存してから削除
             while (table.Rows.Count > iValidCount)
@@ -1575,6 +1590,8 @@ namespace BradeVel.Drivers.TELRINIA
             DataTable table = (DataTable)dataGridUDP.DataSource;
             int iValidCount = (int)dValue;
 
+			// New rows are taken while rows are added, as in TcpConnectValueChanged.
+			table.DefaultView.AllowNew = true;
 			// 行数が指定行数となるまで、保持している接続情報から行を追加
 			while (table.Rows.Count < iValidCount)
 			{
@@ -1588,6 +1605,7 @@ namespace BradeVel.Drivers.TELRINIA
 				dataGridUDP[iPos, 0] = m_stUdpInfo.stConInfo[iPos].strIpAddress;
 				dataGridUDP[iPos, 1] = m_stUdpInfo.stConInfo[iPos].bUsePort ? m_stUdpInfo.stConInfo[iPos].usPortNo.ToString() : keyUnused;
 			}
+			table.DefaultView.AllowNew = false;
 
 			// 行数が指定行数より多い場合、最終行の内容を接続情報に保存してから削除
 			while (table.Rows.Count > iValidCount)
