@@ -406,6 +406,32 @@ namespace Tests.ObsaTiaTests
 			}
 		}
 
+		/// <summary>
+		/// A node registered without opening its page stores and shows what the page OK'd unchanged
+		/// does: FTK_FBS's station, TELRINIA's extension format and terminator, FUJ_FSIO's start code.
+		/// </summary>
+		[Theory]
+		[InlineData("FTK_FBS", "guimachinesio")]
+		[InlineData("TELRINIA", "guiportsio")]
+		[InlineData("FUJ_FSIO", "guiportsio")]
+		public void ANodeRegisteredUntouchedStoresWhatItsPageOKdUnchangedStores(string driver, string group)
+		{
+			string info = "", summary = "";
+			int model = 0;
+			short sio = (short)PortTypeNumber.SIO;
+			if (group == "guiportsio")
+				APSTManager.MDC.GetDefaultPortInfo(driver, sio, ref info);
+			else
+				APSTManager.MDC.GetDefaultMachineInfo(driver, sio, "", ref model, ref info, ref summary, 0, 0, 0);
+			string ok = info, okSummary = summary;
+			using (new DialogRobot(f => { DialogRobot.Press(f, "OK"); return true; }))
+				Assert.True(group == "guiportsio" ? APSTManager.MDC.ShowPortGUIControl(null, driver, sio, ref ok)
+					: APSTManager.MDC.ShowMachineGUIControl(null, driver, sio, "", ref model, ref ok, ref okSummary, 0, 0, 0));
+			APSTManager.MDC.DriverAllRelease();
+			Assert.Equal(ok, info);
+			Assert.Equal(okSummary, summary);
+		}
+
 		[Fact]
 		public void TheDriverHostGivesADriversDefaultPortSettingsAndAddress()
 		{
