@@ -387,7 +387,7 @@ namespace Tests.ObsaTiaTests
 			else
 				APSTManager.MDC.GetDefaultMachineInfo(driver, (short)PortTypeNumber.SIO, "", ref model, ref info, ref summary, 0, 0, 0);
 			APSTManager.MDC.DriverAllRelease();
-			Assert.Contains("\r\n" + stored + "\r\n", info);
+			Assert.Contains("\\r\\n" + stored + "\\r\\n", info);
 
 			uint id;
 			var dm = DriverPages.NewManager(driver, null, out id);
@@ -447,8 +447,8 @@ namespace Tests.ObsaTiaTests
 			APSTManager.MDC.GetDefaultAddress("ROC_ETIP", new PDrvConPoint(0, 0, 0), 0, ref shown);
 			APSTManager.MDC.DriverAllRelease();
 
-			Assert.StartsWith("[sio]\r\n", info);
-			Assert.Contains("\r\nspeed=0096\r\n", info);
+			Assert.StartsWith("[sio]\\r\\n", info);
+			Assert.Contains("\\r\\nspeed=0096\\r\\n", info);
 			Assert.Equal(0u, result);
 			Assert.Equal("WX0", address);
 			Assert.False(tag);
@@ -497,15 +497,10 @@ namespace Tests.ObsaTiaTests
 			}
 		}
 
-		/// <summary>A row as the station page copies it: all columns but the last two (the extension data), and no extension data.</summary>
-		static string StationCopyLine(DataRow row)
-		{
-			string line = "\t<" + row.Table.TableName + ">";
-			for (int i = 0; i < row.Table.Columns.Count - 2; i++)
-				line += "\t" + row[i];
-			return line + "\t0\t</" + row.Table.TableName + ">\r\n";
-		}
-
+		/// <summary>
+		/// A node with its driver and PLC, their settings as the driver's pages give them, goes on the
+		/// clipboard as the Node page copies it and is pasted with a new name and address.
+		/// </summary>
 		[Fact]
 		public void ANodeWithItsDriverAndPLCAndSymbolsAreCopiedAndPasted()
 		{
@@ -515,9 +510,15 @@ namespace Tests.ObsaTiaTests
 			T_ConnectDriver driver = new T_ConnectDriver();
 			driver.AddNew(node.NodeID);
 			driver.ProtoclDriverDLLName = "FTK_FBS";
+			string info = "", machine = "", summary = "";
+			int model = 0;
+			APSTManager.MDC.GetDefaultPortInfo("FTK_FBS", (short)PortTypeNumber.SIO, ref info);
+			APSTManager.MDC.GetDefaultMachineInfo("FTK_FBS", (short)PortTypeNumber.SIO, info, ref model, ref machine, ref summary, 0, 0, 0);
+			driver.ConnectInfo = info;
 			T_ConnectPLC plc = new T_ConnectPLC();
 			plc.AddNew(node.NodeID, driver.ConnectNumber);
 			plc.MachineName = "PLC1";
+			plc.MachineInfo = machine;
 			node.SystemAreaMachineID = plc.MachineID;
 			node.SystemAreaDevice = "D100";
 			T_SymbolSheet sheet = new T_SymbolSheet();
@@ -527,9 +528,7 @@ namespace Tests.ObsaTiaTests
 
 			using (DialogRobot watcher = AnswerMessages()) {
 			CopyManager cm = new CopyManager();
-			DataTable plcs = TableManager.NPJTables.ConnectPLC;
-			cm.SetClipboard("<npj>\r\n" + StationCopyLine(node.Row) + StationCopyLine(driver.Row)
-				+ "\t" + cm.MakeCopyString(plc.Row, cm.GetEditStrings(plcs)) + "</npj>\r\n");
+			DradeVia.Station.StationManager.NodePropertyCopy(new[] { node.Row }, TableManager.NPJTables.ConnectDriver, TableManager.NPJTables.ConnectPLC);
 			Assert.Equal(ClipDataType.NodeProperty, CopyManager.CheckClipboard());
 			cm.NodeGroupPaste();
 
@@ -538,6 +537,7 @@ namespace Tests.ObsaTiaTests
 			Assert.Equal("AGP2", pasted.My);
 			Assert.NotEqual(node.IPAdr, pasted.IPAdr);
 			Assert.Equal(driver.ProtoclDriverDLLName, T_ConnectDriver.GetDLLName(pasted.NodeID, 0));
+			Assert.Equal(info, new T_ConnectDriver(TableManager.NPJTables.ConnectDriver.Rows[1]).ConnectInfo);
 			Assert.Equal(T_ConnectPLC.GetMachineID(pasted.NodeID, "PLC1"), pasted.SystemAreaMachineID);
 			Assert.NotEqual(plc.MachineID, pasted.SystemAreaMachineID);
 

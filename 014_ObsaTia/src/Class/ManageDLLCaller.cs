@@ -20,7 +20,9 @@ namespace ObsaTia.Class
 	/// <remarks>
 	/// Settings text: one "key=value" line per property, under "[section]" lines; the driver's
 	/// property "[sio],speed" is the line "speed=..." under "[sio]". A line before any section
-	/// belongs to the section of the page it is read for.
+	/// belongs to the section of the page it is read for. The lines end in the two characters
+	/// "\r\n" (the project keeps the text on one line, as its copy and export rows are lines); a
+	/// text with line breaks is read too.
 	/// Tags: a driver whose PLCs address tags answers the property "@bool@istagplctype" true (for
 	/// the model in "dev,model"). Given the node's tag file under the key it names in
 	/// "tagfileentry" and a tag in "dev,address", it answers the tag's data type in "tag,datatype"
@@ -544,11 +546,11 @@ namespace ObsaTia.Class
 				string section = key.Substring(1, pos - 1);
 				if (section != current)
 				{
-					sb.Append("[" + section + "]\r\n");
+					sb.Append("[" + section + "]\\r\\n");
 					current = section;
 				}
 				object value = Manager[(uint)DriverNo, key];
-				sb.Append(key.Substring(pos + 2) + "=" + (value == null ? "" : value.ToString()) + "\r\n");
+				sb.Append(key.Substring(pos + 2) + "=" + (value == null ? "" : value.ToString()) + "\\r\\n");
 			}
 			return sb.ToString();
 		}
