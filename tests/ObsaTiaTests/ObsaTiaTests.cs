@@ -423,10 +423,11 @@ namespace Tests.ObsaTiaTests
 				APSTManager.MDC.GetDefaultPortInfo(driver, sio, ref info);
 			else
 				APSTManager.MDC.GetDefaultMachineInfo(driver, sio, "", ref model, ref info, ref summary, 0, 0, 0);
-			string ok = info, okSummary = summary;
+			string ok = info, okSummary = summary, ext = "";
+			int extID = 0;
 			using (new DialogRobot(f => { DialogRobot.Press(f, "OK"); return true; }))
 				Assert.True(group == "guiportsio" ? APSTManager.MDC.ShowPortGUIControl(null, driver, sio, ref ok)
-					: APSTManager.MDC.ShowMachineGUIControl(null, driver, sio, "", ref model, ref ok, ref okSummary, 0, 0, 0));
+					: APSTManager.MDC.ShowMachineGUIControl(null, driver, sio, "", ref model, ref ok, ref okSummary, ref ext, ref extID, 0, 0));
 			APSTManager.MDC.DriverAllRelease();
 			Assert.Equal(ok, info);
 			Assert.Equal(okSummary, summary);

@@ -380,6 +380,34 @@ namespace Tests.PrivatoTests
 			}
 		}
 
+		/// <summary>
+		/// The program's host gives back the variable file made on a node's machine page with the
+		/// machine (the text and number the node keeps), and the device picker given it lists the
+		/// file's variables.
+		/// </summary>
+		[Fact]
+		public void TheMachinePageGivesBackItsVariableFileForTheDevicePicker()
+		{
+			int model = 0, extID = 0;
+			string info = "", summary = "", ext = "";
+			var d = new Dialogs().On("Form", f =>
+			{
+				C<CheckBox>(f, "cbVariableData").CheckState = CheckState.Checked;
+				Click(f, "btVARFileNew");
+			}).Answer("New Variable File", DialogResult.Yes);
+			AddWorksheet(d, "RES1", "Main");
+			AddVariable(d, "Speed", "INT", "%MW1.100");
+			d.On("VAREntryList", f => Click(f, "btOK")).Answer("Save Variable File", DialogResult.Yes).Answer("Form", DialogResult.OK);
+			using (d)
+				Assert.True(ObsaTia.Class.APSTManager.MDC.ShowMachineGUIControl(null, "PRIVATO", 0, "", ref model, ref info, ref summary, ref ext, ref extID, 0, 0));
+			// A new driver, as after a restart, with the node's file only.
+			ObsaTia.Class.APSTManager.MDC.DriverAllRelease();
+			int no;
+			IDriverControl page = ObsaTia.Class.APSTManager.MDC.GetDeviceControl("PRIVATO", ObsaTia.Class.DeviceTypeNumber.OTHER, "", out no, new ObsaTia.Class.PDrvConPoint(extID, (ushort)model, 0), 0);
+			ObsaTia.Class.APSTManager.MDC.DriverAllRelease();
+			Assert.Equal("Speed", Nodes(C<TreeView>(page.Control, "tvEntryList").Nodes, ","));
+		}
+
 		[Fact]
 		public void NodesOnTheModelCountUpAndTheLastOneGoneDeletesTheFile()
 		{

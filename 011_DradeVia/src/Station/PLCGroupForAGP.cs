@@ -1204,12 +1204,14 @@ namespace DradeVia.Station
 
             string connectInfo = m_db.ConnectInfo;
             string newMachineName = null;
+            string extFile = m_db.ExtFile;
+            int extFileID = m_db.ExtFileID;
 
 			if (ObsaTia.Class.APSTManager.MDC.ShowMachineGUIControl(
                 (Control)sender, m_db.ProtoclDriverDLLName,
                 m_db.PortType, connectInfo,
 				ref model, ref machineInfo, ref newMachineName,
-                m_db.ExtFileID, this.sp.m_PropertyWork.m_db.NodeTypeEx,
+                ref extFile, ref extFileID, this.sp.m_PropertyWork.m_db.NodeTypeEx,
                 this.sp.m_PropertyWork.m_db.TagDataID))
 			{
 				// The grid edit and the row edit are opened around the Tmp field writes so the new
@@ -1220,6 +1222,14 @@ namespace DradeVia.Station
 				this.dgdPLC.BeginEdit(this.dgtbcSummary, rowIndex);
 				rowView.BeginEdit();
 				m_db.ConnectInfo = connectInfo;
+				// The driver's file (a soft PLC's variable files) stays with the node; one newly
+				// registered is removed at Cancel, or at Register when no longer the node's.
+				if (extFileID != m_db.ExtFileID)
+				{
+					this.sp.m_alRemoveCandidateID.Add(extFileID);
+				}
+				m_db.ExtFile = extFile;
+				m_db.ExtFileID = extFileID;
                 dbPLC.TmpMODEL = model;
 				dbPLC.TmpMachineInfo = machineInfo;
 				dbPLC.TmpMachineSummary = newMachineName;

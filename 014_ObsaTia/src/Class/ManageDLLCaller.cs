@@ -669,10 +669,12 @@ namespace ObsaTia.Class
 		}
 
 		/// <summary>
-		/// 機器の設定画面を表示する。OKのとき機種・設定・概略を返す
+		/// 機器の設定画面を表示する。OKのとき機種・設定・概略を返す。A driver that keeps files (under
+		/// the key it names in "extfileentry") also gives them back, as the Base64 text the node keeps
+		/// (ConnectDriver.ExtFile) and its number in the library.
 		/// </summary>
 		public bool ShowMachineGUIControl(Control parent, string dllname, short port_type, string connect_info, ref int model,
-			ref string machine_info, ref string summary, int ext_file_id, byte node_type_ex, int tag_data_id)
+			ref string machine_info, ref string summary, ref string ext_file, ref int ext_file_id, byte node_type_ex, int tag_data_id)
 		{
 			int DriverNo = CreateMachineDriver(dllname, port_type, connect_info, machine_info, model, ext_file_id, tag_data_id);
 			if (DriverNo < 0)
@@ -685,6 +687,13 @@ namespace ObsaTia.Class
 				return false;
 			}
 			GetMachine(DriverNo, port_type, ref model, ref machine_info, ref summary);
+			object entry = Manager[(uint)DriverNo, "extfileentry"];
+			byte[] image = (entry == null) ? null : Manager[(uint)DriverNo, entry.ToString()] as byte[];
+			if (image != null)
+			{
+				ext_file = Convert.ToBase64String(image);
+				ext_file_id = UnManageDLLCaller.RegistConnectDriverExtFileW(ext_file);
+			}
 			return true;
 		}
 

@@ -1147,6 +1147,8 @@ namespace DradeVia.Thema.Controls
                     string communicateInfo
                         = m_db.ConnectInfo;
                     string modelSummary = "";
+                    string extFile = m_db.ExtFile;
+                    int extFileID = m_db.ExtFileID;
 				    // Submitted in communication driver DLL.
                     if (ObsaTia.Class.APSTManager.MDC.ShowMachineGUIControl(
                                     (Control)sender,
@@ -1156,7 +1158,8 @@ namespace DradeVia.Thema.Controls
                                     ref model,
                                     ref modelInfo,
                                     ref modelSummary,
-                                    m_db.ExtFileID,
+                                    ref extFile,
+                                    ref extFileID,
                                     sp.m_db.NodeTypeEx,
                                     sp.m_db.TagDataID))
                     {
@@ -1167,6 +1170,10 @@ namespace DradeVia.Thema.Controls
 
 					    m_db.ConnectInfo
 						    = communicateInfo;
+					    m_db.ExtFile
+						    = extFile;
+					    m_db.ExtFileID
+						    = extFileID;
 					    dbPLC.TmpMODEL
 						    = model;
 					    dbPLC.TmpMachineInfo
