@@ -20,7 +20,9 @@ namespace ObsaTia.Class
 	/// <remarks>
 	/// Settings text: one "key=value" line per property, under "[section]" lines; the driver's
 	/// property "[sio],speed" is the line "speed=..." under "[sio]". A line before any section
-	/// belongs to the section of the page it is read for.
+	/// belongs to the section of the page it is read for. The lines end in the two characters
+	/// "\r\n" (the project keeps the text on one line, as its copy and export rows are lines); a
+	/// text with line breaks is read too.
 	/// Tags: a driver whose PLCs address tags answers the property "@bool@istagplctype" true (for
 	/// the model in "dev,model"). Given the node's tag file under the key it names in
 	/// "tagfileentry" and a tag in "dev,address", it answers the tag's data type in "tag,datatype"
@@ -544,11 +546,11 @@ namespace ObsaTia.Class
 				string section = key.Substring(1, pos - 1);
 				if (section != current)
 				{
-					sb.Append("[" + section + "]\r\n");
+					sb.Append("[" + section + "]\\r\\n");
 					current = section;
 				}
 				object value = Manager[(uint)DriverNo, key];
-				sb.Append(key.Substring(pos + 2) + "=" + (value == null ? "" : value.ToString()) + "\r\n");
+				sb.Append(key.Substring(pos + 2) + "=" + (value == null ? "" : value.ToString()) + "\\r\\n");
 			}
 			return sb.ToString();
 		}
@@ -667,10 +669,12 @@ namespace ObsaTia.Class
 		}
 
 		/// <summary>
-		/// 機器の設定画面を表示する。OKのとき機種・設定・概略を返す
+		/// 機器の設定画面を表示する。OKのとき機種・設定・概略を返す。A driver that keeps files (under
+		/// the key it names in "extfileentry") also gives them back, as the Base64 text the node keeps
+		/// (ConnectDriver.ExtFile) and its number in the library.
 		/// </summary>
 		public bool ShowMachineGUIControl(Control parent, string dllname, short port_type, string connect_info, ref int model,
-			ref string machine_info, ref string summary, int ext_file_id, byte node_type_ex, int tag_data_id)
+			ref string machine_info, ref string summary, ref string ext_file, ref int ext_file_id, byte node_type_ex, int tag_data_id)
 		{
 			int DriverNo = CreateMachineDriver(dllname, port_type, connect_info, machine_info, model, ext_file_id, tag_data_id);
 			if (DriverNo < 0)
@@ -683,6 +687,13 @@ namespace ObsaTia.Class
 				return false;
 			}
 			GetMachine(DriverNo, port_type, ref model, ref machine_info, ref summary);
+			object entry = Manager[(uint)DriverNo, "extfileentry"];
+			byte[] image = (entry == null) ? null : Manager[(uint)DriverNo, entry.ToString()] as byte[];
+			if (image != null)
+			{
+				ext_file = Convert.ToBase64String(image);
+				ext_file_id = UnManageDLLCaller.RegistConnectDriverExtFileW(ext_file);
+			}
 			return true;
 		}
 
