@@ -43,19 +43,11 @@ namespace Tests.CalcTests
 		public CalcTests()
 		{
 			// What the server product's installer leaves: its folder in the registry (Protocol/ is
-			// under it) and the driver catalogue listing the driver the machines use.
+			// under it; its driver catalogue is the tests' own, TestBin).
 			RegistryKey env = Registry.LocalMachine.CreateSubKey(EnvironmentKey);
 			m_dir = env.GetValue("Dir");
 			env.SetValue("Dir", TestBin.Dir);
 			env.Close();
-			string protocol = Path.Combine(TestBin.Own, "Protocol");
-			string catalogue = Path.Combine(protocol, "DB", "PlcInfo.xml");
-			if (!File.Exists(catalogue) || !File.ReadAllText(catalogue).Contains("\"" + Driver + "\""))
-			{
-				Directory.CreateDirectory(Path.GetDirectoryName(catalogue));
-				Process p = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(TestBin.Dir, "UpdatePlcInfo.exe") + "\" \"" + protocol + "\" " + Driver + " -nl -ns") { UseShellExecute = false });
-				p.WaitForExit();
-			}
 		}
 
 		public void Dispose()

@@ -26,12 +26,6 @@ namespace Tests.CallevoTests
 		readonly string m_dir = Path.Combine(Path.GetTempPath(), "CallevoTests-" + Guid.NewGuid().ToString("N"));
 		MainForm m_form;
 
-		/// <summary>The driver catalogue lists FTK_FBS, the Node page's PLC type of these tests' AGP nodes.</summary>
-		static CallevoTests()
-		{
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ObsaTiaTests.ObsaTiaTests).TypeHandle);
-		}
-
 		public CallevoTests()
 		{
 			Directory.CreateDirectory(m_dir);

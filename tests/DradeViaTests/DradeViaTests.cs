@@ -29,16 +29,6 @@ namespace Tests.DradeViaTests
 
 		public HostFixture()
 		{
-			// The driver catalogue the runtime reads when the project opens lists the driver the
-			// station pages offer (its maker, ports and pages) and the wizards' memory link.
-			string protocol = Path.Combine(TestBin.Own, "Protocol");
-			string catalogue = Path.Combine(protocol, "DB", "PlcInfo.xml");
-			foreach (string driver in new[] { "FTK_FBS", "TELRINIA" })
-				if (!File.Exists(catalogue) || !File.ReadAllText(catalogue).Contains("\"" + driver + "\""))
-				{
-					Directory.CreateDirectory(Path.GetDirectoryName(catalogue));
-					System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + Path.Combine(TestBin.Dir, "UpdatePlcInfo.exe") + "\" \"" + protocol + "\" " + driver + " -nl -ns") { UseShellExecute = false }).WaitForExit();
-				}
 			// The program makes one main window, and its editors reach the last Station and Action
 			// pages made (StationMain.theStation). A main window made since by another test class
 			// (the CALLEVO tests make their own) took that over: the tests then get a new one.

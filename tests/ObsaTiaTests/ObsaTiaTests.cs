@@ -28,22 +28,6 @@ namespace Tests.ObsaTiaTests
 
 		readonly string m_dir = Path.Combine(Path.GetTempPath(), "ObsaTiaTests-" + Guid.NewGuid().ToString("N"));
 
-		/// <summary>
-		/// The driver catalogue the installer leaves (Protocol/DB/PlcInfo.xml, written by UpdatePlcInfo)
-		/// lists the FTK_FBS driver, as the work tables read it when the model is first used.
-		/// </summary>
-		static ObsaTiaTests()
-		{
-			string protocol = Path.Combine(TestBin.Own, "Protocol");
-			string catalogue = Path.Combine(protocol, "DB", "PlcInfo.xml");
-			if (!File.Exists(catalogue) || !File.ReadAllText(catalogue).Contains("\"FTK_FBS\""))
-			{
-				Directory.CreateDirectory(Path.GetDirectoryName(catalogue));
-				System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono",
-					"\"" + Path.Combine(TestBin.Dir, "UpdatePlcInfo.exe") + "\" \"" + protocol + "\" FTK_FBS -nl -ns") { UseShellExecute = false }).WaitForExit();
-			}
-		}
-
 		public ObsaTiaTests()
 		{
 			Directory.CreateDirectory(m_dir);

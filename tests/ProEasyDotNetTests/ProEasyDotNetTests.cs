@@ -36,14 +36,6 @@ namespace Tests.ProEasyDotNetTests
 
 		public ProEasyDotNetTests()
 		{
-			// The driver catalogue listing the driver the machine uses, as the installer leaves it.
-			string protocol = Path.Combine(TestBin.Own, "Protocol");
-			string catalogue = Path.Combine(protocol, "DB", "PlcInfo.xml");
-			if (!File.Exists(catalogue) || !File.ReadAllText(catalogue).Contains("\"" + Driver + "\""))
-			{
-				Directory.CreateDirectory(Path.GetDirectoryName(catalogue));
-				Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(TestBin.Dir, "UpdatePlcInfo.exe") + "\" \"" + protocol + "\" " + Driver + " -nl -ns") { UseShellExecute = false }).WaitForExit();
-			}
 			ProgressReporter.SetUp(new ProgressForm());
 			NPJFactory.Close();
 			INPJ npj = NPJFactory.GetNPJ("", null);
