@@ -47,15 +47,8 @@ namespace Tests.DataForwardTests
 		/// <summary>A GP node with the FTK_FBS driver and its machine PLC1; the machine's ID is returned.</summary>
 		static int AddPLCNode(out int node)
 		{
-			T_NodeProperty gp = new T_NodeProperty();
-			gp.AddNewEx(NodeTypeNumberEx.EX_GP3000);
-			T_ConnectDriver driver = new T_ConnectDriver();
-			driver.AddNew(gp.NodeID);
-			driver.ProtoclDriverDLLName = "FTK_FBS";
-			T_ConnectPLC plc = new T_ConnectPLC();
-			plc.AddNew(gp.NodeID, driver.ConnectNumber);
-			plc.MachineName = "PLC1";
-			node = gp.NodeID;
+			T_ConnectPLC plc = DradeViaTests.DradeViaTests.AddMachine("FTK_FBS", "PLC1");
+			node = plc.NodeID;
 			return plc.MachineID;
 		}
 

@@ -579,6 +579,20 @@ namespace Tests.DradeViaTests
 			Assert.Contains("6", summaries[1]);
 		}
 
+		/// <summary>A GP node with the driver dll and its machine of that name.</summary>
+		internal static T_ConnectPLC AddMachine(string dll, string name)
+		{
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_ConnectDriver driver = new T_ConnectDriver();
+			driver.AddNew(node.NodeID);
+			driver.ProtoclDriverDLLName = dll;
+			T_ConnectPLC plc = new T_ConnectPLC();
+			plc.AddNew(node.NodeID, driver.ConnectNumber);
+			plc.MachineName = name;
+			return plc;
+		}
+
 		/// <summary>
 		/// A node and a memory-link node (TELRINIA, its #MEMLINK row) shown in turn, the grid
 		/// entered (a click on it) on each: the node's machine row is in the grid and edited.
@@ -588,20 +602,7 @@ namespace Tests.DradeViaTests
 		{
 			m_host.ShowPage("rbeStation");
 			DataGrid grid = DialogRobot.Find<DataGrid>(m_host.Station, "dgdPLC");
-			int[] nodes = new int[2];
-			for (int i = 0; i < 2; i++)
-			{
-				T_NodeProperty node = new T_NodeProperty();
-				node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
-				T_ConnectDriver driver = new T_ConnectDriver();
-				driver.AddNew(node.NodeID);
-				driver.ProtoclDriverDLLName = i == 0 ? "FTK_FBS" : "TELRINIA";
-				driver.PortType = 0;
-				T_ConnectPLC plc = new T_ConnectPLC();
-				plc.AddNew(node.NodeID, driver.ConnectNumber);
-				plc.MachineName = i == 0 ? "PLC1" : "#MEMLINK";
-				nodes[i] = node.NodeID;
-			}
+			int[] nodes = { AddMachine("FTK_FBS", "PLC1").NodeID, AddMachine("TELRINIA", APSTDef.AGP_MTOM_MACHINE_NAME).NodeID };
 			foreach (int i in new[] { 0, 1, 0 })
 			{
 				m_host.Station.SetCurrentStationID(nodes[i], false);
@@ -618,16 +619,9 @@ namespace Tests.DradeViaTests
 		[Fact]
 		public void TheSymbolCheckCountsAWordDeviceAWordAnAddress()
 		{
-			T_NodeProperty node = new T_NodeProperty();
-			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
-			T_ConnectDriver driver = new T_ConnectDriver();
-			driver.AddNew(node.NodeID);
-			driver.ProtoclDriverDLLName = "FTK_FBS";
-			T_ConnectPLC plc = new T_ConnectPLC();
-			plc.AddNew(node.NodeID, driver.ConnectNumber);
-			plc.MachineName = "PLC1";
+			T_ConnectPLC plc = AddMachine("FTK_FBS", "PLC1");
 			T_SymbolSheet sheet = new T_SymbolSheet();
-			sheet.AddNew(node.NodeID, plc.MachineID);
+			sheet.AddNew(plc.NodeID, plc.MachineID);
 			string[] devices = { "D400", "D401", "X0", "X1" };
 			for (int i = 0; i < devices.Length; i++)
 				AddRow(sheet.SymbolSheetID, (byte)SymbolAttribute.SYMBOL, "S" + i, DataTypeNumber.WORD_SIGNED, devices[i], "1");
@@ -659,16 +653,9 @@ namespace Tests.DradeViaTests
 		[Fact]
 		public void AMemoryLinkSymbolOnLSIsTakenAndWritten()
 		{
-			T_NodeProperty node = new T_NodeProperty();
-			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
-			T_ConnectDriver driver = new T_ConnectDriver();
-			driver.AddNew(node.NodeID);
-			driver.ProtoclDriverDLLName = "TELRINIA";
-			T_ConnectPLC plc = new T_ConnectPLC();
-			plc.AddNew(node.NodeID, driver.ConnectNumber);
-			plc.MachineName = APSTDef.AGP_MTOM_MACHINE_NAME;
+			T_ConnectPLC plc = AddMachine("TELRINIA", APSTDef.AGP_MTOM_MACHINE_NAME);
 			T_SymbolSheet sheet = new T_SymbolSheet();
-			sheet.AddNew(node.NodeID, plc.MachineID);
+			sheet.AddNew(plc.NodeID, plc.MachineID);
 			DradeVia.Symbol.SymbolItem row = Items(OpenSheet(sheet.SymbolSheetID))[0];
 			using (DialogRobot robot = new DialogRobot(f =>
 			{
@@ -690,7 +677,7 @@ namespace Tests.DradeViaTests
 			Assert.Equal(0, TableManager.NPJTables.SaveAs(file));
 			int err = 0;
 			Assert.True(UnManageDLLCaller.ProServerLoadNetworkProject(file, false, ref err));
-			Assert.Equal(0, ProEasyDotNet.ProEasy.WriteSymbolVariant(node.My, "Data", new ProEasyDotNet.ProEasy.EasyObject((short)5)));
+			Assert.Equal(0, ProEasyDotNet.ProEasy.WriteSymbolVariant(T_NodeProperty.GetNodeName(plc.NodeID), "Data", new ProEasyDotNet.ProEasy.EasyObject((short)5)));
 			UnManageDLLCaller.ProServerLoadNetworkProject("", false, ref err);
 			File.Delete(file);
 		}
