@@ -516,11 +516,12 @@ namespace DradeVia.Symbol
         /// </summary>
         private void ControlEnableSet()
         {
-            // Cut, Insert and Delete share the copy condition; only Paste has its own condition.
+            // Cut, Insert and Delete share the copy condition (a row of the list is current);
+            // Insert also adds the first row to an empty list. Only Paste has its own condition.
             this.btnGlobalCopy.Enabled = ucGlobalDefEdit.CanCopy;
             this.btnGlobalCut.Enabled = ucGlobalDefEdit.CanCopy;
             this.btnGlobalPaste.Enabled = ucGlobalDefEdit.CanPaste;
-            this.btnInsert.Enabled = ucGlobalDefEdit.CanCopy;
+            this.btnInsert.Enabled = ucGlobalDefEdit.CanCopy || ObsaTia.Class.TableManager.WorkTables.GlobalDefinition_Tmp.Rows.Count == 0;
             this.btnDelete.Enabled = ucGlobalDefEdit.CanCopy;
         }
 

@@ -281,7 +281,7 @@ namespace DradeVia.Symbol
 		{ 
 			get
 			{
-				if(this.dgDefinition.CurrentRowIndex >= 0)
+				if(this.dgDefinition.CurrentRowIndex >= 0 && this.dgDefinition.CurrentRowIndex < TableManager.WorkTables.GlobalDefinition_Tmp.Rows.Count)
 				{
 					return true;
 				}
