@@ -789,6 +789,38 @@ namespace Tests.DradeViaTests
 		}
 
 		/// <summary>
+		/// A name left with Tab stays out of the name cell entered next on another row: the Tab's
+		/// character follows it to the name's edit box, hidden by then.
+		/// </summary>
+		[Fact]
+		public void ANameLeftWithTabIsNotWrittenIntoTheNextNameEntered()
+		{
+			string names = null;
+			m_host.ShowPage("rbeSymbol");
+			using (new DialogRobot(f =>
+			{
+				if (!(f is DradeVia.Symbol.GlobalDefDialog)) return false;
+				DataGrid grid = DialogRobot.Find<DataGrid>(f, "dgDefinition");
+				System.Reflection.MethodInfo wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+				typeof(Control).GetMethod("OnEnter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { EventArgs.Empty });
+				string[] typed = { "MAXLEN", "8", "LOOPS\t", "5" };
+				for (int cell = 0; cell < 4; cell++)
+				{
+					TextBox box = ((DataGridTextBoxColumn)grid.TableStyles[0].GridColumnStyles[cell % 2]).TextBox;
+					foreach (char c in typed[cell])
+						foreach (int msg in c == '\t' ? new[] { 0x100, 0x102 } : new[] { 0x102 })	// WM_KEYDOWN, WM_CHAR
+							wndProc.Invoke(box, new object[] { Message.Create(box.Handle, msg, (IntPtr)c, IntPtr.Zero) });
+					grid.CurrentCell = new DataGridCell((cell + 1) / 2 % 2, (cell + 1) % 2);
+				}
+				names = grid[0, 0] + "," + grid[1, 0];
+				DialogRobot.Press(f, "Cancel");
+				return true;
+			}))
+				DialogRobot.Find<Button>(m_host.Symbol, "btnGlobalConst").PerformClick();
+			Assert.Equal("MAXLEN,LOOPS", names);
+		}
+
+		/// <summary>
 		/// A name typed into the row after a sheet's last symbol, undone and redone, is saved: the
 		/// save drops a sheet's empty rows at its end, and a named row without a data type is not
 		/// empty.

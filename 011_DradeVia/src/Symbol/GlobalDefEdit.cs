@@ -248,6 +248,20 @@ namespace DradeVia.Symbol
 			}
 		}
 
+		/// <summary>
+		/// Under Mono a Tab moves the grid on at its key-down, and its character then reaches the
+		/// cell's edit box, hidden by then, which took it for typing: the next cell of that column
+		/// entered, on another row, got the box's old text (the name typed last) written in. A
+		/// character reaching a hidden box leaves it unedited.
+		/// </summary>
+		private void EditBoxKeyPress(object sender, KeyPressEventArgs e)
+		{
+			if(((Control)sender).Visible == false)
+			{
+				((DataGridTextBox)sender).IsInEditOrNavigateMode = true;
+			}
+		}
+
 		private void dgDefinition_CurrentCellChanged(object sender, System.EventArgs e)
 		{
 			if(CurrentCellChanged != null)
@@ -677,6 +691,10 @@ namespace DradeVia.Symbol
 			dgcValue.TextBox.KeyPress += new KeyPressEventHandler(ValueKeyPress);
 			dgcComment.TextBox.KeyPress += new KeyPressEventHandler(CommentKeyPress);
 			dgDefinition.Enter += new EventHandler(dgDefinition_Enter);
+			foreach(DataGridTextBoxColumn column in tsGlobalDefinition.GridColumnStyles)
+			{
+				column.TextBox.KeyPress += new KeyPressEventHandler(EditBoxKeyPress);
+			}
 
 			if(TableManager.IsInitialized == true)
 			{
