@@ -1027,6 +1027,7 @@ namespace BradeVel.Drivers.TELRINIA
                 new DataGridComboBoxColumn(false, this, true),
                 new DataGridComboBoxColumn(true, this, true),
             };
+            ((DataGridTextBoxColumn)styles[(int)enColumnKindTcp.enColumnDispPort]).TextBox.KeyPress += new KeyPressEventHandler(EditBoxKeyPress);
             for (enColumnKindTcp col = enColumnKindTcp.enColumnDispPort; col < enColumnKindTcp.enColumnCount; col++)
             {
                 styles[(int)col].MappingName = styles[(int)col].HeaderText = columns[(int)col].ColumnName;
@@ -1065,6 +1066,21 @@ namespace BradeVel.Drivers.TELRINIA
         }
 
         #region イベント
+        /// <summary>
+        /// Under Mono a Tab moves the grid on at its key-down, and its character then reaches the
+        /// cell's edit box, hidden by then, which took it for typing: the next cell of that column
+        /// entered, on another row, got the box's text written in (an own port typed last was
+        /// then reported as used by another connection). A character reaching a hidden box
+        /// leaves it unedited.
+        /// </summary>
+        private void EditBoxKeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (((Control)sender).Visible == false)
+            {
+                ((DataGridTextBox)sender).IsInEditOrNavigateMode = true;
+            }
+        }
+
         /// <summary>
         /// 入力された値により、テーブルを変更します。
         /// </summary>
@@ -1434,6 +1450,7 @@ namespace BradeVel.Drivers.TELRINIA
                 new DataGridTextBoxColumn(),
                 new DataGridComboBoxColumn(true, this, false),
             };
+            ((DataGridTextBoxColumn)styles[(int)enColumnKindUdp.enColumnIpAddress]).TextBox.KeyPress += new KeyPressEventHandler(EditBoxKeyPress);
             for (enColumnKindUdp col = enColumnKindUdp.enColumnIpAddress; col < enColumnKindUdp.enColumnCount; col++)
             {
                 styles[(int)col].MappingName = styles[(int)col].HeaderText = columns[(int)col].ColumnName;
