@@ -33,6 +33,9 @@ namespace Tests
 			typeof(APSTEnv.APSTApplicationInfo)
 				.GetField("app_start_up_path", BindingFlags.NonPublic | BindingFlags.Static)
 				.SetValue(null, Dir);
+			// The runtime stand-in keeps the project loaded into it under TMPDIR: the test run loads
+			// and unloads its own under tests/bin, and a project the user loaded stays loaded.
+			Environment.SetEnvironmentVariable("TMPDIR", Directory.CreateDirectory(Path.Combine(Own, "tmp")).FullName);
 			// The file dialogs open on the user's desktop folder, which a fresh Linux account lacks.
 			Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
 			// The driver catalogue the installer leaves (Protocol/DB/PlcInfo.xml, written by
