@@ -36,12 +36,12 @@ namespace Tests
 			// The file dialogs open on the user's desktop folder, which a fresh Linux account lacks.
 			Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
 			// The driver catalogue the installer leaves (Protocol/DB/PlcInfo.xml, written by
-			// UpdatePlcInfo) lists the drivers the tests' machines use: FTK_FBS and the wizards'
-			// memory link. It is whole before any test runs, as the work tables and the runtime
-			// read it once.
+			// UpdatePlcInfo) lists the drivers the tests' machines use: FTK_FBS, the wizards'
+			// memory link and a soft PLC. It is whole before any test runs, as the work tables and
+			// the runtime read it once.
 			string protocol = Path.Combine(Own, "Protocol");
 			string catalogue = Path.Combine(protocol, "DB", "PlcInfo.xml");
-			foreach (string driver in new[] { "FTK_FBS", "TELRINIA" })
+			foreach (string driver in new[] { "FTK_FBS", "TELRINIA", "PRIVATO" })
 				if (!File.Exists(catalogue) || !File.ReadAllText(catalogue).Contains("\"" + driver + "\""))
 				{
 					Directory.CreateDirectory(Path.GetDirectoryName(catalogue));

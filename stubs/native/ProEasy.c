@@ -261,6 +261,7 @@ int TAG_GetTagFileImage(uint8_t by, int id, void **image) { LOCKED(int, get_imag
 typedef struct {
 	char maker[257], name[257], dll[257];
 	uint16_t stringMode, sio, tcp, udp, gmu;
+	int soft;
 } Driver;
 
 static Driver *drivers;
@@ -310,6 +311,24 @@ static void xml_attr(const char *tag, const char *name, char *out, size_t cap)
 	}
 }
 
+/* A soft PLC keeps its variable files with the node as EXT blocks: its driver declares their header
+ * (EDIT_EXT_HEADER_SIZE, 026 EXTFile), as the driver stand-in takes it (DriverStub). */
+static int soft_plc(const char *dll)
+{
+	char path[PATH_MAX];
+	struct stat st;
+	snprintf(path, sizeof path, "%s/Protocol/%s/%sGUI.dll", install_dir(), dll, dll);
+	FILE *f = stat(path, &st) == 0 ? fopen(path, "rb") : NULL;
+	if (!f)
+		return 0;
+	char *a = malloc((size_t)st.st_size + 1);
+	size_t n = fread(a, 1, (size_t)st.st_size, f);
+	fclose(f);
+	int found = memmem(a, n, "EDIT_EXT_HEADER_SIZE", 21) != NULL;
+	free(a);
+	return found;
+}
+
 /* (Re)reads Protocol/DB/PlcInfo.xml when it changed. */
 static void read_catalogue(void)
 {
@@ -345,6 +364,7 @@ static void read_catalogue(void)
 			snprintf(d->maker, sizeof d->maker, "%s", maker);
 			xml_attr(p, "name", d->name, sizeof d->name);
 			xml_attr(p, "dllName", d->dll, sizeof d->dll);
+			d->soft = soft_plc(d->dll);
 		} else if (strncmp(p, "<Property", 9) == 0 && driver_count) {
 			char *start = strchr(p, '>'), *end = start ? strstr(start, "</Property>") : NULL;
 			Driver *d = &drivers[driver_count - 1];
@@ -460,6 +480,7 @@ unsigned int GetPS4_PLCInfoW(unsigned int index, PLCInfoW *info)
 	info->m_wPortTCP = d->tcp;
 	info->m_wPortUDP = d->udp;
 	info->m_wPortGMU = d->gmu;
+	info->m_bIsSoftPLC = (uint8_t)d->soft;
 	return 0;
 }
 
@@ -473,13 +494,17 @@ void GetAGPEditorDriverDirW(wchar16 *dir)
 }
 
 /* The catalogue carries no M-to-M or soft-PLC flag: the M-to-M (memory-link) driver is the one
- * 014 names (APSTDef.AGP_MTOM), and no driver is a soft PLC. */
+ * 014 names (APSTDef.AGP_MTOM), a soft PLC one whose driver keeps EXT blocks (soft_plc). */
 BOOL IsAGPMtoM(unsigned int h)
 {
 	const char *d = handle_driver(h);
 	return d && same_dll(d, "TELRINIA");
 }
-BOOL IsSoftPLCDriver(unsigned int h) { (void)h; return 0; }
+BOOL IsSoftPLCDriver(unsigned int h)
+{
+	load_catalogue();
+	return h >= DRIVER_BASE && h - DRIVER_BASE < (unsigned int)driver_count && drivers[h - DRIVER_BASE].soft;
+}
 
 /* ------------------------------------------------------------------ device addresses */
 

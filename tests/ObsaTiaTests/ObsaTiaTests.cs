@@ -549,6 +549,29 @@ namespace Tests.ObsaTiaTests
 			}
 		}
 
+		/// <summary>A soft PLC's node (PRIVATO) is pasted with its variable file.</summary>
+		[Fact]
+		public void ASoftPLCNodeIsPastedWithItsVariableFile()
+		{
+			TableManager.OpenProjectData("", null);
+			T_ConnectPLC plc = DradeViaTests.DradeViaTests.AddMachine("PRIVATO", "PLC1");
+			T_ConnectDriver driver = new T_ConnectDriver(TableManager.NPJTables.ConnectDriver.Rows[0]);
+			driver.ExtFile = Convert.ToBase64String(new byte[80]);
+			driver.ExtFileID = UnManageDLLCaller.RegistConnectDriverExtFileW(driver.ExtFile);
+			T_NodeProperty node = new T_NodeProperty(TableManager.NPJTables.NodeProperty.Rows[0]);
+			node.SystemAreaMachineID = plc.MachineID;
+			node.SystemAreaDevice = "%MW1.100";
+			using (DialogRobot watcher = AnswerMessages())
+			{
+				DradeVia.Station.StationManager.NodePropertyCopy(new[] { node.Row }, TableManager.NPJTables.ConnectDriver, TableManager.NPJTables.ConnectPLC);
+				new CopyManager().NodeGroupPaste();
+				Assert.Empty(watcher.Messages);
+			}
+			T_ConnectDriver pasted = new T_ConnectDriver(TableManager.NPJTables.ConnectDriver.Rows[1]);
+			Assert.Equal(driver.ExtFile, pasted.ExtFile);
+			Assert.NotEqual(0, pasted.ExtFileID);
+		}
+
 		/// <summary>
 		/// Answers the message boxes shown while it lives (the first button) and keeps their texts, so
 		/// a test can see what the code showed instead of waiting on a dialog.
