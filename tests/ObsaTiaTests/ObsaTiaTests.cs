@@ -392,12 +392,14 @@ namespace Tests.ObsaTiaTests
 
 		/// <summary>
 		/// A node registered without opening its page stores and shows what the page OK'd unchanged
-		/// does: FTK_FBS's station, TELRINIA's extension format and terminator, FUJ_FSIO's start code.
+		/// does: FTK_FBS's station, TELRINIA's extension format and terminator, FUJ_FSIO's start code,
+		/// PRIVATO's empty variable file.
 		/// </summary>
 		[Theory]
 		[InlineData("FTK_FBS", "guimachinesio")]
 		[InlineData("TELRINIA", "guiportsio")]
 		[InlineData("FUJ_FSIO", "guiportsio")]
+		[InlineData("PRIVATO", "guimachinesio")]
 		public void ANodeRegisteredUntouchedStoresWhatItsPageOKdUnchangedStores(string driver, string group)
 		{
 			string info = "", summary = "";
