@@ -1038,7 +1038,7 @@ namespace BradeVel.Drivers.TELRINIA
             {
                 graphics.MeasureString(styles[(int)col].HeaderText, font);
             }
-            styles[(int)enColumnKindTcp.enColumnDispPort].Width = 50;
+            styles[(int)enColumnKindTcp.enColumnDispPort].Width = 60;
             styles[(int)enColumnKindTcp.enColumnIpAddress].Width = 120;
             styles[(int)enColumnKindTcp.enColumnPortNo].Width = 100;
 
