@@ -539,8 +539,7 @@ namespace CALLEVO
 		protected override void OnActivated(EventArgs e)
 		{
 			base.OnActivated(e);
-			if (ucStation != null && ucStation.IsImportPossible())
-				ucStation.ProjectImportStart();
+			ImportChangedScreenFile();
 		}
 
 		/// <summary>
@@ -550,7 +549,12 @@ namespace CALLEVO
 		protected override void OnShown(EventArgs e)
 		{
 			base.OnShown(e);
-			if (ucStation.IsImportPossible())
+			ImportChangedScreenFile();
+		}
+
+		void ImportChangedScreenFile()
+		{
+			if (ucStation != null && ucStation.IsImportPossible())
 				ucStation.ProjectImportStart();
 		}
 

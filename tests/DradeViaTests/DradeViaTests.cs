@@ -753,6 +753,27 @@ namespace Tests.DradeViaTests
 		}
 
 		/// <summary>
+		/// Types the texts into the constants list's cells in turn (name, value, name ...) as keys into
+		/// the cells' edit boxes, the list entered first (a Tab as its key and its character); after
+		/// each, the cell next gives is made current.
+		/// </summary>
+		static DataGrid TypeConstants(Form f, string[] typed, Func<int, DataGridCell> next)
+		{
+			DataGrid grid = DialogRobot.Find<DataGrid>(f, "dgDefinition");
+			System.Reflection.MethodInfo wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+			typeof(Control).GetMethod("OnEnter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { EventArgs.Empty });
+			for (int cell = 0; cell < typed.Length; cell++)
+			{
+				TextBox box = ((DataGridTextBoxColumn)grid.TableStyles[0].GridColumnStyles[cell % 2]).TextBox;
+				foreach (char c in typed[cell])
+					foreach (int msg in c == '\t' ? new[] { 0x100, 0x102 } : new[] { 0x102 })	// WM_KEYDOWN, WM_CHAR
+						wndProc.Invoke(box, new object[] { Message.Create(box.Handle, msg, (IntPtr)c, IntPtr.Zero) });
+				grid.CurrentCell = next(cell);
+			}
+			return grid;
+		}
+
+		/// <summary>
 		/// Two constants typed into the empty list's new rows under one name: both rows are kept
 		/// and the first OK reports the name used twice.
 		/// </summary>
@@ -765,17 +786,7 @@ namespace Tests.DradeViaTests
 			using (new DialogRobot(f =>
 			{
 				if (!(f is DradeVia.Symbol.GlobalDefDialog)) return false;
-				// Typed as keys into the cells' edit boxes, the list entered first.
-				DataGrid grid = DialogRobot.Find<DataGrid>(f, "dgDefinition");
-				System.Reflection.MethodInfo wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-				typeof(Control).GetMethod("OnEnter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { EventArgs.Empty });
-				for (int cell = 0; cell < 4; cell++)
-				{
-					TextBox box = ((DataGridTextBoxColumn)grid.TableStyles[0].GridColumnStyles[cell % 2]).TextBox;
-					foreach (char c in cell % 2 == 0 ? "MAXLEN" : "8")
-						wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x102, (IntPtr)c, IntPtr.Zero) });	// WM_CHAR
-					grid.CurrentCell = new DataGridCell((cell + 1) / 2, (cell + 1) % 2);
-				}
+				TypeConstants(f, new[] { "MAXLEN", "8", "MAXLEN", "8" }, cell => new DataGridCell((cell + 1) / 2, (cell + 1) % 2));
 				DialogRobot.Press(f, "OK");
 				kept = TableManager.WorkTables.GlobalDefinition_Tmp.Rows.Count;
 				DialogRobot.Press(f, "Cancel");
@@ -800,18 +811,7 @@ namespace Tests.DradeViaTests
 			using (new DialogRobot(f =>
 			{
 				if (!(f is DradeVia.Symbol.GlobalDefDialog)) return false;
-				DataGrid grid = DialogRobot.Find<DataGrid>(f, "dgDefinition");
-				System.Reflection.MethodInfo wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-				typeof(Control).GetMethod("OnEnter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { EventArgs.Empty });
-				string[] typed = { "MAXLEN", "8", "LOOPS\t", "5" };
-				for (int cell = 0; cell < 4; cell++)
-				{
-					TextBox box = ((DataGridTextBoxColumn)grid.TableStyles[0].GridColumnStyles[cell % 2]).TextBox;
-					foreach (char c in typed[cell])
-						foreach (int msg in c == '\t' ? new[] { 0x100, 0x102 } : new[] { 0x102 })	// WM_KEYDOWN, WM_CHAR
-							wndProc.Invoke(box, new object[] { Message.Create(box.Handle, msg, (IntPtr)c, IntPtr.Zero) });
-					grid.CurrentCell = new DataGridCell((cell + 1) / 2 % 2, (cell + 1) % 2);
-				}
+				DataGrid grid = TypeConstants(f, new[] { "MAXLEN", "8", "LOOPS\t", "5" }, cell => new DataGridCell((cell + 1) / 2 % 2, (cell + 1) % 2));
 				names = grid[0, 0] + "," + grid[1, 0];
 				DialogRobot.Press(f, "Cancel");
 				return true;
