@@ -393,27 +393,30 @@ namespace Tests.ObsaTiaTests
 		/// <summary>
 		/// A node registered without opening its page stores and shows what the page OK'd unchanged
 		/// does: FTK_FBS's station, TELRINIA's extension format and terminator, FUJ_FSIO's start code,
-		/// PRIVATO's empty variable file.
+		/// PRIVATO's empty variable file, MOD_TELVABEX's host, slave address and function-code rows,
+		/// ELTENIA's one-row host list.
 		/// </summary>
 		[Theory]
 		[InlineData("FTK_FBS", "guimachinesio")]
 		[InlineData("TELRINIA", "guiportsio")]
 		[InlineData("FUJ_FSIO", "guiportsio")]
 		[InlineData("PRIVATO", "guimachinesio")]
+		[InlineData("MOD_TELVABEX", "guimachinelan")]
+		[InlineData("ELTENIA", "guimachinelan")]
 		public void ANodeRegisteredUntouchedStoresWhatItsPageOKdUnchangedStores(string driver, string group)
 		{
 			string info = "", summary = "";
 			int model = 0;
-			short sio = (short)PortTypeNumber.SIO;
+			short port = (short)(group.EndsWith("lan") ? PortTypeNumber.TCP : PortTypeNumber.SIO);
 			if (group == "guiportsio")
-				APSTManager.MDC.GetDefaultPortInfo(driver, sio, ref info);
+				APSTManager.MDC.GetDefaultPortInfo(driver, port, ref info);
 			else
-				APSTManager.MDC.GetDefaultMachineInfo(driver, sio, "", ref model, ref info, ref summary, 0, 0, 0);
+				APSTManager.MDC.GetDefaultMachineInfo(driver, port, "", ref model, ref info, ref summary, 0, 0, 0);
 			string ok = info, okSummary = summary, ext = "";
 			int extID = 0;
 			using (new DialogRobot(f => { DialogRobot.Press(f, "OK"); return true; }))
-				Assert.True(group == "guiportsio" ? APSTManager.MDC.ShowPortGUIControl(null, driver, sio, ref ok)
-					: APSTManager.MDC.ShowMachineGUIControl(null, driver, sio, "", ref model, ref ok, ref okSummary, ref ext, ref extID, 0, 0));
+				Assert.True(group == "guiportsio" ? APSTManager.MDC.ShowPortGUIControl(null, driver, port, ref ok)
+					: APSTManager.MDC.ShowMachineGUIControl(null, driver, port, "", ref model, ref ok, ref okSummary, ref ext, ref extID, 0, 0));
 			APSTManager.MDC.DriverAllRelease();
 			Assert.Equal(ok, info);
 			Assert.Equal(okSummary, summary);
