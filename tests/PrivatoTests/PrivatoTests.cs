@@ -66,6 +66,10 @@ namespace Tests.PrivatoTests
 			readonly Queue<Tuple<string, Action<Form>>> m_steps = new Queue<Tuple<string, Action<Form>>>();
 			readonly HashSet<Form> m_answered = new HashSet<Form>();
 			DateTime m_lastStep = DateTime.Now;
+			// The form last acted on. A dialog closed leaves the open forms before its ShowDialog
+			// returns (while its handle lives), and the form below is not acted on until its caller
+			// has taken the dialog's result.
+			Form m_acted;
 			public readonly List<string> Messages = new List<string>();
 
 			public Dialogs()
@@ -100,6 +104,7 @@ namespace Tests.PrivatoTests
 
 			void Tick(object sender, EventArgs e)
 			{
+				if (m_acted != null && m_acted.IsHandleCreated && !Application.OpenForms.Cast<Form>().Contains(m_acted)) return;
 				Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.IsDisposed && f.Modal);
 				if (top == null) return;
 				if (DateTime.Now - m_lastStep > TimeSpan.FromSeconds(10))
@@ -119,6 +124,7 @@ namespace Tests.PrivatoTests
 						Messages.Add(top.Text + ": " + MessageText(top));
 					}
 					Form f = top;
+					m_acted = f;
 					m_lastStep = DateTime.Now;
 					Action<Form> act = m_steps.Dequeue().Item2;
 					f.BeginInvoke((MethodInvoker)(() => act(f)));
