@@ -1517,9 +1517,10 @@ namespace DradeVia.Action.Controls
 			// Mono's box takes the first change of its text after the program set it (the same
 			// text) for its own and keeps the old value, so a one-key entry such as 8 was lost: the
 			// text left in the box is its value, kept within the box's range as the box keeps it.
+			NumericUpDown box = (NumericUpDown)sender;
 			decimal detyped;
-			if (decimal.TryParse(((NumericUpDown)sender).Text, out detyped) && detyped != devalue)
-				((NumericUpDown)sender).Value = Math.Min(Math.Max(detyped, ((NumericUpDown)sender).Minimum), ((NumericUpDown)sender).Maximum);
+			if (decimal.TryParse(box.Text, out detyped) && detyped != devalue)
+				box.Value = Math.Min(Math.Max(detyped, box.Minimum), box.Maximum);
 			if (dezero.Equals(devalue))
 			{
 			}
