@@ -444,20 +444,44 @@ namespace Tests.CallevoTests
 		{
 			MainForm form = Start("");
 			TableManager.NPJTables.SelfOpStart();
-			new T_NodeProperty().AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			for (int i = 0; i < 3; i++)
+				new T_NodeProperty().AddNewEx(NodeTypeNumberEx.EX_GP3000);
 			TableManager.NPJTables.SelfOpEnd();
+			SaveMain save = (SaveMain)Step(form, "rbeSave");
+			save.NPJFile = "sent.npx";
+			save.NPJFolder = m_dir;
+			C<Button>(form, "btnSave").PerformClick();
 
 			Control page = Step(form, "rbeForword");
 			ListView nodes = C<ListView>(page, "lvNode");
-			Assert.Equal(1, nodes.Items.Count);
-			nodes.Items[0].Checked = true;
-			using (Dialogs dialogs = new Dialogs())
+			Assert.Equal(3, nodes.Items.Count);
+			string unconfirmed = nodes.Items[2].SubItems[2].Text;
+			string interrupted = StringManager.GetString(APSTEnv.SMK.NodeStatus_Interrupted);
+			Assert.NotEqual(interrupted, unconfirmed);
+			// Each button acts on the one ticked row alone: with no device on the network, that row
+			// is marked interrupted and the next one, not ticked, keeps its status.
+			string[] buttons = { "btnOnLineCheck", "btnTransfer", "btnErase" };
+			try
 			{
-				C<Button>(page, "btnOnLineCheck").PerformClick();
-				Assert.Equal(2, dialogs.Messages.Count);
-				Assert.Contains("No device answers", dialogs.Messages[1]);
+				for (int i = 0; i < buttons.Length; i++)
+				{
+					for (int j = 0; j < nodes.Items.Count; j++)
+						nodes.Items[j].Checked = i == j;
+					using (Dialogs dialogs = new Dialogs())
+					{
+						C<Button>(page, buttons[i]).PerformClick();
+						if (i == 0)
+							Assert.Contains("No device answers", dialogs.Messages[1]);
+					}
+					Assert.Equal(interrupted, nodes.Items[i].SubItems[2].Text);
+					if (i + 1 < nodes.Items.Count)
+						Assert.Equal(unconfirmed, nodes.Items[i + 1].SubItems[2].Text);
+				}
 			}
-			Assert.Equal(StringManager.GetString(APSTEnv.SMK.NodeStatus_Interrupted), nodes.Items[0].SubItems[2].Text);
+			finally
+			{
+				LibWrap.EasyLoadNetworkProjectWithErrorMessageW("");
+			}
 		}
 
 		[Fact]

@@ -69,7 +69,13 @@ namespace DradeVia.Station
 				if (tabCtrAGP != null)
 				{
 					// Pages not attached to the tab control are not disposed with it, so every
-					// page and group is disposed explicitly below.
+					// page and group is disposed explicitly below. The active control leaves the
+					// pages first, as in SetDriverRow; the handles are gone by now, so it is set
+					// rather than focused.
+					if (tabCtrAGP.Contains(ActiveControl))
+					{
+						ActiveControl = tabCtrAGP;
+					}
 					tabCtrAGP.Controls.Clear();
 				}
 				if(components != null)
