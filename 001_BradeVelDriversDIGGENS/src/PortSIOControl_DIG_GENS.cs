@@ -249,7 +249,17 @@ namespace BradeVel.Drivers.DIG_GENS
 			// above 255 revert too.
 			if ( ctrl.Text.Length < 4 ) 
 			{
-				uint	dWork = UInt32.Parse ( ctrl.Text );
+				uint	dWork;
+				try
+				{
+					dWork = UInt32.Parse ( ctrl.Text );
+				}
+				catch ( Exception )
+				{
+					dWork = 0;
+					ctrl.Text = decTxWaitOldVal.ToString();
+					ctrl.Value = decTxWaitOldVal;
+				}
 
 				if ( bSave )
 				{
@@ -271,15 +281,14 @@ namespace BradeVel.Drivers.DIG_GENS
 			decTxWaitOldVal = ctrl.Value;
 
 
-			// Two to four characters covers the 20 to 9980 range. Shorter or longer text reverts,
-			// and on save so do numbers outside the range.
-			if ( ( 2 <= udCtrlAreaAddr.Text.Length ) && ( udCtrlAreaAddr.Text.Length <= 4 ) ) 
+			// Two to four characters covers the 20 to 9980 range. Shorter or longer text, or text
+			// that is not a number, reverts, and on save so do numbers outside the range.
+			uint	dArea;
+			if ( ( 2 <= udCtrlAreaAddr.Text.Length ) && ( udCtrlAreaAddr.Text.Length <= 4 ) && UInt32.TryParse ( udCtrlAreaAddr.Text, out dArea ) ) 
 			{
-				uint	dWork = UInt32.Parse ( udCtrlAreaAddr.Text );
-
 				if ( bSave )
 				{
-					if ( ( dWork < 20 ) || (9980 < dWork ) ) 
+					if ( ( dArea < 20 ) || (9980 < dArea ) ) 
 					{
 						udCtrlAreaAddr.Text = decCtrlAreaAddrOldVal.ToString();
 						udCtrlAreaAddr.Value = decCtrlAreaAddrOldVal;
