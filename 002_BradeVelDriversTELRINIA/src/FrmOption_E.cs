@@ -1186,7 +1186,7 @@ namespace BradeVel.Drivers.TELRINIA
                         if (CorrectValue == (string)keyUnused)
                         {
                             // ポート番号を”未定”にする
-                            dataGridTCP[dataGridTCP.CurrentCell.RowNumber, 2] = keyUnused;
+                            e.Row[colPortNo] = keyUnused;
                         }
                         break;
                 }
@@ -1807,7 +1807,7 @@ namespace BradeVel.Drivers.TELRINIA
                 }
                 else if (keyUnused == strCurrentValue)
                 {
-                    strNewFmt = strCurrentValue;
+                    return false;
                 }
                 else
                 {
