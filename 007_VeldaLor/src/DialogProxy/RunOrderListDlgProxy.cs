@@ -82,7 +82,11 @@ namespace VeldaLor.DialogProxy
         {
             string displayNames = "";
             // Each display name is followed by a comma, including the last, e.g. rows "A" and "B"
-            // give "A,B,". With no response yet, ResponseDataTable is null and this loop throws.
+            // give "A,B,". With no response yet, ResponseDataTable is null and the result is empty.
+            if (ResponseDataTable == null)
+            {
+                return displayNames;
+            }
             foreach (DataRow row in ResponseDataTable.Rows)
             {
                 displayNames += (string)row[ICBProxyStub.OCXDisplayNamesResponse] + ",";
