@@ -389,6 +389,7 @@ namespace NPJDb
             //TRY FINALLY type
             con = DBCommonUtil.GetConnectionForWrite(target_npjdb_path);
             OleDbDataAdapter ada = new OleDbDataAdapter();
+            bool saveCompleted = false;
 
             try
             {
@@ -466,6 +467,7 @@ namespace NPJDb
                 }
 
                 ada.Dispose();
+                saveCompleted = true;
             }
             catch (System.InvalidOperationException ex)
             {
@@ -490,10 +492,13 @@ namespace NPJDb
                     GC.Collect();
                     System.Threading.Thread.Sleep(100);
 
-                    DataSetWriter.PostSaveAs(file_path, target_npjdb_path);
+                    if (saveCompleted)
+                    {
+                        DataSetWriter.PostSaveAs(file_path, target_npjdb_path);
 
-                    // Saveのリセットをかける
-                    npj.SaveOp();  //バックアップは取らない
+                        // Saveのリセットをかける
+                        npj.SaveOp();  //バックアップは取らない
+                    }
                 }
                 catch (NPJDBException nex)
                 {
