@@ -837,8 +837,8 @@ namespace DradeVia.Action
             // 編集を行う
             TriggerSelectDialog frm = new TriggerSelectDialog();
 
-            // Every call adds one more TriggerAdded subscription, so after n calls one menu event
-            // runs TriggerAdded n+1 times.
+            // An extra TriggerAdded subscription is held only while the dialog is open and is
+            // removed once it closes.
             this.ucMenuBox.TriggerAdded +=
                 new EventHandler(this.TriggerAdded);
             //仮OrderIDを取得
@@ -849,6 +849,8 @@ namespace DradeVia.Action
 
             frm.OrderRow = objOrder.Row;
             frm.ShowDialog(objCtrl);
+            this.ucMenuBox.TriggerAdded -=
+                new EventHandler(this.TriggerAdded);
             
             // Views are refreshed even if the dialog was cancelled, since the dialog may have
             // added triggers either way.
@@ -884,6 +886,8 @@ namespace DradeVia.Action
             frm.OrderRow = objOrder.Row;
             //ウィンドウ最前面表示
             frm.ShowDialog(this);
+            this.ucMenuBox.TriggerAdded -=
+                new EventHandler(this.TriggerAdded);
 
             //仮OrderIDを削除
             objOrder.Delete();
