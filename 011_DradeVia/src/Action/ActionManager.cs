@@ -181,7 +181,7 @@ namespace DradeVia.Action {
                     // No code matched: keep what can still be known. A known machine name is kept,
                     // and the last item counts as the symbol only when something follows the
                     // machine. This path always returns false.
-                    if (Items[1] != "") {
+                    if (Items[1] != "" && NodeRows.Length > 0 && NodeRows[0][(int)NodePropertyColumn.NodeID] != System.DBNull.Value && NodeRows[0][(int)NodePropertyColumn.NodeID] != null) {
                         DataRow[] Rows = TableManager.NPJTables.ConnectPLC.Select(ConnectPLCColumn.NodeID.ToString() + " = " + NodeRows[0][(int)NodePropertyColumn.NodeID].ToString() + " And " + ConnectPLCColumn.MachineName.ToString() + " = '" + EscapeFilterValue(Items[1]) + "'");
                         if (Rows.Length > 0) {
                             machine = Items[1];
