@@ -786,7 +786,7 @@ namespace DradeVia.Action {
             int count = cbActionType.Items.Count;
             if (mem_index >= 0 && count > mem_index) {
                 cbActionType.SelectedIndex = mem_index;
-            } else {
+            } else if (count > 0) {
                 cbActionType.SelectedIndex = 0;
             }
         }
