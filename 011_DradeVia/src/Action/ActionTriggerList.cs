@@ -315,6 +315,11 @@ namespace DradeVia.Action
             // the existing rows are left untouched.
             if (this.m_szRowFilter == "")
             {
+                foreach (CommandTableItem item in this.m_alCommandTableItem)
+                {
+                    item.ItemCurrent -= new EventHandler(this.ItemCurrentChanged);
+                    item.Dispose();
+                }
                 this.pnlTriggerList.Controls.Clear();
                 this.m_alCommandTableItem.Clear();
                 this.pnlTriggerList.Height = 0;
@@ -328,6 +333,8 @@ namespace DradeVia.Action
                 for (iIndex = this.m_alCommandTableItem.Count - 1; iIndex >= drCommandList.Length; iIndex--)
                 {
                     this.pnlTriggerList.Controls.Remove((CommandTableItem)this.m_alCommandTableItem[iIndex]);
+                    ((CommandTableItem)this.m_alCommandTableItem[iIndex]).ItemCurrent -= new EventHandler(this.ItemCurrentChanged);
+                    ((CommandTableItem)this.m_alCommandTableItem[iIndex]).Dispose();
                     this.m_alCommandTableItem.Remove(this.m_alCommandTableItem[iIndex]);
                 }
                 //格納しているアイテム数を番号リストに合わせて調整する（数が少ない場合の処理）
