@@ -603,7 +603,7 @@ namespace DradeVia.Action
 
 		public void Reset()
 		{
-			pnlItems.Controls.Clear();
+			ClearItems();
 			// With no row set, the list is simply left empty.
 			if (m_db.Row != null) {
 				System.Data.DataRow[] t_alRows;
@@ -626,7 +626,17 @@ namespace DradeVia.Action
 		public void Clear()
 		{
 			// This removes the rows without laying them out again or resizing anything.
+			ClearItems();
+		}
+
+		private void ClearItems()
+		{
+			System.Windows.Forms.Control[] t_alItems = new System.Windows.Forms.Control[pnlItems.Controls.Count];
+			pnlItems.Controls.CopyTo(t_alItems, 0);
 			pnlItems.Controls.Clear();
+			for (int i = 0; i < t_alItems.Length; i++) {
+				t_alItems[i].Dispose();
+			}
 		}
 
 		public void RemoveAt(int index)
@@ -634,7 +644,9 @@ namespace DradeVia.Action
 			if (index >= 0 && index < pnlItems.Controls.Count) {
 				// The rows below are restacked, but the control's own height is left unchanged
 				// until SetHeight is called.
+				System.Windows.Forms.Control t_Item = pnlItems.Controls[index];
 				pnlItems.Controls.RemoveAt(index);
+				t_Item.Dispose();
 				SetItemLocation();
 			}
 		}
