@@ -526,11 +526,13 @@ namespace DradeVia.Action.Controls {
         m_bInitialize = true;
         SetSelectedID(ActionTopNode.DataForward, e.OrderList.OrderID);
         // The following sibling is read before Delete, because the delete rebuilds the branch. The
-        // selection then moves to it, or to null if the deleted item was the last one.
+        // selection then moves to it by ID, or stays where Delete put it if there was no sibling.
         System.Windows.Forms.TreeNode next = this.SelectedNode.NextNode;
 
         Delete();
-        this.SelectedNode = next;
+        if (next != null) {
+          SetSelectedID(ActionTopNode.DataForward, (int)next.Tag);
+        }
       }
       finally {
         m_bInitialize = false;
@@ -759,8 +761,8 @@ namespace DradeVia.Action.Controls {
     /// トップノードの選択
     /// </summary>
     public void SetSelectedTopNode(ActionTopNode ActionNode) {
-      // Selects the branch header by going through its first child and climbing back up.
-      this.SelectedNode = Nodes[(int)ActionNode].FirstNode;
+      // Selects the branch header directly.
+      this.SelectedNode = Nodes[(int)ActionNode];
       this.SelectedNode = SelectedNodeTop;
     }
 
@@ -1113,13 +1115,15 @@ namespace DradeVia.Action.Controls {
             rows = TableManager.NPJTables.OrderList.Select(OrderListColumn.OrderID.ToString() + " = " +
                                                            SelectedNode.Tag.ToString());
           }
+          bool headerWritten = false;
           for (int i = 0; i < rows.Length; i++) {
             orderRow.Row = rows[i];
             // Rows of type OTHER are never copied. Each remaining order is followed by its command
             // rows, under their own header.
             if (orderRow.OrderType != (int)T_OrderList.OrderListType.OTHER) {
-              if (i == 0) {
+              if (!headerWritten) {
                 copyStr = copyStr + "\t" + cm.MakeColumnHeader(TableManager.NPJTables.OrderList);
+                headerWritten = true;
               }
               if (rows[i].RowState != DataRowState.Detached) {
                 copyStr = copyStr + "\t" + cm.MakeCopyString(rows[i], cm.GetEditStrings(TableManager.NPJTables.OrderList));
