@@ -922,8 +922,8 @@ namespace DradeVia.Action.Controls
 					ObsaTia.Class.MessageManager.InformationMessage(
 						CaptionKey, APSTEnv.MMK.NOT_INPUT, lbNum.Text );
 					nudDeviceNumber.Focus();
-					return false;
 				}
+				return false;
 			}
 			else
 			//取得数が取得ノードのデータタイプ範囲以内か？
