@@ -393,10 +393,9 @@ namespace DradeVia.Action.Controls
 			// 全SymbolTextBoxの項目を NodeID と MachineID を新しく変更された値に変更する
 			foreach (SymbolEditLine ucSymbolEditLine in pnlSymbol.Controls)
 			{
-				// Unlike the station handler, this one is not guarded by the initialising flag and
-				// casts the station directly, so it expects a station to be selected whenever the
-				// machine changes.
-				ucSymbolEditLine.NodeID = (int)cbNode.SelectedValue;
+				// Unlike the station handler, this one is not guarded by the initialising flag; with
+				// no station selected the lines get -1, as in the station handler.
+				ucSymbolEditLine.NodeID = (cbNode.SelectedValue != null) ? (int)cbNode.SelectedValue : -1;
 				ucSymbolEditLine.MachineID = MachineID;
 				ucSymbolEditLine.ResumeBinding();
 			}
