@@ -1325,7 +1325,7 @@ namespace DradeVia.Action.Controls
 			// These must follow the CompareMachine2 assignment above. MachineID is read back from
 			// the combo's current selection, so the combo has to hold the stored machine first.
 			this.txtCompareSymbol2.NodeID = m_db.TriggerNodeID;
-			this.txtCompareSymbol2.MachineID = (int)cbCompareMachine2.SelectedValue;
+			this.txtCompareSymbol2.MachineID = (cbCompareMachine2.SelectedValue != null) ? (int)cbCompareMachine2.SelectedValue : m_db.n1_Dev2MachineID;
 			// The second operand takes its data type from the first device, so both sides of a
 			// comparison are typed alike.
 			this.txtCompareSymbol2.DataType = ucMachineSymbolEditPanel.DataType;
@@ -1373,7 +1373,7 @@ namespace DradeVia.Action.Controls
 			// 8の1:機器(ビット-ワード)番号
 			this.CompareMachine2.SelectedValue = m_db.n2_Dev2MachineID;
 			this.txtCompareSymbol2.NodeID = m_db.TriggerNodeID;
-			this.txtCompareSymbol2.MachineID = (int)cbCompareMachine2.SelectedValue;
+			this.txtCompareSymbol2.MachineID = (cbCompareMachine2.SelectedValue != null) ? (int)cbCompareMachine2.SelectedValue : m_db.n2_Dev2MachineID;
 			this.txtCompareSymbol2.DataType = ucMachineSymbolEditPanel.DataType;
 			this.txtCompareSymbol2.Text = m_db.n2_Dev2;
 			// 9:接続NodeID
