@@ -436,6 +436,8 @@ namespace DradeVia.Action
 		
 			}
 
+			baseBrush.Dispose();
+			grap.Dispose();
 		}
 
 		/// <summary>
