@@ -727,7 +727,13 @@ namespace DradeVia.Action
 		/// </summary>
 		public void Reset()
 		{
+			Control[] oldItems = new Control[pnlItems.Controls.Count];
+			pnlItems.Controls.CopyTo( oldItems, 0 );
 			pnlItems.Controls.Clear();
+			foreach ( Control oldItem in oldItems )
+			{
+				oldItem.Dispose();
+			}
 
 			// データ行が無ければ、このメソッドを抜けます。
 			if ( this.m_db.Row == null )
