@@ -299,8 +299,9 @@ namespace DradeVia.Action
             Hashtable checkSameTriggerNameTable = new Hashtable();
             ArrayList rowArray = new ArrayList();
 
-            foreach (String triggerName in triggerNames)
+            foreach (object triggerValue in triggerNames)
             {
+                string triggerName = triggerValue == null ? null : Convert.ToString(triggerValue, System.Globalization.CultureInfo.InvariantCulture);
                 DataRow[] rows = TableManager.NPJTables.Trigger.Select(Enum.GetName(typeof(TriggerColumn), TriggerColumn.TriggerName) + equalExpression + GetQuateRoundStr(triggerName));
 
                 try
@@ -313,7 +314,7 @@ namespace DradeVia.Action
                 }
                 if (rows.Length == 0)
                 {
-                    break;
+                    continue;
                 }
                 rowArray.Add(rows[0]);
             }
