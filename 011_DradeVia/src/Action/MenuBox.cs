@@ -1141,7 +1141,10 @@ namespace DradeVia.Action
 			// AfterSelect runs with its events suppressed. The host is then sent ID 0 directly.
 			this.ucActionTreeView_AfterSelect(this.ucActionTreeView.SelectedNode, 
 				new System.Windows.Forms.TreeViewEventArgs(this.ucActionTreeView.SelectedNode));
-			OrderSelectedChanged(0, new EventArgs());
+			if (OrderSelectedChanged != null)
+			{
+				OrderSelectedChanged(0, new EventArgs());
+			}
 			m_bInitialize = false;
 		}
 
