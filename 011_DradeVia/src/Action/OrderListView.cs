@@ -683,6 +683,7 @@ namespace  DradeVia.Action
 						ItemChangeSelecting( this, ovea );
 					}
 				}
+				else if( TreeViewBlock != null ) TreeViewBlock( false, new EventArgs() );
 			}
 			dlg.Dispose();
 			ActionManager.UpdateNodeInfoRequest();
