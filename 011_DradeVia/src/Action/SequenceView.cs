@@ -727,7 +727,7 @@ namespace DradeVia.Action
 						MakeListViewItems();
 						if (c > 0)
 						{
-							lvSequence.Items[c-1].Selected = true;
+							SelectOrderItem(row[i][(int)OrderListColumn.OrderID]);
 						}
 						break;
 					}
@@ -752,7 +752,7 @@ namespace DradeVia.Action
 						row[i][(int)OrderListColumn.Sequence] = TableManager.GetIntValue(row[i][(int)OrderListColumn.Sequence]) + 1;
 						row[i+1][(int)OrderListColumn.Sequence] = TableManager.GetIntValue(row[i+1][(int)OrderListColumn.Sequence]) - 1;
 						MakeListViewItems();
-						lvSequence.Items[c+1].Selected = true;
+						SelectOrderItem(row[i][(int)OrderListColumn.OrderID]);
 						break;
 					}
 				}
@@ -991,6 +991,18 @@ namespace DradeVia.Action
 				s += ".";
 			s += symbolname;
 			return s;
+		}
+
+		private void SelectOrderItem(object orderID)
+		{
+			foreach (ListViewItem item in lvSequence.Items)
+			{
+				if (orderID.Equals(item.Tag))
+				{
+					item.Selected = true;
+					break;
+				}
+			}
 		}
 
 		private string GetSourceSymbol(DataRow row)
