@@ -1601,7 +1601,7 @@ namespace DradeVia.Action
 					// SetCompleteFlagControls then copies that value into nudTimeOut, so the
 					// spinner cannot throw on a value below its Minimum of 1 or above its Maximum
 					// of 86400000.
-					if ((nudTimeOut.Minimum > m_db.RetryWaitTime) || (m_db.RetryWaitTime > nudTimeOut.Maximum))
+					if ((m_db.RetryWaitTime != 0) && ((nudTimeOut.Minimum > m_db.RetryWaitTime) || (m_db.RetryWaitTime > nudTimeOut.Maximum)))
 					{
 
 						//設定値が範囲外の場合、既定値を入れる
@@ -1682,9 +1682,8 @@ namespace DradeVia.Action
 						    }
 						else
 						    {
-						    ucD32bitOr16bitDataTypeTextBox.D32BIT = true;
 						    ucD32bitOr16bitDataTypeTextBox.Enabled = true;
-							m_db.ErrorCodeDevType16 = false;
+						    ucD32bitOr16bitDataTypeTextBox.D16BIT = m_db.ErrorCodeDevType16;
 						    }
 					}
 					else
