@@ -87,8 +87,8 @@ namespace DradeVia.Action
 					}
 					if (dvNode != null && this.dvNode.Table != null) //Bug-000898 dvNode との紐付けを外してから消さないとメモリリークの原因になる
 					{
-						this.dvNode.Table.Dispose();
 						this.dvNode.Table = null;
+						this.dvNode.Dispose();
 					}
 				}
 				catch (System.Exception)
