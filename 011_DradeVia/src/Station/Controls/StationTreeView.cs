@@ -369,8 +369,7 @@ namespace DradeVia.Station.Controls {
         public TreeNode MakeStationNode(DataRow row, bool fVisual, TreeNode tnOrgNode)
         {
             T_NodeProperty oneNodeProp = new T_NodeProperty(row);
-            // The lock is also taken inside MakeStationTree; a station type outside the shown
-            // cases returns before the Unlock below.
+            // The lock is also taken inside MakeStationTree; every return below releases it.
             m_ReqForChangeCurStationID.Lock();
 
             TreeNode tNode;
@@ -426,6 +425,7 @@ namespace DradeVia.Station.Controls {
                     icon = IconIndex.GP;
                     break;
                 default:
+                    m_ReqForChangeCurStationID.Unlock();
                     return null;
             }
             // Reused nodes are already in the tree, so only new nodes are attached, under the
