@@ -1351,6 +1351,7 @@ namespace DradeVia.Station
 					// AcceptChanges turns the deleted rows into removals, so they vanish from
 					// dvPLC before PLCDeleted is raised.
 					AcceptTmpTableChanges();
+					e.Cancel = true;
 
 					SendPLCDeleted();					
 				}
