@@ -974,7 +974,7 @@ namespace DradeVia.Station {
             {
                 T_NodeProperty np = new T_NodeProperty();
 
-                np.AddNewEx((NodeTypeNumberEx)fni.np.m_bNodeType);
+                np.AddNewEx((NodeTypeNumberEx)fni.np.m_bNodeTypeEx);
                 np.My = fni.np.m_wsMy;
                 np.IPAdr = fni.IPAdr;
                 np.SubnetMask = (int)fni.np.m_dwSubnetMask;
