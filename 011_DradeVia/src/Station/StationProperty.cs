@@ -1533,7 +1533,7 @@ namespace DradeVia.Station
 
 				//自分と同名のものを調査して
 				//先に登録されたドライバIDを継承する
-				for(int j=1; j<i; j++)
+				for(int j=0; j<i; j++)
 				{
 					adrv.Row = m_PropertyWork.m_tConnectDriver.Rows[j];
 					string sProtocolDriverDLLNameAnother = adrv.ProtoclDriverDLLName;
@@ -1697,12 +1697,14 @@ namespace DradeVia.Station
 			if ( drsNPJPLC.Length > 0 )
 			{
 				plcNpx.Row = drsNPJPLC[ 0];
-				// On the first call, with -1, this only records the stored PLC's machine ID. On
+				// On the first call, with -1, this records the stored PLC's machine ID and gives
+				// the stored PLC the name to set. On
 				// later calls, every table that references the stored PLC's ID is moved to the
 				// given ID, and the stored PLC's name is cleared.
 				if(iNpxMachineID == -1)
 				{
 					iNpxMachineID = plcNpx.MachineID;
+					plcNpx.MachineName = sTmpPlcName;
 				}
 				else
 				{
@@ -2325,7 +2327,7 @@ namespace DradeVia.Station
 			{
 				t_symbolSheet.Row = dr;
 				
-				T_NodeProperty_AddCopy(dr, TableManager.NPJTables.SymbolSheet);
+				T_SymbolSheet_AddCopy(dr, TableManager.NPJTables.SymbolSheet);
 				
 				DataRow[] drsNewSymbol = SelectSymbol(
 					t_symbolSheet.SymbolSheetID, m_PropertyWork.m_tSymbol);
