@@ -30,6 +30,8 @@ namespace DradeVia.Symbol.Controls
 		{
 			container.Add( this );
 			InitializeComponent();
+			InitializeControls();
+			InitializeStrings();
 		}
 		public D16or32DataTypeSelector()
 		{
@@ -116,8 +118,7 @@ namespace DradeVia.Symbol.Controls
 		/// </summary>
 		private void Label_MouseEnter(object sender, System.EventArgs e)
 		{
-			// al_Label is built only by the parameterless constructor; the constructor taking a
-			// container leaves it null, so these handlers need the parameterless one.
+			// al_Label is built by both constructors, so it is ready before these handlers run.
 			if( !this.al_Label[(int)m_iDataType].Equals(sender))
 				((Label)sender).BackColor = SelectColor;
 		}
