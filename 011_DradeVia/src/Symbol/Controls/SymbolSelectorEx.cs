@@ -291,13 +291,14 @@ namespace DradeVia.Symbol.Controls
             }
             if (info.ArrayGroup)
             {
+                int index = info.Index;
                 this.ucNmUDGrIndex.Maximum = info.ArrayMaxCount;
                 // Unlike the group-array handler, this path also writes the clamped index back
                 // into the node info, so a stale index larger than the array is corrected on
                 // selection.
-                if (info.Index <= this.ucNmUDGrIndex.Maximum)
+                if (index <= this.ucNmUDGrIndex.Maximum)
                 {
-                    this.ucNmUDGrIndex.Value = info.Index;
+                    this.ucNmUDGrIndex.Value = index;
                 }
                 else
                 {
@@ -329,9 +330,6 @@ namespace DradeVia.Symbol.Controls
             {
                 return;
             }
-            // The flag stops Validating from writing the same value back while this handler
-            // updates the node.
-            bInitialize = true;
             
             TreeNode node = this.ucSymbolTreeView.SelectedNode;
             if (node == null)
@@ -342,6 +340,9 @@ namespace DradeVia.Symbol.Controls
             {
                 return;
             }
+            // The flag stops Validating from writing the same value back while this handler
+            // updates the node.
+            bInitialize = true;
             TreeItemInfo info = (TreeItemInfo)node.Tag;
             // Changing Index changes Caption, so the node text is refreshed to show the new group
             // index.
@@ -358,7 +359,6 @@ namespace DradeVia.Symbol.Controls
             {
                 return;
             }
-            bInitialize = true;
 
             TreeNode node = this.ucSymbolTreeView.SelectedNode;
             if (node == null)
@@ -369,6 +369,7 @@ namespace DradeVia.Symbol.Controls
             {
                 return;
             }
+            bInitialize = true;
             // Repeats the ValueChanged write so a value typed but not yet committed is applied
             // when focus leaves.
             TreeItemInfo info = (TreeItemInfo)node.Tag;
