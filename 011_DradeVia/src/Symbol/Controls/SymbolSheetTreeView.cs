@@ -305,15 +305,15 @@ namespace DradeVia.Symbol.Controls
                 }
                 if (this.Nodes[(int)NodeType.ST6000].Equals(parentNode))
                 {
-                    return SymbolMessageType.ST6000;
+                    return SymbolMessageType.ST6000_Node;
                 }
                 if (this.Nodes[(int)NodeType.SP5000].Equals(parentNode))
                 {
-                    return SymbolMessageType.SP5000;
+                    return SymbolMessageType.SP5000_Node;
                 }
                 if (this.Nodes[(int)NodeType.GP4000].Equals(parentNode))
                 {
-                    return SymbolMessageType.GP4000;
+                    return SymbolMessageType.GP4000_Node;
                 }
                 if (this.Nodes[(int)NodeType.GP].Equals(parentNode))
                 {
