@@ -1287,6 +1287,7 @@ namespace DradeVia.Symbol
 						StringManager.GetString( SMK.DEVICE_ENDADDRESS ) );
 					e.Cancel = true;
 				}
+				return;
 			}
 			else if( !m_db.IsSymbolNumCount(txtEndAddress2.Text) && !m_db.IsEndDevice(txtEndAddress2.Text) )
 			{
@@ -1295,6 +1296,12 @@ namespace DradeVia.Symbol
 					MMK.DEVICE_STRING_ERROR,
 					(string)txtEndAddress2.Text );
 				e.Cancel = true;
+				return;
+			}
+			else if( !m_db.IsSymbolNumCount(txtEndAddress2.Text) )
+			{
+				// 終了デバイス名の場合は個数の範囲チェックを行わない
+				return;
 			}
 
 			//グローバル定義の場合、CheckMaxSymbolNumber関数を使わずに
@@ -1362,8 +1369,7 @@ namespace DradeVia.Symbol
 				// 配列の場合はt_symbolで例外メッセージが出る
 			catch(System.Exception )
 			{
-				// Any other parse failure, such as letters that are not a global definition name,
-				// or an empty text.
+				// Any other parse failure, such as letters that are not a global definition name.
 				MessageManager.InformationMessage(
 					MMK.INPUT_VALUE_CHECK,
 					MMK.INPUT_STRING_NEITHER_NUMBER_NOR_GLOBAL_DEFINE );
