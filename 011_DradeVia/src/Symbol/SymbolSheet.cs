@@ -711,7 +711,7 @@ namespace DradeVia.Symbol {
 						break;
 					}
 				}
-				pnlBody.ScrollControlIntoView(pnlItems.Controls[0]);
+				pnlBody.ScrollControlIntoView((SymbolItem)m_alSymbolItems[m_alSymbolItems.Count - 1]);
 				if (m_iLeft != pnlItems.Left) {
 					m_iLeft = pnlItems.Left;
 					SetControlLocation();
@@ -3933,9 +3933,9 @@ namespace DradeVia.Symbol {
 						DisplaySymbol ds = new DisplaySymbol(m_alSymbolClass);
 						ds.AddNew(m_db.SymbolSheetID);
 						ds.UserDefCount = UserDefCount;
-						ds.Top = ((DisplaySymbol) m_alSymbolClass[i - 1]).Top + SymbolItem.DefaultHeight;
+						ds.Top = ((DisplaySymbol) m_alSymbolClass[m_alSymbolClass.Count - 1]).Top + SymbolItem.DefaultHeight;
 						m_alSymbolClass.Add(ds);
-						((SymbolItem) m_alSymbolItems[m]).Symbol = (DisplaySymbol) m_alSymbolClass[i];
+						((SymbolItem) m_alSymbolItems[i]).Symbol = ds;
 						TableManager.NPJTables.SelfOpEnd();
 					}
 				}
