@@ -204,7 +204,7 @@ namespace DradeVia.Symbol
 
 				if(isBit)
 				{
-					this.ucCalcPanel.Width = ucCalcAGPDriver_Bit.Control.Width;
+					this.ucCalcPanel.Width = this.GetMaxWidth();
 
 					// Grows the form by the height difference between the taller of the bit and
 					// word controls and the current panel, so switching later never needs a
@@ -218,14 +218,14 @@ namespace DradeVia.Symbol
 				
 					// Panel height is set after the form grows, so the difference is always
 					// measured against the designer height of 150.
-					this.ucCalcPanel.Height = ucCalcAGPDriver_Bit.Control.Height;
+					this.ucCalcPanel.Height = this.GetMaxHeight();
 
 					this.ucCalcPanel.Controls.Add(ucCalcAGPDriver_Bit.Control);
 
 				}
 				else
 				{
-					this.ucCalcPanel.Width = ucCalcAGPDriver_Word.Control.Width;
+					this.ucCalcPanel.Width = this.GetMaxWidth();
 
 					int diff_height = this.GetMaxHeight() - this.ucCalcPanel.Height;
 
@@ -234,7 +234,7 @@ namespace DradeVia.Symbol
 						this.Height += diff_height;
 					}
 
-					this.ucCalcPanel.Height = ucCalcAGPDriver_Word.Control.Height;
+					this.ucCalcPanel.Height = this.GetMaxHeight();
 
 					this.ucCalcPanel.Controls.Add(ucCalcAGPDriver_Word.Control);
 
