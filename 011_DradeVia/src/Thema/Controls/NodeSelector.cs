@@ -886,15 +886,14 @@ namespace DradeVia.Thema.Controls
 		{
 			txtExecNode.Enabled = rbExecNodeYes.Checked;
 
-			// The fixed flag decides the enabled state on its own, overriding the line above; the
-			// text box stays enabled even when "No" is picked, as long as it is not fixed.
+			// A fixed name keeps the text box disabled; otherwise it follows the "Yes" choice.
 			if(m_bExecNodeFixed)
 			{
 				txtExecNode.Enabled = false;
 			}
 			else
 			{
-				txtExecNode.Enabled = true;
+				txtExecNode.Enabled = rbExecNodeYes.Checked;
 			}
 		}
 
