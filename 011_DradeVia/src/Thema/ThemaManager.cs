@@ -894,7 +894,8 @@ namespace DradeVia.Thema
             while (Step >= 0 && Step < aryDlg.Count)
             {
                 //work sheet					
-                if (aryDlg[Step].GetType().Equals(typeof(WizardSymbolSelectDialog)))
+                if (aryDlg[Step].GetType().Equals(typeof(WizardSymbolSelectDialog))
+                    && (ret == DialogResult.Yes))
                 {
                     SetSymbolInfoParameter(objScenario, ndsel, ref symsel);
                 }
@@ -2399,6 +2400,7 @@ namespace DradeVia.Thema
             private string m_szSendAdr = "#";
             private string m_szSendMsg = "#";
             private string m_szTitle = "";
+            private string m_szTitleFlag = "";
             private string m_szTable = "";
             private string m_szWizard = "";
             private string m_szType = "";
@@ -2685,11 +2687,11 @@ namespace DradeVia.Thema
             {
                 get
                 {
-                    return m_szTitle;
+                    return m_szTitleFlag;
                 }
                 set
                 {
-                    m_szTitle = value;
+                    m_szTitleFlag = value;
                 }
             }
 
@@ -3546,7 +3548,7 @@ namespace DradeVia.Thema
                 line = line.Replace("$Sender's_Address$", m_szSender);
                 line = line.Replace("$Send_Address$", m_szSendAdr);
                 line = line.Replace("$SendMessage$", m_szSendMsg);
-                line = line.Replace("$TitleFlag$", m_szTitle);
+                line = line.Replace("$TitleFlag$", m_szTitleFlag);
                 line = line.Replace("$TableFlag$", m_szTable);
 
                 line = line.Replace("$ActionName$", al.ActionName);
