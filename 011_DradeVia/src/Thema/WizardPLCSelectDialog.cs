@@ -928,7 +928,11 @@ namespace DradeVia.Thema
                 //偽PLCであるかどうかチェック
                 if (this.tmpTables.m_db.NodeType == 1)
                 {
-                    if (UnManageDLLCaller.IsSoftPLC(connectDriver.ProtoclDriverDLLName) == true)
+                    string sPLCDriverName = T_ConnectPLC.GetDriverName(
+                        connectPLC.MachineID,
+                        (System.Data.DataTable)this.tmpTables.m_tConnectPLC,
+                        (System.Data.DataTable)this.tmpTables.m_tConnectDriver);
+                    if (sPLCDriverName != "" && UnManageDLLCaller.IsSoftPLC(sPLCDriverName) == true)
                     {
                         MessageManager.WarningMessage(
                             MMK.INPUT_VALUE_CHECK,
