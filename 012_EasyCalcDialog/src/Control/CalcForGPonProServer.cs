@@ -977,6 +977,8 @@ namespace EasyCalcDialog.Control
 		protected void ComboDeviceType_SelectedIndexChanged( object sender, System.EventArgs e )
 		{
 			comboMemberName.Items.Clear();
+			if( ComboDeviceType.SelectedItem == null )
+				return;
 
 			string StructMemberName;
 			if( 0 == EasyCalcDialog.UnManaged.ProEasyLib.GetStructMemberName(m_TargetNodeMachineInfo, ComboDeviceType.SelectedItem.ToString(), out StructMemberName)
