@@ -138,7 +138,7 @@ namespace EasyCalcDialog.Form
         public static int DelegateMouseHookProc( int nCode, IntPtr wParam, IntPtr lParam ) {
             // スタックが空の場合は処理しない
             OutRangeClickPanel outRangeClickPanel;
-            outRangeClickPanel = (OutRangeClickPanel)stOutRangeClickPanel.Peek();
+            outRangeClickPanel = stOutRangeClickPanel.Count > 0 ? (OutRangeClickPanel)stOutRangeClickPanel.Peek() : null;
             if ( outRangeClickPanel != null )
             {
                 return outRangeClickPanel.MouseHookProc( nCode, wParam, lParam );
