@@ -91,7 +91,7 @@ namespace ObsaTia.Class {
 			}
 
 			if (cellIsVisible) {
-				isEditing = true;
+				isEditing = false;
 				// Removing before adding keeps exactly one handler attached, so repeated Edit
 				// calls do not fire the handler twice.
 				myTextButton.TextChanged -= new EventHandler(TextButtonTextChange);
