@@ -396,11 +396,12 @@ namespace ObsaTia.Class
 
         /// <summary>
         /// GetChildDisplaySymbol returns null after the last qualifying row, so calling this on
-        /// that row throws instead of returning null.
+        /// that row returns null.
         /// </summary>
         public override DataRow GetChildRow()
         {
-            return GetChildDisplaySymbol().Row;
+            DisplaySymbol child = GetChildDisplaySymbol();
+            return (child != null) ? child.Row : null;
         }
         /// <summary>
         /// 自分はスプレッドしたバーバルエリア（アドレス、構造体名、ネットタイトル）かどうかを返します
@@ -1242,6 +1243,10 @@ namespace ObsaTia.Class
         public bool KeepStraight()
         {
             CursorStateInfo csinfo = GetCursorStateInfo();
+            if (csinfo == null)
+            {
+                return false;
+            }
             // True inside an array, unless this row is a bit or word combo head.
             return csinfo.IsInDimention &&       // comboのHeadでも中にはいってる場合
             (!csinfo.IsBitTypeGroupComboHead && !csinfo.IsWordTypeGroupComboHead);
