@@ -355,7 +355,7 @@ namespace ObsaTia.Class.Symbol
                             }
                             if (s.IsNameDuplicationWarning)
                             {
-                                s.IsNameDuplicationError = false;
+                                s.IsNameDuplicationWarning = false;
                             }
                         }
                         dr[1] = s.GetFullName();
