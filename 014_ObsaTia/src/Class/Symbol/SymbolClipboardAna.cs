@@ -127,9 +127,8 @@ namespace ObsaTia.Class.Symbol
                 return ClipBoardSymbolsState.NotContinuous;
             }
 
-            // The flag is cleared only by a member that is neither a bit nor a word symbol. While
-            // members stay word symbols, each one is judged by the top-member rules again and
-            // overwrites return_state.
+            // The flag is cleared by the first member that is not a bit symbol. Every later member
+            // is judged by the rules for following members.
             bool top_member_flag = true;
             int i;
             // The loop stops at the first group edge, or at the end of the list when no edge
@@ -177,6 +176,7 @@ namespace ObsaTia.Class.Symbol
                             {
                                 return_state = ClipBoardSymbolsState.InsertWordArrayHead;
                             }
+                            top_member_flag = false;
                         }
                         else
                         {
@@ -336,7 +336,7 @@ namespace ObsaTia.Class.Symbol
                         }
                         else
                         {
-                            return_state = ClipBoardSymbolsState.InsertWordArrayHeadAndMember;
+                            return_state = ClipBoardSymbolsState.InsertWordArrayHead;
                         }
                         break;
                     }
