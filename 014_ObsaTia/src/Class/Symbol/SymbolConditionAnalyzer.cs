@@ -326,7 +326,8 @@ namespace ObsaTia.Class.Symbol
 					cursorStateInfo.State = cursorState;
 					cursorStateInfo.Index = i;
 					//内部スタックに保存
-					cursor_state_hash.Add( t_symbol_id, cursorStateInfo );//サマリを保存
+					if( t_symbol_id != 0 )
+						cursor_state_hash.Add( t_symbol_id, cursorStateInfo );//サマリを保存
 					return cursorStateInfo;
 				}
 			}
