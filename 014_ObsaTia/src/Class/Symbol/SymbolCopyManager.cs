@@ -459,6 +459,7 @@ namespace ObsaTia.Class.Symbol {
 					if(csState == ClipBoardSymbolsState.InsertWordArrayHead) {
 						// クリップボードの先頭が待機列単独の先端部であるとき（あるいは単独の先端備考欄も含む）
 						MessageManager.ErrorMessage(MMK.SYMBOLSHEET_PASTE, MMK.PASTE_FORMAT_ERROR_MESSAGE);
+						return false;
 					} else if(csState == ClipBoardSymbolsState.InsertWordArrayHeadAndMember) {
 						// クリップボードの先頭が何か1-Flatデバイスであるとき
 						ClipBoardToSymbolSheet(symbol_data_in_clipboard, PasteAnchorDisplayIndex);
