@@ -142,9 +142,9 @@ namespace ObsaTia.Class.Symbol
                     return false;
                 }
 
-                // Both cursor states here are taken at the last symbol.
+                // The section counts run from the first symbol to the last.
                 CursorStateInfo cursorStateInfoHighBelongBeginRow =
-                    sectionAnalyze.GetCursorState((T_Symbol)(symbol_array[symbol_array.Count - 1]), true);
+                    sectionAnalyze.GetCursorState((T_Symbol)(symbol_array[0]), true);
 
                 SectionInfo sectionInfo =
                     sectionAnalyze.GetSectionInfo(cursorStateInfoHighBelongBeginRow, cursorStateInfoEnd);
