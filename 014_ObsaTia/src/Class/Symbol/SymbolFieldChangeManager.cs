@@ -207,13 +207,12 @@ namespace ObsaTia.Class.Symbol {
 						//直付け＝ＯＦＦにしたときワード型外部の時に  次のシンボルに直付け＝ＯＮに
 						change_symbol.GetParentDisplaySymbol();
 						// When a word head is switched off, the next row in the same word array is
-						// switched on. The follow-up StraightChange is passed follow_symbol, not
-						// sec.
+						// switched on. The follow-up StraightChange is passed sec.
 						DisplaySymbol sec = GetChildDisplaySymbolInSameWordArrayGroup(change_symbol);
 						if(sec != null){
 							if(sec.IsWordType && !sec.IsPlus){
 								sec.Straight = 1;
-								StraightChange(follow_symbol);
+								StraightChange(sec);
 							}
 						}
 						return true;
@@ -457,7 +456,7 @@ namespace ObsaTia.Class.Symbol {
 			
 			if(change_symbol.IsBitTypeDimentionHead()){
 				//ビット配列頭
-				if(change_symbol.IsDataTypeNone && change_symbol.IsPlus && parent_symbol.IsBitType){
+				if(change_symbol.IsDataTypeNone && change_symbol.IsPlus && parent_symbol != null && parent_symbol.IsBitType){
 					//データ型なし　直付けが＋　親がビット
 					change_symbol.Property = (int)SymbolConst.DataTypeProperyEnum.Bitsymbol;
 					DisplaySymbol next_symbol = GetChildDisplaySymbolInSameBitArrayGroup(change_symbol);
