@@ -55,13 +55,14 @@ namespace ObsaTia.Class.Symbol
 						
 						// This reuses the outer loop variable i, so the outer loop resumes after
 						// the level-1 block's inner range instead of revisiting it.
-						for(i=ds.GetDisplayIndex()+1; i<level1_end.Index-1; i++)
+						for(i=ds.GetDisplayIndex()+1; i<level1_end.Index; i++)
 						{
 							DisplaySymbol inner_ds=(DisplaySymbol)m_display_symbols[i];
 							// Inner symbols of a nested level-1 group follow that group's own
 							// expand flag rather than being forced visible.
 							inner_ds.IsVisible=ds.IsExpand;
 						}
+						i--;
 					}
 					else
 					{
