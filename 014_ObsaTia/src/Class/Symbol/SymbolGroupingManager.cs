@@ -176,7 +176,12 @@ namespace ObsaTia.Class.Symbol
 		public bool CanSelectCombine()
 		{
 
-			return this.CanSelectCombine( this.GetSectionInfo() );
+			SectionInfo sec_info = this.GetSectionInfo();
+
+			if( sec_info == null )
+				return false;
+
+			return this.CanSelectCombine( sec_info );
 			
 		}
 
@@ -268,6 +273,9 @@ namespace ObsaTia.Class.Symbol
 				return false;
 
 			SectionInfo sec_info = this.GetSectionInfo();
+
+			if( sec_info == null )
+				return false;
 
 			// グループ化できない場合は許可されない
 			if( !this.CanGroup( sec_info, false ) )
