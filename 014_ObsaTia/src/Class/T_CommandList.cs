@@ -1223,9 +1223,8 @@ namespace ObsaTia.Class
 			if(ConsumerFinDev=="")
 				return "";
 			
-			// Only type values greater than Length fall back to unknown; a value equal to Length
-			// still indexes past the end.
-			if( T_Symbol.DataTypeName.Length < ConsumerFinDevType )
+			// Type values equal to or greater than Length fall back to unknown.
+			if( T_Symbol.DataTypeName.Length <= ConsumerFinDevType )
 				return StringManager.GetString(APSTEnv.SMK.COM_UNKOWN);
 			
 			
