@@ -528,12 +528,12 @@ namespace ObsaTia.Class {
             object[] sarr	= new object[2];
 
             try{
-                // cnt counts non-empty fields. The copy below starts at index 1, skipping the
-                // leading field. For example, ",PLC1,12,a,b,info" gives cnt 5 and arrSet {PLC1,
-                // 12, a, b, info}.
-                int cnt = 0;
+                // cnt counts the fields after the leading one. The copy below starts at index 1,
+                // skipping the leading field. For example, ",PLC1,12,a,b,info" gives cnt 5 and
+                // arrSet {PLC1, 12, a, b, info}.
+                int cnt = -1;
                 foreach(string str in arrSz2) {
-                    if(str != "") cnt++;
+                    cnt++;
                 }
 
                 string[] arrSet = new string[cnt];
