@@ -276,10 +276,9 @@ namespace ObsaTia.Class
                     throw new System.Exception();
                 }
                 num = TableManager.NPJTables.GlobalDefinition.Rows.Count;
-                // The new ID is row count + 1, not GetMaxID + 1. For example, with IDs 1, 2 and 5
-                // (3 rows) the next ID is 4, and after deletions it can collide with an existing
-                // ID.
-                nextid = num + 1;
+                // The new ID is GetMaxID + 1, one above the highest existing ID. For example, with
+                // IDs 1, 2 and 5 (3 rows) the next ID is 6.
+                nextid = T_GlobalDefinition.GetMaxID() + 1;
 
                 def = sz[1].ToString();                                   //グローバル定義値
                 // Parsed as Int16, so values outside -32768..32767 or non-decimal text fail the
