@@ -368,6 +368,7 @@ namespace ObsaTia.Class
                 // The cases cast to int while GetRow casts to byte; both compare against the byte
                 // argument.
                 case (int)PLC_TYPE_EX.PLC_TYPE_EX_A:
+                case (int)PLC_TYPE_EX.PLC_TYPE_EX_QNU:
                 case (int)PLC_TYPE_EX.PLC_TYPE_EX_Q:
                 case (int)PLC_TYPE_EX.PLC_TYPE_EX_A_SOFT:
                 case (int)PLC_TYPE_EX.PLC_TYPE_EX_Q_SOFT:
