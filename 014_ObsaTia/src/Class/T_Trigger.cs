@@ -1061,8 +1061,8 @@ namespace ObsaTia.Class
 			{
 				if(m_dr!=null && m_dr.RowState!=DataRowState.Detached && m_dr.RowState!=DataRowState.Deleted)
 				{
-					// Unlike the other setters, this one changes the column without raising
-					// ValueChanged.
+					// Like the other setters, this one raises ValueChanged after changing the
+					// column.
 					if(value!=this.n1_ConstData)
 					{
                         if (value == "")
@@ -1073,6 +1073,8 @@ namespace ObsaTia.Class
                         {
                             m_dr[(int)TriggerColumn.n1_ConstData] = value;
                         }
+                        if (this.ValueChanged != null)
+							this.ValueChanged(this,new System.EventArgs());
                     }
 				}
 			}
