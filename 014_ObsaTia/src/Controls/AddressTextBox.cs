@@ -481,14 +481,14 @@ namespace ObsaTia.Controls
 		/// </summary>
 		private string ByteOnly(string sz)
 		{
-			// Keeps only characters below code 255 that Char.IsNumber accepts, and stops before
+			// Keeps only characters below code 255 that Char.IsDigit accepts, and stops before
 			// the first digit that would exceed 255. For example, "25a9" becomes "25".
 			string szR = "";
 			char[] szCharacter = sz.ToCharArray();
 			for (int i = 0; i < szCharacter.Length; i++)
 			{
 				//数値で0以下かつ255以上ではない場合
-				if (Char.IsNumber(szCharacter[i]) && szCharacter[i] < (char)255)
+				if (Char.IsDigit(szCharacter[i]) && szCharacter[i] < (char)255)
 				{
 					//バイト範囲を満たす半角数値ならば
 					if (Convert.ToInt32(szR + szCharacter[i]) > 255) return szR;
