@@ -61,7 +61,7 @@ namespace ObsaTia.Controls
 		{
 			base.OnHandleCreated (e);
 			// The button is added once the handle exists. If the handle is recreated, the Click
-			// handler is attached again, and each click then fires the event more than once.
+			// handler stays attached only once, so each click fires the event once.
 			InitializeControls();
 		}
 
@@ -160,6 +160,7 @@ namespace ObsaTia.Controls
 			btnDelete.BackColor = SystemColors.Control;
 			btnDelete.Visible = true;
 			btnDelete.TabStop = false;
+			btnDelete.Click-=new System.EventHandler(btnDelete_Click);
 			btnDelete.Click+=new System.EventHandler(btnDelete_Click);
 			this.Controls.Add(btnDelete);
 		}
