@@ -55,6 +55,10 @@ namespace ObsaTia.Controls
 				{
 					components.Dispose();
 				}
+				if (ucWebBrowser != null && ucWebBrowser.Parent == this)
+				{
+					this.Controls.Remove(ucWebBrowser);
+				}
 			}
 			base.Dispose( disposing );
 		}
