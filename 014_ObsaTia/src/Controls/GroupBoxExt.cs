@@ -92,10 +92,10 @@ namespace ObsaTia.Controls
 		private void RadioButtonClick(object sender, System.EventArgs e)
 		{
 			//オリジナルイベント発生
-			if (!((RadioButton)sender).Checked && BeforeChange != null)
+			if (!((RadioButton)sender).Checked)
 			{
 				CancelEventArgs myArgs = new CancelEventArgs(false);
-				BeforeChange(sender, myArgs);
+				if (BeforeChange != null) BeforeChange(sender, myArgs);
 				if (myArgs.Cancel)
 				{
 					// On cancel, focus goes back to the button that is still selected. Nothing is
