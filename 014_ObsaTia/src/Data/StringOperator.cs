@@ -244,7 +244,7 @@ namespace ObsaTia.Data
 			//------------------------
 			//	数値じゃなければ終わる
 			//------------------------
-			if(!IsNumeric(sz))
+			if(!IsNumeric(sz) || sz == "-")
 			{
 				return	false;
 			}
