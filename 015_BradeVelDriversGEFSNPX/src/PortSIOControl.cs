@@ -11,8 +11,8 @@ namespace BradeVel.Drivers.GEF_SNPX
 		#region	内部
 
 		/// <summary>
-		/// Fallback values for the spin boxes, restored when the typed text is out of range or four
-		/// or more characters long.
+		/// Fallback values for the spin boxes, restored when the typed text is out of range, not a
+		/// number, or four or more characters long.
 		/// </summary>
 		private decimal mdecTimeout_OldVal = 3;
 		private decimal mdecRetry_OldVal = 2;
@@ -84,10 +84,10 @@ namespace BradeVel.Drivers.GEF_SNPX
 
 			NumericUpDown udTimeout = (NumericUpDown)ControlGet("udTimeout");
 			// Text of four or more characters is treated as out of range before parsing, which
-			// also keeps UInt32.Parse within range.
-			if (udTimeout.Text.Length < 4)
+			// also keeps the parsed value within range.
+			UInt32 num;
+			if (udTimeout.Text.Length < 4 && UInt32.TryParse(udTimeout.Text, out num))
 			{
-				UInt32 num = UInt32.Parse(udTimeout.Text);
 				if (bSave) // ドライバのコントロール --> UI
 				{
 					// Timeout must be 1 to 127 on save; retry and transmit wait allow 0 to 255.
@@ -108,9 +108,9 @@ namespace BradeVel.Drivers.GEF_SNPX
 			mdecTimeout_OldVal = udTimeout.Value;
 
 			NumericUpDown udRetry = (NumericUpDown)ControlGet("udRetry");
-			if (udRetry.Text.Length < 4)
+			UInt32 num2;
+			if (udRetry.Text.Length < 4 && UInt32.TryParse(udRetry.Text, out num2))
 			{
-				UInt32 num2 = UInt32.Parse(udRetry.Text);
 				if (bSave) // ドライバのコントロール --> UI
 				{
 					if (num2 < 0 || num2 > 255)
@@ -129,9 +129,9 @@ namespace BradeVel.Drivers.GEF_SNPX
 			mdecRetry_OldVal = udRetry.Value;
 
 			NumericUpDown udTxWait = (NumericUpDown)ControlGet("udTxWait");
-			if (udTxWait.Text.Length < 4)
+			UInt32 num3;
+			if (udTxWait.Text.Length < 4 && UInt32.TryParse(udTxWait.Text, out num3))
 			{
-				UInt32 num3 = UInt32.Parse(udTxWait.Text);
 				if (bSave) // ドライバのコントロール --> UI
 				{
 					if (num3 < 0 || num3 > 255)
