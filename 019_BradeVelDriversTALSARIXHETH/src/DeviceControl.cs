@@ -1752,7 +1752,17 @@ namespace BradeVel.Drivers.TALSARIX_HETH
 			}
 
 			//現在使える値を保存
-			int temp = Convert.ToInt32(textBox1.Text);
+			int temp;
+			try
+			{
+				temp = Convert.ToInt32(textBox1.Text);
+			}
+			catch
+			{
+				// Text that is not a number in range is kept as an out-of-range value so the save check rejects it.
+				nNowLoopNo = (int)udLoopNo.Minimum - 1;
+				return;
+			}
 			// The typed value is kept even when out of range so DoDataExchange can reject it. The
 			// up-down control only follows values within its range of 1 to 2.
 			nNowLoopNo = temp;
@@ -1780,7 +1790,16 @@ namespace BradeVel.Drivers.TALSARIX_HETH
 			}
 
 			//現在使える値を保存
-			int temp = Convert.ToInt32(textBox2.Text);
+			int temp;
+			try
+			{
+				temp = Convert.ToInt32(textBox2.Text);
+			}
+			catch
+			{
+				nNowUnitNo = (int)udUnitNo.Minimum - 1;
+				return;
+			}
 			// The value is kept even when outside 0 to 63 so the save check can reject it.
 			nNowUnitNo = temp;
 
