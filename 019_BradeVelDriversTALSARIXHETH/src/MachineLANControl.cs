@@ -339,13 +339,19 @@ namespace BradeVel.Drivers.TALSARIX_HETH
 			TextBox textIpC = (TextBox)ControlGet("textIpC");
 			TextBox textIpD = (TextBox)ControlGet("textIpD");
 
+			uint ipPart;
+			// A box that is empty or not a number gets its remembered value back before the exchange.
+			if (!uint.TryParse(textIpA.Text, out ipPart)) textIpA.Text = this.OldipAddress0.ToString();
+			if (!uint.TryParse(textIpB.Text, out ipPart)) textIpB.Text = this.OldipAddress1.ToString();
+			if (!uint.TryParse(textIpC.Text, out ipPart)) textIpC.Text = this.OldipAddress2.ToString();
+			if (!uint.TryParse(textIpD.Text, out ipPart)) textIpD.Text = this.OldipAddress3.ToString();
 			base.DDX_Text(bSave, ipControl, string.Format("[node],{0}", "ipaddress"));
-			// These read the four inner boxes after the exchange. uint.Parse throws if a box is
-			// empty or not a number.
-			this.OldipAddress0 = uint.Parse(textIpA.Text);
-			this.OldipAddress1 = uint.Parse(textIpB.Text);
-			this.OldipAddress2 = uint.Parse(textIpC.Text);
-			this.OldipAddress3 = uint.Parse(textIpD.Text);
+			// These read the four inner boxes after the exchange. A box that is empty or not a
+			// number keeps its remembered value.
+			if (uint.TryParse(textIpA.Text, out ipPart)) this.OldipAddress0 = ipPart;
+			if (uint.TryParse(textIpB.Text, out ipPart)) this.OldipAddress1 = ipPart;
+			if (uint.TryParse(textIpC.Text, out ipPart)) this.OldipAddress2 = ipPart;
+			if (uint.TryParse(textIpD.Text, out ipPart)) this.OldipAddress3 = ipPart;
 		}
 
 		private void SetDestPortNo(bool bSave)
