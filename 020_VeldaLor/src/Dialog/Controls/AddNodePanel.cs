@@ -214,7 +214,7 @@ namespace VeldaLor.Dialog.Controls
 				Screen parentScr = Screen.FromControl(control);
 				Rectangle scrRect = parentScr.Bounds;
 				// ボタンを含めた領域をスクリーン座標に変換
-				Rectangle buttonRect = RectangleToScreen(control.Bounds);
+				Rectangle buttonRect = control.RectangleToScreen(control.ClientRectangle);
 				// Top-right corner of the control, in its own client coordinates, becomes the
 				// panel's top-left.
 				Point pt = new System.Drawing.Point(control.Width, 0);
@@ -229,7 +229,7 @@ namespace VeldaLor.Dialog.Controls
 				if((x + width) > scrRect.Right)
 				{
 					x = scrRect.Right - width;
-					y = y + buttonRect.Bottom;
+					y = buttonRect.Bottom;
 				}
 				// Keeps the bottom edge on screen; this can move the panel back up over the
 				// button.
