@@ -684,10 +684,13 @@ namespace VeldaLor.Dialog.Controls
             Rectangle screenRect = Screen.PrimaryScreen.Bounds;
             var labelPos = new Point(LineColor.Right, LineColor.Top);
             PointToScreen(labelPos);
-            LineColorDlg.ShowDialog(this);
+            LineColorDlg.Color = LineColor.BackColor;
+            if (LineColorDlg.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
 
-            // The dialog result is not checked. After a cancel, Color still holds the colour the
-            // dialog last had, and that colour is applied.
+            // The dialog opens on the current colour, and the chosen colour is applied only on OK.
             Color lineColor = LineColorDlg.Color;
             LineColor.BackColor = lineColor;
         }
