@@ -379,11 +379,11 @@ namespace VeldaLor.Dialog.Controls
                         //There are no problem even if 2 buttons are checked.
                         eFullCellAction = tagCellClsBehaviorEnum.xlPIEx_CellClearAndOverWrite;
                     }
-                    // Listeners are always told overwrite in this mode, even when the selection
-                    // was already overwrite or new sheet. With new sheet checked, the value sent
-                    // here differs from what eFullCellAction then returns.
+                    // Listeners are always told the current selection in this mode, even when it
+                    // was already overwrite or new sheet. The value sent here matches what
+                    // eFullCellAction then returns.
                     if (cellFullChangedHandler != null)
-                        cellFullChangedHandler(null, new SendValueEventArgs((int)tagCellClsBehaviorEnum.xlPIEx_CellClearAndOverWrite));
+                        cellFullChangedHandler(null, new SendValueEventArgs((int)eFullCellAction));
 
                     return;
 
