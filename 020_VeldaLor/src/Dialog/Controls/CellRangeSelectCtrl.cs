@@ -45,8 +45,8 @@ namespace VeldaLor.Dialog.Controls
 				return new System.Drawing.Rectangle(
 					StartPoint.X,
 					StartPoint.Y,
-					EndPoint.X,
-					EndPoint.Y
+					EndPoint.X - StartPoint.X + 1,
+					EndPoint.Y - StartPoint.Y + 1
 					);
 			}
 		}
@@ -234,7 +234,8 @@ namespace VeldaLor.Dialog.Controls
 		{
 			m_ipCellRangeCtrl = ipCellRangeCtrl;
 
-			AnalysisRangeString(m_ipCellRangeCtrl.GetCellRangeParameter(this),ref SheetName);
+			if(AnalysisRangeString(m_ipCellRangeCtrl.GetCellRangeParameter(this),ref SheetName) != 1)
+				VeldaLorErrMgr.ErrThrow("VeldaLor.InvalidCellRangeIndication", VeldaLorErrMgr.VeldaLorNG);
 
 			string rangeString = CellRangetextBox.Text;
 
