@@ -722,7 +722,10 @@ namespace VeldaLor.Dialog.Controls
             // Dropping the list leaves the not-found state and rebinds the real table, replacing
             // the temporary copy made by the NodeName setter.
             nonExistNode = false;
-            cbNode.DataSource = dummyNodeProperty.DummyTable;
+            if (dummyNodeProperty != null)
+            {
+                cbNode.DataSource = dummyNodeProperty.DummyTable;
+            }
         }
 
         #endregion コンボボックス
@@ -1478,9 +1481,8 @@ namespace VeldaLor.Dialog.Controls
                     return;
                 }
                 // The assigned value is remembered for reverting read-only edits and for the
-                // failed-parse fallback; it is stored before clamping, so it may lie outside
-                // 1..65536.
-                decimalOldDeviceNum = value;
+                // failed-parse fallback; it is stored clamped to the spinner range.
+                decimalOldDeviceNum = Math.Max(DeviceNumberUpDown.Minimum, Math.Min(DeviceNumberUpDown.Maximum, (decimal)value));
                 // Suppresses the revert in the ValueChanged handler for the assignment below.
                 m_bNumUpdown = false;
                 // Clamps to the spinner range set in the designer, 1..65536; for example 0 becomes
