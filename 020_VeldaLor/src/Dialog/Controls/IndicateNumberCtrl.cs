@@ -882,7 +882,10 @@ namespace VeldaLor.Dialog.Controls
                 {
                     this.DeviceNameEdit.ValidatingEnabled = true;
                     this.DeviceNameEdit.NodeID = (Int32)cbNode.SelectedValue;
-                    this.DeviceNameEdit.MachineID = (Int32)cbMachine.SelectedValue;
+                    if (cbMachine.SelectedValue != null)
+                    {
+                        this.DeviceNameEdit.MachineID = (Int32)cbMachine.SelectedValue;
+                    }
                 }
                 else
                 {
