@@ -36,7 +36,7 @@ namespace VeldaLor.Dialog.Controls
 			get{	return SelectedObj;}
 			set
 			{
-				if(GetCurrentImageList().Images.Count > SelectedObj)
+				if(0 <= value && GetCurrentImageList().Images.Count > value)
 				{
 					SelectedObj = value;
 				}
