@@ -267,7 +267,7 @@ namespace VeldaLor.Dialog.Controls
 
 			DataTable table = (DataTable)grid.DataSource;
 
-			int rows = table.Rows.Count;
+			int rows = table.DefaultView.Count;
 			float maxSize = 0;
 
 			for ( int row = 0; row < rows; row++)
@@ -369,6 +369,11 @@ namespace VeldaLor.Dialog.Controls
 					ary = dtPrimary.NewRow();
 					ary[0] = "";
 				}
+				else if( dtPrimary.Rows[ i ].RowState == DataRowState.Deleted )
+				{
+					ary = dtPrimary.NewRow();
+					ary[0] = "";
+				}
 				else
 				{
 					ary		= dtPrimary.Rows[ i ];
@@ -454,7 +459,7 @@ namespace VeldaLor.Dialog.Controls
 			System.Data.DataTable dt;
 			foreach( System.Data.DataRow ary in dtPrimary.Rows )
 			{
-				if( ary[0].ToString() != "" )
+				if( ary.RowState != DataRowState.Deleted && ary[0].ToString() != "" )
 				{
 					dt = DataTableTriggerButton( iRunOrder, ary[0].ToString() );
 					if( dt == null )
@@ -651,7 +656,7 @@ namespace VeldaLor.Dialog.Controls
 			{
 				System.Windows.Forms.DataGridColumnStyle columnStyle = grid.TableStyles[0].GridColumnStyles[ column19index ];
 				DataGridComboBoxColumn comboBoxColumn = columnStyle as DataGridComboBoxColumn;
-				DataRowCollection dataRows = ( grid.DataSource as DataTable ).Rows;
+				DataView dataRows = ( grid.DataSource as DataTable ).DefaultView;
 				//Gridの表示ですでに使用されている行が最終の行にある場合、処理なし
 				if( comboBoxColumn.CurrentRowIndex == dataRows.Count )
 					return;
@@ -681,7 +686,7 @@ namespace VeldaLor.Dialog.Controls
 					{
 						DataGridComboBoxColumn comboBoxColumn = 
 							grid.TableStyles[0].GridColumnStyles[ column19index ] as DataGridComboBoxColumn;
-						DataRowCollection dataRows = ( grid.DataSource as DataTable ).Rows;
+						DataView dataRows = ( grid.DataSource as DataTable ).DefaultView;
 						//Gridの表示ですでに使用されている行が最終の行にある場合、処理なし
 						if( comboBoxColumn.CurrentRowIndex == dataRows.Count )
 							return;
