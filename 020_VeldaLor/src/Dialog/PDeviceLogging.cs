@@ -1265,6 +1265,10 @@ namespace VeldaLor.Dialog
                     // displayed alias and leaves the stored references to the check box.
                     AliasTextBox.Text = AliaschkBox.ReplaceRefBook + "!";
                 }
+                else
+                {
+                    AliasTextBox.Text = "";
+                }
 				AliasTextBox.Text			+= AliaschkBox.ReplaceRefCell;
 			}
 			else if ( result == DialogResult.Abort )
@@ -1311,6 +1315,11 @@ namespace VeldaLor.Dialog
                 spacing = System.Convert.ToInt32(RawUpDown.Value);
             }
 
+            if (CellSplitExplainlabel.Enabled == false)
+            {
+                spacing = 0;
+            }
+
 			//予約デバイス数
 			if( deviceSetupCtrl1.AddNodeName)
 				addNum++;
@@ -1350,6 +1359,11 @@ namespace VeldaLor.Dialog
             {
                 rangeLen = EndPoint.X - StartPoint.X + 1;
                 spacing = System.Convert.ToInt32(ColumnUpDown.Value);
+            }
+
+            if (CellSplitExplainlabel.Enabled == false)
+            {
+                spacing = 0;
             }
 
             //デバイスアドレスのチェックを追加
@@ -1403,9 +1417,11 @@ namespace VeldaLor.Dialog
                     CellSplitExplainEnable(false);
                     break;
             }
-            // The counts are not recomputed here. Only the preview changes, because disabling the
-            // inputs does not change their values.
+            // The preview and the counts are refreshed, because disabling the inputs makes the
+            // spacing count as 0.
             SetSampleViewByThisSetup();
+            RecalcDeviceNum();
+            RecalcLoggingNum();
         }
 
         #endregion 
