@@ -574,6 +574,10 @@ namespace VeldaLor.Dialog
 					// cell; Abort from the cell picker means Clear.
 					AliasTextBox.Text = AliaschkBox.ReplaceRefBook + "!";
 				}
+				else
+				{
+					AliasTextBox.Text = "";
+				}
 				//セル番地
 				AliasTextBox.Text = AliasTextBox.Text + AliaschkBox.ReplaceRefCell;
 			}	
