@@ -936,7 +936,7 @@ namespace VeldaLor.Dialog
 
 			// Reselect the earlier type only if the new family's list holds it. For example,
 			// LOGGING is not in the AGP list, so after switching to AGP the first entry (CSV data)
-			// stays selected. The switch below still uses the earlier value.
+			// stays selected. The switch below uses the type that ends up selected.
 			for(int i=0; i<GPLogDataTypecmbBox.Items.Count; i++)
 			{
 				if( GPLogDataTypecmbBox.Items[i] is CmbDataWithNum)
@@ -948,7 +948,7 @@ namespace VeldaLor.Dialog
 			}
 
 			//ファイル番号指定エリアの書き換え。
-			switch (settingNumber)
+			switch ((int)GPLogDataTypecmbBox.SelectedValue)
 			{
 				case (int)tagGPLogDataTypeEnum.CSVDATA:
 				{
