@@ -1252,16 +1252,16 @@ namespace VeldaLor.Dialog
             if (VerticalBtn.Checked == true)
             {
                 // 縦
-                iRntStepNum = EndPoint.X - StartPoint.X;    //対象セルの範囲に基づくエントリステップ数 
+                iRntStepNum = EndPoint.X - StartPoint.X + 1;    //対象セルの範囲に基づくエントリステップ数 
             }
             else
             {
                 // 横
-                iRntStepNum = EndPoint.Y - StartPoint.Y;    //対象セルの範囲に基づくエントリステップ数 
+                iRntStepNum = EndPoint.Y - StartPoint.Y + 1;    //対象セルの範囲に基づくエントリステップ数 
             }
 
-            // The difference is not inclusive, so a single-column vertical range gives 0 here and
-            // is raised to 1. Example: vertical range with X from 3 to 7 gives 7-3 = 4 devices.
+            // The difference is inclusive, so a single-column vertical range gives 1. Example:
+            // vertical range with X from 3 to 7 gives 7-3+1 = 5 devices.
             // Values above OCXRangeData.MAXIMUMDEVICEMAX are cut down to that maximum.
             if (iRntStepNum < 1)
             {
