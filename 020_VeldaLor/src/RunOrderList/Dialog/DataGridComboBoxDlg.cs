@@ -232,7 +232,7 @@ namespace VeldaLor.RunOrderList.Dialog
 						return;
 				}
 				//ダイアログの戻り値をセット
-				if (m_objSelectedValue.ToString() != string.Empty)
+				if (m_objSelectedValue != null && m_objSelectedValue.ToString() != string.Empty)
 					this.DialogResult = DialogResult.OK;
 				else
 					this.DialogResult = DialogResult.Cancel;
