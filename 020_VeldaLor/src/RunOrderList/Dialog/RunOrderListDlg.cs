@@ -1319,7 +1319,7 @@ namespace VeldaLor.RunOrderList.Dialog
 
       // Edit stops when the cursor is on the grid's new-row line, because it has no DataRow behind
       // it.
-      if (currentRow == rows.Count)
+      if (currentRow == (grid.DataSource as DataTable).DefaultView.Count)
       {
         return;
       }
@@ -1484,7 +1484,7 @@ namespace VeldaLor.RunOrderList.Dialog
 
       // Clear stops when the cursor is on the grid's new-row line, because it has no DataRow
       // behind it.
-      if (currentRow == rows.Count)
+      if (currentRow == (grid.DataSource as DataTable).DefaultView.Count)
       {
         return;
       }
@@ -1580,7 +1580,7 @@ namespace VeldaLor.RunOrderList.Dialog
       Graphics g                   = Graphics.FromHwnd(grid.Handle);
       StringFormat stringFormat    = new StringFormat(StringFormat.GenericTypographic);
       DataTable table              = (DataTable)grid.DataSource;
-      int rows                     = table.Rows.Count;
+      int rows                     = table.DefaultView.Count;
       String strText               = String.Empty;
       float maxTextWidth           = 0;
 
