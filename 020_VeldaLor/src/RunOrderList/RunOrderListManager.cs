@@ -166,6 +166,7 @@ namespace VeldaLor.RunOrderList
 				}
 				catch
 				{
+					MessageBox.Show("Excelからの読込み中にエラーが発生しました");
 				}
 				finally
 				{
@@ -670,7 +671,7 @@ namespace VeldaLor.RunOrderList
 		{
 			DataRowCollection rows = dt.Rows;
 			int intRowCount = rows.Count;
-			ArrayList arlList = GetTriggerList();
+			ArrayList arlList = new ArrayList(GetTriggerList());
 			arlList.AddRange(GetButtonList());
 			string strColName = "ActionAreaColumn";
 			if (arlList != null)
