@@ -499,8 +499,9 @@ namespace CALLEVO.AdvanceMenu
     			{
     				// A vetoed change puts focus back on the current step's button; SelectedButton
     				// is null while m_value is NOTHING or any value not mapped there, so a veto
-    				// before any step is set throws here.
-    				SelectedButton.Focus();
+    				// before any step is set leaves focus where it is.
+    				if ( SelectedButton != null )
+    					SelectedButton.Focus();
     				return;
 					}
 				}
