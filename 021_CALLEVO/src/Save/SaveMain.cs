@@ -1465,16 +1465,20 @@ namespace CALLEVO.Save
 					rtn = TableManager.NPJTables.Save();
 				}
 
-				// Only the two OK codes count as success. Any other return code is recorded in
-				// exc, but the method still goes on to clear IsChanged and return true.
+				// Only the two OK codes count as success. CANCEL (the user declined the version
+				// raise) ends the save quietly; any other return code is recorded in exc, reported
+				// as a save error, and the method returns false.
 				switch(rtn)
 				{
                     case (int)NPJDb.NPJFactory.SAVE_RTN.SAVE_RTN_OK:
                     case (int)NPJDb.NPJFactory.SAVE_RTN.SAVE_RTN_OK_BUT_RETRY_MEM_ACCESS:
 						break;
+					case (int)NPJDb.NPJFactory.SAVE_RTN.CANCEL:
+						return false;
 					default:
 						exc = new NPJDBException("");
-						break;
+						MessageManager.ErrorMessageNPJDB(MMK.PROSTUDIO, MMK.NPJ_SAVE_ERROR, exc, newFile);
+						return false;
 				}
 			}
 			catch (NPJDBException ev)
