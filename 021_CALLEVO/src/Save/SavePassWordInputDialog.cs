@@ -44,11 +44,15 @@ namespace CALLEVO.Save
 			//
 			// Windows フォーム デザイナ サポートに必要です。
 			//
+			InitializeComponent();
+
 			if( isRelese )
 			{
-				InitializeComponent();
-
 				InitializeStringforRelese();
+			}
+			else
+			{
+				InitializeString();
 			}
 		}
 
