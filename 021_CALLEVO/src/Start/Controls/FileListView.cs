@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Collections;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 
 using ObsaTia.Class;
@@ -129,14 +130,23 @@ namespace CALLEVO.Start.Controls
 			public int Compare(object x, object y)
 			{
 				// Compares the shown text, so dates in yyyy/MM/dd HH:mm:ss order by time, while
-				// sizes order as text, e.g. "900" after "1,000".
+				// texts that both read as whole numbers, such as sizes, order by value.
+				string sx = ((ListViewItem)x).SubItems[col].Text;
+				string sy = ((ListViewItem)y).SubItems[col].Text;
+				long lx, ly;
+				int result;
+				if(long.TryParse(sx, NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out lx)
+					&& long.TryParse(sy, NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out ly))
+					result = lx.CompareTo(ly);
+				else
+					result = String.Compare(sx, sy);
 				if(desc)
 				{
-					return String.Compare(((ListViewItem)y).SubItems[col].Text, ((ListViewItem)x).SubItems[col].Text);
+					return -result;
 				}
 				else
 				{
-					return String.Compare(((ListViewItem)x).SubItems[col].Text, ((ListViewItem)y).SubItems[col].Text);
+					return result;
 				}
 			}
 		}
