@@ -803,6 +803,8 @@ namespace BradeVel.Drivers.PRIVATO
 							// raises SelectedIndexChanged, which resets udCPUNo to 1 or 0 and
 							// would overwrite the value read from the address.
 							this.ComboDeviceType.Text = strType;
+							if( usCPUNo < this.udCPUNo.Minimum )
+								this.udCPUNo.Minimum = usCPUNo;
 							this.udCPUNo.Value = usCPUNo;
 							this.udCPUNo.Text = usCPUNo.ToString();
 
@@ -810,7 +812,7 @@ namespace BradeVel.Drivers.PRIVATO
 							{
 								this.ControlShow("lbCPUNo", false );
 								this.ControlShow("lbSXNo", true );
-								this.udCPUNo.Minimum = 1;
+								this.udCPUNo.Minimum = System.Math.Min((int)usCPUNo, 1);
 								this.udCPUNo.Maximum = 238;
 								// A non-zero station adds one dot ("%IX5.12"), so the text after
 								// the first dot is shown.
@@ -883,8 +885,7 @@ namespace BradeVel.Drivers.PRIVATO
 			}
 			// The text is parsed because typed text may still be outside the range set for the
 			// current device type.
-			uint usCPUNo = uint.Parse(this.udCPUNo.Text);
-			if( usCPUNo < udCPUNo.Minimum || usCPUNo > udCPUNo.Maximum )
+			if( !uint.TryParse(this.udCPUNo.Text, out uint usCPUNo) || usCPUNo < udCPUNo.Minimum || usCPUNo > udCPUNo.Maximum )
 			{
 				this.udCPUNo.Select();
 				this.udCPUNo.Focus();
