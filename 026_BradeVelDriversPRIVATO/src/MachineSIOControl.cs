@@ -517,6 +517,9 @@ namespace BradeVel.Drivers.PRIVATO
 		{
 			int Model;
 			string strVARFileName;
+			int PrevModel = m_CurrentModel;
+			int PrevCounter = m_CurrentCounter;
+			string PrevVARFileName = m_CurrentVARFileName;
 			if (CreateNewVARFile(out Model, out strVARFileName))
 			{
 				m_NewModel = Model;
@@ -537,7 +540,18 @@ namespace BradeVel.Drivers.PRIVATO
 					{
 						// キャンセル時は作成したファイルを破棄
 						m_EXTFile.SetEXTModelInfo(Model, cbVARFile.Text, 0);
-						m_CurrentCounter = 0;
+						if (PrevModel != Model)
+						{
+							m_EXTFile.SetEXTModelInfo(PrevModel, PrevVARFileName, PrevCounter);
+							m_CurrentModel = PrevModel;
+							m_CurrentCounter = PrevCounter;
+							m_CurrentVARFileName = PrevVARFileName;
+						}
+						else
+						{
+							m_CurrentModel = 0;
+							m_CurrentCounter = 0;
+						}
 						m_bNewVARFile = false;
 						// This assumes the new file is still the selected combo item, as
 						// CreateNewVARFile left it.
@@ -546,6 +560,8 @@ namespace BradeVel.Drivers.PRIVATO
 						cbVARFile.Text = "";
 						if (cbVARFile.Items.Count < 1)
 							cbVARFile.Enabled = false;
+						if (m_CurrentModel >= 1)
+							cbVARFile.SelectedItem = m_CurrentVARFileName;
 						m_NewModel = m_CurrentModel;
 						return;
 					}
