@@ -322,7 +322,7 @@ namespace BradeVel.Drivers.PRIVATO
 
 			// The new entry is last, so its index is the new count minus one.
 			AddVarNameTable( stVAREntryIn, m_VAREntryCount - 1 );
-			SetFileChanged(true);
+			SetFileChanged();
 		}
 
 		// 新しい変数エントリへ追加する。
@@ -362,7 +362,7 @@ namespace BradeVel.Drivers.PRIVATO
 			AddImpVarNameTable( stVAREntryIn, m_ImpVAREntryCount );
 
 			m_ImpVAREntryCount ++;
-			SetFileChanged(true);
+			SetFileChanged();
 		}
 
 		// 指定した配列の変数エントリを削除する。
