@@ -218,11 +218,12 @@ namespace BradeVel.Drivers.TALSARIX_HSIO
 			{
 				NumericUpDown	udView	= (NumericUpDown)ControlGet( "udTimeout");
 				// A Text of four or more characters is never parsed and is reset to the last
-				// accepted value; shorter text must parse as uint or uint.Parse throws, so empty
-				// or negative text is not caught here.
+				// accepted value; shorter text that does not parse as uint, such as empty or
+				// negative text, is treated as out of range.
 				if( udView.Text.Length < 4)
 				{
-					uint	value	= uint.Parse( udView.Text);
+					uint	value;
+					if( !uint.TryParse( udView.Text, out value))	value	= uint.MaxValue;
 					if( bSave)
 					{
 						// The range check runs only on save; on load the table value is taken as
@@ -249,7 +250,8 @@ namespace BradeVel.Drivers.TALSARIX_HSIO
 				NumericUpDown	udView	= (NumericUpDown)ControlGet( "udRetry");
 				if( udView.Text.Length < 4)
 				{
-					uint	value	= uint.Parse( udView.Text);
+					uint	value;
+					if( !uint.TryParse( udView.Text, out value))	value	= uint.MaxValue;
 					if( bSave)
 					{
 						// value is unsigned, so value < 0 is always false and only the upper bound
@@ -274,7 +276,8 @@ namespace BradeVel.Drivers.TALSARIX_HSIO
 				NumericUpDown	udView	= (NumericUpDown)ControlGet( "udTxWait");
 				if( udView.Text.Length < 4)
 				{
-					uint	value	= uint.Parse( udView.Text);
+					uint	value;
+					if( !uint.TryParse( udView.Text, out value))	value	= uint.MaxValue;
 					if( bSave)
 					{
 						if( ( value < 0) || ( 255 < value))
