@@ -1043,7 +1043,9 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 				// Byte 2 is the low byte and byte 3 the high byte of the device code; bytes 4 and
 				// 5 hold the address the same way. Example: bytes 2..5 = 80 00 0A 00 give code 128
 				// and address 10.
-				m_stItem.uiDevCode		= (uint)(byItem[3]<<8 | byItem[2]);
+				uint uiNewDevCode = (uint)(byItem[3]<<8 | byItem[2]);
+				if(uiNewDevCode == 2u || uiNewDevCode == 3u)	return false;	//warning icon
+				m_stItem.uiDevCode		= uiNewDevCode;
 				m_stItem.uiAddress		= (uint)(byItem[5]<<8 | byItem[4]);
 				// For codes 128 and 129 the address is scaled by 16, so address 10 is stored as
 				// 160.
