@@ -1379,7 +1379,7 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 				{
 					strWriteFuncCode  = "--";
 					strWriteFuncChange= "----";
-					strPropertyName = strPropertyNameTmp1;
+					strPropertyName = i<9 ? strPropertyNameTmp1 : strPropertyNameTmp2;
 					strPropertyName += (i+1).ToString();
 					
 					//Set property
