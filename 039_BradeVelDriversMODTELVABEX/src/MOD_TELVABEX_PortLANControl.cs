@@ -106,13 +106,13 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 		private void SetTimeoutValue( bool bSave )
 		{
 			NumericUpDown udTimeOut = (NumericUpDown)ControlGet("udTimeout") ;
-			// Three digits cap the text at 999, so UInt16.Parse cannot overflow; longer text falls
-			// back to the last kept value.
-			if(udTimeOut.Text.Length <= 3)	//string format, should not be null
+			// Three digits cap the text at 999, so UInt16.TryParse cannot overflow; longer or
+			// non-numeric text falls back to the last kept value.
+			UInt16 timeOut;
+			if(udTimeOut.Text.Length <= 3 && UInt16.TryParse(udTimeOut.Text, out timeOut))	//string format, should not be null
 			{
 				// The range is checked only on save; for example, "200" is replaced by the last
 				// kept value, which starts at 10.
-				UInt16 timeOut = UInt16.Parse(udTimeOut.Text) ;
 				//timeout setting range is 1-127s
 				if(bSave && (timeOut < 1 || timeOut > 127))
 				{
@@ -134,9 +134,9 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 		private void SetRetryValue( bool bSave )
 		{
 			NumericUpDown udRetry = (NumericUpDown)ControlGet("udRetry") ;
-			if(udRetry.Text.Length <= 3)
+			UInt16 retry;
+			if(udRetry.Text.Length <= 3 && UInt16.TryParse(udRetry.Text, out retry))
 			{
-				UInt16 retry = UInt16.Parse(udRetry.Text) ;
 				// Retry is limited to 255, but three digits still allow up to 999.
 				if(bSave && (retry < 0 || retry > 255))
 				{
@@ -157,9 +157,9 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 		{
 			NumericUpDown udTxWait = (NumericUpDown)ControlGet("udTxWait") ;
 			// Four digits allow up to 9999, which is above the 5000 ms limit checked next.
-			if(udTxWait.Text.Length <= 4)	//string format, should not be null
+			UInt16 timeWait;
+			if(udTxWait.Text.Length <= 4 && UInt16.TryParse(udTxWait.Text, out timeWait))	//string format, should not be null
 			{
-				UInt16 timeWait = UInt16.Parse(udTxWait.Text) ;
 				//wait setting range is 0-5000ms
 				if(bSave && (timeWait < 0 || timeWait > 5000))
 				{
