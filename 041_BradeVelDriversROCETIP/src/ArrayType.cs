@@ -60,7 +60,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 
 					if (finalDim > UInt32.MaxValue)
 					{
-						nMaxValue = UInt32.MaxValue / (dim0 * dim1);
+						nMaxValue = (uint)(UInt32.MaxValue / ((ulong)dim0 * dim1));
 						return 3;
 					}
 					break;
