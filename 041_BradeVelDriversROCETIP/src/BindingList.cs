@@ -190,7 +190,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 		{
 			foreach (object o in list)
 			{
-				if (Compare(o,key) == 0)
+				if (Object.Equals(property.GetValue(o),key))
 				{
 					return list.IndexOf(o);
 				}
