@@ -41,11 +41,11 @@ namespace BradeVel.Drivers.ROC_ETIP
 				selectedIndex = SelectedIndex;
 				SelectedIndex = index;
 				retVal = SelectedValue.ToString();
-				SelectedIndex = selectedIndex;
 
 			} catch {}
 			finally
 			{
+				SelectedIndex = selectedIndex;
 				EndUpdate();
 			}
 			return retVal;
@@ -66,15 +66,15 @@ namespace BradeVel.Drivers.ROC_ETIP
 				// DisplayMember must name a public property of the item, because the text is read
 				// by reflection.
 				retVal = SelectedItem.GetType().GetProperty(DisplayMember).GetValue(SelectedItem,null).ToString();
-				SelectedIndex = selectedIndex;
 			} 
 			catch 
 			{
-				// On any failure, the value text of the first item is returned instead.
-				return GetValueText(0);
+				// On any failure, the value text of the requested item is returned instead.
+				return GetValueText(index);
 			}
 			finally
 			{
+				SelectedIndex = selectedIndex;
 				EndUpdate();
 			}
 			return retVal;
