@@ -848,7 +848,14 @@ namespace BradeVel.Drivers.ROC_ETIP
 									continue;
 
 								string szArray = szTemp.Substring(index+1, index2 - index - 1);
-								dr["Array"] = szArray;
+								try
+								{
+									dr["Array"] = szArray;
+								}
+								catch
+								{
+									dr["Array"] = "0";
+								}
 								szTemp = szTemp.Substring(0, index);
 							}
 							// An unknown type name is replaced with DINT, and the user is warned
