@@ -138,7 +138,7 @@ namespace BradeVel.Drivers.ROC_ETIP
                 // strCount equals the number of commas.
                 indexVals[strCount] = Int32.Parse(valStr);
 
-                if (indexVals[strCount] < 0)
+                if (Array.Exists(indexVals, delegate(int v) { return v < 0; }))
                 {
                     for (int i = 0; i < dim; i++)
                     {
@@ -232,7 +232,7 @@ namespace BradeVel.Drivers.ROC_ETIP
                 m_bUpdateText = true;
 
                 // With two or more segments, the last one is read as a bit number, e.g. 5 in
-                // "Tag.5". Anything that is not an integer gives 0.
+                // "Tag.5". Anything that is not an integer gives -1, so no bit is used.
                 if (splitArrayValue.Count > 0)
                 {
                     try
@@ -249,7 +249,7 @@ namespace BradeVel.Drivers.ROC_ETIP
                     }
                     catch
                     {
-                        nativeBitIndex = 0;
+                        nativeBitIndex = -1;
                     }
 
                 }
@@ -291,7 +291,7 @@ namespace BradeVel.Drivers.ROC_ETIP
                 // index token is read one segment before the last.
                 if (cbNativeBit.Enabled == true)
                 {
-                    if (nativeBitIndex >= cbNativeBit.Items.Count)
+                    if (nativeBitIndex < 0 || nativeBitIndex >= cbNativeBit.Items.Count)
                     {
                         nativeBitIndex = 0;
                     }
@@ -356,7 +356,7 @@ namespace BradeVel.Drivers.ROC_ETIP
                 if (cbNativeBit.Enabled == true)
                 {
 
-                    if (nativeBitIndex >= cbNativeBit.Items.Count)
+                    if (nativeBitIndex < 0 || nativeBitIndex >= cbNativeBit.Items.Count)
                     {
                         nativeBitIndex = 0;
                     }
