@@ -884,7 +884,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 				module = (Module) m_ModuleDefine[ strCatNum ];
 				if (module == null)
 				{
-					if (m_ModuleIgnore.ContainsKey(strCatNum))
+					if (m_ModuleIgnore != null && m_ModuleIgnore.ContainsKey(strCatNum))
 						return MODULE_ERR.IGNORE;
 					else
 						return MODULE_ERR.FAIL;
@@ -1138,6 +1138,8 @@ namespace BradeVel.Drivers.ROC_ETIP
 							DeleteDataType( strParent, true);
 							err = this.IsDataTypeInUse(dataType, out strParent);
 						}while (err != DATATYPE_ERR.VALID && err != DATATYPE_ERR.ERR_IN_USE);
+						if (err == DATATYPE_ERR.ERR_IN_USE)
+							return DeleteDataType(dataType, out strParent, true);
 					}
 					err = DATATYPE_ERR.VALID;
 				}
