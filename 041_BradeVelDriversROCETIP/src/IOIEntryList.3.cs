@@ -460,7 +460,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 					if (oldIndex != -1)
 					{
 						m_bInUseTagChanged = true;
-						String newTagNameWithScope = oldTagEntry.ScopeIndex == 0 ? oldTagEntry.Name : m_DriverStorage.GetScopeNameWithPrefix(oldTagEntry.ScopeIndex) + '.' + oldTagEntry.Name;
+						String newTagNameWithScope = dlg1.TagEntry.ScopeIndex == 0 ? dlg1.TagEntry.Name : m_DriverStorage.GetScopeNameWithPrefix(dlg1.TagEntry.ScopeIndex) + '.' + dlg1.TagEntry.Name;
 						m_UsedTagList[oldIndex] = newTagNameWithScope;
 					}
 				}
@@ -730,10 +730,12 @@ namespace BradeVel.Drivers.ROC_ETIP
 		private string InsureLineEndsWith(StreamReader sr, String curLine, char endMark)
 		{
 			// Further lines are appended, trimmed, until the text ends with endMark.
-			if (curLine.IndexOf(endMark) != curLine.Length - 1)
+			if (curLine.LastIndexOf(endMark) != curLine.Length - 1)
 			{
-				while ((curLine = curLine + sr.ReadLine().Trim()) != null)
+				String nextLine;
+				while ((nextLine = sr.ReadLine()) != null)
 				{
+					curLine = curLine + nextLine.Trim();
 					if (curLine.LastIndexOf(endMark) == curLine.Length - 1)
 					{
 						break;
@@ -747,10 +749,11 @@ namespace BradeVel.Drivers.ROC_ETIP
 		{
 			// Lines are skipped until one ends with endMark; the current line already ending so
 			// means nothing more is read.
-			if (curLine.IndexOf(endMark) != curLine.Length - 1)
+			if (curLine.LastIndexOf(endMark) != curLine.Length - 1)
 			{
-				while ((curLine = sr.ReadLine().Trim()) != null)
+				while ((curLine = sr.ReadLine()) != null)
 				{
+					curLine = curLine.Trim();
 					if (curLine.LastIndexOf(endMark) == curLine.Length - 1)
 					{
 						return;
