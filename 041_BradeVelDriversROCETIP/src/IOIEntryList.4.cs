@@ -525,11 +525,16 @@ namespace BradeVel.Drivers.ROC_ETIP
 									}
 									tempTags.Add(string.Format(record[1], Int32.Parse(strSecInSize)));
 									break;
+								default:
+									failedModules.Add(strName);
+									failedModules.Add(strCatNum);
+									tagArray = null;
+									return false;
 
 							}
 							// Skips the plain default-value add below, which would otherwise add a
-							// second value and break the pairs. An unmatched last letter adds no
-							// value at all.
+							// second value and break the pairs. An unmatched last letter fails the
+							// module.
 							continue;
 						}
 					}
