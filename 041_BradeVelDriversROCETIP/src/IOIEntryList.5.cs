@@ -717,8 +717,8 @@ namespace BradeVel.Drivers.ROC_ETIP
 				}
 				else	//version not found and say csv import from ETIP registry
 				{
-					// In a registry file all ENTRY rows precede tags; the first TAG or ALIAS row
-					// flushes the pending data type and runs the rename and retry steps once.
+					// In a registry file all ENTRY rows precede tags; the first TAG or ALIAS row, or
+					// the end of the file, flushes the pending data type and runs the rename and retry steps once.
 					bool blnAfterStruct = true;
 					Hashtable renamedDTList = new Hashtable();
 					ArrayList needRenameList = new ArrayList();
@@ -727,9 +727,9 @@ namespace BradeVel.Drivers.ROC_ETIP
 					ArrayList dataTypeNames;
 					m_DriverStorage.GetDataTypeNames(out dataTypeNames);
 					
-					for(int row = 0; row < fileSet.Tables["Tags"].Rows.Count; row ++)
+					for(int row = 0; row <= fileSet.Tables["Tags"].Rows.Count; row ++)
 					{
-						string recordType = fileSet.Tables["Tags"].Rows[row].ItemArray[0].ToString();
+						string recordType = row < fileSet.Tables["Tags"].Rows.Count ? fileSet.Tables["Tags"].Rows[row].ItemArray[0].ToString() : "";
 						if (recordType == "ENTRY")
 						{
 							string recordTypeName = fileSet.Tables["Tags"].Rows[row].ItemArray[1].ToString();
@@ -780,17 +780,17 @@ namespace BradeVel.Drivers.ROC_ETIP
 						else	// tags
 						{
 							bool blnTag = true;
-							if (fileSet.Tables["Tags"].Rows[row].ItemArray[0].ToString() == "TAG")
+							if (recordType == "TAG")
 							{
 								// TAG rows pass false and ALIAS rows pass true as the last
 								// ImportTag argument.
 								blnTag = false;
 							}
-							else if (fileSet.Tables["Tags"].Rows[row].ItemArray[0].ToString() == "ALIAS")
+							else if (recordType == "ALIAS")
 							{
 								blnTag = true;
 							}
-							else
+							else if (row < fileSet.Tables["Tags"].Rows.Count)
 								continue;
 
 							if(blnAfterStruct) // first coming after struct
@@ -843,6 +843,8 @@ namespace BradeVel.Drivers.ROC_ETIP
 								dtFailedList = RetryFailedDatatType(dtFailedList, false, ref dataTypeCount);
 								blnAfterStruct = false;
 							}
+							if (row == fileSet.Tables["Tags"].Rows.Count)
+								break;
 						
 							// import tags
 							ushort scopeIndex = 0;
