@@ -103,6 +103,11 @@ namespace BradeVel.Drivers.ROC_ETIP
 				MessageBox.Show( String.Format(m_RM.GetString("IOI_CSV_EXPORT_OPEN_ERROR"), fileName),
 					m_RM.GetString("IOI_TITLE_CSV_EXPORT"), MessageBoxButtons.OK, MessageBoxIcon.Error );
 			}
+			catch( UnauthorizedAccessException )
+			{
+				MessageBox.Show( String.Format(m_RM.GetString("IOI_CSV_EXPORT_OPEN_ERROR"), fileName),
+					m_RM.GetString("IOI_TITLE_CSV_EXPORT"), MessageBoxButtons.OK, MessageBoxIcon.Error );
+			}
 		}
 
 
@@ -192,6 +197,11 @@ namespace BradeVel.Drivers.ROC_ETIP
 
 			}
 			catch( IOException )
+			{
+				MessageBox.Show( String.Format(m_RM.GetString("IOI_CSV_EXPORT_OPEN_ERROR"), fileName),
+					m_RM.GetString("IOI_TITLE_CSV_EXPORT"), MessageBoxButtons.OK, MessageBoxIcon.Error );
+			}
+			catch( UnauthorizedAccessException )
 			{
 				MessageBox.Show( String.Format(m_RM.GetString("IOI_CSV_EXPORT_OPEN_ERROR"), fileName),
 					m_RM.GetString("IOI_TITLE_CSV_EXPORT"), MessageBoxButtons.OK, MessageBoxIcon.Error );
