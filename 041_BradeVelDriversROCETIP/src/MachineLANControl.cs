@@ -38,6 +38,7 @@ namespace BradeVel.Drivers.ROC_ETIP
         private ushort m_InitModel = 0;
         private IOI_CHANGED_VALUE m_ChangedModel = IOI_CHANGED_VALUE.NONE;
         private bool m_bStopTrackingInUseTagList = true;
+        private bool m_bModelReleased = false;	// m_CurModel reference released for a native series
 
 		private System.ComponentModel.IContainer components = null;
 
@@ -593,6 +594,7 @@ namespace BradeVel.Drivers.ROC_ETIP
                     m_CurModel = ushort.Parse(szModel);
                     // Kept so the save can tell whether the user moved to another tag file.
                     m_InitModel = m_CurModel;
+                    m_bModelReleased = false;
                     if (m_CurModel < 4)
                     {
                         DDX_Combo(bSave, cbPlcSeries, "[node]," + "model", new string[] { "0", "1", "2", "3" });
@@ -651,10 +653,11 @@ namespace BradeVel.Drivers.ROC_ETIP
 			//
 			// native PLC selection check
 			//
-			if ((cbPlcSeries.SelectedIndex < 4) && (m_CurModel >= 4))
+			if ((cbPlcSeries.SelectedIndex < 4) && (m_CurModel >= 4) && ! m_bModelReleased)
 			{
                 // set ext as NULL
 				m_EXTFile.ReleaseModel((ushort)m_CurModel);
+				m_bModelReleased = true;
 			}
 			
 			if (! m_bEnableEdit)
@@ -742,6 +745,11 @@ namespace BradeVel.Drivers.ROC_ETIP
 					}
 					else if (m_CurModel >= 4)
 					{
+						if (m_bModelReleased)
+						{
+							m_EXTFile.AddRefModel(m_CurModel);
+							m_bModelReleased = false;
+						}
 						cbIOIFile.SelectedItem = m_EXTFile.GetModelName(m_CurModel);
 					}
 				}
@@ -996,7 +1004,7 @@ namespace BradeVel.Drivers.ROC_ETIP
             }
 
             // May be a dup other's ext index
-            if ((m_CurModel != newModel) && (m_EXTFile.ReleaseModel((ushort)m_CurModel)))
+            if ((newModel >= 4) && (m_CurModel != newModel) && (m_EXTFile.ReleaseModel((ushort)m_CurModel)))
             {
                 m_EXTFile.AddRefModel(newModel);
                 m_CurModel = newModel;
