@@ -148,7 +148,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 				ArrayData.Dim0 = UInt32.Parse(tempStr.Substring(0, nPos)) + 1;
 				return true;
 			}
-			ArrayData.Dim0 = UInt32.Parse(tempStr.Substring(0, nPos)) + 1;
+			ArrayData.Dim0 = UInt32.Parse(tempStr.Substring(0, nPos).TrimEnd(']')) + 1;
 			tempStr = tempStr.Substring(nPos+1);
 			if ((nPos = tempStr.IndexOf('[')) == -1)
 			{
@@ -157,7 +157,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 				ArrayData.Dim1 = UInt32.Parse(tempStr.Substring(0, nPos)) + 1;
 				return true;
 			}
-			ArrayData.Dim1 = UInt32.Parse(tempStr.Substring(0, nPos)) + 1;
+			ArrayData.Dim1 = UInt32.Parse(tempStr.Substring(0, nPos).TrimEnd(']')) + 1;
 			tempStr = tempStr.Substring(nPos+1);
 			if ((nPos = tempStr.IndexOf(']')) == -1)
 				return false;
