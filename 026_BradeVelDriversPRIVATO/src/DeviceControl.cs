@@ -939,10 +939,10 @@ namespace BradeVel.Drivers.PRIVATO
 
 				}
 
-				// uint.Parse throws if the spin box text is not a number. The range test uses the
+				// Spin box text that is not a number is refused. The range test uses the
 				// spin box's current Minimum and Maximum, which depend on the device type.
-				uint cpuno = uint.Parse( udCPUNo.Text );
-				if( ( cpuno < udCPUNo.Minimum ) || ( cpuno > udCPUNo.Maximum ) )
+				uint cpuno;
+				if( !uint.TryParse( udCPUNo.Text, out cpuno ) || ( cpuno < udCPUNo.Minimum ) || ( cpuno > udCPUNo.Maximum ) )
 				{
 					// 入力エラー対策
 					udCPUNo.Select();
@@ -1356,6 +1356,8 @@ namespace BradeVel.Drivers.PRIVATO
 							{
 								// 画面表示
 								ComboDeviceType.Text   = strDevType;
+								if( usCPUno < udCPUNo.Minimum )
+									udCPUNo.Minimum = usCPUno;
 								udCPUNo.Value		   = usCPUno;
 								this.udCPUNo.Text	   = usCPUno.ToString();
 								
@@ -1366,7 +1368,7 @@ namespace BradeVel.Drivers.PRIVATO
 									// 共有・ユニット間
 									this.ControlShow( "lbCPUNo",false);
 									this.ControlShow( "lbSXNo",true);
-									this.udCPUNo.Minimum =	1;
+									this.udCPUNo.Minimum =	System.Math.Min((int)usCPUno, 1);
 									this.udCPUNo.Maximum = 238;
 
 									if(usCPUno != 0)
