@@ -51,6 +51,16 @@ namespace Tests
 			return (T)dlg.Controls.Find(name, true)[0];
 		}
 
+		/// <summary>
+		/// Text typed into a spin box, kept as typed until the box is left (its own Text setter
+		/// parses the text at once).
+		/// </summary>
+		public static void Type(NumericUpDown spin, string text)
+		{
+			foreach (Control box in spin.Controls)
+				if (box is TextBox) box.Text = text;
+		}
+
 		public static void Edit(Control ctl, string value)
 		{
 			if (ctl is NumericUpDown) ((NumericUpDown)ctl).Value = decimal.Parse(value);

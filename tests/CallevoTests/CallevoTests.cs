@@ -440,6 +440,27 @@ namespace Tests.CallevoTests
 		}
 
 		[Fact]
+		public void NoToTheVersionRaiseThatTagDataNeedsLeavesTheProjectUnsaved()
+		{
+			MainForm form = Start("");
+			SaveMain save = (SaveMain)Step(form, "rbeSave");
+			save.NPJFile = "tagged.npx";
+			save.NPJFolder = m_dir;
+			C<Button>(form, "btnSave").PerformClick();
+
+			// A node with tag data needs a newer project version than the saved one: the save asks.
+			AddNode(form);
+			T_NodeProperty node = new T_NodeProperty();
+			node.SetRow((int)TableManager.NPJTables.NodeProperty.Rows[0]["NodeID"]);
+			node.TagDataID = 1;
+			using (Dialogs dialogs = new Dialogs().On("MessageBox", d => Dialogs.Press(d, "No")))
+			{
+				Assert.False(form.Save(false, false));
+				Assert.Single(dialogs.Messages);
+			}
+		}
+
+		[Fact]
 		public void TheTransferPageListsTheNodesAndReportsThatNoneIsReachable()
 		{
 			MainForm form = Start("");

@@ -108,6 +108,37 @@ namespace Tests.DriversATests
 		}
 
 		/// <summary>
+		/// A spin box of an SIO page cleared or given a negative number, and saved before it is left,
+		/// goes back to the value last accepted, and the page still saves.
+		/// </summary>
+		[Theory]
+		[InlineData("DIG_GENS", "udTxWait", "", "[sio],txwait")]
+		[InlineData("GEF_SNPX", "udTimeout", "", "[sio],timeout")]
+		[InlineData("GEF_SNPX", "udRetry", "-1", "[sio],retry")]
+		[InlineData("GEF_SNPX", "udTxWait", "", "[sio],txwait")]
+		public void SioPageRevertsAClearedOrNegativeSpinBoxOnSave(string driver, string control, string text, string key)
+		{
+			uint id;
+			DriverManager dm = NewManager(driver, null, out id);
+			try
+			{
+				IDriverControl page = dm.NewGUI(id, "guiportsio");
+				Form form = Show(page);
+				Assert.Equal(0u, page.UpdateData(true));
+				object saved = dm[id, key];
+				Type(Get<NumericUpDown>(page, control), text);
+				Assert.Equal(0u, page.UpdateData(true));
+				form.Close();
+
+				Assert.Equal(saved, dm[id, key]);
+			}
+			finally
+			{
+				dm.Terminate();
+			}
+		}
+
+		/// <summary>
 		/// The device page lists the driver's device types, takes the type and number typed and
 		/// writes dev,address on Enter (in the form the driver gives it back), then closes.
 		/// </summary>
@@ -139,6 +170,42 @@ namespace Tests.DriversATests
 
 				Assert.True(closed);
 				Assert.Equal(expected, dm[id, "dev,address"]);
+			}
+			finally
+			{
+				dm.Terminate();
+			}
+		}
+
+		/// <summary>
+		/// TALSARIX_HETH device page: a loop or unit number pasted that is no number is refused on
+		/// Enter and the page stays open; a number then is taken.
+		/// </summary>
+		[Theory]
+		[InlineData("textBox1", "1x")]
+		[InlineData("textBox2", "99999999999")]
+		public void TalsarixDevicePageRefusesALinkNumberThatIsNoNumber(string box, string text)
+		{
+			uint id;
+			DriverManager dm = NewManager("TALSARIX_HETH", null, out id);
+			try
+			{
+				IDriverControl page = dm.NewGUI(id, "guiworddevice");
+				Form form = Show(page);
+				bool closed = false;
+				page.Closed += (s, e) => closed = true;
+				Get<ComboBox>(page, "ComboDeviceType").SelectedItem = "WM";
+				Get<TextBox>(page, "EditAddress").Text = "120";
+				string number = Get<TextBox>(page, box).Text;
+				Get<TextBox>(page, box).Text = text;
+				Get<Button>(page, "BtnEnt").PerformClick();
+				Assert.False(closed);
+
+				Get<TextBox>(page, box).Text = number;
+				Get<Button>(page, "BtnEnt").PerformClick();
+				form.Close();
+				Assert.True(closed);
+				Assert.Equal("WM120", dm[id, "dev,address"]);
 			}
 			finally
 			{
@@ -184,6 +251,42 @@ namespace Tests.DriversATests
 				Assert.Equal("05001,---.---.---.---,-----", dm[id, "[lan],tcp02"]);
 				Assert.Equal("-----,---.---.---.---,-----", dm[id, "[lan],tcp03"]);
 				Assert.Contains("TCP Device 1=Own Port:5000/IP Address:192.168.  0. 10/Port No.:8000", (string)dm[id, "[lan,summary]"]);
+			}
+			finally
+			{
+				dm.Terminate();
+			}
+		}
+
+		/// <summary>
+		/// TELRINIA LAN page: the option dialog builds the TCP table from the stored keys; a row with
+		/// no partner set leaves the port of the row above as stored.
+		/// </summary>
+		[Fact]
+		public void TelriniaLanOptionDialogKeepsTheStoredConnections()
+		{
+			uint id;
+			DriverManager dm = NewManager("TELRINIA", "[lan],tcplimit=1;[lan],tcpcnt= 2;[lan],tcp01=05000,192.168.000.010,08000;[lan],tcp02=05001,---.---.---.---,-----", out id);
+			try
+			{
+				IDriverControl page = dm.NewGUI(id, "guiportlan");
+				Form form = Show(page);
+				string port = null;
+				using (new OnDialog(form, dlg =>
+				{
+					((TabControl)Find<CheckBox>(dlg, "ckDefineDeviceTCP").Parent.Parent).SelectedIndex = 1;
+					port = Find<DataGrid>(dlg, "dataGridTCP")[0, 2].ToString();
+					Find<Button>(dlg, "btEnter").PerformClick();
+				}))
+				{
+					Get<Button>(page, "btnOption").PerformClick();
+				}
+				Assert.Equal(0u, page.UpdateData(true));
+				form.Close();
+
+				Assert.Equal("8000", port);
+				Assert.Equal("05000,192.168.000.010,08000", dm[id, "[lan],tcp01"]);
+				Assert.Equal("05001,---.---.---.---,-----", dm[id, "[lan],tcp02"]);
 			}
 			finally
 			{
@@ -315,6 +418,9 @@ namespace Tests.DriversATests
 				Get<TextBox>(page, "textIpB").Text = "168";
 				Get<TextBox>(page, "textIpC").Text = "0";
 				Get<TextBox>(page, "textIpD").Text = "10";
+				Assert.Equal(0u, page.UpdateData(true));
+				// A part cleared gets its last value back, and the port is still exchanged.
+				Get<TextBox>(page, "textIpB").Text = "";
 				Get<NumericUpDown>(page, "udDestPortNo").Value = 8000;
 				Assert.Equal(0u, page.UpdateData(true));
 				form.Close();

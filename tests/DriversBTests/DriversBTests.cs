@@ -242,6 +242,38 @@ namespace Tests.DriversBTests
 		}
 
 		/// <summary>
+		/// A spin box of an SIO page cleared or given a negative number, and saved before it is left,
+		/// goes back to the value last accepted, and the page still saves.
+		/// </summary>
+		[Theory]
+		[InlineData("TALSARIX_HSIO", "udTimeout", "", "[sio],timeout")]
+		[InlineData("TALSARIX_HSIO", "udRetry", "-1", "[sio],retry")]
+		[InlineData("TALSARIX_HSIO", "udTxWait", "", "[sio],txwait")]
+		[InlineData("TELDANIA", "udTimeout", "", "[sio],timeout")]
+		[InlineData("TELDANIA", "udRetry", "", "[sio],retry")]
+		public void SioPageRevertsAClearedOrNegativeSpinBoxOnSave(string driver, string control, string text, string key)
+		{
+			uint id;
+			DriverManager dm = NewManager(driver, null, out id);
+			try
+			{
+				IDriverControl page = dm.NewGUI(id, "guiportsio");
+				Form form = Show(page);
+				Assert.Equal(0u, page.UpdateData(true));
+				object saved = dm[id, key];
+				Type(Get<NumericUpDown>(page, control), text);
+				Assert.Equal(0u, page.UpdateData(true));
+				form.Close();
+
+				Assert.Equal(saved, dm[id, key]);
+			}
+			finally
+			{
+				dm.Terminate();
+			}
+		}
+
+		/// <summary>
 		/// The bit device page opens on the group's default address; the word device
 		/// page lists the driver's device types, takes the type and number typed and writes
 		/// dev,address on Enter (in the form the driver gives it back), then closes.

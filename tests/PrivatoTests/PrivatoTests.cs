@@ -387,6 +387,59 @@ namespace Tests.PrivatoTests
 		}
 
 		/// <summary>
+		/// An input or output address stored without a station (station 0) opens in the device page
+		/// and in the variable's address picker, and Enter keeps it; a station box cleared is
+		/// refused on Enter.
+		/// </summary>
+		[Fact]
+		public void AnIoAddressWithoutStationOpensInTheAddressPages()
+		{
+			uint id;
+			DriverManager dm = NewManager(out id);
+			try
+			{
+				string picked = null;
+				NewVarFile(dm, id, d =>
+				{
+					AddWorksheet(d, "RES1", "Main");
+					d.On("VAREntryList", ListType(0, "btAdd")).On("VarEdit", f =>
+					{
+						C<TextBox>(f, "tbVarName").Text = "Level";
+						C<ComboBox>(f, "cbDataType").SelectedItem = "INT";
+						C<TextBox>(f, "tbAddress").Text = "%IW12";
+						Click(f, "btAddress");
+					}).On("DirectAddress", f =>
+					{
+						picked = C<ComboBox>(f, "ComboDeviceType").Text + "|" + C<TextBox>(f, "EditAddress").Text;
+						Click(f, "BtnEnt");
+					}).On("VarEdit", f => Click(f, "btOK"));
+				});
+				Assert.Equal("%IW|12", picked);
+
+				uint node = s_id++;
+				Assert.Equal(0u, dm.CreateDriver(node, "PRIVATO"));
+				dm[node, "dev,model"] = "1";
+				dm[node, "dev,address"] = "%IW12";
+				IDriverControl page = dm.NewGUI(node, "guiworddevice");
+				Control c = page.Control;
+				Assert.Equal("12", C<TextBox>(c, "EditAddress").Text);
+				bool closed = false;
+				page.Closed += (s, e) => closed = true;
+				DriverPages.Type(C<NumericUpDown>(c, "udCPUNo"), "");
+				Click(c, "BtnEnt");
+				Assert.False(closed);
+				C<NumericUpDown>(c, "udCPUNo").Text = "0";
+				Click(c, "BtnEnt");
+				Assert.True(closed);
+				Assert.Equal("%IW12", dm[node, "dev,address"]);
+			}
+			finally
+			{
+				dm.Terminate();
+			}
+		}
+
+		/// <summary>
 		/// The program's host gives back the variable file made on a node's machine page with the
 		/// machine (the text and number the node keeps), and the device picker given it lists the
 		/// file's variables.
@@ -414,6 +467,39 @@ namespace Tests.PrivatoTests
 			Assert.Equal("Speed", Nodes(C<TreeView>(page.Control, "tvEntryList").Nodes, ","));
 		}
 
+		/// <summary>
+		/// With renames supported by the host, a variable added to the node's file reports the file
+		/// changed (-1), not renamed only (-2).
+		/// </summary>
+		[Fact]
+		public void AVariableAddedWhereRenamesAreSupportedReportsTheFileChanged()
+		{
+			uint id;
+			DriverManager dm = NewManager(out id);
+			try
+			{
+				NewVarFile(dm, id, d => AddWorksheet(d, "RES1", "Main"));
+				dm[id, "supportexpansion"] = "1";
+				IDriverControl page;
+				Form host = ShowMachinePage(dm, id, out page);
+				var dialogs = new Dialogs();
+				AddVariable(dialogs, "Speed", "INT", "%MW1.100");
+				dialogs.On("VAREntryList", f => Click(f, "btOK")).Answer("Save Variable File", DialogResult.Yes);
+				using (dialogs)
+				{
+					Click(host, "btVARFileEdit");
+					Assert.True(dialogs.Done, string.Join("\n", dialogs.Messages));
+				}
+				Assert.Equal(0u, page.UpdateData(true));
+				host.Close();
+				Assert.Equal((short)-1, dm[id, "[node],model"]);
+			}
+			finally
+			{
+				dm.Terminate();
+			}
+		}
+
 		[Fact]
 		public void NodesOnTheModelCountUpAndTheLastOneGoneDeletesTheFile()
 		{
@@ -426,6 +512,18 @@ namespace Tests.PrivatoTests
 				// The host has no NodeAdded; the driver's own DriverProperty shares the driver table.
 				var drv = (DriverProperty)Activator.CreateInstance(DriverType("DriverProperty"));
 				Assert.Equal(0u, drv.NodeAdded(id, 1));
+				Assert.Equal("2,VARDATA1", dm[id, "extfile@model1"]);
+				// "New" cancelled in the variable list leaves the node on its file, counted.
+				IDriverControl page;
+				Form host = ShowMachinePage(dm, id, out page);
+				using (var d = new Dialogs().Answer("New Variable File", DialogResult.Yes).On("VAREntryList", f => Click(f, "btCancel")))
+				{
+					Click(host, "btVARFileNew");
+					Assert.True(d.Done, string.Join("\n", d.Messages));
+					Assert.Equal(0u, page.UpdateData(true));
+				}
+				host.Close();
+				Assert.Equal((short)1, dm[id, "[node],model"]);
 				Assert.Equal("2,VARDATA1", dm[id, "extfile@model1"]);
 
 				Assert.Equal(0u, dm.NodeDeleted(id, 1));

@@ -238,14 +238,50 @@ namespace Tests.VeldaLorDialogTests
 		}
 
 		[Fact]
+		public void TheDeviceCountFollowsTheCellsAcrossTheAreaAndTheSpacingOnlyWhileItApplies()
+		{
+			// A1:D1 laid out vertically: four cells across, four devices.
+			FormRangeInfoClass recipe = Area(tagFunctionKindEnum.FUNKTIONKIND_RECIPE);
+			using (Dialogs dialogs = new Dialogs().On("PRecipe", f => Click(C(f, "button_OK"))))
+			{
+				Assert.Equal(1, Show(recipe));
+				Assert.Empty(dialogs.Unexpected);
+			}
+			Assert.Equal(4, recipe.DeviceNumber);
+
+			// A column spacing of 1 leaves every other cell to a device while full cells scroll;
+			// overwrite takes the spacing away, and the count follows it.
+			FormRangeInfoClass logging = Area(tagFunctionKindEnum.FUNKTIONKIND_DEVICELOGGOMG);
+			logging.ColumnSpace = 1;
+			logging.CellClsBehavior = (byte)tagCellClsBehaviorEnum.CLOSE_AND_GET_CELL;
+			decimal scrolling = 0;
+			using (Dialogs dialogs = new Dialogs().On("PDeviceLogging", f =>
+			{
+				scrolling = ((NumericUpDown)C(f, "DeviceNumberUpDown")).Value;
+				Click(C(f, "ClsAndOverWriteBtn"));
+				Click(C(f, "button_OK"));
+			}))
+			{
+				Assert.Equal(1, Show(logging));
+				Assert.Empty(dialogs.Unexpected);
+			}
+			Assert.Equal(2, scrolling);
+			Assert.Equal(4, logging.DeviceNumber);
+			Assert.Equal(0, logging.ColumnSpace);
+		}
+
+		[Fact]
 		public void TheArrowheadPickedForACellArrowShowsItsLineAndComesBackOnOk()
 		{
 			FormRangeInfoClass area = Area(tagFunctionKindEnum.FUNKTIONKIND_SPECIAL);
 			area.SPFuncKind = (byte)tagSPFuncKindEnum.SPFUNCKIND_ARROW;
+			area.SPFuncArrowLineColor = 0xFF0000;
 			System.Drawing.Image shown = null;
 			using (Dialogs dialogs = new Dialogs()
 				.On("PSPFunc", f => Click(C(f, "LineStyle")))
 				.On("LineStyle", f => Click(C(f, "Dual")))
+				.On("PSPFunc", f => Click(C(f, "LineColor")))
+				.On("DialogForm", f => f.DialogResult = DialogResult.Cancel)
 				.On("PSPFunc", f => { shown = ((Label)C(f, "LineStyle")).Image; Click(C(f, "button_OK")); }))
 			{
 				Assert.Equal(1, Show(area));
@@ -253,6 +289,8 @@ namespace Tests.VeldaLorDialogTests
 			}
 			Assert.NotNull(shown);
 			Assert.Equal((byte)tagSPFuncArrowLineStyle.SPFUNCARROWLINESTYLE_DUAL, area.SPFuncArrowLineStyle);
+			// The colour picker was cancelled: the line keeps its colour.
+			Assert.Equal(0xFF0000, area.SPFuncArrowLineColor);
 		}
 		static string[] Rows(IRunOrder list)
 		{
@@ -314,6 +352,15 @@ namespace Tests.VeldaLorDialogTests
 			list.GetRunOrderTable(RunOrderList.StartMethodType.Trigger).Rows.Add("T1", "1,base", "2,base");
 			list.GetRunOrderTable(RunOrderList.StartMethodType.Button).Rows.Add("B1", "1,base");
 			manager.CurrentRunOrderList = list;
+
+			// Checking a grid's rows drops those of no trigger or button and leaves both lists as they were.
+			DataTable grid = new DataTable();
+			grid.Columns.Add("ActionAreaColumn");
+			grid.Rows.Add("B1");
+			grid.Rows.Add("X");
+			manager.RunOrderListConsistencyCheckForOCX(grid);
+			Assert.Equal(new object[] { "B1" }, grid.Rows.Cast<DataRow>().Select(r => r[0]));
+			Assert.False(manager.IsIncludeTrigger("B1"));
 
 			proxy.AddParameterString("DeleteOCXOfRunOrderList", "1");
 			proxy.AddParameterString("UpdateButtonName", "B1,B2");

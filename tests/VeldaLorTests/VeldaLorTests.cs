@@ -202,6 +202,8 @@ namespace Tests.VeldaLorTests
 			ocx.FuncKind = (int)PROEXCELFUNKIND.RemoteRunOrderListDlg;
 			RunOrderListDlgProxy proxy = new RunOrderListDlgProxy();
 			proxy.SetParameter(ocx);
+			// Before any answer there are no names.
+			Assert.Equal("", proxy.GetParameterString(""));
 			proxy.AddParameterString("AddOCXToRunOrderList", "1,Sheet1!$A$1:$B$2,base");
 			proxy.AddParameterString("AddOCXToRunOrderList", "2,Sheet1!$C$1:$D$2,base");
 			proxy.AddParameterString("CommitOCXToRunOrderList", "");
