@@ -352,6 +352,16 @@ namespace Tests.ObsaTiaTests
 			Assert.Contains(lines, line => line.StartsWith(",\"LS100\"") && line.EndsWith(",Wide"));
 			Assert.Contains(lines, line => line.StartsWith("ERR,\"LS101\"") && line.EndsWith(",Inside"));
 			Assert.Contains(lines, line => line.StartsWith(",\"LS200\"") && line.EndsWith(",Apart"));
+
+			// The check takes a sheet whose last rows are a closed group, and refuses an unpaired end.
+			T_SymbolSheet grouped = new T_SymbolSheet();
+			grouped.AddNew(node.NodeID, -1);
+			AddSymbol(grouped.SymbolSheetID, "Group1", DataTypeNumber.NONE, "", "0", 0).Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_START;
+			AddSymbol(grouped.SymbolSheetID, "Inner", DataTypeNumber.WORD_UNSIGNED, "LS300", "1", 0);
+			AddSymbol(grouped.SymbolSheetID, "", DataTypeNumber.NONE, "", "0", 0).Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_END;
+			Assert.True(ObsaTia.Class.Symbol.SymbolDataCheck.CheckSymbolConstruct(grouped.SymbolSheetID));
+			AddSymbol(grouped.SymbolSheetID, "", DataTypeNumber.NONE, "", "0", 0).Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_END;
+			Assert.False(ObsaTia.Class.Symbol.SymbolDataCheck.CheckSymbolConstruct(grouped.SymbolSheetID));
 		}
 
 		/// <summary>
@@ -464,10 +474,16 @@ namespace Tests.ObsaTiaTests
 			frame.Controls.Add(page);
 			frame.Show();
 			page.DisplayHtmlFile(Path.Combine(m_dir, "sample.npx"));
-			// The browser is one per process (the main window's help panes share it): it is taken
-			// out before this window is closed, as closing would dispose it.
-			page.Controls.Clear();
 			frame.Close();
+
+			// The browser is one per process (the main window's help panes share it): closing a
+			// window that shows it leaves it whole for the next pane.
+			Frame next = new Frame();
+			ObsaTia.Controls.DsplayHtml again = new ObsaTia.Controls.DsplayHtml();
+			next.Controls.Add(again);
+			next.Show();
+			Assert.Single(again.Controls.Cast<System.Windows.Forms.Control>(), c => !c.IsDisposed && c.Visible);
+			next.Close();
 
 			Assert.Equal(Path.Combine(m_dir, "sample.npx"), frame.Opened);
 		}
