@@ -89,7 +89,6 @@ namespace DradeVia.Action
 					m_bInitialize	= true;
 					if(dvNode != null && dvNode.Table != null)
 					{
-						dvNode.Table.Dispose();
 						dvNode.Table	= null;
 					}
 

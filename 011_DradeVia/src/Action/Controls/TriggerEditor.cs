@@ -121,7 +121,6 @@ namespace DradeVia.Action.Controls
 						DataView dvNode = (DataView)this.cbNode.DataSource;
 						this.cbNode.DataBindings.Clear();
 						this.cbNode.DataSource = null;
-						dvNode.Table.Dispose();
 						dvNode.Table = null;
 						dvNode.Dispose();
 						dvNode = null;
