@@ -509,5 +509,40 @@ namespace Tests.DataForwardTests
 			}
 			Assert.Equal(2, TableManager.NPJTables.OrderList.Rows.Count);
 		}
+
+		/// <summary>
+		/// A trigger named by a number is read from its numeric cell, and a name the project does not
+		/// hold is passed over: the triggers listed after it still get their deliveries.
+		/// </summary>
+		[Fact]
+		public void TheExcelDeliveryTakesANumberAsATriggerNameAndPassesOverANameNotInTheProject()
+		{
+			int node = AddNode();
+			AddTrigger("100", node);
+			AddTrigger("Stop", node);
+			string book = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "DataForwardTests-runorder.xls");
+			NPOI.HSSF.UserModel.HSSFWorkbook workbook = new NPOI.HSSF.UserModel.HSSFWorkbook();
+			NPOI.SS.UserModel.ISheet process = workbook.CreateSheet("#PROCESS");
+			process.CreateRow(1).CreateCell(1).SetCellValue(3);
+			process.CreateRow(6).CreateCell(0).SetCellValue("Gone");
+			process.CreateRow(7).CreateCell(0).SetCellValue(100);
+			process.CreateRow(8).CreateCell(0).SetCellValue("Stop");
+			using (System.IO.FileStream file = System.IO.File.Create(book))
+				workbook.Write(file);
+			T_ActionList action = new T_ActionList();
+			action.AddNew();
+			action.ActionName = "Report1";
+			action.Parameter = book + ",Out,Report1.xls,False,";
+			try
+			{
+				Assert.True(new DradeVia.Action.FormDeliveryDataUpdater(action).UpdateDeliverydata(T_NodeProperty.GetNodeName(node)));
+			}
+			finally
+			{
+				System.IO.File.Delete(book);
+			}
+			DataRow[] deliveries = TableManager.NPJTables.CommandList.Select("DestActionID = " + action.ActionID, "ConstData");
+			Assert.Equal(new object[] { "100", "Stop" }, Array.ConvertAll(deliveries, row => row[(int)CommandListColumn.ConstData]));
+		}
 	}
 }

@@ -195,6 +195,64 @@ namespace Tests.DradeViaTests
 		}
 
 		/// <summary>
+		/// A trigger's sequence shows a row per command: Up and Down move the chosen order past its
+		/// neighbour (X with two commands, Z with none) and keep it chosen.
+		/// </summary>
+		[Fact]
+		public void TheSequenceMovesTheChosenOrderPastOrdersOfAnyLengthAndKeepsItChosen()
+		{
+			T_Trigger trigger = new T_Trigger();
+			trigger.AddNew();
+			trigger.TriggerName = "Alarm";
+			int[] orders = new int[3];
+			for (int i = 0; i < 3; i++)
+			{
+				T_OrderList order = new T_OrderList();
+				order.AddNew();
+				order.TriggerID = trigger.TriggerID;
+				order.OrderName = "XYZ".Substring(i, 1);
+				order.Sequence = i;
+				orders[i] = order.OrderID;
+				for (int j = i; j < 2; j++)
+				{
+					T_CommandList command = new T_CommandList();
+					command.AddNew();
+					command.OrderID = order.OrderID;
+				}
+			}
+			m_host.ShowPage("rbeAction");
+			m_host.Action.Reset();
+			DialogRobot.Find<DradeVia.Action.Controls.ActionTreeView>(m_host.Action, "ucActionTreeView").SetSelectedID(DradeVia.Action.ActionTopNode.Trigger, trigger.TriggerID);
+			Application.DoEvents();
+			Control view = DialogRobot.Find<Control>(m_host.Action, "ucSequenceView");
+			ListView sequence = DialogRobot.Find<ListView>(view, "lvSequence");
+			sequence.Items[2].Selected = true;
+			foreach (string button in new[] { "btnUp", "btnDown", "btnDown" })
+			{
+				DialogRobot.Click(DialogRobot.Find<Button>(view, button));
+				Assert.Equal(orders[1], sequence.SelectedItems[0].Tag);
+			}
+			Assert.Equal(new[] { "X", "", "Y" }, sequence.Items.Cast<ListViewItem>().Select(item => item.Text));
+		}
+
+		/// <summary>Add cancelled on the header of an empty branch leaves the header chosen, ready for Add again.</summary>
+		[Fact]
+		public void AnAddCancelledOnAnEmptyBranchKeepsItsHeaderChosen()
+		{
+			m_host.ShowPage("rbeAction");
+			TreeView tree = DialogRobot.Find<TreeView>(m_host.Action, "ucActionTreeView");
+			tree.SelectedNode = tree.Nodes[(int)DradeVia.Action.ActionTopNode.Trigger];
+			using (new DialogRobot(f =>
+			{
+				if (!(f is DradeVia.Action.TriggerEditDialog)) return false;
+				DialogRobot.Press(f, "Cancel");
+				return true;
+			}))
+				DialogRobot.Find<Button>(m_host.Action, "btnAdd").PerformClick();
+			Assert.Same(tree.Nodes[(int)DradeVia.Action.ActionTopNode.Trigger], tree.SelectedNode);
+		}
+
+		/// <summary>
 		/// Add on the Action branch of the action page: the kind is picked in the list of the
 		/// runtime's action kinds, its parameter sheet confirmed, and the action gets its name,
 		/// trigger, data and execution node.
