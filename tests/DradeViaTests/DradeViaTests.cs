@@ -637,6 +637,34 @@ namespace Tests.DradeViaTests
 			Assert.Contains("6", summaries[1]);
 		}
 
+		/// <summary>
+		/// A node with two drivers of one dll, registered on the Station page: the second driver
+		/// takes the first one's driver ID.
+		/// </summary>
+		[Fact]
+		public void TwoDriversOfOneDllShareTheirDriverID()
+		{
+			m_host.ShowPage("rbeStation");
+			T_ConnectPLC plc = AddMachine("FTK_FBS", "PLC1");
+			T_ConnectDriver second = new T_ConnectDriver();
+			second.AddNew(plc.NodeID);
+			second.ProtoclDriverDLLName = "FTK_FBS";
+			T_ConnectPLC plc2 = new T_ConnectPLC();
+			plc2.AddNew(plc.NodeID, second.ConnectNumber);
+			plc2.MachineName = "PLC2";
+			m_host.Station.SetCurrentStationID(plc.NodeID, false);
+			Application.DoEvents();
+			DialogRobot.Find<TextBox>(m_host.Station, "ptxtStationName").Text = "Press1";
+			using (DialogRobot robot = AnswerMessages())
+			{
+				DialogRobot.Find<Button>(m_host.Station, "btnRegister").PerformClick();
+				Assert.Empty(robot.Messages);
+			}
+			DataRow[] drivers = TableManager.NPJTables.ConnectDriver.Select("NodeID = " + plc.NodeID);
+			Assert.Equal(2, drivers.Length);
+			Assert.Equal(drivers[0]["ConnectDriverID"], drivers[1]["ConnectDriverID"]);
+		}
+
 		/// <summary>A GP node with the driver dll and its machine of that name.</summary>
 		internal static T_ConnectPLC AddMachine(string dll, string name)
 		{
@@ -780,6 +808,42 @@ namespace Tests.DradeViaTests
 			}
 			Assert.Equal("USER200", shown);
 			Assert.Equal("USER200", SymbolRow("A").Device);
+		}
+
+		/// <summary>An end count emptied in the symbol dialog is reported once, as not entered.</summary>
+		[Fact]
+		public void AnEmptiedEndCountIsReportedOnce()
+		{
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_ProServerEX);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			AddRow(sheet.SymbolSheetID, (byte)SymbolAttribute.SYMBOL, "A", DataTypeNumber.WORD_UNSIGNED, "USER100", "1");
+			DradeVia.Symbol.SymbolSheet view = OpenSheet(sheet.SymbolSheetID);
+			using (DialogRobot robot = new DialogRobot(f =>
+			{
+				if (DialogRobot.MessageText(f) != null)
+					DialogRobot.Press(f, "OK");
+				else if (!(f is DradeVia.Symbol.SymbolEditDialog))
+					return false;
+				else
+				{
+					Control count = DialogRobot.Find<Control>(f, "txtEndAddress2");
+					count.Focus();
+					count.Text = "";
+					DialogRobot.Find<Button>(f, "btnOK").Select();
+					count.Text = "1";
+					DialogRobot.Find<Button>(f, "btnCancel").PerformClick();
+				}
+				return true;
+			}))
+			{
+				typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.Invoke(DialogRobot.Find<TextBox>(Items(view)[0], "txtAddress"), new object[] { EventArgs.Empty });
+				Application.DoEvents();
+				Assert.Null(robot.Failure);
+				Assert.Equal(Messages.GetString(MMK.NOT_INPUT, StringManager.GetString(SMK.DEVICE_ENDADDRESS)), Assert.Single(robot.Messages));
+			}
 		}
 
 		[Fact]
@@ -1004,6 +1068,8 @@ namespace Tests.DradeViaTests
 			DialogRobot.Find<Button>(m_host.Station, "btnRegister").PerformClick();
 			node.SetRow(node.NodeID);
 			Assert.Equal("Press1", node.My);
+			// The edit ended with the registration: undo is offered again.
+			Assert.True(m_host.Station.CanUndo());
 
 			using (DialogRobot robot = new DialogRobot(FillAddDialog("Line2", new byte[] { 0, 0, 0, 0 }, true)))
 			{

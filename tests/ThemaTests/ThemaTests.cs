@@ -334,6 +334,30 @@ namespace Tests.ThemaTests
 			Assert.Empty(TableManager.NPJTables.NodeProperty.Rows);
 		}
 
+		/// <summary>
+		/// An operation node of the project (not this computer) picked on the node page: the box
+		/// for a new node's name is disabled.
+		/// </summary>
+		[Fact]
+		public void PickingAnExistingOperationNodeDisablesTheNewNodesName()
+		{
+			T_NodeProperty pc = new T_NodeProperty();
+			pc.AddNewEx(NodeTypeNumberEx.EX_ProServerEX);
+			pc.IPAdr = 0x0A000002;
+			bool enabled = true, done;
+			using (Walk(f =>
+			{
+				if (!(f is DradeVia.Thema.WizardNodeSelectDialog)) return false;
+				DialogRobot.Find<RadioButton>(f, "rbExecNodeNo").Checked = true;
+				enabled = DialogRobot.Find<TextBox>(f, "txtExecNode").Enabled;
+				DialogRobot.Press(f, "Cancel");
+				return true;
+			}))
+				done = StartWizard("btnReport");
+			Assert.False(done);
+			Assert.False(enabled);
+		}
+
 		/// <summary>The rows of every table the wizards write to, and the used-ID counters.</summary>
 		static string Snapshot()
 		{
