@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace ProEasyDotNet
 {
 	/// <summary>
-	/// The calls the other pieces of ProEasy hand on to (ProEasy.3.cs): the device and symbol
+	/// The calls the other pieces of ProEasy hand on to (ProEasy.Queuing.cs): the device and symbol
 	/// writes and the backup-data read over the runtime (Module), and the end of a queuing card.
 	/// Names go to the runtime as Ansi strings, the data as a VARIANT.
 	/// </summary>
