@@ -236,9 +236,9 @@ namespace ObsaTia.Class
 					if ( IsNodePropertyTableData(TableManager.NPJTables.NodeProperty, szDatas[i])==true )
 					{
 						//最大ノード数を超えて登録しようとした場合
-						if ( TableManager.NPJTables.NodeProperty.Rows.Count >= 1022 )
+						if ( TableManager.NPJTables.NodeProperty.Rows.Count >= APSTDef.NODE_MAX )
 						{
-							MessageManager.WarningMessage(APSTEnv.MMK.NODE_PASTE, APSTEnv.MMK.MAX_OVER_PASTE_MESSAGE, 1022 );
+							MessageManager.WarningMessage(APSTEnv.MMK.NODE_PASTE, APSTEnv.MMK.MAX_OVER_PASTE_MESSAGE, APSTDef.NODE_MAX );
 							break;
 						}
 						Connect = -1;
@@ -742,9 +742,9 @@ namespace ObsaTia.Class
 					if ( CheckStringType(szDatas[i]) == ClipDataType.Symbol )
 					{
 						//最大シンボル数を超えて登録しようとしたら
-						if ( TableManager.NPJTables.Symbol.Select( (SymbolColumn.SymbolSheetID).ToString() + " = " + SymbolSheetID.ToString()).Length >= 1500 )
+						if ( TableManager.NPJTables.Symbol.Select( (SymbolColumn.SymbolSheetID).ToString() + " = " + SymbolSheetID.ToString()).Length >= T_SymbolSheet.MAX_SYMBOLITEM_COUNT )
 						{
-							MessageManager.WarningMessage(APSTEnv.MMK.SYMBOL_PASTE, APSTEnv.MMK.MAX_OVER_PASTE_MESSAGE, 1500 );
+							MessageManager.WarningMessage(APSTEnv.MMK.SYMBOL_PASTE, APSTEnv.MMK.MAX_OVER_PASTE_MESSAGE, T_SymbolSheet.MAX_SYMBOLITEM_COUNT );
 							bError = true;
 							break;
 						}
@@ -1199,9 +1199,9 @@ namespace ObsaTia.Class
 						{
 							// At most 9999 orders; the paste stops when the limit is reached and
 							// keeps what was already added.
-							if(TableManager.NPJTables.OrderList.Rows.Count >= 9999 )
+							if(TableManager.NPJTables.OrderList.Rows.Count >= APSTDef.ORDER_MAX )
 							{
-								MessageManager.WarningMessage(APSTEnv.MMK.ORDER_PASTE, APSTEnv.MMK.MAX_OVER_PASTE_MESSAGE, 9999 );
+								MessageManager.WarningMessage(APSTEnv.MMK.ORDER_PASTE, APSTEnv.MMK.MAX_OVER_PASTE_MESSAGE, APSTDef.ORDER_MAX );
 								break;
 							}
 							OrderID = ID_table.OrderID + 1;
@@ -1349,9 +1349,9 @@ namespace ObsaTia.Class
 					{
 						if(CheckStringType(szDatas[i]) == ClipDataType.DeviceCashe)
 						{
-							if(TableManager.NPJTables.DeviceCashe.Rows.Count >= 999 )
+							if(TableManager.NPJTables.DeviceCashe.Rows.Count >= APSTDef.DEVICECASHE_MAX )
 							{
-								MessageManager.WarningMessage(APSTEnv.MMK.CASHE_PASTE, APSTEnv.MMK.MAX_OVER_PASTE_MESSAGE, 999 );
+								MessageManager.WarningMessage(APSTEnv.MMK.CASHE_PASTE, APSTEnv.MMK.MAX_OVER_PASTE_MESSAGE, APSTDef.DEVICECASHE_MAX );
 								break;
 							}
 							T_UsedIDTable ID_table = new T_UsedIDTable();
