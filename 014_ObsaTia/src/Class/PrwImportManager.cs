@@ -586,7 +586,7 @@ namespace ObsaTia.Class
 
 				// 140 sheets is the limit. The fill routines set the count to 141 when they stop,
 				// so a value over 140 means the import was cut short.
-				if (iNumOfSheet > 140) 
+				if (iNumOfSheet > APSTDef.SYMBOLSHEET_REGIST_MAX) 
 				{
 					MessageManager.InformationMessage(owner, MMK.PRW_IMPORT,
 						SMK.ObsaTia_PrwImportManager_SheetOverMessage,My);
@@ -1029,7 +1029,7 @@ namespace ObsaTia.Class
 			
 			
 			// 登録数の警告
-			if (iNumOfSheet > 140) 
+			if (iNumOfSheet > APSTDef.SYMBOLSHEET_REGIST_MAX) 
 			{
 				MessageManager.InformationMessage(owner, MMK.PRW_IMPORT,
 					SMK.ObsaTia_PrwImportManager_SheetOverMessage,My);
@@ -1272,7 +1272,7 @@ namespace ObsaTia.Class
 		private int SetInternalSymbolData(int iNodeID,string sNodeName,CSymData[] NormalSymData,
 			DataTable SymbolSheet,DataTable Symbol,DataTable UsedID,ref int iCount,ref int iNumOfSheet)
 		{
-			if (iNumOfSheet >= 140)
+			if (iNumOfSheet >= APSTDef.SYMBOLSHEET_REGIST_MAX)
 			{
 				iNumOfSheet = 141;
 				return (0);
@@ -1309,7 +1309,7 @@ namespace ObsaTia.Class
 					if (NormalSymData[i].m_Property.m_wAppKind == 1)
 					{
 						// 新規シートを作る(１シート最大1500シンボルまで)
-						if (npSS.Row == null || npSymbolCount >= 1500)
+						if (npSS.Row == null || npSymbolCount >= T_SymbolSheet.MAX_SYMBOLITEM_COUNT)
 						{
 							if (SetSymbolSheet(ref npSS,iNodeID,-1,SymbolSheet,Symbol,
 								UsedID,sNodeName,sNodeName,"_BIT",ref iNumOfSheet,out npRows)
@@ -1335,7 +1335,7 @@ namespace ObsaTia.Class
 					else
 					{
 						// 新規シートを作る(１シート最大1500シンボルまで)
-						if (normalSS.Row == null || symbolCount >= 1500)
+						if (normalSS.Row == null || symbolCount >= T_SymbolSheet.MAX_SYMBOLITEM_COUNT)
 						{
 							if (SetSymbolSheet(ref normalSS,iNodeID,-1,SymbolSheet,Symbol,
 								UsedID,sNodeName,sNodeName,"_WORD",ref iNumOfSheet,out normalRows)
@@ -1380,7 +1380,7 @@ namespace ObsaTia.Class
 			int iRegistMachineID,int iImportMachineID,CSymData[] NormalSymData,
 			DataTable SymbolSheet,DataTable Symbol,DataTable UsedID,ref int iCount,ref int iNumOfSheet)
 		{
-			if (iNumOfSheet >= 140)
+			if (iNumOfSheet >= APSTDef.SYMBOLSHEET_REGIST_MAX)
 			{
 				iNumOfSheet = 141;
 				return (0);
@@ -1419,7 +1419,7 @@ namespace ObsaTia.Class
 					if (NormalSymData[i].m_Property.m_wAppKind == 1)
 					{
 						// 新規シートを作る(１シート最大1500シンボルまで)
-						if (npSS.Row == null || npSymbolCount >= 1500)
+						if (npSS.Row == null || npSymbolCount >= T_SymbolSheet.MAX_SYMBOLITEM_COUNT)
 						{
 							if (SetSymbolSheet(ref npSS,iNodeID,iRegistMachineID,SymbolSheet,Symbol,
 								UsedID,sNodeName,sPLCName,"_BIT",ref iNumOfSheet,out npRows)
@@ -1443,7 +1443,7 @@ namespace ObsaTia.Class
 					else
 					{
 						// 新規シートを作る(１シート最大1500シンボルまで)
-						if (normalSS.Row == null || symbolCount >= 1500)
+						if (normalSS.Row == null || symbolCount >= T_SymbolSheet.MAX_SYMBOLITEM_COUNT)
 						{
 							if (SetSymbolSheet(ref normalSS,iNodeID,iRegistMachineID,SymbolSheet,Symbol,
 								UsedID,sNodeName,sPLCName,"_WORD",ref iNumOfSheet,out normalRows)
@@ -1488,7 +1488,7 @@ namespace ObsaTia.Class
 		private int SetGLCSymbolData(int iNodeID,string sNodeName,string sPLCName,int iRegistMachineID,int iImportMachineID,CSymData[] GLCSymData,
 			DataTable SymbolSheet,DataTable Symbol,DataTable UsedID,ref int iCount,bool bSystem,NodeTypeNumberEx NodeType,ref int iNumOfSheet)
 		{
-			if (iNumOfSheet >= 140)
+			if (iNumOfSheet >= APSTDef.SYMBOLSHEET_REGIST_MAX)
 			{
 				iNumOfSheet = 141;
 				return (0);
@@ -1885,7 +1885,7 @@ namespace ObsaTia.Class
 			DataTable SymbolSheet,DataTable Symbol,DataTable UsedID,string sNodeName,string sPLCName,
 			string sSymbolType,ref int iNumOfSheet,out DataRow[] EndRows)
 		{
-			if (iNumOfSheet >= 140)
+			if (iNumOfSheet >= APSTDef.SYMBOLSHEET_REGIST_MAX)
 			{
 				iNumOfSheet = 141;
 				EndRows = null;
@@ -1910,7 +1910,7 @@ namespace ObsaTia.Class
 			, DataTable SymbolSheet, DataTable Symbol, DataTable UsedID, string sNodeName, string sPLCName, bool bSystem, bool bCompulsory, NodeTypeNumberEx NodeType, ref int iNumOfSheet, ref int iSymbolSheetEnd, ref DataRow[] EndRows)
 		{
 			// 条件に関連なく進めばパス
-			if (glc_ws.Row != null && iSymbolCount < 1500 && bCompulsory == false)
+			if (glc_ws.Row != null && iSymbolCount < T_SymbolSheet.MAX_SYMBOLITEM_COUNT && bCompulsory == false)
 			{
 				return true;
 			}
@@ -1941,7 +1941,7 @@ namespace ObsaTia.Class
 
 
 			// シート数がMAXより大きいならば、シートを作らない(ワークスペースの見える限界は決まっているので)
-			if (iNumOfSheet >= 140)
+			if (iNumOfSheet >= APSTDef.SYMBOLSHEET_REGIST_MAX)
 			{
 				iNumOfSheet = 141;
 				return (false);
