@@ -88,7 +88,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 			{
 				// Longer names are dropped without notice, because WriteName stores a fixed 32
 				// characters.
-				if (value.Length > 32)
+				if (value.Length > Define.MaxDSNameLength)
 				{
 					return;
 				}
@@ -300,7 +300,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 		/// </summary>
 		public static byte [] GetInitTagDataBytes()
 		{
-			byte[] tagDataBytes = new byte[ 152 ];
+			byte[] tagDataBytes = new byte[ Define.SizeOfHeader ];
 
 			byte[] tmpBytes = null;
 			int curPos = 0;
@@ -655,7 +655,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 			{ // customer string structure
 				dtEntry.CustomStringSize = UInt16.Parse( (string) dtMembersList[2] );
 				// The custom string size may be at most 400.
-				if (dtEntry.CustomStringSize > 400)
+				if (dtEntry.CustomStringSize > Define.MaxCharacter)
 				    return DATATYPE_ERR.ERR_SUB_DT;
 				dtEntry.Attribute = 1;
 			}
@@ -2190,7 +2190,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 				}
 				if (createNew == false)
 				{
-					if ( 8191 == progNames.Names.Count )
+					if ( Define.MaxProgramNumber == progNames.Names.Count )
 					{
 						if (null == lastScopeImported)
 							lastScopeImported = progName;
@@ -2442,7 +2442,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 		/// </summary>
 		public uint CalculateByteLength()
 		{
-			uint length = 152;
+			uint length = Define.SizeOfHeader;
 			
 			foreach ( DataTypeEntry templateDT in m_DataTypeList)
 			{
@@ -2930,7 +2930,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 		{
 			char c = '\0';
 
-			for (int i=0; i<32; i++)
+			for (int i=0; i<Define.MaxDSNameLength; i++)
 			{
 				if (i < Name.Length)
 				{

@@ -306,7 +306,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 			if (lastScopeImported != null)
 			{
 				// 8191 is passed as the scope limit shown in this message.
-				ofs.WriteLine(String.Format(m_RM.GetString("TOO_MANY_SCOPES_LOG"), 8191, lastScopeImported));
+				ofs.WriteLine(String.Format(m_RM.GetString("TOO_MANY_SCOPES_LOG"), Define.MaxProgramNumber, lastScopeImported));
 			}
 
 			ofs.Close();
@@ -333,7 +333,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 				ushort nStringSize = ushort.Parse(strStringSize);
 
 				// if custom string is not greater than 400, create struct 
-				if(nStringSize <=400)
+				if(nStringSize <=Define.MaxCharacter)
 					m_DriverStorage.AddCustomStringStruct(strName, true, nStringSize);
 			}
 		}

@@ -1050,13 +1050,13 @@ namespace BradeVel.Drivers.ROC_ETIP
 								// A scope holds at most 8191 names. When it is full, further
 								// programs and their tags are skipped, with a single warning that
 								// names the last accepted scope.
-								if (curScope.Names.Count == 8191)
+								if (curScope.Names.Count == Define.MaxProgramNumber)
 								{
 									bSkipAllScopes = true;
 									if (strScopeName == null)
 									{
 										strScopeName = curScope.Names[curScope.Names.Count-1] as string;
-										System.Windows.Forms.MessageBox.Show(string.Format(m_RM.GetString("TOO_MANY_SCOPES_MSG"), 8191), 
+										System.Windows.Forms.MessageBox.Show(string.Format(m_RM.GetString("TOO_MANY_SCOPES_MSG"), Define.MaxProgramNumber), 
 											m_RM.GetString("TOO_MANY_SCOPES_TITLE"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 									}
 									continue;
