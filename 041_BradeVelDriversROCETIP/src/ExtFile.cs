@@ -38,7 +38,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 			m_bEXTFileLoaded = false;
 			string strBaseName		= String.Format("{0}.String", this.GetType().Namespace);
 			m_RM                    = new ResourceManager(strBaseName, Assembly.GetExecutingAssembly());
-			m_ulMaxEXTFileSize		= 512 * 1024;
+			m_ulMaxEXTFileSize		= EXT_FILE_SIZE_DEFAULT * 1024;
 		}
 
 		public bool LoadEXTFile(IDriverAPIs api, int MaxModelNumber)
@@ -182,7 +182,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 		public bool	CheckEXTFileSize(int Model, uint NewSize)
 		{
 			int		i;
-			uint	TotalSize = 8;
+			uint	TotalSize = Define.EXTFileHeaderSize;
 
 			// The running total starts at 8 bytes of fixed overhead. The slot being resized is
 			// skipped so that its old data is replaced by NewSize rather than counted twice. Empty

@@ -13,7 +13,7 @@ namespace BradeVel.Drivers.ROC_ETIP
       // Defaults are set before the file is read, so any skipped value keeps them. 512*1024 is 512
       // KB in bytes.
       m_MaxTagCount = TAG_COUNT_DEFAULT ;
-      m_ulMaxEXTFileSize = 512*1024 ;
+      m_ulMaxEXTFileSize = EXTFile.EXT_FILE_SIZE_DEFAULT*1024 ;
       m_ulDefPLCVersion = DEF_PLC_VERSION ;
       GetEtherNetIPNativeSettings();
     }
@@ -49,8 +49,8 @@ namespace BradeVel.Drivers.ROC_ETIP
         {
           m_MaxTagCount = cXMLSettings.MaxTagCount;
         }
-        if ((cXMLSettings.MaxEXTFileSize >= 5 )
-          && (cXMLSettings.MaxEXTFileSize <= 1024 ))
+        if ((cXMLSettings.MaxEXTFileSize >= EXTFile.EXT_FILE_SIZE_MIN )
+          && (cXMLSettings.MaxEXTFileSize <= EXTFile.EXT_FILE_SIZE_MAX ))
         {
           // The file gives kilobytes but the field holds bytes, so 5..1024 KB becomes
           // 5120..1048576 bytes, well within UInt32.
