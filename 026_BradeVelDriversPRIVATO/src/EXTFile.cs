@@ -51,7 +51,7 @@ namespace BradeVel.Drivers.PRIVATO
 
 			// 524288 bytes (512 KiB) is the cap on all files together, checked by
 			// CheckEXTFileSize.
-			m_ulMaxEXTFileSize = 524288;
+			m_ulMaxEXTFileSize = EXT_FILE_SIZE_DEFAULT * 1024;
 
 		}
 

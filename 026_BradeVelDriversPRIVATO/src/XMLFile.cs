@@ -21,7 +21,7 @@ namespace BradeVel.Drivers.PRIVATO
 		public XMLFile()
 		{
 			m_MaxVARCount = VAR_COUNT_DEFAULT;
-			m_ulMaxEXTFileSize = 524288;
+			m_ulMaxEXTFileSize = EXTFile.EXT_FILE_SIZE_DEFAULT * 1024;
 
 			GetMicrexSXVariableSettings();
 		}
@@ -62,8 +62,8 @@ namespace BradeVel.Drivers.PRIVATO
 					m_MaxVARCount = cSettings.MaxVARCount;
 				}
 
-				if ((cSettings.MaxEXTFileSize >= 5) &&
-					(cSettings.MaxEXTFileSize <= 1024))
+				if ((cSettings.MaxEXTFileSize >= EXTFile.EXT_FILE_SIZE_MIN) &&
+					(cSettings.MaxEXTFileSize <= EXTFile.EXT_FILE_SIZE_MAX))
 				{
 					// The file gives the size in KB, so 5 to 1024 becomes 5120 to 1048576 bytes;
 					// the default of 524288 is 512 KB.
