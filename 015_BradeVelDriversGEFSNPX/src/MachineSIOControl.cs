@@ -253,12 +253,12 @@ namespace BradeVel.Drivers.GEF_SNPX
 				}
 				else
 				{
-					int intBlankGestetion;
-					intBlankGestetion = value.IndexOf(' ');
+					int intBlankPos;
+					intBlankPos = value.IndexOf(' ');
 					// Anything from the first space on is padding and is cut off.
-					if (intBlankGestetion != -1 )	// 空白があった場合
+					if (intBlankPos != -1 )	// 空白があった場合
 					{
-						tbSNPID.Text = value.Substring(0, intBlankGestetion);
+						tbSNPID.Text = value.Substring(0, intBlankPos);
 					}
 					else
 					{
