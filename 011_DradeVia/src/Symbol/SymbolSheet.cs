@@ -1705,13 +1705,13 @@ namespace DradeVia.Symbol {
 				this.SetSymbolData();
 				this.SymbolItemResumeBind();
 			} else {
-				bool navy = false;
+				bool bFromSender = false;
 				for (int i = 0;i < m_alSymbolItems.Count;i++) {
 					// 9.18 変更
 					if (m_alSymbolItems[i].Equals(sender)) {
-						navy = true;
+						bFromSender = true;
 					}
-					if (navy) {
+					if (bFromSender) {
 						((SymbolItem)m_alSymbolItems[i]).ResumeBinding();
 					}
 				}
@@ -1737,13 +1737,13 @@ namespace DradeVia.Symbol {
 				this.SetSymbolData();
 				this.SymbolItemResumeBind();
 			} else {
-				bool navy = false;
+				bool bFromSender = false;
 				for (int i = 0;i < m_alSymbolItems.Count;i++) {
 					// 9.18 変更
 					if (m_alSymbolItems[i].Equals(sender)) {
-						navy = true;
+						bFromSender = true;
 					}
-					if (navy) {
+					if (bFromSender) {
 						((SymbolItem)m_alSymbolItems[i]).ResumeBinding();
 					}
 				}
@@ -1757,7 +1757,7 @@ namespace DradeVia.Symbol {
 		/// </summary>
 		private void DeviceChange(object sender, SymbolEventArgs e) {
 			DisposeSymbolItemLine();
-			bool navy = false;
+			bool bFromSender = false;
 			TableManager.NPJTables.PackStart();
 			((SymbolItem) sender).Symbol.Device = e.ChangeString;
 			SymbolCalcOperation ssc1 =
@@ -1765,20 +1765,20 @@ namespace DradeVia.Symbol {
 			ssc1.UnderCalcOperation(((SymbolItem) sender).Symbol);
 			TableManager.NPJTables.PackEnd();
 			APSTManager.IsChanged = true;
-			navy=false;
+			bFromSender=false;
 			for (int i = 0;i < m_alSymbolItems.Count;i++) {
 				// 9.18 変更
 				if (m_alSymbolItems[i].Equals(sender)) {
-					navy = true;
+					bFromSender = true;
 				}
-				if (navy) {
+				if (bFromSender) {
 					((SymbolItem)m_alSymbolItems[i]).ResumeBinding();
 				}
 			}
 		}
 		private void DeviceCountEndChange(object sender, SymbolEventArgs e) {
 			DisposeSymbolItemLine();
-			bool navy = false;
+			bool bFromSender = false;
 			TableManager.NPJTables.PackStart();
 			DisplaySymbol tttl = ((SymbolItem) sender).Symbol;
 			tttl.DeviceCountEnd = e.ChangeString;
@@ -1787,13 +1787,13 @@ namespace DradeVia.Symbol {
 			ssc1.UnderCalcOperation(tttl);
 			TableManager.NPJTables.PackEnd();
 			APSTManager.IsChanged = true;
-			navy=false;
+			bFromSender=false;
 			for (int i = 0;i < m_alSymbolItems.Count;i++) {
 				// 9.18 変更
 				if (m_alSymbolItems[i].Equals(sender)) {
-					navy = true;
+					bFromSender = true;
 				}
-				if (navy) {
+				if (bFromSender) {
 					((SymbolItem)m_alSymbolItems[i]).ResumeBinding();
 				}
 			}
@@ -2219,17 +2219,17 @@ namespace DradeVia.Symbol {
 			return false;
 		}
 		public bool CanHeader() {
-			bool navy = false;					
+			bool bFound = false;					
 			for (int i = 0;i < m_alSymbolItems.Count;i ++) {
 				DisplaySymbol ds = ((SymbolItem)m_alSymbolItems[i]).Symbol;
 				if (ds.IsSelected) {
 					if (ds.IsLevel2Start || ds.IsLevel1Start) {
-						navy = true;
+						bFound = true;
 						break;
 					}
 				}
 			}
-			if (navy) {
+			if (bFound) {
 				return true;
 			}
 			return false;
@@ -2239,17 +2239,17 @@ namespace DradeVia.Symbol {
 		/// </summary>
 		/// <returns>作成されたシンボルならば、【true】</returns>
 		public bool CanReadWriteMethod() {
-			bool navy = false;					
+			bool bFound = false;					
 			for (int i = 0;i < m_alSymbolClass.Count;i ++) {				
 				if (((DisplaySymbol)m_alSymbolClass[i]).IsSelected) {
 					DisplaySymbol ds = (DisplaySymbol)m_alSymbolClass[i];
 					if (ds.SymbolName != "" || ds.Device != "" || 
 						ds.DataType != DataTypeNumber.DUMMY) {
-						navy = true;
+						bFound = true;
 					}
 				}
 			}
-			if (navy) {
+			if (bFound) {
 				return true;
 			}
 			return false;
@@ -2263,17 +2263,17 @@ namespace DradeVia.Symbol {
 		/// </summary>
 		/// <returns></returns>
 		public bool CanDDE() {
-			bool navy = false;					
+			bool bFound = false;					
 			for (int i = 0;i < m_alSymbolClass.Count;i ++) {				
 				if (((DisplaySymbol)m_alSymbolClass[i]).IsSelected && !((DisplaySymbol)m_alSymbolClass[i]).IsGroupEdge) {					
 					DisplaySymbol ds = (DisplaySymbol)m_alSymbolClass[i];
 					if (ds.SymbolName != "" || ds.Device != "" || 
 						ds.DataType != DataTypeNumber.DUMMY) {
-						navy = true;
+						bFound = true;
 					}
 				}
 			}
-			if (navy) {
+			if (bFound) {
 				return true;
 			}
 			return false;
