@@ -1780,11 +1780,11 @@ namespace DradeVia.Symbol {
 			DisposeSymbolItemLine();
 			bool bFromSender = false;
 			TableManager.NPJTables.PackStart();
-			DisplaySymbol tttl = ((SymbolItem) sender).Symbol;
-			tttl.DeviceCountEnd = e.ChangeString;
+			DisplaySymbol dsp = ((SymbolItem) sender).Symbol;
+			dsp.DeviceCountEnd = e.ChangeString;
 			SymbolCalcOperation ssc1 =
 				new SymbolCalcOperation(this.m_alSymbolClass);
-			ssc1.UnderCalcOperation(tttl);
+			ssc1.UnderCalcOperation(dsp);
 			TableManager.NPJTables.PackEnd();
 			APSTManager.IsChanged = true;
 			bFromSender=false;
