@@ -123,14 +123,14 @@ namespace VeldaLor.RunOrderList.Dialog
 
         /// <summary>
         /// The command string is rebuilt even when validation fails. The dialog stays open in that
-        /// case because DialogResult is only set to OK when flag is false.
+        /// case because DialogResult is only set to OK when bError is false.
         /// </summary>
         private void btn_OK_Click(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool bError = false;
             if (this.rdo_KaiSheet.Checked)
             {
-                flag = this.SheetErrorCheck();
+                bError = this.SheetErrorCheck();
                 // Format is "#CopySheet<sep>name". InitSetting reads back everything after the
                 // first separator, so a name that itself contains the separator survives the round
                 // trip.
@@ -138,7 +138,7 @@ namespace VeldaLor.RunOrderList.Dialog
             }
             else if (this.rdo_SheetPrint.Checked)
             {
-                flag = this.SheetErrorCheck();
+                bError = this.SheetErrorCheck();
                 this.m_strExcelSelect = "#PrintSheet" + RunOrderListCommon.ROL_VALUE_SEPARATOR + this.txt_SheetName.Text;
             }
             else if (this.rdo_NewBook.Checked)
@@ -163,7 +163,7 @@ namespace VeldaLor.RunOrderList.Dialog
             }
             else if (this.rdo_Macro.Checked)
             {
-                flag = this.MacroErrorCheck(flag);
+                bError = this.MacroErrorCheck(bError);
                 this.m_strExcelSelect = "#RunMacro" + RunOrderListCommon.ROL_VALUE_SEPARATOR + this.txt_Macro.Text;
             }
             else if (this.rdo_Export.Checked)
@@ -171,7 +171,7 @@ namespace VeldaLor.RunOrderList.Dialog
                 // This must run before the command string is built. It may strip a trailing
                 // backslash from the folder box, and the concatenation below reads the stripped
                 // text.
-                flag = this.ExportErrorCheck(flag);
+                bError = this.ExportErrorCheck(bError);
                 if (this.rdo_Csv.Checked)
                 {
                     // Fields are command, format, folder, file at positions 0 to 3. InitSetting
@@ -183,7 +183,7 @@ namespace VeldaLor.RunOrderList.Dialog
                     this.m_strExcelSelect = string.Concat(new object[] { "#Export", RunOrderListCommon.ROL_VALUE_SEPARATOR, "HTML", RunOrderListCommon.ROL_VALUE_SEPARATOR, this.txt_ExportFolder.Text, RunOrderListCommon.ROL_VALUE_SEPARATOR, this.txt_FileName.Text });
                 }
             }
-            if (!flag)
+            if (!bError)
             {
                 base.DialogResult = DialogResult.OK;
             }
@@ -195,13 +195,13 @@ namespace VeldaLor.RunOrderList.Dialog
         /// </summary>
         private bool ExportErrorCheck(bool bError)
         {
-            string str = string.Empty;
+            string strErrMsg = string.Empty;
             string strBase = StrConverterUtils.ToLowerCase(this.txt_FileName.Text);
             // The comparison is on the lowercased text, so a bare ".CSV" or ".Htm" also counts as
             // having no file name.
             if ((strBase.Length == 0) || ((strBase == EXT_CSV_WITH_COMMA) || (strBase == EXT_HTM_WITH_COMMA)))
             {
-                str = str = RemoteStringManager.GetString("VeldaLor.Dialog.NoFileNameError");
+                strErrMsg = strErrMsg = RemoteStringManager.GetString("VeldaLor.Dialog.NoFileNameError");
                 this.txt_FileName.Focus();
             }
             else
@@ -210,26 +210,26 @@ namespace VeldaLor.RunOrderList.Dialog
                 {
                     if (ALIST_NOSAVE_FILE.Contains(strBase.Substring(i, 1)))
                     {
-                        str = RemoteStringManager.GetString("VeldaLor.Dialog.NouseFileNameError");
+                        strErrMsg = RemoteStringManager.GetString("VeldaLor.Dialog.NouseFileNameError");
                         this.txt_FileName.Focus();
                         break;
                     }
                 }
             }
-            string str3 = StrConverterUtils.ToLowerCase(this.txt_ExportFolder.Text);
+            string strFolderLower = StrConverterUtils.ToLowerCase(this.txt_ExportFolder.Text);
             // The empty-folder message is used only when the file name produced no message.
-            if ((this.txt_ExportFolder.Text.Length == 0) && (str == string.Empty))
+            if ((this.txt_ExportFolder.Text.Length == 0) && (strErrMsg == string.Empty))
             {
-                str = RemoteStringManager.GetString("VeldaLor.Dialog.NoForlderNameError");
+                strErrMsg = RemoteStringManager.GetString("VeldaLor.Dialog.NoForlderNameError");
                 this.txt_ExportFolder.Focus();
             }
             else
             {
-                for (int j = 0; j < str3.Length; j++)
+                for (int j = 0; j < strFolderLower.Length; j++)
                 {
-                    if (ALIST_NOSAVE_FOLDER.Contains(str3.Substring(j, 1)))
+                    if (ALIST_NOSAVE_FOLDER.Contains(strFolderLower.Substring(j, 1)))
                     {
-                        str = RemoteStringManager.GetString("VeldaLor.Dialog.NouseFolderNameError");
+                        strErrMsg = RemoteStringManager.GetString("VeldaLor.Dialog.NouseFolderNameError");
                         this.txt_ExportFolder.Focus();
                         break;
                     }
@@ -237,18 +237,18 @@ namespace VeldaLor.RunOrderList.Dialog
             }
             // A trailing backslash is dropped unless it follows a colon. "C:\Reports\" becomes
             // "C:\Reports", while a drive root such as "C:\" is kept.
-            if (str == string.Empty)
+            if (strErrMsg == string.Empty)
             {
                 int length = this.txt_ExportFolder.Text.Length;
                 if (length > 0)
                 {
-                    string str2 = this.txt_ExportFolder.Text.Substring(length - 1, 1);
-                    string str4 = "";
+                    string strLastChar = this.txt_ExportFolder.Text.Substring(length - 1, 1);
+                    string strCharBeforeLast = "";
                     if (length > 1)
                     {
-                        str4 = this.txt_ExportFolder.Text.Substring(length - 2, 1);
+                        strCharBeforeLast = this.txt_ExportFolder.Text.Substring(length - 2, 1);
                     }
-                    if (str2.Equals(@"\") && (str4 != ":"))
+                    if (strLastChar.Equals(@"\") && (strCharBeforeLast != ":"))
                     {
                         this.txt_ExportFolder.Text = this.txt_ExportFolder.Text.Substring(0, this.txt_ExportFolder.Text.Length - 1);
                     }
@@ -256,7 +256,7 @@ namespace VeldaLor.RunOrderList.Dialog
             }
             else
             {
-                MessageBox.Show(str, RemoteStringManager.GetString("VeldaLor.Dialog.ErrTitleError"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(strErrMsg, RemoteStringManager.GetString("VeldaLor.Dialog.ErrTitleError"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 bError = true;
             }
             return bError;
@@ -280,43 +280,43 @@ namespace VeldaLor.RunOrderList.Dialog
         /// </summary>
         private void FileName_Changed(object sender, EventArgs e)
         {
-            bool flag = false;
-            bool flag2 = true;
+            bool bHasSelectedExt = false;
+            bool bKeepExt = true;
             int length = this.txt_FileName.Text.Length;
-            string str = MySubStringUtils.MySubString(this.txt_FileName.Text, COMMA, -1);
-            string str2 = StrConverterUtils.ToLowerCase(str);
-            if (str2.Equals(EXT_CSV))
+            string strExt = MySubStringUtils.MySubString(this.txt_FileName.Text, COMMA, -1);
+            string strExtLower = StrConverterUtils.ToLowerCase(strExt);
+            if (strExtLower.Equals(EXT_CSV))
             {
                 if (!this.rdo_Csv.Checked)
                 {
-                    flag2 = false;
+                    bKeepExt = false;
                 }
                 else
                 {
-                    flag = true;
+                    bHasSelectedExt = true;
                 }
             }
-            else if (str2.Equals(EXT_HTM))
+            else if (strExtLower.Equals(EXT_HTM))
             {
                 if (!this.rdo_Html.Checked)
                 {
-                    flag2 = false;
+                    bKeepExt = false;
                 }
                 else
                 {
-                    flag = true;
+                    bHasSelectedExt = true;
                 }
             }
             // The extension belongs to the other format, so the last four characters are cut. With
             // CSV selected, "Report.htm" becomes "Report" and then gets ".csv" below.
-            if (!flag2)
+            if (!bKeepExt)
             {
-                string str4 = this.txt_FileName.Text.Substring(0, length - 4);
-                this.txt_FileName.Text = str4;
+                string strBaseName = this.txt_FileName.Text.Substring(0, length - 4);
+                this.txt_FileName.Text = strBaseName;
             }
             // This also covers names with no recognised extension. "Report" becomes "Report.csv"
             // while CSV is selected.
-            if (!flag)
+            if (!bHasSelectedExt)
             {
                 if (this.rdo_Csv.Checked)
                 {
