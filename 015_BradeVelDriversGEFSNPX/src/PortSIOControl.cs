@@ -85,13 +85,13 @@ namespace BradeVel.Drivers.GEF_SNPX
 			NumericUpDown udTimeout = (NumericUpDown)ControlGet("udTimeout");
 			// Text of four or more characters is treated as out of range before parsing, which
 			// also keeps the parsed value within range.
-			UInt32 num;
-			if (udTimeout.Text.Length < 4 && UInt32.TryParse(udTimeout.Text, out num))
+			UInt32 uiTimeout;
+			if (udTimeout.Text.Length < 4 && UInt32.TryParse(udTimeout.Text, out uiTimeout))
 			{
 				if (bSave) // ドライバのコントロール --> UI
 				{
 					// Timeout must be 1 to 127 on save; retry and transmit wait allow 0 to 255.
-					if (num < 1 || num > 127)
+					if (uiTimeout < 1 || uiTimeout > 127)
 					{
 						udTimeout.Text = mdecTimeout_OldVal.ToString();
 						udTimeout.Value = mdecTimeout_OldVal;
@@ -108,12 +108,12 @@ namespace BradeVel.Drivers.GEF_SNPX
 			mdecTimeout_OldVal = udTimeout.Value;
 
 			NumericUpDown udRetry = (NumericUpDown)ControlGet("udRetry");
-			UInt32 num2;
-			if (udRetry.Text.Length < 4 && UInt32.TryParse(udRetry.Text, out num2))
+			UInt32 uiRetry;
+			if (udRetry.Text.Length < 4 && UInt32.TryParse(udRetry.Text, out uiRetry))
 			{
 				if (bSave) // ドライバのコントロール --> UI
 				{
-					if (num2 < 0 || num2 > 255)
+					if (uiRetry < 0 || uiRetry > 255)
 					{
 						udRetry.Text = mdecRetry_OldVal.ToString();
 						udRetry.Value = mdecRetry_OldVal;
@@ -129,12 +129,12 @@ namespace BradeVel.Drivers.GEF_SNPX
 			mdecRetry_OldVal = udRetry.Value;
 
 			NumericUpDown udTxWait = (NumericUpDown)ControlGet("udTxWait");
-			UInt32 num3;
-			if (udTxWait.Text.Length < 4 && UInt32.TryParse(udTxWait.Text, out num3))
+			UInt32 uiTxWait;
+			if (udTxWait.Text.Length < 4 && UInt32.TryParse(udTxWait.Text, out uiTxWait))
 			{
 				if (bSave) // ドライバのコントロール --> UI
 				{
-					if (num3 < 0 || num3 > 255)
+					if (uiTxWait < 0 || uiTxWait > 255)
 					{
 						udTxWait.Text = mdecTxWait_OldVal.ToString();
 						udTxWait.Value = mdecTxWait_OldVal;
