@@ -354,25 +354,25 @@ namespace BradeVel.Drivers.PROFIBUS
 		/// <param name="bSave">データ交換の方向．trueの場合、GUIがコントロールからタグブックへ保存</param>
 		public override uint DoDataExchange(bool bSave)
 		{
-			string str;
+			string strSlaveBaseName;
 			System.Resources.ResourceManager resources;
 			string SlaveString;
-			string str1;
+			string strTimeOutBaseName;
 			System.Resources.ResourceManager resources1;
 			string TimeOutString;
-			string str2;
+			string strRetryBaseName;
 			System.Resources.ResourceManager resources2;
 			string RetryString;
 			// 入力された値が、デバイスタイプの範囲内かをチェック
 			if (bSave && !CheckValueBeforeSave(udSlaveID))
 			{
-				str = string.Format("{0}.String", base.GetType().Namespace);
-				resources = new System.Resources.ResourceManager(str, System.Reflection.Assembly.GetExecutingAssembly());
+				strSlaveBaseName = string.Format("{0}.String", base.GetType().Namespace);
+				resources = new System.Resources.ResourceManager(strSlaveBaseName, System.Reflection.Assembly.GetExecutingAssembly());
 				SlaveString = resources.GetString("SlaveIDError");
 				// With the bounds set in the constructor, this shows the SlaveIDError text
 				// followed by " 0-125".
-				object[] minimum = new object[] { SlaveString, " ", udSlaveID.Minimum, "-", udSlaveID.Maximum };
-				MessageBox.Show(string.Concat(minimum), resources.GetString("Name"));
+				object[] msgParts = new object[] { SlaveString, " ", udSlaveID.Minimum, "-", udSlaveID.Maximum };
+				MessageBox.Show(string.Concat(msgParts), resources.GetString("Name"));
 				udSlaveID.Focus();
 				// A return of 65535 reports a failed check and 0 reports success. Focus goes back
 				// to the control that failed.
@@ -383,22 +383,22 @@ namespace BradeVel.Drivers.PROFIBUS
 			DDX_Text(bSave, udSlaveID, string.Format("[gmu],{0}", "slaveid")); // スレーブID
 			if (bSave && !CheckValueBeforeSave(udTimeout))
 			{
-				str1 = string.Format("{0}.String", base.GetType().Namespace);
-				resources1 = new System.Resources.ResourceManager(str1, System.Reflection.Assembly.GetExecutingAssembly());
+				strTimeOutBaseName = string.Format("{0}.String", base.GetType().Namespace);
+				resources1 = new System.Resources.ResourceManager(strTimeOutBaseName, System.Reflection.Assembly.GetExecutingAssembly());
 				TimeOutString = resources1.GetString("TimeOutRangeError");
-				object[] objArray = new object[] { TimeOutString, " ", udTimeout.Minimum, "-", udTimeout.Maximum };
-				MessageBox.Show(string.Concat(objArray), resources1.GetString("Name"));
+				object[] msgParts = new object[] { TimeOutString, " ", udTimeout.Minimum, "-", udTimeout.Maximum };
+				MessageBox.Show(string.Concat(msgParts), resources1.GetString("Name"));
 				udTimeout.Focus();
 				return 65535;
 			}
 			DDX_Text(bSave, udTimeout, string.Format("[gmu],{0}", "timeout")); // タイムアウト
 			if (bSave && !CheckValueBeforeSave(udRetry))
 			{
-				str2 = string.Format("{0}.String", base.GetType().Namespace);
-				resources2 = new System.Resources.ResourceManager(str2, System.Reflection.Assembly.GetExecutingAssembly());
+				strRetryBaseName = string.Format("{0}.String", base.GetType().Namespace);
+				resources2 = new System.Resources.ResourceManager(strRetryBaseName, System.Reflection.Assembly.GetExecutingAssembly());
 				RetryString = resources2.GetString("RetryRangeError");
-				object[] minimum1 = new object[] { RetryString, " ", udRetry.Minimum, "-", udRetry.Maximum };
-				MessageBox.Show(string.Concat(minimum1), resources2.GetString("Name"));
+				object[] msgParts = new object[] { RetryString, " ", udRetry.Minimum, "-", udRetry.Maximum };
+				MessageBox.Show(string.Concat(msgParts), resources2.GetString("Name"));
 				udRetry.Focus();
 				return 65535;
 			}
