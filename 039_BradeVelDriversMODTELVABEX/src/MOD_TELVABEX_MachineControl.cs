@@ -1361,8 +1361,8 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 				m_api[string.Format("[node],{0}", "CustomCnt")] = "0" + iCustomItemIndexLen.ToString();
 
 				string strPropertyValue;
-				string str1	=	"00000";
-				string str2 =   "        ";
+				string strZeros	=	"00000";
+				string strSpaces =   "        ";
 				string strDeviceCode;
 				string strDeviceAddr;
 				string strDeviceName;
@@ -1395,22 +1395,22 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 					if(strDeviceAddr.Length<5)
 					{
 						// Address 42 becomes "00042". Longer values are not cut.
-						strDeviceAddr = str1.Substring(0, 5-strDeviceAddr.Length) + strDeviceAddr;
+						strDeviceAddr = strZeros.Substring(0, 5-strDeviceAddr.Length) + strDeviceAddr;
 					}
 					if(strDeviceName.Length<8)
 					{
-						strDeviceName = strDeviceName + str2.Substring(0, 8-strDeviceName.Length);
+						strDeviceName = strDeviceName + strSpaces.Substring(0, 8-strDeviceName.Length);
 					}
 					strRanges		= ctlFrame.listFunCode.listView.Items[i].SubItems[1].Text;
 					if(strRanges.Length<5)
 					{
-						strRanges = str1.Substring(0, 5-strRanges.Length) + strRanges;
+						strRanges = strZeros.Substring(0, 5-strRanges.Length) + strRanges;
 					}
 					strReadFuncCode	= ctlFrame.listFunCode.listView.Items[i].SubItems[2].Text;
 					strReadFuncChange= ctlFrame.listFunCode.listView.Items[i].SubItems[3].Text;
 					if(strReadFuncChange.Length<4)
 					{
-						strReadFuncChange = str1.Substring(0, 4-strReadFuncChange.Length) + strReadFuncChange;
+						strReadFuncChange = strZeros.Substring(0, 4-strReadFuncChange.Length) + strReadFuncChange;
 					}
 					if(ctlFrame.listFunCode.listView.Items[i].SubItems[4].Text != "--")
 					{
@@ -1418,7 +1418,7 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 						strWriteFuncChange= ctlFrame.listFunCode.listView.Items[i].SubItems[5].Text;
 						if(strWriteFuncChange.Length<4)
 						{
-							strWriteFuncChange = str1.Substring(0, 4-strWriteFuncChange.Length) + strWriteFuncChange;
+							strWriteFuncChange = strZeros.Substring(0, 4-strWriteFuncChange.Length) + strWriteFuncChange;
 						}
 					}
 							
@@ -1483,8 +1483,8 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 					if(bSave == true)
 					{
 						string strPropertyValue;
-						string str1	=	"00000";
-						string str2 =   "        ";
+						string strZeros	=	"00000";
+						string strSpaces =   "        ";
 						string strDeviceCode;
 						string strDeviceAddr;
 						string strDeviceName;
@@ -1545,22 +1545,22 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 							strDeviceAddr	= frmFmTmp.m_stItem.uiAddress.ToString();
 							if(strDeviceAddr.Length<5)
 							{
-								strDeviceAddr = str1.Substring(0, 5-strDeviceAddr.Length) + strDeviceAddr;
+								strDeviceAddr = strZeros.Substring(0, 5-strDeviceAddr.Length) + strDeviceAddr;
 							}
 							if(strDeviceName.Length<8)
 							{
-								strDeviceName = strDeviceName + str2.Substring(0, 8-strDeviceName.Length);
+								strDeviceName = strDeviceName + strSpaces.Substring(0, 8-strDeviceName.Length);
 							}
 							strRanges		= ctlCustom.listFunCode.listView.Items[i].SubItems[1].Text;
 							if(strRanges.Length<5)
 							{
-								strRanges = str1.Substring(0, 5-strRanges.Length) + strRanges;
+								strRanges = strZeros.Substring(0, 5-strRanges.Length) + strRanges;
 							}
 							strReadFuncCode	= ctlCustom.listFunCode.listView.Items[i].SubItems[2].Text;
 							strReadFuncChange= ctlCustom.listFunCode.listView.Items[i].SubItems[3].Text;
 							if(strReadFuncChange.Length<4)
 							{
-								strReadFuncChange = str1.Substring(0, 4-strReadFuncChange.Length) + strReadFuncChange;
+								strReadFuncChange = strZeros.Substring(0, 4-strReadFuncChange.Length) + strReadFuncChange;
 							}
 							if(ctlCustom.listFunCode.listView.Items[i].SubItems[4].Text != "--")
 							{
@@ -1569,7 +1569,7 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 
 								if(strWriteFuncChange.Length<4)
 								{
-									strWriteFuncChange = str1.Substring(0, 4-strWriteFuncChange.Length) + strWriteFuncChange;
+									strWriteFuncChange = strZeros.Substring(0, 4-strWriteFuncChange.Length) + strWriteFuncChange;
 								}
 							}
 							
