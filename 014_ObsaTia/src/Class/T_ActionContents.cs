@@ -11,13 +11,13 @@ namespace ObsaTia.Class
 
         /// <summary>
         /// Bit flags tested against ContentsFlags: 1 save before parameter set, 2 separate thread,
-        /// 4 copy.
+        /// 4 no copy.
         /// </summary>
         private const uint uMaskBeforeParameterSet = 1u;
 
         private const uint uMaskUseSeparateThread = 2u;
 
-        private const uint uMaskCanCopy = 4u;
+        private const uint uMaskCannotCopy = 4u;
 
         /// <summary>
         /// T_ActionContents コンストラクタ
@@ -255,9 +255,9 @@ namespace ObsaTia.Class
         {
             T_ActionContents record = new T_ActionContents();
             record.SetRow(Name);
-            // Returns true when bit 4 is clear, so an unknown name with flags 0 counts as
+            // Returns true when flag 4 is clear, so an unknown name with flags 0 counts as
             // copyable.
-            bool bRtn = ((record.ContentsFlags & uMaskCanCopy) != uMaskCanCopy);
+            bool bRtn = ((record.ContentsFlags & uMaskCannotCopy) != uMaskCannotCopy);
             return bRtn;
         }
     }
