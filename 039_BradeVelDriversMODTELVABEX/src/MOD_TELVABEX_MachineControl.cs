@@ -2077,7 +2077,7 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 		/// <param name="e"></param>
 		private void linkImport_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			if(Hashtables.ImportMasterTable == null)
+			if(MasterTables.ImportMasterTable == null)
 			{
 				Hashtable tblMaster = new Hashtable(28, 0.5f);
 				tblMaster.Add("ModbusConfiguration", 0);
@@ -2093,9 +2093,9 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 				tblMaster.Add("Boundary", 10);
 				tblMaster.Add("Write", 11);
 				tblMaster.Add("Setting", 12);
-				Hashtables.ImportMasterTable = tblMaster;
+				MasterTables.ImportMasterTable = tblMaster;
 
-				if(Hashtables.ExportMasterTable == null)
+				if(MasterTables.ExportMasterTable == null)
 				{
 					Hashtable tblMasterEx = new Hashtable(28, 0.5f);
 					tblMasterEx.Add("ModbusConfiguration", 0);
@@ -2111,7 +2111,7 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 					tblMasterEx.Add("Boundary", 10);
 					tblMasterEx.Add("Read", 11);
 					tblMasterEx.Add("Write", 12);
-					Hashtables.ExportMasterTable = tblMasterEx;
+					MasterTables.ExportMasterTable = tblMasterEx;
 				}
 
 			}
@@ -2166,7 +2166,7 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 							// ImportMasterTable. The two tables number the tags differently, so
 							// each switch's case numbers follow its own table: 4 is Mode here but
 							// FunctionCode on an end tag.
-							object objStartLabel = Hashtables.ExportMasterTable[r.Name];
+							object objStartLabel = MasterTables.ExportMasterTable[r.Name];
 							switch(objStartLabel == null ? -1 : (int)objStartLabel)
 							{
 								case 0://ModbusConfiguration
@@ -2364,7 +2364,7 @@ namespace BradeVel.Drivers.MOD_TELVABEX
 						{
 							// Case numbers here follow ImportMasterTable, not the start-tag switch
 							// above.
-							object objEndLabel = Hashtables.ImportMasterTable[r.Name];
+							object objEndLabel = MasterTables.ImportMasterTable[r.Name];
 							switch(objEndLabel == null ? -1 : (int)objEndLabel)
 							{
 								case 0://ModbusConfiguration

@@ -1,6 +1,6 @@
 using System.Collections;
 
-internal class Hashtables
+internal class MasterTables
 {
 	/// <summary>
 	/// These are static and unset here, so they stay null until assigned and are shared
