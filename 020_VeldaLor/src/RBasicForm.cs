@@ -294,7 +294,7 @@ namespace VeldaLor
 			if (recv_parameter_table == null) 
 			{
 				VeldaLorErrMgr.ErrShowThrow("VeldaLor.CriticalError", 
-					(int)VeldaLorErrMgr.VeldaLorNG,
+					VeldaLorErrMgr.VeldaLorNG,
 					RemoteStringManager.GetString("VeldaLor.InvalidOCXTable"));						
 			}
 			paramter_table.data_table = recv_parameter_table;

@@ -107,36 +107,36 @@ namespace BradeVel.Drivers.MITFXCPU
         /// </summary>
         public override uint DoDataExchange(bool bSave)
         {
-            DDX_Radio(bSave, "rdRS232c",    string.Format("[sio],{0}", (string)"siotype"),      "1");
-            DDX_Radio(bSave, "rdRS422_4",   string.Format("[sio],{0}", (string)"siotype"),      "4");
+            DDX_Radio(bSave, "rdRS232c",    string.Format("[sio],{0}", "siotype"),              "1");
+            DDX_Radio(bSave, "rdRS422_4",   string.Format("[sio],{0}", "siotype"),              "4");
 
             // Stored speed codes by combo position, e.g. "9600" is "0096" and "115200" is "1152".
             // A new speed needs both lists.
             string[] ary    = {"0096", "0192", "0384", "0576", "1152"};
-            DDX_Combo(bSave, "cbSpeed",     string.Format("[sio],{0}", (string)"speed"),        ary);
+            DDX_Combo(bSave, "cbSpeed",     string.Format("[sio],{0}", "speed"),                ary);
            
-            DDX_Radio(bSave, "rdLength7",   string.Format("[sio],{0}", (string)"length"),       "1");
-            DDX_Radio(bSave, "rdLength8",   string.Format("[sio],{0}", (string)"length"),       "2");
+            DDX_Radio(bSave, "rdLength7",   string.Format("[sio],{0}", "length"),               "1");
+            DDX_Radio(bSave, "rdLength8",   string.Format("[sio],{0}", "length"),               "2");
             
-            DDX_Radio(bSave, "rdParityNone",string.Format("[sio],{0}", (string)"parity"),       "1");
-            DDX_Radio(bSave, "rdParityEven",string.Format("[sio],{0}", (string)"parity"),       "2");
-            DDX_Radio(bSave, "rdParityOdd", string.Format("[sio],{0}", (string)"parity"),       "4");
+            DDX_Radio(bSave, "rdParityNone",string.Format("[sio],{0}", "parity"),               "1");
+            DDX_Radio(bSave, "rdParityEven",string.Format("[sio],{0}", "parity"),               "2");
+            DDX_Radio(bSave, "rdParityOdd", string.Format("[sio],{0}", "parity"),               "4");
             
-            DDX_Radio(bSave, "rdStop1",     string.Format("[sio],{0}", (string)"stop"),         "1");
-            DDX_Radio(bSave, "rdStop2",     string.Format("[sio],{0}", (string)"stop"),         "2");
+            DDX_Radio(bSave, "rdStop1",     string.Format("[sio],{0}", "stop"),                 "1");
+            DDX_Radio(bSave, "rdStop2",     string.Format("[sio],{0}", "stop"),                 "2");
             
-            DDX_Radio(bSave, "rdFlowNone",  string.Format("[sio],{0}", (string)"flow"),         "1");
-            DDX_Radio(bSave, "rdFlowEr",    string.Format("[sio],{0}", (string)"flow"),         "4");
+            DDX_Radio(bSave, "rdFlowNone",  string.Format("[sio],{0}", "flow"),                 "1");
+            DDX_Radio(bSave, "rdFlowEr",    string.Format("[sio],{0}", "flow"),                 "4");
             
             // Timeout, retry and transmit wait go through as text.
-            DDX_Text(bSave,  "udTimeout",   string.Format("[sio],{0}", (string)"timeout"));
-            DDX_Text(bSave,  "udRetry",     string.Format("[sio],{0}", (string)"retry"));
-            DDX_Text(bSave,  "udTxWait",    string.Format("[sio],{0}", (string)"txwait"));
+            DDX_Text(bSave,  "udTimeout",   string.Format("[sio],{0}", "timeout"));
+            DDX_Text(bSave,  "udRetry",     string.Format("[sio],{0}", "retry"));
+            DDX_Text(bSave,  "udTxWait",    string.Format("[sio],{0}", "txwait"));
 
             // ポートアダプタ
-            DDX_Radio(bSave, "radioButtonAdapterDirect",  string.Format("[sio],{0}", (string)"Adapter"), "0");
+            DDX_Radio(bSave, "radioButtonAdapterDirect",  string.Format("[sio],{0}", "Adapter"), "0");
             // Adapter is "0" for direct and "1" for 2PORT.
-            DDX_Radio(bSave, "radioButtonAdapter2PORT",   string.Format("[sio],{0}", (string)"Adapter"), "1");
+            DDX_Radio(bSave, "radioButtonAdapter2PORT",   string.Format("[sio],{0}", "Adapter"), "1");
 
             // Always reports 0.
             return 0x0000;

@@ -165,7 +165,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 
             EXTFile extFile = new EXTFile();
 
-            if (!extFile.LoadEXTFile(driverAPIs, (int)ROC_ETIP_MAX_PLC_MODEL))
+            if (!extFile.LoadEXTFile(driverAPIs, ROC_ETIP_MAX_PLC_MODEL))
                 return (uint)NODE_MODIFY_RESULT.SUCCESS;
             string fileLocation;
             int iRefCount;
@@ -258,7 +258,7 @@ namespace BradeVel.Drivers.ROC_ETIP
                 return (uint)NODE_MODIFY_RESULT.UNKNOWN_DRIVER_ID;
 
             EXTFile extFile = new EXTFile();
-            if (!extFile.LoadEXTFile(driverAPIs, (int)ROC_ETIP_MAX_PLC_MODEL))
+            if (!extFile.LoadEXTFile(driverAPIs, ROC_ETIP_MAX_PLC_MODEL))
                 return (uint)NODE_MODIFY_RESULT.FAILURE_LOAD_EXT_FILE;
 
             string fileLocation;

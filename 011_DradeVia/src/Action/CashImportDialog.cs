@@ -1000,7 +1000,7 @@ namespace DradeVia.Action
 						m_iNodeID = T_NodeProperty.GetNodeID( sNodeArgs[0] );
 						if( m_iNodeID == -1 ){
 							m_sErrorArgs = sNodeArgs[0];
-							return( (int)CACHEIMPORT_NOT_EXIST_NODE );
+							return( CACHEIMPORT_NOT_EXIST_NODE );
 						}						
 						m_sDevice = sLineArgs[1];
 						m_shAccessKind = Convert.ToInt16( sLineArgs[2] );
@@ -1016,7 +1016,7 @@ namespace DradeVia.Action
 						m_iNodeID = T_NodeProperty.GetNodeID( sNodeArgs[0] );
 						if( m_iNodeID == -1 ){
 							m_sErrorArgs = sNodeArgs[0];
-							return( (int)CACHEIMPORT_NOT_EXIST_NODE );
+							return( CACHEIMPORT_NOT_EXIST_NODE );
 						}
 						if( sNodeArgs.Length == 2 ){
 							// A machine part equal to the localized inner-device string means
@@ -1029,7 +1029,7 @@ namespace DradeVia.Action
                                 m_iMachineID = T_ConnectPLC.GetMachineID( m_iNodeID, sNodeArgs[1] );
                                 if( m_iMachineID == -2 ){
                                     m_sErrorArgs = m_sDevice;
-                                    return( (int)CACHEIMPORT_NOT_EXIST_DEVNAME );
+                                    return( CACHEIMPORT_NOT_EXIST_DEVNAME );
                                 }
                             }
 						}else{
@@ -1047,16 +1047,16 @@ namespace DradeVia.Action
 									m_iMachineID = T_ConnectPLC.GetMachineID( m_iNodeID, "#MEMLINK" );
                                     if( m_iMachineID == -2 ){
                                         m_sErrorArgs = m_sDevice;
-                                        return( (int)CACHEIMPORT_NOT_EXIST_DEVNAME );
+                                        return( CACHEIMPORT_NOT_EXIST_DEVNAME );
                                     }
 								}
 								if( T_ConnectPLC.IsDeviceString( m_iNodeID, m_iMachineID, m_shAccessKind, m_sDevice ) == false ){
 									m_sErrorArgs = m_sDevice;
-									return( (int)CACHEIMPORT_NOT_EXIST_DEVNAME );
+									return( CACHEIMPORT_NOT_EXIST_DEVNAME );
 								}
 							}else{
 								m_sErrorArgs = m_sDevice;
-								return( (int)CACHEIMPORT_NOT_EXIST_DEVNAME );
+								return( CACHEIMPORT_NOT_EXIST_DEVNAME );
 							}
 						}
 					}

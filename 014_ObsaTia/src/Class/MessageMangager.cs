@@ -835,9 +835,9 @@ namespace ObsaTia.Class
         /// </summary>
         internal static void InfoMessageShow(IntPtr owner, string caption, string message)
         {
-            if (message.Length > (int)PTMessageBox.MaxMessageLength)
+            if (message.Length > PTMessageBox.MaxMessageLength)
             {
-                message = message.Substring(0, (int)PTMessageBox.MaxMessageLength);
+                message = message.Substring(0, PTMessageBox.MaxMessageLength);
             }
 
             PTMessageBox.ex_show(owner, message, caption,
@@ -852,9 +852,9 @@ namespace ObsaTia.Class
         }
         internal static void WarningMessageShow(IntPtr owner, string caption, string message)
         {
-            if (message.Length > (int)PTMessageBox.MaxMessageLength)
+            if (message.Length > PTMessageBox.MaxMessageLength)
             {
-                message = message.Substring(0, (int)PTMessageBox.MaxMessageLength);
+                message = message.Substring(0, PTMessageBox.MaxMessageLength);
             }
 
             PTMessageBox.ex_show(owner, message, caption,
@@ -869,9 +869,9 @@ namespace ObsaTia.Class
         }
         internal static void ErrorMessageShow(IntPtr owner, string caption, string message)
         {
-            if (message.Length > (int)PTMessageBox.MaxMessageLength)
+            if (message.Length > PTMessageBox.MaxMessageLength)
             {
-                message = message.Substring(0, (int)PTMessageBox.MaxMessageLength);
+                message = message.Substring(0, PTMessageBox.MaxMessageLength);
             }
 
             PTMessageBox.ex_show(owner, message, caption,
@@ -892,9 +892,9 @@ namespace ObsaTia.Class
         /// </summary>
         internal static DialogResult YesNoMessageBase(IntPtr owner, string caption, string message, MessageBoxDefaultButton defaultButton)
         {
-            if (message.Length > (int)PTMessageBox.MaxMessageLength)
+            if (message.Length > PTMessageBox.MaxMessageLength)
             {
-                message = message.Substring(0, (int)PTMessageBox.MaxMessageLength);
+                message = message.Substring(0, PTMessageBox.MaxMessageLength);
             }
 
             if (defaultButton == MessageBoxDefaultButton.Button1)
@@ -967,9 +967,9 @@ namespace ObsaTia.Class
         internal static DialogResult YesNoCancelMessageBase(IntPtr owner, string caption, string message, MessageBoxDefaultButton defaultButton)
         {
             Int32 rc = 0;
-            if (message.Length > (int)PTMessageBox.MaxMessageLength)
+            if (message.Length > PTMessageBox.MaxMessageLength)
             {
-                message = message.Substring(0, (int)PTMessageBox.MaxMessageLength);
+                message = message.Substring(0, PTMessageBox.MaxMessageLength);
             }
 
             if (defaultButton == MessageBoxDefaultButton.Button1)

@@ -213,7 +213,7 @@ namespace ObsaTia.Controls
 			try
 			{
 				// A missing URL throws here, which lands in the outer catch and cancels.
-				string strFile = (string) e.uRL.ToString();
+				string strFile = e.uRL.ToString();
 				string strExt = System.IO.Path.GetExtension(strFile);
 
 				strExt = strExt.ToUpper();

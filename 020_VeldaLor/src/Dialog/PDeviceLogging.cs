@@ -1038,7 +1038,7 @@ namespace VeldaLor.Dialog
 			else
 				vhArrowLabel1.VHType = 1;
 
-			return (int) VeldaLorErrMgr.VeldaLorOK;
+			return VeldaLorErrMgr.VeldaLorOK;
 		}
         #endregion
         #region セル分割欄の編集許可・不許可の設定を行う
@@ -1102,7 +1102,7 @@ namespace VeldaLor.Dialog
 			// spacing and timestamp settings.
 			RecalcDeviceNum();
             RecalcLoggingNum();
-			return (int) VeldaLorErrMgr.VeldaLorOK;
+			return VeldaLorErrMgr.VeldaLorOK;
 		}
 
         #endregion
@@ -1153,7 +1153,7 @@ namespace VeldaLor.Dialog
 
             paramTbl.UniqueID = triggerSetupCtrl1.GetUniqueID();
 
-			return (int) VeldaLorErrMgr.VeldaLorOK;
+			return VeldaLorErrMgr.VeldaLorOK;
 		}
 
         protected override int RevertPreviousState()
@@ -1170,7 +1170,7 @@ namespace VeldaLor.Dialog
                 TabCtrl.SelectedIndex = int.Parse(strid);
                 
             }
-            return (int)VeldaLorErrMgr.VeldaLorOK;
+            return VeldaLorErrMgr.VeldaLorOK;
         }
 
         #endregion 

@@ -559,7 +559,7 @@ namespace DradeVia.Action.Controls
 					}
 
 					// An empty data type falls back to WORD.
-					if( m_db.Row[ (int)ObsaTia.Class.CommandListColumn.SrcDeviceType ].Equals( (short)(ConstPLC.EmptyNumber)) )
+					if( m_db.Row[ (int)ObsaTia.Class.CommandListColumn.SrcDeviceType ].Equals( ConstPLC.EmptyNumber) )
 					{
 						m_db.Row[ (int)ObsaTia.Class.CommandListColumn.SrcDeviceType ] = (ObsaTia.Class.DataTypeNumber)( ConstPLC.DeviceType.WORD );
 					}
@@ -612,7 +612,7 @@ namespace DradeVia.Action.Controls
                 // type and the count remain open to the user.
                 this.ucSymbolEditTextBox.EditBox.ForeColor = System.Drawing.Color.Red;
 
-                if (this.ucDataTypeSelector.DataType == (short)ConstPLC.EmptyNumber)
+                if (this.ucDataTypeSelector.DataType == ConstPLC.EmptyNumber)
                 {
                     this.m_db.SrcDeviceType = (short)ConstPLC.DataType.WORD;
                     this.ucDataTypeSelector.DataType = (short)ConstPLC.DataType.WORD;
@@ -626,7 +626,7 @@ namespace DradeVia.Action.Controls
             {
                 this.ucSymbolEditTextBox.EditBox.ForeColor = System.Drawing.SystemColors.WindowText;
 
-                if (this.ucDataTypeSelector.DataType == (short)ConstPLC.EmptyNumber)
+                if (this.ucDataTypeSelector.DataType == ConstPLC.EmptyNumber)
                 {
                     this.m_db.SrcDeviceType = (short)ConstPLC.DataType.WORD;
                     this.ucDataTypeSelector.DataType = (short)ConstPLC.DataType.WORD;
