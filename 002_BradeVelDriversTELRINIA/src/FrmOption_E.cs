@@ -1853,7 +1853,7 @@ namespace BradeVel.Drivers.TELRINIA
         {
             // Pads on the left with spaces to iLength, so 5 becomes "  5". Longer values such as
             // 1234 are left unchanged.
-            string strBuf = iValue.ToString().ToString();
+            string strBuf = iValue.ToString();
             string strZeroSupress = strBuf;
             if (strBuf.Length < iLength)
             {
