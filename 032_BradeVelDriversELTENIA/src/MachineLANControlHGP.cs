@@ -2604,9 +2604,9 @@ namespace BradeVel.Drivers.ELTENIA
 				}
 
 				// 続行
-				int Line = 0;
+				int Line;
 				// The data rows are taken to start right after the row that holds the ID title.
-				Line = Line = Convert.ToInt32(hsTable["ID"]);	// ID
+				Line = Convert.ToInt32(hsTable["ID"]);	// ID
 
 				if (record.Length - Line - 1 == 0)
 				{

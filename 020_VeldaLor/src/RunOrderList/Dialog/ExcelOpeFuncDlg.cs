@@ -201,7 +201,7 @@ namespace VeldaLor.RunOrderList.Dialog
             // having no file name.
             if ((strBase.Length == 0) || ((strBase == EXT_CSV_WITH_COMMA) || (strBase == EXT_HTM_WITH_COMMA)))
             {
-                strErrMsg = strErrMsg = RemoteStringManager.GetString("VeldaLor.Dialog.NoFileNameError");
+                strErrMsg = RemoteStringManager.GetString("VeldaLor.Dialog.NoFileNameError");
                 this.txt_FileName.Focus();
             }
             else
