@@ -504,9 +504,8 @@ namespace DradeVia.Action
         {
             // Keys are prefixed with the full class name, e.g. "Text" becomes
             // "DradeVia.Action.ActionDataDialog.Text".
-            string msg = ObsaTia.Class.StringManager.GetString(
+            return ObsaTia.Class.StringManager.GetString(
                 "DradeVia.Action.ActionDataDialog." + keyword);
-            return msg;
         }
 
         private void InitializeDataBindings()

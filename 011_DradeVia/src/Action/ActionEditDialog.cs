@@ -586,8 +586,7 @@ namespace DradeVia.Action
 		private string GetLocalString( string keyword )
 		{
 			// For example, "Text" looks up "DradeVia.Action.ActionEditDialog.Text".
-			string result						= StringManager.GetString( "DradeVia.Action.ActionEditDialog." + keyword ) ;
-			return result ;
+			return StringManager.GetString( "DradeVia.Action.ActionEditDialog." + keyword ) ;
 		}
 
 		#endregion

@@ -955,8 +955,7 @@ namespace DradeVia.Action {
         private string GetLocalString(string keyword) {
             // The prefix is added automatically. For example, "Text" becomes
             // "DradeVia.Action.ActionParamDialog.Text".
-            string text = StringManager.GetString("DradeVia.Action.ActionParamDialog." + keyword);
-            return text;
+            return StringManager.GetString("DradeVia.Action.ActionParamDialog." + keyword);
         }
         /// <summary>
         /// 各コントロールを初期化する。

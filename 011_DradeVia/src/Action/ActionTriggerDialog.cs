@@ -483,8 +483,7 @@ namespace DradeVia.Action
 		{
 			// Keys are prefixed with this type's full name, so "Text" looks up
 			// "DradeVia.Action.ActionTriggerDialog.Text".
-			string returnString = ObsaTia.Class.StringManager.GetString( "DradeVia.Action.ActionTriggerDialog." + keyword );
-			return returnString;
+			return ObsaTia.Class.StringManager.GetString( "DradeVia.Action.ActionTriggerDialog." + keyword );
 		}
 		#endregion
 		#region データバインド処理

@@ -1193,8 +1193,7 @@ namespace DradeVia.Action
 		/// <returns></returns>
 		private string GetLocalString( string keyword )
 		{
-			string s = ObsaTia.Class.StringManager.GetString("DradeVia.Action.ActionView." + keyword);
-			return s;
+			return ObsaTia.Class.StringManager.GetString("DradeVia.Action.ActionView." + keyword);
 		}
 		#endregion
 

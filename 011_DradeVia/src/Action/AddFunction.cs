@@ -637,8 +637,7 @@ namespace DradeVia.Action
 
 		private string GetLocalString(string keyword)
 		{
-			string s = StringManager.GetString("DradeVia.Action.AddFunction." + keyword);
-			return s;
+			return StringManager.GetString("DradeVia.Action.AddFunction." + keyword);
 		}
 
 

@@ -1282,9 +1282,7 @@ namespace DradeVia.Action
         {
 
             // Keys are looked up under the dialog's full type-name prefix.
-            string res = StringManager.GetString("DradeVia.Action.CashEditDialog." + keyword);
-
-            return res;
+            return StringManager.GetString("DradeVia.Action.CashEditDialog." + keyword);
         }
 
         /// <summary>

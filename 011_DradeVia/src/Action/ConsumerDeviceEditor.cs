@@ -574,8 +574,7 @@ namespace DradeVia.Action
 		/// <returns></returns>
 		private string GetLocalString( string keyword )
 		{
-			string val = ObsaTia.Class.StringManager.GetString( "DradeVia.Action.ConsumerDeviceEditor." + keyword);
-			return val;
+			return ObsaTia.Class.StringManager.GetString( "DradeVia.Action.ConsumerDeviceEditor." + keyword);
 		}
 
 		private void SetControlLocation()

@@ -813,8 +813,7 @@ namespace DradeVia.Action
 			string localizeKey = "DradeVia.Action.DataForwardTypeSelectDialog." + keyword;
 			// For keyword "lblTitle.Text" the key is
 			// "DradeVia.Action.DataForwardTypeSelectDialog.lblTitle.Text".
-			string value = StringManager.GetString(localizeKey);
-			return value;
+			return StringManager.GetString(localizeKey);
 		}
 
 		private void InitializeControls()

@@ -541,9 +541,7 @@ namespace DradeVia.Action
         /// </summary>
         private string GetLocalString(string keyword)
         {
-            string stringValue = ObsaTia.Class.StringManager.GetString("DradeVia.Action.DeviceCashView." + keyword);
-            
-            return stringValue;
+            return ObsaTia.Class.StringManager.GetString("DradeVia.Action.DeviceCashView." + keyword);
         }
 
         //--------------------------------------------------------------------------------

@@ -839,8 +839,7 @@ namespace DradeVia.Action
 		/// <param name="keyword">文字列を取得するキーワード。</param>
 		private string GetLocalString( string keyword )
 		{
-			string str = StringManager.GetString( "DradeVia.Action.DistributeItemList." + keyword );
-			return str;
+			return StringManager.GetString( "DradeVia.Action.DistributeItemList." + keyword );
 		}
 
 		/// <summary>

@@ -847,8 +847,7 @@ namespace DradeVia.Action
 
 		private string GetLocalString(string keyword)
 		{
-			string s = StringManager.GetString("DradeVia.Action.SequenceView." + keyword);
-			return s;
+			return StringManager.GetString("DradeVia.Action.SequenceView." + keyword);
 		}
 
 		private void InitializeControls()

@@ -1068,9 +1068,7 @@ namespace DradeVia.Action
 		{
 			// Local strings are looked up under the class name as a prefix, for example the key
 			// for Text.Add is the UndoMarkString value followed by ".Text.Add".
-			string ret = StringManager.GetString(UndoMarkString + "." + keyword);
-
-			return ret;
+			return StringManager.GetString(UndoMarkString + "." + keyword);
 		}
 
 		/// <summary>

@@ -481,9 +481,8 @@ namespace DradeVia.Symbol
         private string GetLocalString(string keyword)
         {
             // For example, "Text" is looked up as "DradeVia.Symbol.GlobalDefDialog.Text".
-            string target_name = ObsaTia.Class.StringManager.GetString(
+            return ObsaTia.Class.StringManager.GetString(
                 "DradeVia.Symbol.GlobalDefDialog." + keyword);
-            return target_name;
         }
 
         /// <summary>

@@ -680,9 +680,7 @@ namespace DradeVia.Symbol
 
 		private string GetLocalString(string keyword)
 		{
-			string str = StringManager.GetString("DradeVia.Symbol.GlobalDefEdit." + keyword);
-
-			return str;
+			return StringManager.GetString("DradeVia.Symbol.GlobalDefEdit." + keyword);
 		}
 
 		private void InitializeControls()

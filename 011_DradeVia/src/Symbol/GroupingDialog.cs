@@ -1473,8 +1473,7 @@ namespace DradeVia.Symbol
 		private string GetLocalString(string keyword)
 		{
 			// For example, "lblName.Text" looks up "DradeVia.Symbol.GroupingDialog.lblName.Text".
-			string ret = ObsaTia.Class.StringManager.GetString("DradeVia.Symbol.GroupingDialog." + keyword);
-			return ret;
+			return ObsaTia.Class.StringManager.GetString("DradeVia.Symbol.GroupingDialog." + keyword);
 		}
 		#endregion
 		#region ToolTip

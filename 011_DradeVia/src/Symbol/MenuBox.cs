@@ -895,8 +895,7 @@ namespace DradeVia.Symbol {
 
 			// Keys are looked up under this class's full name, for example "btnCheck.Text" becomes
 			// "DradeVia.Symbol.MenuBox.btnCheck.Text".
-			string locstr = StringManager.GetString("DradeVia.Symbol.MenuBox." + keyword);
-			return locstr;
+			return StringManager.GetString("DradeVia.Symbol.MenuBox." + keyword);
 		}
 
 		private void InitializeControls()

@@ -738,8 +738,7 @@ namespace DradeVia.Symbol
         /// </summary>
         private string GetLocalString(string keyword)
         {
-            string value = ObsaTia.Class.StringManager.GetString("DradeVia.Symbol.SymbolEditor." + keyword);
-            return value;
+            return ObsaTia.Class.StringManager.GetString("DradeVia.Symbol.SymbolEditor." + keyword);
         }  
         #endregion
         #region InitializeControl

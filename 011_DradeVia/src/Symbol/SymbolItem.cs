@@ -2498,8 +2498,7 @@ namespace DradeVia.Symbol
 		/// <returns>文字列キーから取得した文字列</returns>
 		private string GetLocalString(string keyword)
 		{
-			string buf = StringManager.GetString( "DradeVia.Symbol.SymbolItem." + keyword );
-			return buf;
+			return StringManager.GetString( "DradeVia.Symbol.SymbolItem." + keyword );
 		}
 
 		/// <summary>

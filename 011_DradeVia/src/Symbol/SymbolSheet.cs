@@ -3451,8 +3451,7 @@ namespace DradeVia.Symbol {
 		}
 		#region 多重プロパティ化
 		private string GetLocalString(string keyword) {
-			string strResult = StringManager.GetString("DradeVia.Symbol.SymbolSheet." + keyword);
-			return strResult;
+			return StringManager.GetString("DradeVia.Symbol.SymbolSheet." + keyword);
 		}
 		private void InitializeToolTip() {
 			tt.SetToolTip(lblName, GetLocalString("lblName.ToolTip"));

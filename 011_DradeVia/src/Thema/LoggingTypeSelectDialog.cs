@@ -415,8 +415,7 @@ namespace DradeVia.Thema
         {
             // The key is prefixed with the full class name, e.g. "gbType.Text" looks up
             // "DradeVia.Thema.LoggingTypeSelectDialog.gbType.Text".
-            string retStr = ObsaTia.Class.StringManager.GetString( "DradeVia.Thema.LoggingTypeSelectDialog." + keyword );
-            return retStr;
+            return ObsaTia.Class.StringManager.GetString( "DradeVia.Thema.LoggingTypeSelectDialog." + keyword );
         }
         #endregion
 

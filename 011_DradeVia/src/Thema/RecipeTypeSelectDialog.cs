@@ -427,8 +427,7 @@ namespace DradeVia.Thema
 		{
 			// For example, "gbType.Text" becomes
 			// "DradeVia.Thema.RecipeTypeSelectDialog.gbType.Text".
-			string retStr = StringManager.GetString("DradeVia.Thema.RecipeTypeSelectDialog." + keyword );
-			return retStr;
+			return StringManager.GetString("DradeVia.Thema.RecipeTypeSelectDialog." + keyword );
 		}
 	}
 }

@@ -2021,13 +2021,11 @@ namespace DradeVia.Thema
         #region locals
         private string GetLocalString(string keyword)
         {
-            string sRet = StringManager.GetString("DradeVia.Thema.ThemaManager." + keyword);
-            return sRet;
+            return StringManager.GetString("DradeVia.Thema.ThemaManager." + keyword);
         }
         private string GetLocalString(string keyword, string args0)
         {
-            string sRet = StringManager.GetString("DradeVia.Thema.ThemaManager." + keyword, args0);
-            return sRet;
+            return StringManager.GetString("DradeVia.Thema.ThemaManager." + keyword, args0);
         }
 
         // Escapes a value placed inside a quoted DataTable filter literal

@@ -644,9 +644,7 @@ namespace DradeVia.Thema
 		/// </summary>
 		private string GetLocalString(string keyword)
 		{
-			string str = StringManager.GetString("DradeVia.Thema.WizardNodeSelectDialog." + keyword);
-
-			return str;
+			return StringManager.GetString("DradeVia.Thema.WizardNodeSelectDialog." + keyword);
 		}
 
 		/// <summary>

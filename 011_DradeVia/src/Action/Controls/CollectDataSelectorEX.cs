@@ -439,8 +439,7 @@ namespace DradeVia.Action.Controls
 			// Keys are looked up under the "DradeVia.Action.Controls.CollectDataSelector."
 			// prefix, so "gbSource.Text" reads
 			// "DradeVia.Action.Controls.CollectDataSelector.gbSource.Text".
-			string ret = ObsaTia.Class.StringManager.GetString( "DradeVia.Action.Controls.CollectDataSelector." + keyword );
-			return ret;
+			return ObsaTia.Class.StringManager.GetString( "DradeVia.Action.Controls.CollectDataSelector." + keyword );
 		}
 
 		private void InitializeControls()

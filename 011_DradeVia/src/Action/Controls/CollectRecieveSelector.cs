@@ -423,8 +423,7 @@ namespace DradeVia.Action.Controls
 
         private string GetLocalString(string keyword)
         {
-            string str = StringManager.GetString("DradeVia.Action.Controls.CollectRecieveSelector." + keyword);
-            return str;
+            return StringManager.GetString("DradeVia.Action.Controls.CollectRecieveSelector." + keyword);
         }
         #endregion
         #region private InitializeControls

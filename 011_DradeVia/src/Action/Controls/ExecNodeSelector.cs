@@ -571,8 +571,7 @@ namespace DradeVia.Action.Controls
 
 		private string GetLocalString( string keyword )
 		{
-			string str = StringManager.GetString("DradeVia.Action.Controls.ExecNodeSelector." + keyword);
-			return str;
+			return StringManager.GetString("DradeVia.Action.Controls.ExecNodeSelector." + keyword);
 		}
 		#endregion
 

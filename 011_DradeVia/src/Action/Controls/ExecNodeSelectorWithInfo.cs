@@ -168,9 +168,7 @@ namespace DradeVia.Action.Controls
 		{
 			// Keys are prefixed with the full type name, e.g. "lblInfo.Text" becomes
 			// "DradeVia.Action.Controls.ExecNodeSelectorWithInfo.lblInfo.Text".
-			string tmp = StringManager.GetString("DradeVia.Action.Controls.ExecNodeSelectorWithInfo." + keyword);
-
-			return tmp;
+			return StringManager.GetString("DradeVia.Action.Controls.ExecNodeSelectorWithInfo." + keyword);
 		}
 		#endregion
 	}

@@ -506,8 +506,7 @@ namespace DradeVia.Action.Controls
         /// <returns>指定されたキーワードのローカルストリング</returns>
         private string GetLocalString(string keyword)
         {
-            string sLocalString = ObsaTia.Class.StringManager.GetString("DradeVia.Action.Controls.RecieveSymbolSelector." + keyword);
-            return sLocalString;
+            return ObsaTia.Class.StringManager.GetString("DradeVia.Action.Controls.RecieveSymbolSelector." + keyword);
         }
         private void InitializeControls()
         {

@@ -1817,8 +1817,7 @@ namespace DradeVia.Action.Controls
 			// Every key is prefixed with this class's full name, so "lblNode.Text" is looked up as
 			// "DradeVia.Action.Controls.TriggerEditor.lblNode.Text".
 			string keymain = "DradeVia.Action.Controls.TriggerEditor.";
-			string ret = ObsaTia.Class.StringManager.GetString(keymain + keyword);
-			return ret;
+			return ObsaTia.Class.StringManager.GetString(keymain + keyword);
 		}
 
 		private void InitializeControls()

@@ -496,8 +496,7 @@ namespace DradeVia.Action.Controls
 
 		private string GetLocalString(string keyword)
 		{
-			string str = StringManager.GetString("DradeVia.Action.Controls.TriggerSelector." + keyword);
-			return str;
+			return StringManager.GetString("DradeVia.Action.Controls.TriggerSelector." + keyword);
 		}
 
 		private void InitializeControls()

@@ -269,8 +269,7 @@ namespace DradeVia.Thema.Controls
 		/// </summary>
 		protected string GetLocalString(string keyword)
 		{
-			string sKeyword = StringManager.GetString(GetType().FullName + "." + keyword);
-			return sKeyword;
+			return StringManager.GetString(GetType().FullName + "." + keyword);
 		}
 		/// <summary>
 		/// コントロールの初期内容を設定します。

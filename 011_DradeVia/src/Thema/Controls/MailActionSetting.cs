@@ -959,8 +959,7 @@ namespace DradeVia.Thema.Controls
 		/// <returns></returns>
 		private string GetLocalString(string keyword)
 		{
-			string sKeyword = StringManager.GetString("DradeVia.Thema.Controls.MailActionSetting." + keyword);
-			return sKeyword;
+			return StringManager.GetString("DradeVia.Thema.Controls.MailActionSetting." + keyword);
 		}
 		/// <summary>
 		/// コントロールの初期内容を設定します。

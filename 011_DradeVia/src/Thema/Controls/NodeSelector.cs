@@ -1387,9 +1387,8 @@ namespace DradeVia.Thema.Controls
         /// <returns>文言</returns>
         private String GetLocalString(String keyword)
         {
-            string s = ObsaTia.Class.StringManager.GetString(
+            return ObsaTia.Class.StringManager.GetString(
                 "DradeVia.Thema.Controls.NodeSelector." + keyword);
-            return s;
         }
 
         /// <summary>

@@ -504,8 +504,7 @@ namespace DradeVia.Thema.Controls {
 		/// <returns>取得文字列</returns>
 		private string GetLocalString( string keyword )
 		{
-			string local = StringManager.GetString("DradeVia.Thema.Controls.SymbolInfo."+keyword);
-			return local;
+			return StringManager.GetString("DradeVia.Thema.Controls.SymbolInfo."+keyword);
 		}
 
 		/*マルチタグデータ設定機能追加　基本アドレスを計算する*/

@@ -363,9 +363,7 @@ namespace DradeVia.Thema.Controls
 			// "DradeVia.Thema.Controls.TriggerSelector.lblName.Text".
 			string File = "DradeVia.Thema.Controls.TriggerSelector." + keyword;
 
-			string result = StringManager.GetString(File);
-		
-			return result;
+			return StringManager.GetString(File);
 		}
 		#endregion Help Method
 		#region Local variable
