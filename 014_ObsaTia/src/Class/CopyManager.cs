@@ -1535,8 +1535,7 @@ namespace ObsaTia.Class
 
 		private string GetLocalString(string keyword)
 		{
-			string text = StringManager.GetString("ObsaTia.Class.CopyManager." + keyword);
-			return text;
+			return StringManager.GetString("ObsaTia.Class.CopyManager." + keyword);
 		}
 
 		/// <summary>

@@ -512,8 +512,7 @@ namespace CALLEVO.Save
 		/// </summary>
 		private string GetLocalString(string keyword)
 		{
-			string result = StringManager.GetString("APST.Save.HistoryInputDialog."+keyword);
-			return result;
+			return StringManager.GetString("APST.Save.HistoryInputDialog."+keyword);
 		}
     }
 }

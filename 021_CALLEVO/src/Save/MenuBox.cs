@@ -441,9 +441,7 @@ namespace CALLEVO.Save
 			// For example, "chkBackFile.Text" becomes "APST.Save.MenuBox.chkBackFile.Text".
 			string target = "APST.Save.MenuBox." + keyword;
 
-			string result = StringManager.GetString( target );
-
-			return result;
+			return StringManager.GetString( target );
 		}
 		#endregion
 

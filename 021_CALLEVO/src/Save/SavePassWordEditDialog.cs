@@ -391,8 +391,7 @@ namespace CALLEVO.Save
 		{
 			// For example, "lblInfo.Text" gives the key
 			// "APST.Save.SavePassWordEditDialog.lblInfo.Text".
-			string szResult = StringManager.GetString("APST.Save.SavePassWordEditDialog."+keyword);
-			return szResult;
+			return StringManager.GetString("APST.Save.SavePassWordEditDialog."+keyword);
 		}
 		#endregion
 	}

@@ -303,8 +303,7 @@ namespace CALLEVO.Save
 			//
 			//既存のリソース(*.txt)から名前の解決
 			//
-			string	temp = StringManager.GetString("APST.Save.SavePassWordInputDialog." + keyword);
-			return temp;
+			return StringManager.GetString("APST.Save.SavePassWordInputDialog." + keyword);
 		}
 
 	}

@@ -230,8 +230,7 @@ namespace CALLEVO.Status
 		private string GetLocalString(string keyword)
 		{
 			// For example, "btnLogViewer.Text" becomes "APST.Status.MenuBox.btnLogViewer.Text".
-			string str = StringManager.GetString( "APST.Status.MenuBox."+keyword );
-			return str;
+			return StringManager.GetString( "APST.Status.MenuBox."+keyword );
 		}
 
 		/// <summary>
