@@ -2746,9 +2746,7 @@ namespace DradeVia.Station
 
 			string condition = sNodeID + " = " + iNodeID.ToString();
 			string sSort     = ConnectDriverColumn.ConnectDriverID.ToString();
-			System.Data.DataRow[] rows = table.Select( condition, sSort );
-					
-			return rows;
+			return table.Select( condition, sSort );
 		}
 
 		#endregion
@@ -2770,9 +2768,7 @@ namespace DradeVia.Station
 			string condition = ConnectPLCColumn.NodeID.ToString() +
 							   " = " + iNodeID.ToString();
 
-			System.Data.DataRow[] rows = table.Select(condition);
-					
-			return rows;
+			return table.Select(condition);
 
 		}
 		
@@ -2792,9 +2788,7 @@ namespace DradeVia.Station
 			string condition = sNodeID + " = " + iNodeID.ToString() + 
 				" AND " + sConnectNumber + " = " + iConnectNumber.ToString();
 
-			System.Data.DataRow[] rows = table.Select(condition);
-		
-			return rows;
+			return table.Select(condition);
 
 		}
 
@@ -2810,9 +2804,7 @@ namespace DradeVia.Station
 			string condition = ConnectPLCColumn.MachineName.ToString() +
 							   " = '" + (sMachineName ?? "").Replace("'", "''") + "'";
 
-			System.Data.DataRow[] rows = table.Select(condition);
-					
-			return rows;
+			return table.Select(condition);
 		}
 
 		/// <summary>
@@ -2825,9 +2817,7 @@ namespace DradeVia.Station
 			string condition = ConnectPLCColumn.MachineName.ToString() +
 				" = '#MEMLINK'";
 
-			System.Data.DataRow[] rows = table.Select(condition);
-					
-			return rows;
+			return table.Select(condition);
 		}
 
 
@@ -2842,9 +2832,7 @@ namespace DradeVia.Station
 				"NOT " + ConnectPLCColumn.MachineName.ToString() +
 				" = '#MEMLINK'";
 
-			System.Data.DataRow[] rows = table.Select(condition);
-					
-			return rows;
+			return table.Select(condition);
 		}
 
 		/// <summary>
@@ -2878,9 +2866,7 @@ namespace DradeVia.Station
 			string condition = sNodeID + " = " + iNodeID.ToString() + 
 				" AND " + sConnectNumber + " = " + byConnectNumber.ToString();
 
-			System.Data.DataRow[] rows = table.Select(condition);
-		
-			return rows;
+			return table.Select(condition);
 		}
 
 		#endregion
@@ -2910,8 +2896,7 @@ namespace DradeVia.Station
 				condition += " AND " + sMachineID + " = " + iMachineID.ToString();
 			}
 
-			System.Data.DataRow[] rows = table.Select(condition);			
-			return rows;
+			return table.Select(condition);
 		}
 
 
@@ -2929,8 +2914,7 @@ namespace DradeVia.Station
 			string condition = sNodeID + " = " + iNodeID.ToString() + 
 				" AND " + sReferenceItemCount + " > " + 0.ToString();
 
-			System.Data.DataRow[] rows = table.Select(condition);			
-			return rows;
+			return table.Select(condition);
 		}
 
 				
@@ -2953,9 +2937,7 @@ namespace DradeVia.Station
 			string SymbolSheetID = SymbolColumn.SymbolSheetID.ToString();
 			string condition = SymbolSheetID + " = " + iSymbolSheetID.ToString();
 
-			System.Data.DataRow[] rows = table.Select(condition);
-					
-			return rows;
+			return table.Select(condition);
 		}
 
 		#endregion
