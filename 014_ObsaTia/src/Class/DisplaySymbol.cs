@@ -1465,8 +1465,7 @@ namespace ObsaTia.Class
             }
 
             SymbolConditionAnalyzer condition_analyzer = new SymbolConditionAnalyzer(m_alSymbolClass);
-            CursorStateInfo icursor_state_info = condition_analyzer.GetCursorState(this);
-            return icursor_state_info;
+            return condition_analyzer.GetCursorState(this);
         }
         #endregion
 

@@ -812,9 +812,7 @@ namespace ObsaTia.Class
                 // GetLastActivePopup returns the main form's most recently active popup, or the
                 // main form itself if it has none. A dialog raised while a modal sub-window is
                 // open is therefore owned by that sub-window instead of appearing behind it.
-                IntPtr hMainFormPU = GetLastActivePopup(theApp.MainForm.Handle);
-
-                return hMainFormPU;
+                return GetLastActivePopup(theApp.MainForm.Handle);
             }
             else
             {

@@ -272,8 +272,7 @@ namespace ObsaTia.Class
 		{
 			// 中身は文字列なので+にてStringと認識されます
 			string sqlQuery = ConnectPLCColumn.MachineName + " = '#MEMLINK'";
-			DataRow[] r = table.Select(sqlQuery);
-			return r;
+			return table.Select(sqlQuery);
 		}
 		#endregion
 

@@ -231,8 +231,7 @@ namespace ObsaTia.Class
         {
             T_ActionContents record = new T_ActionContents();
             record.SetRow(Name);
-            bool bRtn = ((record.ContentsFlags & uMaskBeforeParameterSet) == uMaskBeforeParameterSet);
-            return bRtn;
+            return ((record.ContentsFlags & uMaskBeforeParameterSet) == uMaskBeforeParameterSet);
         }
 
         /// <summary>
@@ -243,8 +242,7 @@ namespace ObsaTia.Class
         {
             T_ActionContents record = new T_ActionContents();
             record.SetRow(Name);
-            bool bRtn = ((record.ContentsFlags & uMaskUseSeparateThread) != 0);
-            return bRtn;
+            return ((record.ContentsFlags & uMaskUseSeparateThread) != 0);
         }
 
         /// <summary>
@@ -257,8 +255,7 @@ namespace ObsaTia.Class
             record.SetRow(Name);
             // Returns true when flag 4 is clear, so an unknown name with flags 0 counts as
             // copyable.
-            bool bRtn = ((record.ContentsFlags & uMaskCannotCopy) != uMaskCannotCopy);
-            return bRtn;
+            return ((record.ContentsFlags & uMaskCannotCopy) != uMaskCannotCopy);
         }
     }
 }

@@ -1244,9 +1244,7 @@ namespace ObsaTia.Class
 				string DevName = ConsumerFinDev;
 				// For example, machine "PLC1" and device "D0" give "[PLC1]D0"; the inner device -1
 				// uses the localised inner-device name.
-				string Caption  = "["+MachineName+"]" + DevName;
-				
-				return  Caption;
+				return  "["+MachineName+"]" + DevName;
 			}
 			return  "";
 		}

@@ -363,8 +363,7 @@ namespace ObsaTia.Class
                 // the driver counts as not mixed.
                 if (m_dr != null && this.ProtoclDriverDLLName != "")
                 {
-                    bool b = UnManageDLLCaller.IsMtoMDriver(ProtoclDriverDLLName);
-                    return b;
+                    return UnManageDLLCaller.IsMtoMDriver(ProtoclDriverDLLName);
                 }
                 else
                 {

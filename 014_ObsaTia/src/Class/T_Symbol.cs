@@ -4343,8 +4343,7 @@ namespace ObsaTia.Class
         public virtual CursorStateInfo GetCursorStateInfo()
         {
             SymbolConditionAnalyzer analyzer = new SymbolConditionAnalyzer(SymbolSheetID);
-            CursorStateInfo info = analyzer.GetCursorState(this);
-            return info;
+            return analyzer.GetCursorState(this);
         }
 
         /// <summary>

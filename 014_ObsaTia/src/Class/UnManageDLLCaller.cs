@@ -170,8 +170,7 @@ namespace ObsaTia.Class
             {
                 return false;
             }
-            bool bRet = LibWrap.IsAGPMtoM(uiPLCHandleEx);
-            return bRet;
+            return LibWrap.IsAGPMtoM(uiPLCHandleEx);
         }
 
         public static string GetDLLName(T_NodeProperty np, int MachineID)
@@ -314,8 +313,7 @@ namespace ObsaTia.Class
             {
                 return true;
             }
-            bool fCheck = LibWrap.IsDeviceStringExW(uiPLCHandleEx, ref pDrvConPoint, (ushort)DataType, Device);
-            return fCheck;
+            return LibWrap.IsDeviceStringExW(uiPLCHandleEx, ref pDrvConPoint, (ushort)DataType, Device);
         }
 
         public static bool GetFairDeviceString(T_Symbol target_symbol, string cur_device, out string out_fair_device)
@@ -394,10 +392,9 @@ namespace ObsaTia.Class
             {
                 return true;
             }
-            bool fCheck = LibWrap.IsDeviceBetween(uiPLCHandleEx,
+            return LibWrap.IsDeviceBetween(uiPLCHandleEx,
                 ref driver_connect_point,
                 (ushort)DataType,StartDevice,EndDevice, CheckDevice);
-            return fCheck;
         }
 
         public static uint GetDeviceType(string DLLName, T_NodeProperty t_node, int MachineID, Int16 DataType, PDrvConPoint driver_connect_point, out string Device)
@@ -496,8 +493,7 @@ namespace ObsaTia.Class
             {
                 return false;
             }
-            bool bRet = LibWrap.PS4_IsMachineMode(uiPLCHandleEx, ref DriverConnectionPoint, out MinNo,out MaxNo);
-            return bRet;
+            return LibWrap.PS4_IsMachineMode(uiPLCHandleEx, ref DriverConnectionPoint, out MinNo,out MaxNo);
         }
 
         public static uint SplitDevice(string DLLName, byte NodeType, int MachineID, Int16 DataType, string Device, 
@@ -945,8 +941,7 @@ namespace ObsaTia.Class
         public static int[] FindNode()
         {
             // Returns a fresh array of ten zeros and does no search.
-            int[] ipFoundPorts = new int[10];
-            return ipFoundPorts;
+            return new int[10];
         }
 
         // ノード検索
@@ -1164,8 +1159,7 @@ namespace ObsaTia.Class
             {
                 // On failure the result is a default struct, not an error. Callers cannot tell it
                 // apart from an empty image unless they check its fields.
-                ExtFileImage tExtFileImageEmpty = new ExtFileImage();
-                return tExtFileImageEmpty;
+                return new ExtFileImage();
             }
             tExtFileImage = (ExtFileImage)Marshal.PtrToStructure(pExtFileImage, typeof(ExtFileImage));
             return tExtFileImage;
@@ -1207,8 +1201,7 @@ namespace ObsaTia.Class
 
         public static string GetProhibitionCharactersMessage()
         {
-            string swRetChar = new string (ObsaTia.Data.StringOperator.ProhibitionCharDisp);
-            return swRetChar;
+            return new string (ObsaTia.Data.StringOperator.ProhibitionCharDisp);
         }
 
 
@@ -1678,8 +1671,7 @@ namespace ObsaTia.Class
         {
             // The handle is not checked for 0 before it is passed to the soft-PLC test.
             uint iPLCHandleEx = LibWrap.DllNameToPLCHandleExW(sDllName);
-            bool bRet = LibWrap.IsSoftPLCDriver(iPLCHandleEx);
-            return bRet;
+            return LibWrap.IsSoftPLCDriver(iPLCHandleEx);
         }
 
         #endregion
