@@ -748,8 +748,7 @@ namespace DradeVia.Station
 			// The main form stays disabled from here until AutoImportEnd enables it again, so the
 			// user cannot edit tables during the import.
 			theApp.MainForm.Enabled=false;
-			PRWIMPORTSTATE ret = ucStationProperty2.GoAutoPrwFileImport(sender, e);
-			return ret;
+			return ucStationProperty2.GoAutoPrwFileImport(sender, e);
 
 		}
 		

@@ -360,8 +360,7 @@ namespace DradeVia.Symbol
 			DataRow[] rows = GetDgViewDataRows();
 			foreach(DataRow row in rows)
 			{
-				int rowId = (int)row[0];
-				return rowId;
+				return (int)row[0];
 			}
 			return 0;
 		}

@@ -889,8 +889,7 @@ namespace DradeVia.Symbol.Controls
         {
             ObsaTia.Class.ManageDLLCaller.TagInfo ti = null;
             ObsaTia.Class.DeviceTypeNumber device = ObsaTia.Class.T_Symbol.GetDeviceType(this.m_sDataType);
-            bool ret = ObsaTia.Class.APSTManager.MDC.ShowDeviceControl(cp.DLLName, device, parent, ref address, cp.DriverConnectPoint, np.NodeTypeEx, ref ti);
-            return ret;
+            return ObsaTia.Class.APSTManager.MDC.ShowDeviceControl(cp.DLLName, device, parent, ref address, cp.DriverConnectPoint, np.NodeTypeEx, ref ti);
         }
 
         protected virtual bool ShowCalcDialogForNonAGP(mdlLocal.Control parent, ref string address, ObsaTia.Class.T_NodeProperty np)

@@ -93,8 +93,7 @@ namespace DradeVia.Symbol.Controls
 			{
 				return gr_index;
 			}
-			string str = gr_index.Substring(0,gr_index.IndexOf("["));
-			return str;
+			return gr_index.Substring(0,gr_index.IndexOf("["));
 		}
 
 		/// <summary>
