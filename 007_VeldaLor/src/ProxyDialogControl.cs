@@ -210,8 +210,7 @@ namespace VeldaLor
         /// </summary>
         public virtual string GetParameterString(string property_name)
         {
-            string val = response_table.GetString(property_name, "");
-            return val;
+            return response_table.GetString(property_name, "");
         }
 
         /// <summary>

@@ -127,16 +127,12 @@ namespace APSTLw
 
 		public LwBuffer StackTrace()
 		{
-			LwBuffer lwb = new LwBuffer();
-
-			return lwb;
+			return new LwBuffer();
 		}
 
 		public LwBuffer Add(object o)
 		{
-			LwBuffer lwb = new LwBuffer();
-			
-			return lwb;
+			return new LwBuffer();
 		}
 
 

@@ -92,14 +92,12 @@ namespace EasyCalcDialog.BraleRix{
         
 		public LwBuffer StackTrace()
 		{
-			LwBuffer wsLWBuffer = new LwBuffer();
-			return wsLWBuffer;
+			return new LwBuffer();
 		}
 
 		public LwBuffer Add( Object o )
 		{
-			LwBuffer wsLWBuffer = new LwBuffer();
-			return wsLWBuffer;
+			return new LwBuffer();
 		} 
   }
 

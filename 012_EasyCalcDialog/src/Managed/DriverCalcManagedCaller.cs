@@ -185,9 +185,7 @@ namespace EasyCalcDialog.Managed
 			{
 				//ファイルが存在している
 				//ドライバの追加
-				int nDriverNo = AddDriver(dllname);
-
-				return nDriverNo;
+				return AddDriver(dllname);
 			}
 			return -1;
 		}

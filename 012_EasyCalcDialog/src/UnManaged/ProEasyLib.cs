@@ -387,10 +387,9 @@ namespace EasyCalcDialog.UnManaged
             MinNo = 0;
             MaxNo = 0;
             // MinNo and MaxNo are set by the native call. True means machine numbers can be used.
-            bool bRetInt = PS4_IsMachineMode(node_machine_info.DllHandle , 
+            return PS4_IsMachineMode(node_machine_info.DllHandle , 
                 ref node_machine_info.DriverConnectPoint , 
                 out MinNo , out MaxNo);
-            return bRetInt;
         }
 
         /// <summary>
