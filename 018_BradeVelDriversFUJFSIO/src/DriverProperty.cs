@@ -21,8 +21,7 @@ namespace BradeVel.Drivers.FUJ_FSIO
 			// the namespace breaks the lookup.
 			string strAssemblyName 	= string.Format("{0}.String", this.GetType().Namespace);
 			ResourceManager rm 		= new ResourceManager(strAssemblyName, Assembly.GetExecutingAssembly());
-			object obj				= rm.GetString("Name") ;
-			return obj;
+			return rm.GetString("Name") ;
 		}
 
 		//
@@ -32,8 +31,7 @@ namespace BradeVel.Drivers.FUJ_FSIO
 		{
 			string strAssemblyName 	= string.Format("{0}.String", this.GetType().Namespace);
 			ResourceManager rm 		= new ResourceManager(strAssemblyName, Assembly.GetExecutingAssembly());
-			object obj				= rm.GetString("MakerName") ;
-			return obj;
+			return rm.GetString("MakerName") ;
 		}
 
 		/// <summary>

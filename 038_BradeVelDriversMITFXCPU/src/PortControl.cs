@@ -145,8 +145,7 @@ namespace BradeVel.Drivers.MITFXCPU
         // VCC用パネル
         public override BradeVel.BaseClasses.EditDriver.VccControl NewVccControl()
         {
-            MITFXCPU_VccControl cont = new MITFXCPU_VccControl();
-            return cont;
+            return new MITFXCPU_VccControl();
         }
     }
 }
