@@ -4,7 +4,7 @@
 // answer itself (GetResponseDataLen / GetResponseData). This stand-in does the same in the same
 // process: it finds the class carrying [ProgId("VeldaLor.StubDialogControl")] among the loaded
 // assemblies, or among the assemblies beside the program that reference this one, and calls it.
-// Compiled into the VeldaLor assembly (007).
+// Compiled into the VeldaLor assembly.
 using System;
 using System.IO;
 using System.Reflection;

@@ -1,5 +1,5 @@
 /*
- * Stand-in for NPJTransfer.dll (built as libNPJTransfer.so), called from 014 UnManageDLLCaller
+ * Stand-in for NPJTransfer.dll (built as libNPJTransfer.so), called from ObsaTia's UnManageDLLCaller
  * and PrwImportManager: it transfers a project to the nodes, erases it from them, retrieves a
  * unit's file and checks the connected PLCs. All of these talk to devices on the network, and
  * there is none here. Transfer and erase finish each node they are handed with the result that no
@@ -8,7 +8,7 @@
 #include <stdint.h>
 #include "errors.h"
 
-/* 014 ObsaTia's TransferNodeList (116 bytes): only the two fields the call gives back are named. */
+/* ObsaTia's TransferNodeList (116 bytes): only the two fields the call gives back are named. */
 typedef struct {
 	uint8_t given[96];
 	int32_t transferStatus;	/* m_eTransferStatus: 1, TRANSFER_FINISHED */

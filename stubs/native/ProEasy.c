@@ -1,10 +1,10 @@
 /*
  * Stand-in for ProEasy.dll (built as libProEasy.so), the maker's PLC runtime library called
- * from 004, 005, 009, 010, 012, 014 (011 and 021 through 014's LibWrap). Only the functions the
- * code calls, doing their work here:
+ * from ProEasyDotNet, CalcControl, NPJDb, EasyCalcDialog, ObsaTia (DradeVia and CALLEVO through
+ * ObsaTia's LibWrap). Only the functions the code calls, doing their work here:
  *  - the extension-file and tag caches: in-process, each entry an image of a 32-byte header
  *    (ul_FileSize counting the header) and the data, CRC-32/AUTOSAR as CalculateCRC32;
- *  - the driver catalogue, read from Protocol/DB/PlcInfo.xml (written by 023 UpdatePlcInfo)
+ *  - the driver catalogue, read from Protocol/DB/PlcInfo.xml (written by UpdatePlcInfo)
  *    beside this library, and the runtime's own ">PS" and ">AGP" device sets;
  *  - the device-address calls: a device is a device-type prefix and a decimal address, over
  *    the per-driver type lists in ProEasyDevices.txt beside this library (no station or member
@@ -312,7 +312,7 @@ static void xml_attr(const char *tag, const char *name, char *out, size_t cap)
 }
 
 /* A soft PLC keeps its variable files with the node as EXT blocks: its driver declares their header
- * (EDIT_EXT_HEADER_SIZE, 026 EXTFile), as the driver stand-in takes it (DriverStub). */
+ * (EDIT_EXT_HEADER_SIZE, PRIVATO's EXTFile), as the driver stand-in takes it (DriverStub). */
 static int soft_plc(const char *dll)
 {
 	char path[PATH_MAX];
@@ -449,7 +449,7 @@ typedef struct {
 	uint16_t m_wPortSIO_EX, m_wPortTCP_EX, m_wPortUDP_EX, m_wPortGMU_EX, m_wPortUSB_EX;
 } PLCInfoW;
 
-/* Into the caller's 257-character buffer when it gave one (014 does), else a new one. */
+/* Into the caller's 257-character buffer when it gave one (ObsaTia does), else a new one. */
 static void put_name(wchar16 **field, const char *s)
 {
 	if (!*field)
@@ -494,7 +494,7 @@ void GetAGPEditorDriverDirW(wchar16 *dir)
 }
 
 /* The catalogue carries no M-to-M or soft-PLC flag: the M-to-M (memory-link) driver is the one
- * 014 names (APSTDef.AGP_MTOM), a soft PLC one whose driver keeps EXT blocks (soft_plc). */
+ * ObsaTia names (APSTDef.AGP_MTOM), a soft PLC one whose driver keeps EXT blocks (soft_plc). */
 BOOL IsAGPMtoM(unsigned int h)
 {
 	const char *d = handle_driver(h);
@@ -668,7 +668,8 @@ static unsigned int format_dev(const Dev *d, wchar16 *out, size_t cap)
 	return 0;
 }
 
-/* Addresses taken by count items of data type appKind (012 DataTypeNumber) from a device. */
+/* Addresses taken by count items of data type appKind (EasyCalcDialog's DataTypeNumber) from a
+ * device. */
 static unsigned long item_bits(uint16_t appKind)
 {
 	switch (appKind) {
@@ -860,8 +861,8 @@ unsigned int GetNextDeviceListExW(unsigned int h, PDrvConPoint *cp, uint16_t app
 }
 
 /* The internal model of a device: its read size (0x0100 one point for a bit device, 0x0300 one
- * word for a word device, see 014 TdaAT_ReadSize) and its type code; a tag has no type code and
- * is read as words. */
+ * word for a word device, see ObsaTia's TdaAT_ReadSize) and its type code; a tag has no type code
+ * and is read as words. */
 unsigned int GetATHeaderW(unsigned int h, PDrvConPoint *cp, const wchar16 *dev, uint16_t *model, BOOL checkPair)
 {
 	Dev d;
@@ -892,7 +893,7 @@ unsigned int StringToATAdrsHEXW(unsigned int h, PDrvConPoint *cp, uint16_t appKi
 /* ------------------------------------------------------------------ names and constants */
 
 /* A name: not empty, not starting with a digit, without spaces, control characters or the
- * characters 014 StringOperator.ProhibitionChar forbids in names. */
+ * characters ObsaTia's StringOperator.ProhibitionChar forbids in names. */
 BOOL IsName(const wchar16 *name)
 {
 	static const wchar16 bad[] = { '+', '-', '*', '/', '%', '&', '^', '|', '<', '>', '\\', ':', '@',
@@ -1377,7 +1378,7 @@ unsigned int GetProServerLoadedNPJPathW(wchar16 *out, unsigned int *build)
 	return 0;
 }
 
-/* The NPX_ structures are Ansi (012 declares them without a CharSet): UTF-8 text. */
+/* The NPX_ structures are Ansi (EasyCalcDialog declares them without a CharSet): UTF-8 text. */
 typedef struct {
 	char m_sNPXFilePath[522], m_sTitle[512];
 	uint8_t m_bMajor, m_bMinor, m_bProvisional;
@@ -1463,9 +1464,9 @@ int NPX_GetNodeInfoFromIndex(unsigned int start, int max, NPX_NodeInformation *n
 	return 0;
 }
 
-/* A node's machines: a PC or GP/AGP node's inner device first, as the machine "#INTERNAL" (014
- * APSTDef.RESERVE_MACHINE_NAME_INTERNAL) on the runtime's own device set (USER of ">PS", LS of
- * ">AGP", as 014 UnManageDLLCaller.GetDLLName gives them), then its PLCs. */
+/* A node's machines: a PC or GP/AGP node's inner device first, as the machine "#INTERNAL"
+ * (ObsaTia's APSTDef.RESERVE_MACHINE_NAME_INTERNAL) on the runtime's own device set (USER of ">PS",
+ * LS of ">AGP", as ObsaTia's UnManageDLLCaller.GetDLLName gives them), then its PLCs. */
 static const char machine_sql[] =
 	"SELECT '#INTERNAL', CASE NodeType WHEN 0 THEN '>PS' ELSE '>AGP' END, 0, NULL, 0 FROM NodeProperty "
 	"WHERE My = ?1 AND NodeType IN (0, 1) UNION ALL "
@@ -1578,8 +1579,8 @@ static Cell *cell(const char *node, const char *machine, int type, unsigned long
 	return cells = c;
 }
 
-/* A device of a machine on a node of the loaded project, written "[machine]device" as 014 writes
- * them (T_CommandList): the node and machine names and the parsed device. */
+/* A device of a machine on a node of the loaded project, written "[machine]device" as ObsaTia
+ * writes them (T_CommandList): the node and machine names and the parsed device. */
 typedef struct { char node[66], machine[66]; Dev dev; } Place;
 
 static unsigned int find_place(sqlite3 *db, const char *node, const char *dev, Place *at)
@@ -1645,8 +1646,8 @@ static unsigned long bcd(unsigned long long v)
 	return r;
 }
 
-/* count items of data type appKind (012 DataTypeNumber; a string's count in bytes, 0 for the
- * VARIANT's own count) from the VARIANT into the device memory. */
+/* count items of data type appKind (EasyCalcDialog's DataTypeNumber; a string's count in bytes, 0
+ * for the VARIANT's own count) from the VARIANT into the device memory. */
 static unsigned int write_variant(const Place *at, const VARIANT *data, unsigned int count, uint16_t appKind)
 {
 	long long n = 0;

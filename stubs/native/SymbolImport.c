@@ -1,5 +1,5 @@
 /*
- * Stand-in for SymbolImport.dll (built as libSymbolImport.so), called from 014
+ * Stand-in for SymbolImport.dll (built as libSymbolImport.so), called from ObsaTia's
  * UnManageDLLCaller: it reads the symbols out of an operator-panel project (.PRW) or a file
  * retrieved from a unit (.PRX) and hands back the node, its drivers, PLCs, symbols and group
  * (GLC) symbols, and for a .PRX its tag file. Those formats belong to outside programs and can't

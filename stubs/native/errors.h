@@ -1,15 +1,16 @@
 /*
  * Error codes the native stand-ins answer with, and their texts for ProEasy's
- * EasyLoadErrorMessageExW. The first four are codes the managed code itself names (005
- * CalcControl, 012 ProEasyLib, 011 DataSelectorEx); the 0xC0FE00xx ones belong to the stand-ins.
+ * EasyLoadErrorMessageExW. The first four are codes the managed code itself names (CalcControl,
+ * EasyCalcDialog's ProEasyLib, DradeVia's DataSelectorEx); the 0xC0FE00xx ones belong to the
+ * stand-ins.
  */
 #ifndef ERRORS_H
 #define ERRORS_H
 
-#define ERR_NOT_RUNNING   0xC0F50006u /* 005: the server runtime is not running */
-#define ERR_NO_NODE       0xC0B00067u /* 012: no node of that name */
-#define ERR_NO_MACHINE    0xC0B00253u /* 012: no machine of that name on the node */
-#define ERR_CONST_FORMAT  0xC0B00225u /* 011: the constant is not in a valid format */
+#define ERR_NOT_RUNNING   0xC0F50006u /* CalcControl: the server runtime is not running */
+#define ERR_NO_NODE       0xC0B00067u /* EasyCalcDialog: no node of that name */
+#define ERR_NO_MACHINE    0xC0B00253u /* EasyCalcDialog: no machine of that name on the node */
+#define ERR_CONST_FORMAT  0xC0B00225u /* DradeVia: the constant is not in a valid format */
 #define ERR_NO_DEVICE     0xC0FE0001u
 #define ERR_NO_PROGRAM    0xC0FE0002u
 #define ERR_FILE_FORMAT   0xC0FE0003u

@@ -1,5 +1,5 @@
 /*
- * Stand-in for the Windows gdi32.dll calls of 014 FontInfo (built as libgdi32.so): a font made
+ * Stand-in for the Windows gdi32.dll calls of ObsaTia's FontInfo (built as libgdi32.so): a font made
  * from a LOGFONT, selected into a device context, and the text width and metrics measured with
  * it. There is no Windows font engine here, so text is measured plainly: every half-width
  * character is half the font height wide (or the LOGFONT's own width), every full-width

@@ -1,8 +1,9 @@
 /*
  * Stand-in for the Windows kernel32.dll calls the code makes (built as libkernel32.so):
- * the INI-file calls of 014 INIFileAccesser and 002 PortSIOControl, really reading and writing
- * the file, the module loading of 003 DriverManager, which has no Windows module to load
- * here, and 041's GetShortPathName. Strings are Ansi declarations, so they arrive as UTF-8.
+ * the INI-file calls of ObsaTia's INIFileAccesser and TELRINIA's PortSIOControl, really reading
+ * and writing the file, the module loading of EditDriver's DriverManager, which has no Windows
+ * module to load here, and ROC_ETIP's GetShortPathName. Strings are Ansi declarations, so they
+ * arrive as UTF-8.
  */
 #include <stdio.h>
 #include <ctype.h>
@@ -162,7 +163,7 @@ int WritePrivateProfileStringA(const char *app, const char *key, const char *val
 	return fclose(f) == 0;
 }
 
-/* A Windows module (003 keeps EditDriver.w32 resident) cannot be loaded on Linux: handle 0. */
+/* A Windows module (EditDriver keeps EditDriver.w32 resident) cannot be loaded on Linux: handle 0. */
 unsigned int LoadLibraryExA(const char *file, unsigned int h, unsigned int flags)
 {
 	(void)file, (void)h, (void)flags;
@@ -175,8 +176,9 @@ int FreeLibrary(unsigned int module)
 	return 0;
 }
 
-/* The 8.3 short form of an existing file's path (041 CSV import). There are no 8.3 names here, so
- * it is the path as given; 0 when the file does not exist, the size needed when cch is too small. */
+/* The 8.3 short form of an existing file's path (ROC_ETIP's CSV import). There are no 8.3 names
+ * here, so it is the path as given; 0 when the file does not exist, the size needed when cch is too
+ * small. */
 unsigned int GetShortPathNameA(const char *lpszLongPath, char *lpszShortPath, unsigned int cch)
 {
 	char *path = local_path(lpszLongPath);

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the Windows oleaut32.dll calls the code makes (built as liboleaut32.so):
- * VariantInit and VariantClear around the VARIANTs 004 ProEasyDotNet hands to the runtime.
+ * VariantInit and VariantClear around the VARIANTs ProEasyDotNet hands to the runtime.
  * The VARIANTs are filled by Mono's Marshal.GetNativeVariantForObject, whose BSTRs are Mono's
  * own (malloc'd, the length in the four bytes before the text), so clearing one frees that block.
  */

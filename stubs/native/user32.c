@@ -1,8 +1,9 @@
 /*
  * Stand-in for the Windows user32.dll calls the code makes (built as libuser32.so). They only
  * drive Windows UI that Mono's Windows Forms does not have: the mouse hook of the
- * OutRangeClickPanel pop-ups (014, 012), window flashing (014/020 W32Adapter), beeps (drivers
- * 019, 026), the owner lookup of 014 MessageManager and the parent rectangle of 012
+ * OutRangeClickPanel pop-ups (ObsaTia, EasyCalcDialog), window flashing
+ * (ObsaTia/VeldaLorDialog W32Adapter), beeps (drivers TALSARIX_HETH, PRIVATO), the owner
+ * lookup of ObsaTia's MessageManager and the parent rectangle of EasyCalcDialog's
  * EasyMultiCalcDialog. Here no hook is ever called, nothing flashes or beeps, a window has no
  * popup of its own and its rectangle is not known.
  */

@@ -9,8 +9,9 @@ using static Tests.DriverPages;
 namespace Tests.DriversATests
 {
 	/// <summary>
-	/// Driver plug-ins 001, 002, 006, 015, 018, 019, 024, 025 and 027 through the host as the program
-	/// loads them: DriverManager.Initialize on bin/Protocol, CreateDriver, NewGUI, UpdateData, indexer.
+	/// Driver plug-ins DIG_GENS, TELRINIA, PROFIBUS, GEF_SNPX, FUJ_FSIO, TALSARIX_HETH, CYDENOR_UTLW,
+	/// GALBETO and GEF_SNP through the host as the program loads them: DriverManager.Initialize on
+	/// bin/Protocol, CreateDriver, NewGUI, UpdateData, indexer.
 	/// </summary>
 	public class DriversATests
 	{

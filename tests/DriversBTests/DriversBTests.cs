@@ -12,7 +12,9 @@ using static Tests.DriverPages;
 namespace Tests.DriversBTests
 {
 	/// <summary>
-	/// Driver plug-ins 028-039, 042 and 043 through the host as the program loads them:
+	/// Driver plug-ins TALSARIX_HSIO, TELDANIA, HIT_SSIO, KEY_KCPU, ELTENIA, KEYKZCPU, TELTADOR_CSIO,
+	/// PELTETIX_MODT, MIT_ACPU, MIT_QMC, MITFXCPU, MOD_TELVABEX, TSMTC200 and RALDETRO_MODS through
+	/// the host as the program loads them:
 	/// DriverManager.Initialize on bin/Protocol, CreateDriver, NewGUI, UpdateData, indexer.
 	/// </summary>
 	public class DriversBTests : IDisposable

@@ -10,7 +10,7 @@ using static Tests.DriverPages;
 namespace Tests.EditDriverTests
 {
 	/// <summary>
-	/// Driver FTK_FBS (013) through the host as the program calls it: DriverManager.Initialize on
+	/// Driver FTK_FBS through the host as the program calls it: DriverManager.Initialize on
 	/// bin/Protocol, CreateDriver, NewGUI, UpdateData, indexer.
 	/// </summary>
 	public class EditDriverTests

@@ -17,7 +17,7 @@ namespace Tests.PrivatoTests
 	public class PrivatoDialogsCollection { }
 
 	/// <summary>
-	/// Driver PRIVATO (026, soft PLC) through the host as the program loads it: DriverManager on
+	/// Driver PRIVATO (soft PLC) through the host as the program loads it: DriverManager on
 	/// bin/Protocol with the driver stand-in's store. The variable file is made on the machine page
 	/// and edited in its dialogs, which the tests fill in from a timer while they are open.
 	/// </summary>

@@ -12,9 +12,9 @@ using Xunit;
 namespace Tests.ProEasyDotNetTests
 {
 	/// <summary>
-	/// The .NET interface over the runtime (004) against a project the runtime has loaded: node GP1
-	/// with machine PLC1 on the driver, a string symbol on the machine's HR20 and a word symbol on the
-	/// node's inner device (LS200). The project is
+	/// The .NET interface over the runtime (ProEasyDotNet) against a project the runtime has loaded:
+	/// node GP1 with machine PLC1 on the driver, a string symbol on the machine's HR20 and a word
+	/// symbol on the node's inner device (LS200). The project is
 	/// made through NPJFactory and the loaded project is one for the machine, so these run in the
 	/// NPJFactory collection.
 	/// </summary>
@@ -78,7 +78,7 @@ namespace Tests.ProEasyDotNetTests
 
 		unsafe delegate int ReadDevice16(sbyte* node, sbyte* dev, ushort* buf, ushort count);
 
-		/// <summary>count words from the device through the runtime call 004 declares (Module.ReadDevice16).</summary>
+		/// <summary>count words from the device through the runtime call ProEasyDotNet declares (Module.ReadDevice16).</summary>
 		static unsafe ushort[] Read(string node, string dev, int count)
 		{
 			ReadDevice16 read = (ReadDevice16)Delegate.CreateDelegate(typeof(ReadDevice16),

@@ -23,9 +23,9 @@ using Xunit;
 namespace Tests.VeldaLorDialogTests
 {
 	/// <summary>
-	/// The dialogs of the Excel-form areas (020), reached as the program reaches them: the proxy (007)
-	/// the OCX calls hands the request to StubDialogControl through the remote-dialog stand-in. The
-	/// dialogs read the open project, so these tests share the NPJFactory collection.
+	/// The dialogs of the Excel-form areas (VeldaLorDialog), reached as the program reaches them: the
+	/// proxy (VeldaLor) the OCX calls hands the request to StubDialogControl through the remote-dialog
+	/// stand-in. The dialogs read the open project, so these tests share the NPJFactory collection.
 	/// </summary>
 	[Collection("NPJFactory")]
 	public class VeldaLorDialogTests : IDisposable

@@ -89,8 +89,9 @@ namespace Tests.VeldaLorTests
 	}
 
 	/// <summary>
-	/// The proxy's round trip into the program: the remote-dialog stand-in finds the dialogs (020)
-	/// beside the program and StubDialogControl shows them. The dialogs read the open project.
+	/// The proxy's round trip into the program: the remote-dialog stand-in finds the dialogs
+	/// (VeldaLorDialog) beside the program and StubDialogControl shows them. The dialogs read the
+	/// open project.
 	/// </summary>
 	[Collection("NPJFactory")]
 	public class VeldaLorProxyRoundTripTests : IDisposable

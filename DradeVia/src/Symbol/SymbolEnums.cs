@@ -123,8 +123,8 @@ namespace DradeVia.Symbol.Dialog
 namespace DradeVia.Symbol.Controls
 {
 	/// <summary>
-	/// What a device/symbol box accepts. LimitNone and 020's ALL are no limit (None); 020's
-	/// DeviceAndSymbol is NotSelectGroup.
+	/// What a device/symbol box accepts. LimitNone and VeldaLorDialog's ALL are no limit (None);
+	/// VeldaLorDialog's DeviceAndSymbol is NotSelectGroup.
 	/// </summary>
 	public enum DeviceAndSymbolInputLimitation
 	{
@@ -158,7 +158,7 @@ namespace DradeVia.Symbol.Controls
 
 	/// <summary>
 	/// What the text of a SymbolEditTextBox names. DeviceNumber is a direct device (Device);
-	/// the upper-case and short names are the ones the Excel side (020) uses.
+	/// the upper-case and short names are the ones the Excel side (VeldaLorDialog) uses.
 	/// </summary>
 	public enum eDeviceSymbolState
 	{

@@ -58,7 +58,7 @@ namespace ObsaTia.Class
         /// </summary>
         EN_ONLINE_SelfDISCORD_TargetDISCORD,
 
-        // The names the Transfer page (021 TransferMain, NodeStateInfo) reads the results by.
+        // The names the Transfer page (CALLEVO's TransferMain, NodeStateInfo) reads the results by.
         // TotalMatch | SendMatch (3) is the transfer done despite a difference.
         Universal = EN_NonCheck,
         TotalMatch = EN_DoTransfer_ACCORD,
@@ -598,7 +598,7 @@ namespace ObsaTia.Class
         SP5B10 = EX_SP5000,
         ST6000 = EX_ST6000,
 
-        // The names the Transfer page's online check (021 TransferMain) chooses the query by.
+        // The names the Transfer page's online check (CALLEVO's TransferMain) chooses the query by.
         // The three kinds this product has; the others are kinds it has not got, with values
         // RegularNodeTypeNumberEx never gives.
         AGP3000 = EX_GP3000,

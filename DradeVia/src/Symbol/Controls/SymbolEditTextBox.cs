@@ -969,8 +969,8 @@ namespace DradeVia.Symbol.Controls
         {
             None,
             NotSelectDT,
-            // Set by the Excel-form dialogs (020): what their device boxes accept. Only NotSelectDT
-            // refuses DT tags here.
+            // Set by the Excel-form dialogs (VeldaLorDialog): what their device boxes accept. Only
+            // NotSelectDT refuses DT tags here.
             SYMBOL,
             Device,
             Only_DirectDevice,
