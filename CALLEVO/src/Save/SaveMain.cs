@@ -1466,8 +1466,8 @@ namespace CALLEVO.Save
 				}
 
 				// Only the two OK codes count as success. CANCEL (the user declined the version
-				// raise) ends the save quietly; any other return code is recorded in exc, reported
-				// as a save error, and the method returns false.
+				// raise) ends the save quietly; any other return code is thrown as an
+				// NPJDBException, which the catch below reports as a save error.
 				switch(rtn)
 				{
                     case (int)NPJDb.NPJFactory.SAVE_RTN.SAVE_RTN_OK:
@@ -1476,9 +1476,7 @@ namespace CALLEVO.Save
 					case (int)NPJDb.NPJFactory.SAVE_RTN.CANCEL:
 						return false;
 					default:
-						exc = new NPJDBException("");
-						MessageManager.ErrorMessageNPJDB(MMK.PROSTUDIO, MMK.NPJ_SAVE_ERROR, exc, newFile);
-						return false;
+						throw new NPJDBException("");
 				}
 			}
 			catch (NPJDBException ev)

@@ -531,10 +531,7 @@ namespace ObsaTia.Class {
                 // cnt counts the fields after the leading one. The copy below starts at index 1,
                 // skipping the leading field. For example, ",PLC1,12,a,b,info" gives cnt 5 and
                 // arrSet {PLC1, 12, a, b, info}.
-                int cnt = -1;
-                foreach(string str in arrSz2) {
-                    cnt++;
-                }
+                int cnt = arrSz2.Length - 1;
 
                 string[] arrSet = new string[cnt];
                 for(int i = 0; i < cnt; i++){

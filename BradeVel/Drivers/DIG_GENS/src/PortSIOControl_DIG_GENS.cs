@@ -245,22 +245,11 @@ namespace BradeVel.Drivers.DIG_GENS
 			NumericUpDown	ctrl;
 			
 			ctrl=(NumericUpDown)ControlGet( "udTxWait" );
-			// Text of four or more characters reverts to the last accepted value. On save, numbers
-			// above 255 revert too.
-			if ( ctrl.Text.Length < 4 ) 
+			// Text of four or more characters, or text that is not a number, reverts to the last
+			// accepted value. On save, numbers above 255 revert too.
+			uint	dWork;
+			if ( ( ctrl.Text.Length < 4 ) && UInt32.TryParse ( ctrl.Text, out dWork ) ) 
 			{
-				uint	dWork;
-				try
-				{
-					dWork = UInt32.Parse ( ctrl.Text );
-				}
-				catch ( Exception )
-				{
-					dWork = 0;
-					ctrl.Text = decTxWaitOldVal.ToString();
-					ctrl.Value = decTxWaitOldVal;
-				}
-
 				if ( bSave )
 				{
 					if ( ( dWork < 0 ) || ( 255 < dWork ) ) 

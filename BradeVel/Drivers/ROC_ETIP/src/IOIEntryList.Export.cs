@@ -98,12 +98,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 				}
 
 			} 
-			catch( IOException )
-			{
-				MessageBox.Show( String.Format(m_RM.GetString("IOI_CSV_EXPORT_OPEN_ERROR"), fileName),
-					m_RM.GetString("IOI_TITLE_CSV_EXPORT"), MessageBoxButtons.OK, MessageBoxIcon.Error );
-			}
-			catch( UnauthorizedAccessException )
+			catch( Exception ex ) when ( ex is IOException || ex is UnauthorizedAccessException )
 			{
 				MessageBox.Show( String.Format(m_RM.GetString("IOI_CSV_EXPORT_OPEN_ERROR"), fileName),
 					m_RM.GetString("IOI_TITLE_CSV_EXPORT"), MessageBoxButtons.OK, MessageBoxIcon.Error );
@@ -196,12 +191,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 				}
 
 			}
-			catch( IOException )
-			{
-				MessageBox.Show( String.Format(m_RM.GetString("IOI_CSV_EXPORT_OPEN_ERROR"), fileName),
-					m_RM.GetString("IOI_TITLE_CSV_EXPORT"), MessageBoxButtons.OK, MessageBoxIcon.Error );
-			}
-			catch( UnauthorizedAccessException )
+			catch( Exception ex ) when ( ex is IOException || ex is UnauthorizedAccessException )
 			{
 				MessageBox.Show( String.Format(m_RM.GetString("IOI_CSV_EXPORT_OPEN_ERROR"), fileName),
 					m_RM.GetString("IOI_TITLE_CSV_EXPORT"), MessageBoxButtons.OK, MessageBoxIcon.Error );

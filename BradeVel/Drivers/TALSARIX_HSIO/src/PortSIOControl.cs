@@ -217,13 +217,11 @@ namespace BradeVel.Drivers.TALSARIX_HSIO
 			// テキストボックスの入力
 			{
 				NumericUpDown	udView	= (NumericUpDown)ControlGet( "udTimeout");
-				// A Text of four or more characters is never parsed and is reset to the last
-				// accepted value; shorter text that does not parse as uint, such as empty or
-				// negative text, is treated as out of range.
-				if( udView.Text.Length < 4)
+				// A Text of four or more characters, or shorter text that does not parse as uint,
+				// such as empty or negative text, is reset to the last accepted value.
+				uint	value;
+				if( udView.Text.Length < 4 && uint.TryParse( udView.Text, out value))
 				{
-					uint	value;
-					if( !uint.TryParse( udView.Text, out value))	value	= uint.MaxValue;
 					if( bSave)
 					{
 						// The range check runs only on save; on load the table value is taken as
@@ -248,10 +246,9 @@ namespace BradeVel.Drivers.TALSARIX_HSIO
 			}
 			{
 				NumericUpDown	udView	= (NumericUpDown)ControlGet( "udRetry");
-				if( udView.Text.Length < 4)
+				uint	value;
+				if( udView.Text.Length < 4 && uint.TryParse( udView.Text, out value))
 				{
-					uint	value;
-					if( !uint.TryParse( udView.Text, out value))	value	= uint.MaxValue;
 					if( bSave)
 					{
 						// value is unsigned, so value < 0 is always false and only the upper bound
@@ -274,10 +271,9 @@ namespace BradeVel.Drivers.TALSARIX_HSIO
 			}
 			{
 				NumericUpDown	udView	= (NumericUpDown)ControlGet( "udTxWait");
-				if( udView.Text.Length < 4)
+				uint	value;
+				if( udView.Text.Length < 4 && uint.TryParse( udView.Text, out value))
 				{
-					uint	value;
-					if( !uint.TryParse( udView.Text, out value))	value	= uint.MaxValue;
 					if( bSave)
 					{
 						if( ( value < 0) || ( 255 < value))

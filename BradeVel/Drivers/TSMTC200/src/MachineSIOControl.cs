@@ -257,15 +257,10 @@ namespace BradeVel.Drivers.TSMTC200
 			DDX_Combo(bSave, cbSeries, "[node]," + "model", new string[]{"0", "1", "2"} );
 			// Text that is empty, not a number or three or more characters long is replaced by the
 			// last accepted value before any exchange.
-			if (udPCNo.Text.Length > 0 && udPCNo.Text.Length < 3)
+			uint PCNoVal;
+			if (udPCNo.Text.Length > 0 && udPCNo.Text.Length < 3 && uint.TryParse(udPCNo.Text, out PCNoVal))
 			{
-				uint PCNoVal;
-				if (! uint.TryParse(udPCNo.Text, out PCNoVal))
-				{
-					udPCNo.Text = decPCNoOldVal.ToString();
-					udPCNo.Value = decPCNoOldVal;
-				}
-				else if (bSave)					// 保存処理
+				if (bSave)					// 保存処理
 				{
 					if (PCNoVal < 0 || 64  < PCNoVal)
 					{

@@ -151,17 +151,14 @@ namespace DradeVia.Symbol.Controls
                this.m_dtTmpMachine.Clear();
 
             // If the stored machine ID is not among the listed models and at least one model
-            // exists, the first row's ID is adopted and pushed to the combo box. Otherwise the stored ID is pushed to the
-            // combo box, including when the table is empty.
+            // exists, the first row's ID is adopted. The ID is then pushed to the combo box,
+            // including when the table is empty.
             if( ! ObsaTia.Class.TableManager.IsContainValue(
                this.m_dtTmpMachine, 0, this.m_machine_id)
                && this.m_dtTmpMachine.Rows.Count > 0 ){
                this.m_machine_id = (int) this.m_dtTmpMachine.Rows[0]["ID"];
-               this.ucDropDownList.SelectedValue = this.m_machine_id;
             }
-            else{
-               this.ucDropDownList.SelectedValue = this.m_machine_id;
-            }
+            this.ucDropDownList.SelectedValue = this.m_machine_id;
          }
          finally{
             this.m_bInitializing = false;
