@@ -61,6 +61,32 @@ namespace Tests
 				if (box is TextBox) box.Text = text;
 		}
 
+		/// <summary>
+		/// The driver's SIO page saved with the spin box control holding text typed but not left:
+		/// the page still saves, and key keeps the value it had.
+		/// </summary>
+		public static void SioSpinBoxRevertsOnSave(string driver, string control, string text, string key)
+		{
+			uint id;
+			DriverManager dm = NewManager(driver, null, out id);
+			try
+			{
+				IDriverControl page = dm.NewGUI(id, "guiportsio");
+				Form form = Show(page);
+				Assert.Equal(0u, page.UpdateData(true));
+				object saved = dm[id, key];
+				Type(Get<NumericUpDown>(page, control), text);
+				Assert.Equal(0u, page.UpdateData(true));
+				form.Close();
+
+				Assert.Equal(saved, dm[id, key]);
+			}
+			finally
+			{
+				dm.Terminate();
+			}
+		}
+
 		public static void Edit(Control ctl, string value)
 		{
 			if (ctl is NumericUpDown) ((NumericUpDown)ctl).Value = decimal.Parse(value);

@@ -255,24 +255,7 @@ namespace Tests.DriversBTests
 		[InlineData("TELDANIA", "udRetry", "", "[sio],retry")]
 		public void SioPageRevertsAClearedOrNegativeSpinBoxOnSave(string driver, string control, string text, string key)
 		{
-			uint id;
-			DriverManager dm = NewManager(driver, null, out id);
-			try
-			{
-				IDriverControl page = dm.NewGUI(id, "guiportsio");
-				Form form = Show(page);
-				Assert.Equal(0u, page.UpdateData(true));
-				object saved = dm[id, key];
-				Type(Get<NumericUpDown>(page, control), text);
-				Assert.Equal(0u, page.UpdateData(true));
-				form.Close();
-
-				Assert.Equal(saved, dm[id, key]);
-			}
-			finally
-			{
-				dm.Terminate();
-			}
+			SioSpinBoxRevertsOnSave(driver, control, text, key);
 		}
 
 		/// <summary>
