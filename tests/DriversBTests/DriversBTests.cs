@@ -252,7 +252,7 @@ namespace Tests.DriversBTests
 		[InlineData("TALSARIX_HSIO", "udRetry", "-1", "[sio],retry")]
 		[InlineData("TALSARIX_HSIO", "udTxWait", "", "[sio],txwait")]
 		[InlineData("TELDANIA", "udTimeout", "", "[sio],timeout")]
-		[InlineData("TELDANIA", "udRetry", "", "[sio],retry")]
+		[InlineData("TELDANIA", "udRetry", "-1", "[sio],retry")]
 		public void SioPageRevertsAClearedOrNegativeSpinBoxOnSave(string driver, string control, string text, string key)
 		{
 			SioSpinBoxRevertsOnSave(driver, control, text, key);

@@ -310,10 +310,10 @@ namespace BradeVel.Drivers.TELDANIA
 			System.Windows.Forms.NumericUpDown ctl = (System.Windows.Forms.NumericUpDown)this.ControlGet("udTimeout");
 
 			// Text longer than three characters is replaced by the last accepted value, and the 1
-			// to 127 range is only enforced on save. Empty text is also replaced.
-			if ((ctl.Text.Length > 0) && (ctl.Text.Length <= 3))
+			// to 127 range is only enforced on save. Empty or negative text is also replaced.
+			uint value;
+			if ((ctl.Text.Length <= 3) && uint.TryParse(ctl.Text, out value))
 			{
-				uint value = uint.Parse(ctl.Text);
 				if ((bSave) && ((value < 1) || (127 < value)))
 				{
 					ctl.Text = decTimeoutOldVal.ToString();
@@ -333,9 +333,9 @@ namespace BradeVel.Drivers.TELDANIA
 		{
 			System.Windows.Forms.NumericUpDown ctl = (System.Windows.Forms.NumericUpDown)this.ControlGet("udRetry");
 
-			if ((ctl.Text.Length > 0) && (ctl.Text.Length <= 3))
+			uint value;
+			if ((ctl.Text.Length <= 3) && uint.TryParse(ctl.Text, out value))
 			{
-				uint value = uint.Parse(ctl.Text);
 				if ((bSave) && ((value < 0) || (255 < value)))
 				{
 					ctl.Text = decRetryOldVal.ToString();
