@@ -373,6 +373,29 @@ namespace Tests.VeldaLorDialogTests
 		}
 
 		[Fact]
+		public void ATriggerPickedAgainForAnAreaItAlreadyRunsKeepsTheAreaOnce()
+		{
+			RunOrderListManager manager = RunOrderListManager.Instance;
+			manager.LoadTriggerList();
+			manager.AddOCX("1", "Sheet1!$A$1:$D$1", "base");
+			IRunOrder list = manager.CurrentRunOrderList;
+			list.GetRunOrderTable(RunOrderList.StartMethodType.Trigger).Rows.Add("T1", "1,OS,Read");
+			manager.CurrentRunOrderList = list;
+
+			FormRangeInfoClass area = Area(tagFunctionKindEnum.FUNKTIONKIND_DEVICEMONITOR);
+			using (Dialogs dialogs = new Dialogs().On("PDeviceMonitor", f =>
+			{
+				((DataTable)((DataGrid)C(C(f, "triggerSetupGridCtrlPrimary"), "grid_Trigger")).DataSource).Rows.Add("T1");
+				Click(C(f, "button_OK"));
+			}))
+			{
+				Assert.Equal(1, Show(area));
+				Assert.Empty(dialogs.Unexpected);
+			}
+			Assert.Equal(new[] { "Trigger:T1|1,OS,Read" }, Rows(manager.CurrentRunOrderList));
+		}
+
+		[Fact]
 		public void TheRunOrderListIsWrittenToTheProcessSheetAndReadBackEqual()
 		{
 			string path = Workbook();

@@ -582,7 +582,7 @@ namespace VeldaLor.Dialog.Controls
 					dt.Rows.Add(objAdd);
 				}
 			}
-			else
+			else if( OcxIndexFlg == false )
 			{
 				object[] objAdd={strDataAry,ActionStringExpression};
 				dt.Rows.Add(objAdd);
