@@ -525,7 +525,7 @@ namespace UpdatePlcInfo
 			if (maker != null)
 			{
 				// ドライバ情報がなければ何もしない
-				XmlNode driver = this.FindDriverNode(prop.MakerID, prop.DllName);
+				XmlNode driver = maker.SelectSingleNode(string.Format("Driver[@dllName='{0}']", prop.DllName));
 				if (driver != null)
 				{
 					maker.RemoveChild(driver);

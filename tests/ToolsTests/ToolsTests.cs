@@ -123,6 +123,48 @@ namespace Tests.ToolsTests
 			}
 		}
 
+		/// <summary>
+		/// A maker id under two names, the old one holding KEYKZCPU: removing both drivers takes
+		/// KEY_KCPU out of the maker the drivers name and leaves KEYKZCPU, which that maker lacks.
+		/// </summary>
+		[Fact]
+		public void UpdatePlcInfoRemovesADriverOnlyFromTheMakerOfItsName()
+		{
+			string protocol = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+			Directory.CreateDirectory(Path.Combine(protocol, "DB"));
+			string[] drivers = { "KEYKZCPU", "KEY_KCPU" };
+			foreach (string name in drivers)
+			{
+				Directory.CreateDirectory(Path.Combine(protocol, name));
+				foreach (string file in Directory.GetFiles(Path.Combine(TestBin.Dir, "Protocol", name)))
+					File.Copy(file, Path.Combine(protocol, name, Path.GetFileName(file)));
+			}
+			string output;
+			try
+			{
+				foreach (string driver in drivers)
+					Assert.Equal(0, Run("UpdatePlcInfo.exe", "\"" + protocol + "\" " + driver + " -nl -ns", out output));
+				string xml = Path.Combine(protocol, "DB", "PlcInfo.xml");
+				XmlDocument doc = new XmlDocument();
+				doc.Load(xml);
+				XmlElement maker = (XmlElement)doc.SelectSingleNode("/PlcInfo/Maker[Driver/@dllName='KEYKZCPU']");
+				XmlElement old = (XmlElement)maker.CloneNode(false);
+				old.SetAttribute("name", "Old " + maker.GetAttribute("name"));
+				old.AppendChild(maker.SelectSingleNode("Driver[@dllName='KEYKZCPU']"));
+				doc.DocumentElement.InsertBefore(old, maker);
+				doc.Save(xml);
+
+				string list = Path.Combine(protocol, "remove.txt");
+				File.WriteAllLines(list, drivers);
+				Assert.Equal(0, Run("UpdatePlcInfo.exe", "-f \"" + list + "\" \"" + protocol + "\" -nl -ns", out output));
+				Assert.Equal(new List<string> { "KEYKZCPU" }, Catalogued(protocol));
+			}
+			finally
+			{
+				Directory.Delete(protocol, true);
+			}
+		}
+
 		[Fact]
 		public void UpdatePlcInfoPrintsTheUsageOnABadOption()
 		{
