@@ -593,6 +593,48 @@ namespace Tests.ObsaTiaTests
 			Assert.NotEqual(0, pasted.ExtFileID);
 		}
 
+		/// <summary>The clipboard text the symbol sheet copies for these rows.</summary>
+		static string SymbolClipboard(CopyManager cm, params T_Symbol[] symbols)
+		{
+			string text = "<npj>\r\n\t" + cm.MakeSymbolColumnHeader(TableManager.NPJTables.Symbol);
+			foreach (T_Symbol symbol in symbols)
+				text += "\t" + cm.MakeSymbolCopyString(symbol.Row, cm.GetEditStrings(TableManager.NPJTables.Symbol), new string[0]);
+			return text + "</npj>\r\n";
+		}
+
+		/// <summary>
+		/// A symbol copied as the symbol sheet copies it (without its SymbolCount column) is pasted by
+		/// the copy manager with each column in its place and its count.
+		/// </summary>
+		[Fact]
+		public void TheCopyManagerPastesASymbolAsTheSheetCopiesIt()
+		{
+			TableManager.OpenProjectData("", null);
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			T_Symbol first = AddSymbol(sheet.SymbolSheetID, "First", DataTypeNumber.WORD_UNSIGNED, "LS100", "2", 0);
+			first.DisplayColor = System.Drawing.Color.Red;
+			first.UserDefinition = "Note";
+			int at = AddSymbol(sheet.SymbolSheetID, "Last", DataTypeNumber.WORD_UNSIGNED, "LS200", "1", 0).NumberInSheet;
+
+			using (DialogRobot watcher = AnswerMessages())
+			{
+				CopyManager cm = new CopyManager();
+				cm.SetClipboard(SymbolClipboard(cm, first));
+				cm.SymbolPaste(sheet.SymbolSheetID, at);
+				Assert.Empty(watcher.Messages);
+			}
+			T_Symbol pasted = new T_Symbol { Row = T_Symbol.GetRow(sheet.SymbolSheetID, at) };
+			Assert.Equal("First", pasted.SymbolName);
+			Assert.Equal("LS100", pasted.Device);
+			Assert.Equal("2", pasted.DeviceCountEnd);
+			Assert.Equal(2, pasted.SymbolCount);
+			Assert.Equal(System.Drawing.Color.Red.ToArgb(), pasted.DisplayColor.ToArgb());
+			Assert.Equal("Note", pasted.UserDefinition);
+		}
+
 		/// <summary>
 		/// Answers the message boxes shown while it lives (the first button) and keeps their texts, so
 		/// a test can see what the code showed instead of waiting on a dialog.

@@ -960,19 +960,26 @@ namespace ObsaTia.Class
 		{
 			line = "\t" + line.Trim();
 			string [] szDatas = line.Split('\t');
-			object[] rowArray = new object[szDatas.Length-3];
+			// The copied line leaves out the SymbolCount column, so the columns after it come one
+			// item earlier; the DeviceCountEnd setter below gives the symbol its count.
+			object[] rowArray = new object[szDatas.Length-2];
 			string [] edit = GetEditStrings(TableManager.NPJTables.Symbol);
 			for(int i=0; i<rowArray.Length; i++)
 			{
-				if(i < edit.Length)
+				int item = ( i < (int)SymbolColumn.SymbolCount ) ? i+2 : i+1;
+				if(i == (int)SymbolColumn.SymbolCount)
+				{
+					continue;
+				}
+				else if(i < edit.Length)
 				{
 					this.FieldEncode(ref rowArray[i], 
 						TableManager.NPJTables.Symbol.Columns[i], 
-						szDatas[i+2], edit[i]);
+						szDatas[item], edit[i]);
 				}
 				else
 				{
-					rowArray[i] = szDatas[i+2];
+					rowArray[i] = szDatas[item];
 				}
 			}
 			try
@@ -992,7 +999,6 @@ namespace ObsaTia.Class
 				symbol.DeviceCountEnd = rowArray[(int)SymbolColumn.DeviceCountEnd].ToString();
 				symbol.DisplayColor = Color.FromArgb((int)rowArray[(int)SymbolColumn.DisplayColor]);
 				symbol.UserDefinition = rowArray[(int)SymbolColumn.UserDefinition].ToString();
-				symbol.SymbolCount = (short)rowArray[(int)SymbolColumn.SymbolCount];
 				symbol.CalcDevice();
 			}
 			catch
