@@ -636,6 +636,42 @@ namespace Tests.ObsaTiaTests
 		}
 
 		/// <summary>
+		/// A low edge pasted inside an open low edge turns the one around it into a rising edge: its
+		/// start before the pasted rows and its close right after them.
+		/// </summary>
+		[Fact]
+		public void ALowEdgePastedInsideALowEdgeTurnsTheOuterOneIntoARisingEdge()
+		{
+			TableManager.OpenProjectData("", null);
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			T_Symbol open = AddSymbol(sheet.SymbolSheetID, "Outer", DataTypeNumber.NONE, "", "0", 0);
+			open.Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_START;
+			AddSymbol(sheet.SymbolSheetID, "Inside", DataTypeNumber.WORD_UNSIGNED, "LS100", "1", 0);
+			T_Symbol close = AddSymbol(sheet.SymbolSheetID, "", DataTypeNumber.NONE, "", "0", 0);
+			close.Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_END;
+			T_SymbolSheet copied = new T_SymbolSheet();
+			copied.AddNew(node.NodeID, -1);
+			T_Symbol start = AddSymbol(copied.SymbolSheetID, "Inner", DataTypeNumber.NONE, "", "0", 0);
+			start.Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_START;
+			T_Symbol member = AddSymbol(copied.SymbolSheetID, "Value", DataTypeNumber.WORD_UNSIGNED, "LS200", "1", 0);
+			T_Symbol end = AddSymbol(copied.SymbolSheetID, "", DataTypeNumber.NONE, "", "0", 0);
+			end.Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_END;
+
+			using (DialogRobot watcher = AnswerMessages())
+			{
+				CopyManager cm = new CopyManager();
+				cm.SetClipboard(SymbolClipboard(cm, start, member, end));
+				cm.SymbolPaste(sheet.SymbolSheetID, close.NumberInSheet);
+				Assert.Empty(watcher.Messages);
+			}
+			Assert.Equal((byte)Symbol_Attribute.Attribute_LEVEL2_START, open.Attribute);
+			Assert.Equal((byte)Symbol_Attribute.Attribute_LEVEL2_END, close.Attribute);
+		}
+
+		/// <summary>
 		/// Answers the message boxes shown while it lives (the first button) and keeps their texts, so
 		/// a test can see what the code showed instead of waiting on a dialog.
 		/// </summary>

@@ -905,7 +905,7 @@ namespace ObsaTia.Class
 										break;
 									}
 								}
-								foreach ( DataRow row in TableManager.NPJTables.Symbol.Select( (SymbolColumn.SymbolSheetID).ToString() + " = " + SymbolSheetID.ToString() + " AND " + (SymbolColumn.NumberInSheet).ToString() + " > " + number.ToString() , (SymbolColumn.NumberInSheet).ToString() ) )
+								foreach ( DataRow row in TableManager.NPJTables.Symbol.Select( (SymbolColumn.SymbolSheetID).ToString() + " = " + SymbolSheetID.ToString() + " AND " + (SymbolColumn.NumberInSheet).ToString() + " >= " + number.ToString() , (SymbolColumn.NumberInSheet).ToString() ) )
 								{//シンボルシート内ペースト位置より後の行に登録されている立ち下がりエッジを上書き
 									symbol.Row = row;
 									if ( symbol.Attribute == (int)T_Symbol.ATTRIBUTE_ENUM.LOWEDGE_CLOSE )
