@@ -672,6 +672,31 @@ namespace Tests.ObsaTiaTests
 		}
 
 		/// <summary>
+		/// Bits on the clipboard, a head and then a one-level bit array whose members go on from it,
+		/// are judged a bit series whose head and members can be pasted.
+		/// </summary>
+		[Fact]
+		public void ABitArrayAfterTheHeadOnTheClipboardGoesOnTheBitSeries()
+		{
+			TableManager.OpenProjectData("", null);
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			AddSymbol(sheet.SymbolSheetID, "Head", DataTypeNumber.BIT, "", "1", 0);
+			AddSymbol(sheet.SymbolSheetID, "Bits", DataTypeNumber.BIT, "", "2", 0).Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_START;
+			AddSymbol(sheet.SymbolSheetID, "Bit0", DataTypeNumber.BIT, "", "1", 1);
+			AddSymbol(sheet.SymbolSheetID, "Bit1", DataTypeNumber.BIT, "", "1", 1);
+			AddSymbol(sheet.SymbolSheetID, "", DataTypeNumber.BIT, "", "0", 0).Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_END;
+			DataTable clipboard = TableManager.NPJTables.Symbol.Clone();
+			foreach (DataRow row in TableManager.NPJTables.Symbol.Select("SymbolSheetID = " + sheet.SymbolSheetID, "NumberInSheet"))
+				clipboard.ImportRow(row);
+
+			Assert.Equal(ObsaTia.Class.Symbol.ClipBoardSymbolsState.InsertBitArrayHeadAndMember,
+				new ObsaTia.Class.Symbol.SymbolClipboardAna(clipboard).Analyze());
+		}
+
+		/// <summary>
 		/// Answers the message boxes shown while it lives (the first button) and keeps their texts, so
 		/// a test can see what the code showed instead of waiting on a dialog.
 		/// </summary>

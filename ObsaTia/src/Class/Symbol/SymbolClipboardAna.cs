@@ -211,6 +211,63 @@ namespace ObsaTia.Class.Symbol
         }
 
         /// <summary>
+        /// The bit counterpart of LevelOneWordArrayConstructionCheck, with the member rules of a
+        /// level-1 bit series (SymbolSequenceChecker): the first member is a bit symbol without
+        /// offset, a head, or a head and member when it is a plus; every later one is a plus bit.
+        /// target_index is left on the closing edge as there.
+        /// </summary>
+        public ClipBoardSymbolsState LevelOneBitArrayConstructionCheck(ref int target_index)
+        {
+            ClipBoardSymbolsState return_state = ClipBoardSymbolsState.NotContinuous;
+            T_Symbol symbol = (T_Symbol)m_T_Symbol_Array[target_index];
+            if (!symbol.IsLevel1DimentionArrayStart)
+            {
+                return ClipBoardSymbolsState.NotContinuous;
+            }
+
+            bool top_member_flag = true;
+            int i;
+            for (i = target_index + 1; i < m_T_Symbol_Array.Count; i++)
+            {
+                T_Symbol symbol_member = (T_Symbol)m_T_Symbol_Array[i];
+                if (symbol_member.IsSkipLine)
+                {
+                    continue;
+                }
+                else if (symbol_member.IsGroupEdge)
+                {
+                    break;
+                }
+                else if (symbol_member.IsSymbol)
+                {
+                    if (top_member_flag)
+                    {
+                        if (!symbol_member.IsBitSymbol || symbol_member.IsOffSet)
+                        {
+                            return ClipBoardSymbolsState.ErrorConstruction;
+                        }
+                        else if (symbol_member.IsPlus)
+                        {
+                            return_state = ClipBoardSymbolsState.InsertBitArrayHeadAndMember;
+                        }
+                        else
+                        {
+                            return_state = ClipBoardSymbolsState.InsertBitArrayHead;
+                        }
+                        top_member_flag = false;
+                    }
+                    else if (!(symbol_member.IsBitSymbol && symbol_member.IsPlus))
+                    {
+                        return ClipBoardSymbolsState.ErrorConstruction;
+                    }
+                }
+            }
+
+            target_index = i;
+            return return_state;
+        }
+
+        /// <summary>
         /// 配列ワードメンバーが添加できるかどうかの状態を足す。
         /// </summary>
         public void WordStatusPlus(ref ClipBoardSymbolsState current, ClipBoardSymbolsState plus)
@@ -511,8 +568,8 @@ namespace ObsaTia.Class.Symbol
                     if (symbol.IsLevel1DimentionArrayStart && symbol.IsBitType)
                     {
                         ClipBoardSymbolsState state 
-                            = LevelOneWordArrayConstructionCheck(ref position);
-                        WordStatusPlus(ref return_state, state);
+                            = LevelOneBitArrayConstructionCheck(ref position);
+                        BitStatusPlus(ref return_state, state);
                     }
                     else if(!(symbol.IsLevel2DimentionArrayStart && symbol.IsBitType))
                     {
