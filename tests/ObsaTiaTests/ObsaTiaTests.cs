@@ -593,6 +593,109 @@ namespace Tests.ObsaTiaTests
 			Assert.NotEqual(0, pasted.ExtFileID);
 		}
 
+		/// <summary>The clipboard text the symbol sheet copies for these rows.</summary>
+		static string SymbolClipboard(CopyManager cm, params T_Symbol[] symbols)
+		{
+			string text = "<npj>\r\n\t" + cm.MakeSymbolColumnHeader(TableManager.NPJTables.Symbol);
+			foreach (T_Symbol symbol in symbols)
+				text += "\t" + cm.MakeSymbolCopyString(symbol.Row, cm.GetEditStrings(TableManager.NPJTables.Symbol), new string[0]);
+			return text + "</npj>\r\n";
+		}
+
+		/// <summary>
+		/// A symbol copied as the symbol sheet copies it (without its SymbolCount column) is pasted by
+		/// the copy manager with each column in its place and its count.
+		/// </summary>
+		[Fact]
+		public void TheCopyManagerPastesASymbolAsTheSheetCopiesIt()
+		{
+			TableManager.OpenProjectData("", null);
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			T_Symbol first = AddSymbol(sheet.SymbolSheetID, "First", DataTypeNumber.WORD_UNSIGNED, "LS100", "2", 0);
+			first.DisplayColor = System.Drawing.Color.Red;
+			first.UserDefinition = "Note";
+			int at = AddSymbol(sheet.SymbolSheetID, "Last", DataTypeNumber.WORD_UNSIGNED, "LS200", "1", 0).NumberInSheet;
+
+			using (DialogRobot watcher = AnswerMessages())
+			{
+				CopyManager cm = new CopyManager();
+				cm.SetClipboard(SymbolClipboard(cm, first));
+				cm.SymbolPaste(sheet.SymbolSheetID, at);
+				Assert.Empty(watcher.Messages);
+			}
+			T_Symbol pasted = new T_Symbol { Row = T_Symbol.GetRow(sheet.SymbolSheetID, at) };
+			Assert.Equal("First", pasted.SymbolName);
+			Assert.Equal("LS100", pasted.Device);
+			Assert.Equal("2", pasted.DeviceCountEnd);
+			Assert.Equal(2, pasted.SymbolCount);
+			Assert.Equal(System.Drawing.Color.Red.ToArgb(), pasted.DisplayColor.ToArgb());
+			Assert.Equal("Note", pasted.UserDefinition);
+		}
+
+		/// <summary>
+		/// A low edge pasted inside an open low edge turns the one around it into a rising edge: its
+		/// start before the pasted rows and its close right after them.
+		/// </summary>
+		[Fact]
+		public void ALowEdgePastedInsideALowEdgeTurnsTheOuterOneIntoARisingEdge()
+		{
+			TableManager.OpenProjectData("", null);
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			T_Symbol open = AddSymbol(sheet.SymbolSheetID, "Outer", DataTypeNumber.NONE, "", "0", 0);
+			open.Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_START;
+			AddSymbol(sheet.SymbolSheetID, "Inside", DataTypeNumber.WORD_UNSIGNED, "LS100", "1", 0);
+			T_Symbol close = AddSymbol(sheet.SymbolSheetID, "", DataTypeNumber.NONE, "", "0", 0);
+			close.Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_END;
+			T_SymbolSheet copied = new T_SymbolSheet();
+			copied.AddNew(node.NodeID, -1);
+			T_Symbol start = AddSymbol(copied.SymbolSheetID, "Inner", DataTypeNumber.NONE, "", "0", 0);
+			start.Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_START;
+			T_Symbol member = AddSymbol(copied.SymbolSheetID, "Value", DataTypeNumber.WORD_UNSIGNED, "LS200", "1", 0);
+			T_Symbol end = AddSymbol(copied.SymbolSheetID, "", DataTypeNumber.NONE, "", "0", 0);
+			end.Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_END;
+
+			using (DialogRobot watcher = AnswerMessages())
+			{
+				CopyManager cm = new CopyManager();
+				cm.SetClipboard(SymbolClipboard(cm, start, member, end));
+				cm.SymbolPaste(sheet.SymbolSheetID, close.NumberInSheet);
+				Assert.Empty(watcher.Messages);
+			}
+			Assert.Equal((byte)Symbol_Attribute.Attribute_LEVEL2_START, open.Attribute);
+			Assert.Equal((byte)Symbol_Attribute.Attribute_LEVEL2_END, close.Attribute);
+		}
+
+		/// <summary>
+		/// Bits on the clipboard, a head and then a one-level bit array whose members go on from it,
+		/// are judged a bit series whose head and members can be pasted.
+		/// </summary>
+		[Fact]
+		public void ABitArrayAfterTheHeadOnTheClipboardGoesOnTheBitSeries()
+		{
+			TableManager.OpenProjectData("", null);
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			AddSymbol(sheet.SymbolSheetID, "Head", DataTypeNumber.BIT, "", "1", 0);
+			AddSymbol(sheet.SymbolSheetID, "Bits", DataTypeNumber.BIT, "", "2", 0).Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_START;
+			AddSymbol(sheet.SymbolSheetID, "Bit0", DataTypeNumber.BIT, "", "1", 1);
+			AddSymbol(sheet.SymbolSheetID, "Bit1", DataTypeNumber.BIT, "", "1", 1);
+			AddSymbol(sheet.SymbolSheetID, "", DataTypeNumber.BIT, "", "0", 0).Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_END;
+			DataTable clipboard = TableManager.NPJTables.Symbol.Clone();
+			foreach (DataRow row in TableManager.NPJTables.Symbol.Select("SymbolSheetID = " + sheet.SymbolSheetID, "NumberInSheet"))
+				clipboard.ImportRow(row);
+
+			Assert.Equal(ObsaTia.Class.Symbol.ClipBoardSymbolsState.InsertBitArrayHeadAndMember,
+				new ObsaTia.Class.Symbol.SymbolClipboardAna(clipboard).Analyze());
+		}
+
 		/// <summary>
 		/// Answers the message boxes shown while it lives (the first button) and keeps their texts, so
 		/// a test can see what the code showed instead of waiting on a dialog.

@@ -905,7 +905,7 @@ namespace ObsaTia.Class
 										break;
 									}
 								}
-								foreach ( DataRow row in TableManager.NPJTables.Symbol.Select( (SymbolColumn.SymbolSheetID).ToString() + " = " + SymbolSheetID.ToString() + " AND " + (SymbolColumn.NumberInSheet).ToString() + " > " + number.ToString() , (SymbolColumn.NumberInSheet).ToString() ) )
+								foreach ( DataRow row in TableManager.NPJTables.Symbol.Select( (SymbolColumn.SymbolSheetID).ToString() + " = " + SymbolSheetID.ToString() + " AND " + (SymbolColumn.NumberInSheet).ToString() + " >= " + number.ToString() , (SymbolColumn.NumberInSheet).ToString() ) )
 								{//シンボルシート内ペースト位置より後の行に登録されている立ち下がりエッジを上書き
 									symbol.Row = row;
 									if ( symbol.Attribute == (int)T_Symbol.ATTRIBUTE_ENUM.LOWEDGE_CLOSE )
@@ -960,19 +960,26 @@ namespace ObsaTia.Class
 		{
 			line = "\t" + line.Trim();
 			string [] szDatas = line.Split('\t');
-			object[] rowArray = new object[szDatas.Length-3];
+			// The copied line leaves out the SymbolCount column, so the columns after it come one
+			// item earlier; the DeviceCountEnd setter below gives the symbol its count.
+			object[] rowArray = new object[szDatas.Length-2];
 			string [] edit = GetEditStrings(TableManager.NPJTables.Symbol);
 			for(int i=0; i<rowArray.Length; i++)
 			{
-				if(i < edit.Length)
+				int item = ( i < (int)SymbolColumn.SymbolCount ) ? i+2 : i+1;
+				if(i == (int)SymbolColumn.SymbolCount)
+				{
+					continue;
+				}
+				else if(i < edit.Length)
 				{
 					this.FieldEncode(ref rowArray[i], 
 						TableManager.NPJTables.Symbol.Columns[i], 
-						szDatas[i+2], edit[i]);
+						szDatas[item], edit[i]);
 				}
 				else
 				{
-					rowArray[i] = szDatas[i+2];
+					rowArray[i] = szDatas[item];
 				}
 			}
 			try
@@ -992,7 +999,6 @@ namespace ObsaTia.Class
 				symbol.DeviceCountEnd = rowArray[(int)SymbolColumn.DeviceCountEnd].ToString();
 				symbol.DisplayColor = Color.FromArgb((int)rowArray[(int)SymbolColumn.DisplayColor]);
 				symbol.UserDefinition = rowArray[(int)SymbolColumn.UserDefinition].ToString();
-				symbol.SymbolCount = (short)rowArray[(int)SymbolColumn.SymbolCount];
 				symbol.CalcDevice();
 			}
 			catch
