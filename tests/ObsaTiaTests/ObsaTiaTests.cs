@@ -231,6 +231,23 @@ namespace Tests.ObsaTiaTests
 		}
 
 		[Fact]
+		public void ARowWhoseCountColumnHoldsAnEndAddressMovesItsEndWithItsDevice()
+		{
+			TableManager.OpenProjectData("", null);
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			T_Symbol range = AddSymbol(sheet.SymbolSheetID, "Range", DataTypeNumber.WORD_UNSIGNED, "LS100", "5", 0);
+			// A project may hold the end address in the count column, as "~ " and the device.
+			range.Row[(int)SymbolColumn.DeviceCountEnd] = "~ LS104";
+
+			range.Device = "LS200";
+
+			Assert.Equal("~ LS204", range.DeviceCountEnd);
+		}
+
+		[Fact]
 		public void TheActionModelRepairsTypesAndCountsFromTheSymbolsItNames()
 		{
 			TableManager.OpenProjectData("", null);

@@ -3112,7 +3112,8 @@ namespace ObsaTia.Class
 				string EndDevice = "";
 				if (UnManageDLLCaller.GetEndDevice(GetDLLName(), NodeType, MachineID, Property, Device, SymbolCount, GetInternalModel(), out EndDevice) == 0)
 				{
-					DeviceCountEnd = "~ " + EndDevice;
+					// The setter takes only counts, so the end address goes into the column itself.
+					m_dr[(int)SymbolColumn.DeviceCountEnd] = "~ " + EndDevice;
 				}
 			}
 		}
