@@ -248,6 +248,26 @@ namespace Tests.ObsaTiaTests
 		}
 
 		[Fact]
+		public void TheSymbolExportHeaderGivesTheSheetItsUserFieldOrNone()
+		{
+			TableManager.OpenProjectData("", null);
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			T_Symbol symbol = new T_Symbol();
+
+			symbol.SetSheetHeader(string.Join(",", symbol.GetExportTitle(1, "Memo", "text", false)), sheet, false);
+			Assert.Equal(1, sheet.UserFieldCount);
+			Assert.Equal("Memo", sheet.UserFieldName);
+			Assert.Equal("text", sheet.UserFieldType);
+
+			symbol.SetSheetHeader(string.Join(",", symbol.GetExportTitle(0, "", "", true)), sheet, true);
+			Assert.Equal(0, sheet.UserFieldCount);
+			Assert.Equal("", sheet.UserFieldName);
+		}
+
+		[Fact]
 		public void TheActionModelRepairsTypesAndCountsFromTheSymbolsItNames()
 		{
 			TableManager.OpenProjectData("", null);

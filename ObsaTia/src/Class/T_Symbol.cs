@@ -3000,12 +3000,12 @@ namespace ObsaTia.Class
 			return Values;
 		}
 		/// <summary>
-		/// Header width tells how many user fields exist: exactly the fixed count means none, more
-		/// means one user field.
+		/// Header width tells how many user fields exist: exactly the fixed count (the table marker
+		/// and the fixed titles, as GetExportTitle writes them) means none, more means one user field.
 		/// </summary>
 		public void SetSheetHeader(string sz2, T_SymbolSheet ss, bool IsPrint)
 		{
-			int FixedCount = 7;
+			int FixedCount = 8;
 			if (!IsPrint)
 			{
 				FixedCount++;
@@ -3025,9 +3025,7 @@ namespace ObsaTia.Class
 				string[] Types = new string[(int)ss.UserFieldCount];
 				for (int i = 0; i < ss.UserFieldCount && i + FixedCount < Titles.Length; i++)
 				{
-					// The name is read at FixedCount+1, skipping one column. For a header with
-					// exactly FixedCount+1 columns this index is out of range.
-					ResolveUserDefTitle(Titles[i + (FixedCount + 1)], ref Names[i], ref Types[i]);
+					ResolveUserDefTitle(Titles[i + FixedCount], ref Names[i], ref Types[i]);
 				}
 				ss.UserFieldName = Names[0];
 				ss.UserFieldType = Types[0];
