@@ -248,6 +248,30 @@ namespace Tests.ObsaTiaTests
 		}
 
 		[Fact]
+		public void AnArrayElementGivesItsOwnStartAndEndAddressesAndThoseOfItsMembers()
+		{
+			TableManager.OpenProjectData("", null);
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			int id = sheet.SymbolSheetID;
+			T_Symbol a = AddSymbol(id, "A", DataTypeNumber.WORD_UNSIGNED, "LS100", "1", 0);
+			T_Symbol b = AddSymbol(id, "B", DataTypeNumber.WORD_UNSIGNED, "LS101", "1", 0);
+			// Arr[3] { A; B; }: each element takes two words from LS100 on.
+			T_Symbol start = new T_Symbol();
+			start.Row = T_Symbol.Insert(id, a.NumberInSheet);
+			start.Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_START;
+			start.SymbolName = "Arr";
+			start.DeviceCountEnd = "3";
+			T_Symbol end = new T_Symbol();
+			end.Row = T_Symbol.Insert(id, b.NumberInSheet + 1);
+			end.Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_END;
+
+			Assert.Equal("LS102", start.GetStartAddress("Arr[1]"));
+		}
+
+		[Fact]
 		public void TheSymbolExportHeaderGivesTheSheetItsUserFieldOrNone()
 		{
 			TableManager.OpenProjectData("", null);

@@ -2662,7 +2662,7 @@ namespace ObsaTia.Class
             if (Attribute == (byte)Symbol_Attribute.Attribute_LEVEL1_START ||
 				Attribute == (byte)Symbol_Attribute.Attribute_LEVEL2_START)
 			{
-				return GetDimensionGroupEndDevice(iCount);
+				return GetDimensionGroupStartDevice(iCount);
 			}
 			return StartDevice;
 		}
