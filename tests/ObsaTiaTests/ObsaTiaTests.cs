@@ -269,6 +269,9 @@ namespace Tests.ObsaTiaTests
 			end.Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_END;
 
 			Assert.Equal("LS102", start.GetStartAddress("Arr[1]"));
+			Assert.Equal("LS103", start.GetEndAddress("Arr[1]"));
+			Assert.Equal("LS104", a.GetEndAddress("Arr[2].A"));
+			Assert.Equal("LS103", b.GetEndAddress("Arr[1].B"));
 		}
 
 		[Fact]

@@ -2624,7 +2624,7 @@ namespace ObsaTia.Class
 			{
 				string NextDevice = "";				
 				// End of element iCount is the end of (iCount + 1) gaps from the start.
-				if (GetEndDevice(StartDevice, out NextDevice, (short)DataTypeNumber.WORD_SIGNED, Gap * (iCount + 1)) == 0)
+				if (GetEndDevice(StartDevice, out NextDevice, (short)DataTypeNumber.WORD_SIGNED, GetInternalModel(), Gap * (iCount + 1)) == 0)
 				{
 					return NextDevice;
 				}
@@ -2677,7 +2677,7 @@ namespace ObsaTia.Class
 					if (GetDeviceGap(TParentGroupSymbol.StartDevice, "~ " + EndDevice(), (short)DataTypeNumber.WORD_SIGNED, out Gap))
 					{
 						string NextDevice = "";
-						if (GetEndDevice(TParentGroupSymbol.GetDimensionGroupStartDevice(iCount), out NextDevice, (short)DataTypeNumber.WORD_SIGNED, Gap) == 0)
+						if (GetEndDevice(TParentGroupSymbol.GetDimensionGroupStartDevice(iCount), out NextDevice, (short)DataTypeNumber.WORD_SIGNED, GetInternalModel(), Gap) == 0)
 						{
 							return NextDevice;
 						}
