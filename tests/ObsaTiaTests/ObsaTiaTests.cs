@@ -270,7 +270,9 @@ namespace Tests.ObsaTiaTests
 
 			Assert.Equal("LS102", start.GetStartAddress("Arr[1]"));
 			Assert.Equal("LS103", start.GetEndAddress("Arr[1]"));
+			Assert.Equal("LS104", a.GetStartAddress("Arr[2].A"));
 			Assert.Equal("LS104", a.GetEndAddress("Arr[2].A"));
+			Assert.Equal("LS103", b.GetStartAddress("Arr[1].B"));
 			Assert.Equal("LS103", b.GetEndAddress("Arr[1].B"));
 		}
 

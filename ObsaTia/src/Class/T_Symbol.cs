@@ -2643,7 +2643,7 @@ namespace ObsaTia.Class
 				if (TParentGroupSymbol.Row != null)
 				{
 					int Gap = 0;
-					if (GetDeviceGap(TParentGroupSymbol.StartDevice, "~ " + EndDevice(), (short)DataTypeNumber.WORD_SIGNED, out Gap))
+					if (GetDeviceGap(TParentGroupSymbol.StartDevice, "~ " + StartDevice, (short)DataTypeNumber.WORD_SIGNED, out Gap))
 					{
 						if (Gap < 1)
 						{
@@ -2652,7 +2652,7 @@ namespace ObsaTia.Class
 						string NextDevice = "";
 						if (UnManageDLLCaller.GetNextDevice(GetDLLName(), NodeType, MachineID, 
 							(short)DataTypeNumber.WORD_SIGNED, TParentGroupSymbol.GetDimensionGroupStartDevice(iCount), 
-							Gap, GetInternalModel(), out NextDevice) == 0)
+							Gap - 1, GetInternalModel(), out NextDevice) == 0)
 						{
 							return NextDevice;
 						}	
