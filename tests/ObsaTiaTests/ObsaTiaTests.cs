@@ -231,6 +231,72 @@ namespace Tests.ObsaTiaTests
 		}
 
 		[Fact]
+		public void ARowWhoseCountColumnHoldsAnEndAddressMovesItsEndWithItsDevice()
+		{
+			TableManager.OpenProjectData("", null);
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			T_Symbol range = AddSymbol(sheet.SymbolSheetID, "Range", DataTypeNumber.WORD_UNSIGNED, "LS100", "5", 0);
+			// A project may hold the end address in the count column, as "~ " and the device.
+			range.Row[(int)SymbolColumn.DeviceCountEnd] = "~ LS104";
+
+			range.Device = "LS200";
+
+			Assert.Equal("~ LS204", range.DeviceCountEnd);
+		}
+
+		[Fact]
+		public void AnArrayElementGivesItsOwnStartAndEndAddressesAndThoseOfItsMembers()
+		{
+			TableManager.OpenProjectData("", null);
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			int id = sheet.SymbolSheetID;
+			T_Symbol a = AddSymbol(id, "A", DataTypeNumber.WORD_UNSIGNED, "LS100", "1", 0);
+			T_Symbol b = AddSymbol(id, "B", DataTypeNumber.WORD_UNSIGNED, "LS101", "1", 0);
+			// Arr[3] { A; B; }: each element takes two words from LS100 on.
+			T_Symbol start = new T_Symbol();
+			start.Row = T_Symbol.Insert(id, a.NumberInSheet);
+			start.Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_START;
+			start.SymbolName = "Arr";
+			start.DeviceCountEnd = "3";
+			T_Symbol end = new T_Symbol();
+			end.Row = T_Symbol.Insert(id, b.NumberInSheet + 1);
+			end.Attribute = (byte)Symbol_Attribute.Attribute_LEVEL1_END;
+
+			Assert.Equal("LS102", start.GetStartAddress("Arr[1]"));
+			Assert.Equal("LS103", start.GetEndAddress("Arr[1]"));
+			Assert.Equal("LS104", a.GetStartAddress("Arr[2].A"));
+			Assert.Equal("LS104", a.GetEndAddress("Arr[2].A"));
+			Assert.Equal("LS103", b.GetStartAddress("Arr[1].B"));
+			Assert.Equal("LS103", b.GetEndAddress("Arr[1].B"));
+		}
+
+		[Fact]
+		public void TheSymbolExportHeaderGivesTheSheetItsUserFieldOrNone()
+		{
+			TableManager.OpenProjectData("", null);
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			T_Symbol symbol = new T_Symbol();
+
+			symbol.SetSheetHeader(string.Join(",", symbol.GetExportTitle(1, "Memo", "text", false)), sheet, false);
+			Assert.Equal(1, sheet.UserFieldCount);
+			Assert.Equal("Memo", sheet.UserFieldName);
+			Assert.Equal("text", sheet.UserFieldType);
+
+			symbol.SetSheetHeader(string.Join(",", symbol.GetExportTitle(0, "", "", true)), sheet, true);
+			Assert.Equal(0, sheet.UserFieldCount);
+			Assert.Equal("", sheet.UserFieldName);
+		}
+
+		[Fact]
 		public void TheActionModelRepairsTypesAndCountsFromTheSymbolsItNames()
 		{
 			TableManager.OpenProjectData("", null);

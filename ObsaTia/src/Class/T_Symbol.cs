@@ -2624,7 +2624,7 @@ namespace ObsaTia.Class
 			{
 				string NextDevice = "";				
 				// End of element iCount is the end of (iCount + 1) gaps from the start.
-				if (GetEndDevice(StartDevice, out NextDevice, (short)DataTypeNumber.WORD_SIGNED, Gap * (iCount + 1)) == 0)
+				if (GetEndDevice(StartDevice, out NextDevice, (short)DataTypeNumber.WORD_SIGNED, GetInternalModel(), Gap * (iCount + 1)) == 0)
 				{
 					return NextDevice;
 				}
@@ -2643,7 +2643,7 @@ namespace ObsaTia.Class
 				if (TParentGroupSymbol.Row != null)
 				{
 					int Gap = 0;
-					if (GetDeviceGap(TParentGroupSymbol.StartDevice, "~ " + EndDevice(), (short)DataTypeNumber.WORD_SIGNED, out Gap))
+					if (GetDeviceGap(TParentGroupSymbol.StartDevice, "~ " + StartDevice, (short)DataTypeNumber.WORD_SIGNED, out Gap))
 					{
 						if (Gap < 1)
 						{
@@ -2652,7 +2652,7 @@ namespace ObsaTia.Class
 						string NextDevice = "";
 						if (UnManageDLLCaller.GetNextDevice(GetDLLName(), NodeType, MachineID, 
 							(short)DataTypeNumber.WORD_SIGNED, TParentGroupSymbol.GetDimensionGroupStartDevice(iCount), 
-							Gap, GetInternalModel(), out NextDevice) == 0)
+							Gap - 1, GetInternalModel(), out NextDevice) == 0)
 						{
 							return NextDevice;
 						}	
@@ -2662,7 +2662,7 @@ namespace ObsaTia.Class
             if (Attribute == (byte)Symbol_Attribute.Attribute_LEVEL1_START ||
 				Attribute == (byte)Symbol_Attribute.Attribute_LEVEL2_START)
 			{
-				return GetDimensionGroupEndDevice(iCount);
+				return GetDimensionGroupStartDevice(iCount);
 			}
 			return StartDevice;
 		}
@@ -2677,7 +2677,7 @@ namespace ObsaTia.Class
 					if (GetDeviceGap(TParentGroupSymbol.StartDevice, "~ " + EndDevice(), (short)DataTypeNumber.WORD_SIGNED, out Gap))
 					{
 						string NextDevice = "";
-						if (GetEndDevice(TParentGroupSymbol.GetDimensionGroupStartDevice(iCount), out NextDevice, (short)DataTypeNumber.WORD_SIGNED, Gap) == 0)
+						if (GetEndDevice(TParentGroupSymbol.GetDimensionGroupStartDevice(iCount), out NextDevice, (short)DataTypeNumber.WORD_SIGNED, GetInternalModel(), Gap) == 0)
 						{
 							return NextDevice;
 						}
@@ -3000,12 +3000,12 @@ namespace ObsaTia.Class
 			return Values;
 		}
 		/// <summary>
-		/// Header width tells how many user fields exist: exactly the fixed count means none, more
-		/// means one user field.
+		/// Header width tells how many user fields exist: exactly the fixed count (the table marker
+		/// and the fixed titles, as GetExportTitle writes them) means none, more means one user field.
 		/// </summary>
 		public void SetSheetHeader(string sz2, T_SymbolSheet ss, bool IsPrint)
 		{
-			int FixedCount = 7;
+			int FixedCount = 8;
 			if (!IsPrint)
 			{
 				FixedCount++;
@@ -3025,9 +3025,7 @@ namespace ObsaTia.Class
 				string[] Types = new string[(int)ss.UserFieldCount];
 				for (int i = 0; i < ss.UserFieldCount && i + FixedCount < Titles.Length; i++)
 				{
-					// The name is read at FixedCount+1, skipping one column. For a header with
-					// exactly FixedCount+1 columns this index is out of range.
-					ResolveUserDefTitle(Titles[i + (FixedCount + 1)], ref Names[i], ref Types[i]);
+					ResolveUserDefTitle(Titles[i + FixedCount], ref Names[i], ref Types[i]);
 				}
 				ss.UserFieldName = Names[0];
 				ss.UserFieldType = Types[0];
@@ -3112,7 +3110,8 @@ namespace ObsaTia.Class
 				string EndDevice = "";
 				if (UnManageDLLCaller.GetEndDevice(GetDLLName(), NodeType, MachineID, Property, Device, SymbolCount, GetInternalModel(), out EndDevice) == 0)
 				{
-					DeviceCountEnd = "~ " + EndDevice;
+					// The setter takes only counts, so the end address goes into the column itself.
+					m_dr[(int)SymbolColumn.DeviceCountEnd] = "~ " + EndDevice;
 				}
 			}
 		}
