@@ -358,6 +358,85 @@ namespace Tests.ThemaTests
 			Assert.False(enabled);
 		}
 
+		/// <summary>
+		/// The wizards' symbol page, on a shown form, for a new AGP node with the FTK_FBS driver (in
+		/// work tables, as the node page makes it) whose symbols go on its PLC or
+		/// (<paramref name="inner"/>) its inner device, listing the tags given.
+		/// </summary>
+		static DradeVia.Thema.Controls.SymbolInfo SymbolPage(Form form, bool inner, params DradeVia.Thema.ThemaSymbol[] tags)
+		{
+			ObsaTia.Data.DataTableEX drivers = new ObsaTia.Data.DataTableEX("ConnectDriver");
+			ObsaTia.Data.DataTableEX plcs = new ObsaTia.Data.DataTableEX("ConnectPLC");
+			TableManager.CopyTableDef(TableManager.NPJTables.ConnectDriver, drivers);
+			TableManager.CopyTableDef(TableManager.NPJTables.ConnectPLC, plcs);
+			T_NodeProperty agp = new T_NodeProperty();
+			agp.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_ConnectDriver driver = new T_ConnectDriver();
+			driver.AddNew(agp.NodeID, drivers);
+			driver.ProtoclDriverDLLName = "FTK_FBS";
+			T_ConnectPLC plc = new T_ConnectPLC();
+			plc.AddNew(agp.NodeID, driver.ConnectNumber, plcs, TableManager.NPJTables.UsedIDTable);
+			if (inner) plc.MachineID = -1;
+
+			DradeVia.Thema.Controls.SymbolInfo page = new DradeVia.Thema.Controls.SymbolInfo();
+			form.Controls.Add(page);
+			form.Show();
+			page.NodePropertyRow = agp.Row;
+			page.ConnectDriverRow = driver.Row;
+			page.ConnectPLCRow = plc.Row;
+			page.IsSrcNodeEntry = true;
+			page.WorkConnectDriver = drivers;
+			page.WorkConnectPLC = plcs;
+			page.IsRegistMtoMSymbol = false;
+			page.NodeType = (byte)NodeTypeNumber.AGP;
+			foreach (DradeVia.Thema.ThemaSymbol tag in tags) page.Add(tag, false);
+			page.SetSymbolList();
+			return page;
+		}
+
+		static DradeVia.Thema.ThemaSymbol Tag(byte attribute, string name)
+		{
+			return new DradeVia.Thema.ThemaSymbol { Attribute = attribute, SymbolName = name, AGPAddress = "WX0", GPAddress = "LS0", Property = 2, SymbolCount = 1 };
+		}
+
+		/// <summary>
+		/// The address button of a row, pressed: the driver's device page (or, for the inner device,
+		/// the device selector) is given <paramref name="number"/> and Enter. Returns the row's
+		/// address and the address the page then keeps for the row's tag.
+		/// </summary>
+		static string[] EditAddress(DradeVia.Thema.Controls.SymbolInfo page, int row, string number)
+		{
+			using (new DialogRobot(f =>
+			{
+				if (f.Text != "FTK_FBS" && !(f is DradeVia.Symbol.DeviceSelector)) return false;
+				DialogRobot.Find<TextBox>(f, "EditAddress").Text = number;
+				DialogRobot.Find<Button>(f, "BtnEnt").PerformClick();
+				// An address the page does not take leaves it open: it is then cancelled.
+				if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
+				return true;
+			}))
+				DialogRobot.Find<Button>(page, "btnAddress" + row).PerformClick();
+			ListViewItem item = DialogRobot.Find<ListView>(page, "lvSymbol").Items[row];
+			DradeVia.Thema.ThemaSymbol tag = Tag(2, item.Text);
+			page.ReplaceSymbolAddress(ref tag);
+			return new[] { item.SubItems[2].Text, tag.AGPAddress };
+		}
+
+		/// <summary>The page listed again with more tags gives each row its address button.</summary>
+		[Fact]
+		public void TheSymbolPageListedAgainWithMoreTagsHasAButtonForEachRow()
+		{
+			using (Form form = new Form())
+			{
+				DradeVia.Thema.Controls.SymbolInfo page = SymbolPage(form, false, Tag(2, "Count"));
+				page.Clear();
+				page.Add(Tag(2, "Count"), false);
+				page.Add(Tag(2, "Total"), false);
+				page.SetSymbolList();
+				Assert.Equal(new[] { "WX6", "WX6" }, EditAddress(page, 1, "6"));
+			}
+		}
+
 		/// <summary>The rows of every table the wizards write to, and the used-ID counters.</summary>
 		static string Snapshot()
 		{

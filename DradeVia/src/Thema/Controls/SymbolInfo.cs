@@ -655,6 +655,11 @@ namespace DradeVia.Thema.Controls {
 		void SetDispControl()
 		{
 			int iCount = m_alSymbol.Count;
+			// Buttons made for a list of another length are dropped and made again below.
+			if(btnAddress != null && btnAddress.Length != iCount){
+				AdressBtnDelete();
+				btnAddress = null;
+			}
             //指定フラグ別処理
 			if(btnAddress != null){
 				bool	bControl	= false;
@@ -715,7 +720,7 @@ namespace DradeVia.Thema.Controls {
 		/// </summary>
 		void AdressBtnDelete()
 		{
-			int iCount = m_alSymbol.Count;
+			int iCount = btnAddress.Length;
 			for( int i = 0 ; i< iCount ; i++){
 				btnAddress[i].Dispose();
 			}
