@@ -422,6 +422,21 @@ namespace Tests.ThemaTests
 			return new[] { item.SubItems[2].Text, tag.AGPAddress };
 		}
 
+		/// <summary>
+		/// A group's end line is not listed: the button of the row after it edits that row's tag.
+		/// </summary>
+		[Fact]
+		public void TheSymbolPagesAddressButtonEditsTheTagOfItsRow()
+		{
+			using (Form form = new Form())
+			{
+				DradeVia.Thema.Controls.SymbolInfo page = SymbolPage(form, false,
+					Tag((byte)DradeVia.Thema.SymbolAttributeNumber.Level1, "Line"), Tag(2, "Count"),
+					Tag((byte)DradeVia.Thema.SymbolAttributeNumber.Level1End, ""), Tag(2, "Total"));
+				Assert.Equal(new[] { "WX6", "WX6" }, EditAddress(page, 2, "6"));
+			}
+		}
+
 		/// <summary>The page listed again with more tags gives each row its address button.</summary>
 		[Fact]
 		public void TheSymbolPageListedAgainWithMoreTagsHasAButtonForEachRow()

@@ -406,9 +406,11 @@ namespace DradeVia.Thema.Controls {
 			for (int i = 0; i < m_alSymbol.Count ; i++)
 			{
 				// Rows with attribute 6 or 8 are skipped, so a ListView row index can differ from
-				// its index in m_alSymbol once such a tag appears before another.
+				// its index in m_alSymbol once such a tag appears before another; each row keeps
+				// its tag's index in m_alSymbol in its Tag.
 				if( ((ThemaSymbol)m_alSymbol[i]).Attribute != ATTRIBUTE_T_DATA && ((ThemaSymbol)m_alSymbol[i]).Attribute != ATTRIBUTE_T_WORK ){
 					item = lvSymbol.Items.Add(((ThemaSymbol)m_alSymbol[i]).SymbolName);
+					item.Tag = i;
 					item.SubItems.Add(SymbolManager.GetDataTypeName(((ThemaSymbol)m_alSymbol[i]).Property));
 					if (((ThemaSymbol)m_alSymbol[i]).PlaceIsExecNode)
 					{
@@ -654,7 +656,7 @@ namespace DradeVia.Thema.Controls {
 		/// </summary>
 		void SetDispControl()
 		{
-			int iCount = m_alSymbol.Count;
+			int iCount = lvSymbol.Items.Count;
 			// Buttons made for a list of another length are dropped and made again below.
 			if(btnAddress != null && btnAddress.Length != iCount){
 				AdressBtnDelete();
@@ -759,7 +761,7 @@ namespace DradeVia.Thema.Controls {
 				m_iColumnWidth = iNowComponentWidth;
 				m_iListViewWidth = iNowListViewWidth;
 				//ボタンは順番に増やしていけばy座標が揃う
-				for( int i = 0 ; i < m_alSymbol.Count ; i++ ){
+				for( int i = 0 ; i < btnAddress.Length ; i++ ){
 					btnAddress[i].Visible = bVisible;
 					btnAddress[i].Location = new System.Drawing.Point( lvSymbol.Location.X + m_iColumnWidth - m_iBtnWidth , lvSymbol.Location.Y + 
 						m_iBtnWidth + m_iBtnOffset + m_iBtnWidth * i);
@@ -794,14 +796,15 @@ namespace DradeVia.Thema.Controls {
 				iBtn = 0;
 			}
 			ThemaSymbol ts = new ThemaSymbol();
-			// The index here is into m_alSymbol, while the dialog uses the same number as a
-			// ListView row index.
-			ts = (ThemaSymbol)m_alSymbol[iBtn];
+			// The button's number is its ListView row; the row's Tag holds the tag's index in
+			// m_alSymbol.
+			int iSymbol = (int)lvSymbol.Items[iBtn].Tag;
+			ts = (ThemaSymbol)m_alSymbol[iSymbol];
 
 			this.ShowDeviceCalcDialog( ref ts , iBtn);
 
 			// The edited struct is written back, since ts is a local value taken from the list.
-			m_alSymbol[iBtn] = ts;
+			m_alSymbol[iSymbol] = ts;
 		}
 
 		/// <summary>
