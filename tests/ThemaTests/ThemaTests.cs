@@ -401,7 +401,8 @@ namespace Tests.ThemaTests
 
 		/// <summary>
 		/// The address button of a row, pressed: the driver's device page (or, for the inner device,
-		/// the device selector) is given <paramref name="number"/> and Enter. Returns the row's
+		/// the device selector) is given <paramref name="number"/> (of its first device type when
+		/// it shows none chosen) and Enter. Returns the row's
 		/// address and the address the page then keeps for the row's tag.
 		/// </summary>
 		static string[] EditAddress(DradeVia.Thema.Controls.SymbolInfo page, int row, string number)
@@ -409,10 +410,11 @@ namespace Tests.ThemaTests
 			using (new DialogRobot(f =>
 			{
 				if (f.Text != "FTK_FBS" && !(f is DradeVia.Symbol.DeviceSelector)) return false;
+				// A page given an address of no device type of its list shows none chosen.
+				ComboBox types = DialogRobot.Find<ComboBox>(f, "ComboDeviceType");
+				if (types.SelectedIndex < 0) DialogRobot.Choose(types, 0);
 				DialogRobot.Find<TextBox>(f, "EditAddress").Text = number;
 				DialogRobot.Find<Button>(f, "BtnEnt").PerformClick();
-				// An address the page does not take leaves it open: it is then cancelled.
-				if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
 				return true;
 			}))
 				DialogRobot.Find<Button>(page, "btnAddress" + row).PerformClick();
@@ -449,6 +451,19 @@ namespace Tests.ThemaTests
 				page.Add(Tag(2, "Total"), false);
 				page.SetSymbolList();
 				Assert.Equal(new[] { "WX6", "WX6" }, EditAddress(page, 1, "6"));
+			}
+		}
+
+		/// <summary>An AGP node's tag on its inner device keeps the address chosen for it.</summary>
+		[Fact]
+		public void TheSymbolPageKeepsTheInnerDeviceAddressChosenForAnAGPNode()
+		{
+			using (Form form = new Form())
+			{
+				DradeVia.Thema.Controls.SymbolInfo page = SymbolPage(form, true, Tag(2, "Count"));
+				string[] address = EditAddress(page, 0, "200");
+				Assert.EndsWith("200", address[0]);
+				Assert.Equal(address[0], address[1]);
 			}
 		}
 

@@ -850,7 +850,10 @@ namespace DradeVia.Thema.Controls {
 			}
 			else
 			{
-				string sAddress = ts.GPAddress;
+				// An agent node keeps the address of its internal or disk machine in AGPAddress,
+				// which its list column and ReplaceSymbolAddress read.
+				bool bAgent = m_np.NodeType == NODETYPE_AGNODE;
+				string sAddress = bAgent ? ts.AGPAddress : ts.GPAddress;
 
 				/*デバイス選択ダイアログに渡す準備*/
 				DeviceSelector dsSelect = new DeviceSelector();
@@ -862,9 +865,10 @@ namespace DradeVia.Thema.Controls {
 				{
 					string sResultAddress = dsSelect.Calculator.GetDevice(m_cd.ProtoclDriverDLLName, m_np.NodeType, INTERNAL_MACHINEID , ts.Property);
 					// The dialog's result is normalized through the driver, and the return value
-					// is not checked, so GPAddress may be left as it was.
-					UnManageDLLCaller.FairDeviceStringExW(m_cd.ProtoclDriverDLLName, m_np.NodeType, INTERNAL_MACHINEID, ts.Property, sResultAddress, new PDrvConPoint(0,0,0), out ts.GPAddress);
-					item.SubItems[COLUMN_ADDRESS].Text = ts.GPAddress;
+					// is not checked, so the dialog's text is kept when the driver refuses it.
+					UnManageDLLCaller.FairDeviceStringExW(m_cd.ProtoclDriverDLLName, m_np.NodeType, INTERNAL_MACHINEID, ts.Property, sResultAddress, new PDrvConPoint(0,0,0), out sAddress);
+					if (bAgent) ts.AGPAddress = sAddress; else ts.GPAddress = sAddress;
+					item.SubItems[COLUMN_ADDRESS].Text = sAddress;
 				}
 				dsSelect.Dispose();
 			}
