@@ -402,8 +402,8 @@ namespace Tests.ThemaTests
 		/// <summary>
 		/// The address button of a row, pressed: the driver's device page (or, for the inner device,
 		/// the device selector) is given <paramref name="number"/> (of its first device type when
-		/// it shows none chosen) and Enter. Returns the row's
-		/// address and the address the page then keeps for the row's tag.
+		/// it shows none chosen) and Enter. Returns the row's address and the address the page then
+		/// keeps for the row's tag.
 		/// </summary>
 		static string[] EditAddress(DradeVia.Thema.Controls.SymbolInfo page, int row, string number)
 		{
@@ -464,6 +464,40 @@ namespace Tests.ThemaTests
 				string[] address = EditAddress(page, 0, "200");
 				Assert.EndsWith("200", address[0]);
 				Assert.Equal(address[0], address[1]);
+			}
+		}
+
+		/// <summary>
+		/// The PLC dialog's tables of one node, written back into the node page's work tables, leave
+		/// the rows of another node there.
+		/// </summary>
+		[Fact]
+		public void ThePLCDialogWritesBackItsNodeAndKeepsTheOtherNodesRows()
+		{
+			ObsaTia.Data.DataTableEX drivers = new ObsaTia.Data.DataTableEX("ConnectDriver");
+			ObsaTia.Data.DataTableEX plcs = new ObsaTia.Data.DataTableEX("ConnectPLC");
+			TableManager.CopyTableDef(TableManager.NPJTables.ConnectDriver, drivers);
+			TableManager.CopyTableDef(TableManager.NPJTables.ConnectPLC, plcs);
+			int[] nodes = new int[2];
+			for (int i = 0; i < nodes.Length; i++)
+			{
+				T_NodeProperty agp = new T_NodeProperty();
+				agp.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+				nodes[i] = agp.NodeID;
+				T_ConnectDriver driver = new T_ConnectDriver();
+				driver.AddNew(agp.NodeID, drivers);
+				new T_ConnectPLC().AddNew(agp.NodeID, driver.ConnectNumber, plcs, TableManager.NPJTables.UsedIDTable);
+			}
+
+			DradeVia.Thema.WizardTempTable dialog = new DradeVia.Thema.WizardTempTable();
+			dialog.NodeID = nodes[0];
+			dialog.InitTempTable();
+			dialog.CopyTableNodeSelectorToWizardTempTable(TableManager.NPJTables.NodeProperty, drivers, plcs);
+			dialog.CopyTableWizardTempTableToNodeSelector(TableManager.NPJTables.NodeProperty, drivers, plcs);
+			foreach (int node in nodes)
+			{
+				Row(drivers, "NodeID = " + node);
+				Row(plcs, "NodeID = " + node);
 			}
 		}
 

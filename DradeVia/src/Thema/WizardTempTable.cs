@@ -242,10 +242,13 @@ namespace DradeVia.Thema
         /// <param name="destConnectDriver">ウイザードで扱う一時テーブル</param>
         private void CopyConnectDriverTable(DataTable sourceConncetDriver, DataTable destConnectDriver)
         {
-            // The destination is emptied first, so this copy replaces rather than merges. When the
-            // wizard writes back, rows already in the selector's driver table for other nodes are
-            // removed as well.
-            destConnectDriver.Rows.Clear();
+            // The destination's rows of this node are removed first, so this copy replaces them
+            // rather than merges. Rows of other nodes stay, also when the wizard writes back into
+            // the selector's driver table.
+            foreach (DataRow row in destConnectDriver.Select(ConnectDriverColumn.NodeID.ToString() + " = " + this.m_iNodeID.ToString()))
+            {
+                destConnectDriver.Rows.Remove(row);
+            }
 
             // Only the first row whose BaseNodeID equals m_iNodeID is copied; any further matching
             // rows in the source are dropped.
@@ -272,12 +275,17 @@ namespace DradeVia.Thema
              * 1.SourceNodeが展開ノードの情報
              * 2.ConnectNumbeｒが接続Noの値（ケーブル情報）
              */
-            destConnectPLC.Clear();
-
             // Rows are filtered by both this node and the connect number held by m_cd, so this
             // must run after m_cd.Row has been set from the driver copy; called earlier it filters
-            // on the previous driver row.
-            DataRow[] foundRows = sourceConncetPLC.Select(ConnectPLCColumn.NodeID.ToString() + " = " + this.m_iNodeID.ToString() + " AND " + ConnectPLCColumn.ConnectNumber.ToString() + " = " + this.m_cd.ConnectNumber.ToString());
+            // on the previous driver row. The destination's rows of that filter are replaced;
+            // rows of other nodes or cables stay.
+            string filter = ConnectPLCColumn.NodeID.ToString() + " = " + this.m_iNodeID.ToString() + " AND " + ConnectPLCColumn.ConnectNumber.ToString() + " = " + this.m_cd.ConnectNumber.ToString();
+            foreach (DataRow row in destConnectPLC.Select(filter))
+            {
+                destConnectPLC.Rows.Remove(row);
+            }
+
+            DataRow[] foundRows = sourceConncetPLC.Select(filter);
             foreach (DataRow foundRow in foundRows)
             {
                 StationProperty.T_ConnectPLC_AddCopy(foundRow, destConnectPLC);
