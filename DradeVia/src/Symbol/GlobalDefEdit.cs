@@ -458,7 +458,7 @@ namespace DradeVia.Symbol
 			newRow[(int)GlobalDefinitionColumn.Comment] = System.DBNull.Value;
 
 			// 行を挿入する
-			TableManager.WorkTables.GlobalDefinition_Tmp.Rows.InsertAt(newRow, dgDefinition.CurrentRowIndex);
+			TableManager.WorkTables.GlobalDefinition_Tmp.Rows.InsertAt(newRow, tgtIndex);
 		}
 		/// <summary>
 		/// テーブルの最終行に行挿入する
