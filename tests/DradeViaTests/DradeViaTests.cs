@@ -943,6 +943,44 @@ namespace Tests.DradeViaTests
 		}
 
 		/// <summary>
+		/// Two constants selected and deleted, one of them a symbol's count: the list warns that a
+		/// constant is used by symbols, as it does for the one alone.
+		/// </summary>
+		[Fact]
+		public void ConstantsDeletedTogetherWarnThatASymbolUsesOne()
+		{
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			TableManager.NPJTables.GlobalDefinition.Rows.Add(0, "LEN", 4, "");
+			TableManager.NPJTables.GlobalDefinition.Rows.Add(1, "MAX", 8, "");
+			AddRow(sheet.SymbolSheetID, (byte)SymbolAttribute.SYMBOL, "Buf", DataTypeNumber.WORD_UNSIGNED, "LS100", "LEN");
+			m_host.ShowPage("rbeSymbol");
+			using (DialogRobot robot = new DialogRobot(f =>
+			{
+				if (DialogRobot.MessageText(f) != null)
+					DialogRobot.Press(f, DialogRobot.Has(f, "No") ? "No" : "OK");
+				else if (!(f is DradeVia.Symbol.GlobalDefDialog))
+					return false;
+				else
+				{
+					DataGrid grid = DialogRobot.Find<DataGrid>(f, "dgDefinition");
+					grid.Select(0);
+					grid.Select(1);
+					DialogRobot.Press(f, "Delete");
+					DialogRobot.Press(f, "Cancel");
+				}
+				return true;
+			}))
+			{
+				DialogRobot.Find<Button>(m_host.Symbol, "btnGlobalConst").PerformClick();
+				Assert.Null(robot.Failure);
+				Assert.Contains(StringManager.GetString(SMK.GLOVAL_DELETE_MESSAGE), robot.Messages);
+			}
+		}
+
+		/// <summary>
 		/// A name typed into the row after a sheet's last symbol, undone and redone, is saved: the
 		/// save drops a sheet's empty rows at its end, and a named row without a data type is not
 		/// empty.

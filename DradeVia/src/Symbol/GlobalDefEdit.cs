@@ -552,12 +552,12 @@ namespace DradeVia.Symbol
 				}
 			}
 
-			// Newlines are stripped so the text can be matched against Symbol.DeviceCountEnd, and
-			// quotes are doubled for the filter expression.
-			string tgtStr2 = tgtStr.Replace("\n","");	
+			// Each listed name (one a line) becomes one quoted item of the list matched against
+			// Symbol.DeviceCountEnd, and quotes are doubled for the filter expression.
+			string tgtStr2 = tgtStr.TrimEnd('\n').Replace("'", "''").Replace("\n", "','");	
 		
 			//記号設定で使用していたら '計DB追加 2006/07/07
-			DataRow [] rows = TableManager.NPJTables.Symbol.Select(SymbolColumn.DeviceCountEnd.ToString() + "='" + tgtStr2.Replace("'", "''") + "'");
+			DataRow [] rows = TableManager.NPJTables.Symbol.Select(SymbolColumn.DeviceCountEnd.ToString() + " IN ('" + tgtStr2 + "')");
 			if(rows.Length != 0)
 			{
 				// This is only a warning, and the Yes/No confirmation below still decides whether
