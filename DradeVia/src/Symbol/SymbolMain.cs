@@ -690,8 +690,8 @@ namespace DradeVia.Symbol {
               break;
             case (int)T_ProgramNO.VB:
             default:
-              // The buffer type is requested with program number 0, which matches neither VC nor
-              // VB in GetBufferDeviceType, so an empty string is passed here.
+              // The buffer type is requested with program number 0, which is T_ProgramNO.VB, so
+              // the VB type name is passed here.
               target = StringManager.GetString(SMK.APST_MainMenu_VB_WRITE_METHOD, method, nodeName + "." + machineName, s.GetFullName(), GetBufferDeviceType(iDataType, 0));
               break;
           }
