@@ -344,6 +344,23 @@ namespace Tests.DataForwardTests
 			Assert.False(opened);
 		}
 
+		/// <summary>A highlighted collect row made unselectable loses its highlight with its Current flag.</summary>
+		[Fact]
+		public void ACollectRowMadeUnselectableIsNoLongerHighlighted()
+		{
+			T_CommandList command = new T_CommandList();
+			command.AddNew();
+			using (DradeVia.Action.CollectItem item = new DradeVia.Action.CollectItem(command.Row, new[] { 50, 50, 50, 50, 20, 50, 50, 50 }))
+			{
+				Control device = DialogRobot.Find<Control>(item, "lblSrcDevice");
+				item.Current = true;
+				Assert.NotEqual(System.Drawing.SystemColors.Window, device.BackColor);
+				item.CanItemSelect = false;
+				Assert.False(item.Current);
+				Assert.Equal(System.Drawing.SystemColors.Window, device.BackColor);
+			}
+		}
+
 		/// <summary>The member dialog of a device cache: node and device, then OK.</summary>
 		static bool FillCacheMember(Form f, int node, string device)
 		{

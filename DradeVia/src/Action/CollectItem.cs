@@ -378,10 +378,10 @@ namespace DradeVia.Action {
 				return m_bCanSelect;
 			}
 			set {
-				m_bCanSelect = value;
 				// Clearing the selection here also resets the colours of an already highlighted
 				// row before selection is turned off.
 				Current = false;
+				m_bCanSelect = value;
 			}
 		}
 		
