@@ -309,6 +309,31 @@ namespace Tests.DradeViaTests
 			Assert.Equal(new object[] { order.OrderID, action.ActionID, pc.NodeID }, new object[] { command.OrderID, command.DestActionID, command.DestNodeID });
 		}
 
+		/// <summary>A command row given to the shown execution-node page enables the notice device by its own flag.</summary>
+		[Fact]
+		public void TheExecutionNodePageEnablesTheNoticeDeviceByTheFlagOfTheRowItIsGiven()
+		{
+			T_NodeProperty pc = new T_NodeProperty();
+			pc.AddNewEx(NodeTypeNumberEx.EX_ProServerEX);
+			T_CommandList[] commands = { new T_CommandList(), new T_CommandList() };
+			for (int i = 0; i < 2; i++)
+			{
+				commands[i].AddNew();
+				commands[i].DestNodeID = pc.NodeID;
+				commands[i].IsConsumerFin = i == 0;
+			}
+			using (DradeVia.Action.ActionExecNodeDialog dialog = new DradeVia.Action.ActionExecNodeDialog())
+			{
+				dialog.Show();
+				Control device = DialogRobot.Find<Control>(dialog, "ucSymbolEditPanel");
+				foreach (T_CommandList command in commands.Concat(commands))
+				{
+					dialog.CommandRow = command.Row;
+					Assert.Equal(command.IsConsumerFin, device.Enabled);
+				}
+			}
+		}
+
 		[Fact]
 		public void TheSecondConditionIsStoredAndShownOnItsNode()
 		{

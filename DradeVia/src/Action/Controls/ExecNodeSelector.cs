@@ -372,11 +372,11 @@ namespace DradeVia.Action.Controls
 					return;
 
 				m_db .Row = value;
-				// Defaults are set before the controls are enabled and rebound, so the display
-				// shows the completed row.
+				// Defaults are set before the controls are rebound, so the display shows the
+				// completed row; the controls are enabled last, by the notice box just rebound.
 				SetDefaultValue();
-				SetControlProperty ();
 				ResumeBinding ();
+				SetControlProperty ();
 			}
 		}
 
