@@ -245,14 +245,15 @@ namespace DradeVia.Thema
             // The destination's rows of this node are removed first, so this copy replaces them
             // rather than merges. Rows of other nodes stay, also when the wizard writes back into
             // the selector's driver table.
-            foreach (DataRow row in destConnectDriver.Select(ConnectDriverColumn.NodeID.ToString() + " = " + this.m_iNodeID.ToString()))
+            string filter = ConnectDriverColumn.NodeID.ToString() + " = " + this.m_iNodeID.ToString();
+            foreach (DataRow row in destConnectDriver.Select(filter))
             {
                 destConnectDriver.Rows.Remove(row);
             }
 
             // Only the first row whose BaseNodeID equals m_iNodeID is copied; any further matching
             // rows in the source are dropped.
-            DataRow[] foundRows = sourceConncetDriver.Select(ConnectDriverColumn.NodeID.ToString() + " = " + this.m_iNodeID.ToString());
+            DataRow[] foundRows = sourceConncetDriver.Select(filter);
 
             if (foundRows.Length > 0)
             {
