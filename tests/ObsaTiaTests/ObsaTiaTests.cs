@@ -225,6 +225,10 @@ namespace Tests.ObsaTiaTests
 			grouping = new ObsaTia.Class.Symbol.SymbolGroupingManager(sheet, list);
 			Assert.Equal(2, grouping.GetNewGroupLevel());
 			Assert.Equal("Group1", ((T_Symbol)list[2]).GetParentGroupSymbol().SymbolName);
+			// Inserting the group's rows leaves the sheet numbered without a gap, its end row last.
+			int[] numbers = TableManager.NPJTables.Symbol.Select("SymbolSheetID = " + id, "NumberInSheet")
+				.Select(row => TableManager.GetIntValue(row[(int)SymbolColumn.NumberInSheet])).ToArray();
+			Assert.Equal(Enumerable.Range(1, numbers.Length), numbers);
 			bits.Device = "";
 			Assert.True(bits.CalcDevice());
 			Assert.Equal("LS103", bits.Device);
@@ -274,6 +278,39 @@ namespace Tests.ObsaTiaTests
 			Assert.Equal("LS104", a.GetEndAddress("Arr[2].A"));
 			Assert.Equal("LS103", b.GetStartAddress("Arr[1].B"));
 			Assert.Equal("LS103", b.GetEndAddress("Arr[1].B"));
+		}
+
+		[Fact]
+		public void NestedGroupsAreNamedOuterFirstAndEachEndTakesItsOwnLastAddressedMember()
+		{
+			TableManager.OpenProjectData("", null);
+			T_NodeProperty node = new T_NodeProperty();
+			node.AddNewEx(NodeTypeNumberEx.EX_GP3000);
+			T_SymbolSheet sheet = new T_SymbolSheet();
+			sheet.AddNew(node.NodeID, -1);
+			int id = sheet.SymbolSheetID;
+			// A; Outer { Inner { B; } Empty { a comment row; } }
+			AddSymbol(id, "A", DataTypeNumber.WORD_UNSIGNED, "LS100", "1", 0);
+			T_Symbol[] edges = new T_Symbol[6];
+			Symbol_Attribute[] attributes = { Symbol_Attribute.Attribute_LEVEL2_START, Symbol_Attribute.Attribute_LEVEL1_START,
+				Symbol_Attribute.Attribute_LEVEL1_END, Symbol_Attribute.Attribute_LEVEL1_START, Symbol_Attribute.Attribute_LEVEL1_END,
+				Symbol_Attribute.Attribute_LEVEL2_END };
+			string[] names = { "Outer", "Inner", "", "Empty", "", "" };
+			for (int i = 0; i < edges.Length; i++)
+			{
+				if (i == 2)
+					AddSymbol(id, "B", DataTypeNumber.WORD_UNSIGNED, "LS101", "1", 0);
+				if (i == 4)
+					new T_Symbol().AddNew(id);
+				edges[i] = new T_Symbol();
+				edges[i].AddNew(id);
+				edges[i].Attribute = (byte)attributes[i];
+				edges[i].SymbolName = names[i];
+			}
+
+			Assert.Equal(-1, T_Symbol.GetMachineIDWithSymbol(node.NodeID, "Outer.Inner.B"));
+			Assert.Equal("", edges[4].EndDevice());
+			Assert.Equal("LS101", edges[5].EndDevice());
 		}
 
 		[Fact]

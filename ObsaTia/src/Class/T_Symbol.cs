@@ -877,9 +877,8 @@ namespace ObsaTia.Class
 								return TSymbol.EndDevice();
 							}
 						}
-						// IsGroupEdge is always true in this branch, so the loop never stops here
-						// and keeps scanning backward.
-						if (!IsGroupEdge)
+						// The group's own start ends the scan; a group with no addressed member has no end.
+						if (IsLevel1End && TSymbol.IsLevel1Start || IsLevel2End && TSymbol.IsLevel2Start)
 						{
 							break;
 						}
@@ -3343,19 +3342,19 @@ namespace ObsaTia.Class
 					SymbolArray[0] = "";
 					if (TableManager.GetByteValue(DR2[j][(int)SymbolColumn.Attribute]) == (byte)Symbol_Attribute.Attribute_LEVEL1_START)
 					{
-						SymbolArray[2] = DR2[j][(int)SymbolColumn.Symbol].ToString();
+						SymbolArray[1] = DR2[j][(int)SymbolColumn.Symbol].ToString();
 					}
                     else if (TableManager.GetByteValue(DR2[j][(int)SymbolColumn.Attribute]) == (byte)Symbol_Attribute.Attribute_LEVEL1_END)
 					{
-						SymbolArray[2] = "";
+						SymbolArray[1] = "";
 					}
                     else if (TableManager.GetByteValue(DR2[j][(int)SymbolColumn.Attribute]) == (byte)Symbol_Attribute.Attribute_LEVEL2_START)
 					{
-						SymbolArray[1] = DR2[j][(int)SymbolColumn.Symbol].ToString();
+						SymbolArray[2] = DR2[j][(int)SymbolColumn.Symbol].ToString();
 					}
                     else if (TableManager.GetByteValue(DR2[j][(int)SymbolColumn.Attribute]) == (byte)Symbol_Attribute.Attribute_LEVEL2_END)
 					{
-						SymbolArray[1] = "";
+						SymbolArray[2] = "";
 					}
                     else if (TableManager.GetByteValue(DR2[j][(int)SymbolColumn.Attribute]) == (byte)Symbol_Attribute.Attribute_SYMBOL)
 					{
@@ -3460,13 +3459,14 @@ namespace ObsaTia.Class
 			return 0;
 		}
         /// <summary>
-        /// Rows from InsertNumber on are shifted down first. AddNew then appends the row, and it is
-        /// moved into the gap.
+        /// Rows from InsertNumber on are shifted down first, except attribute 4, which AddNew shifts.
+        /// AddNew then appends the row, and it is moved into the gap.
         /// </summary>
         public static DataRow Insert(int symbol_sheet_id, int InsertNumber)
 		{
 			DataRow[] DR = TableManager.NPJTables.Symbol.Select(SymbolColumn.SymbolSheetID.ToString() + " = " + symbol_sheet_id.ToString()
-				+ " AND " + SymbolColumn.NumberInSheet.ToString() + " >= " + InsertNumber.ToString(),
+				+ " AND " + SymbolColumn.NumberInSheet.ToString() + " >= " + InsertNumber.ToString()
+				+ " AND " + SymbolColumn.Attribute.ToString() + " <> " + byte.Parse("4", System.Globalization.NumberFormatInfo.CurrentInfo),
 				SymbolColumn.NumberInSheet.ToString() + " DESC");
 			for (int i = 0; i < DR.Length; i++)
 			{
