@@ -291,26 +291,26 @@ namespace Tests.ObsaTiaTests
 			int id = sheet.SymbolSheetID;
 			// A; Outer { Inner { B; } Empty { a comment row; } }
 			AddSymbol(id, "A", DataTypeNumber.WORD_UNSIGNED, "LS100", "1", 0);
-			T_Symbol[] edges = new T_Symbol[6];
-			Symbol_Attribute[] attributes = { Symbol_Attribute.Attribute_LEVEL2_START, Symbol_Attribute.Attribute_LEVEL1_START,
-				Symbol_Attribute.Attribute_LEVEL1_END, Symbol_Attribute.Attribute_LEVEL1_START, Symbol_Attribute.Attribute_LEVEL1_END,
-				Symbol_Attribute.Attribute_LEVEL2_END };
-			string[] names = { "Outer", "Inner", "", "Empty", "", "" };
-			for (int i = 0; i < edges.Length; i++)
+			T_Symbol Edge(Symbol_Attribute attribute, string name)
 			{
-				if (i == 2)
-					AddSymbol(id, "B", DataTypeNumber.WORD_UNSIGNED, "LS101", "1", 0);
-				if (i == 4)
-					new T_Symbol().AddNew(id);
-				edges[i] = new T_Symbol();
-				edges[i].AddNew(id);
-				edges[i].Attribute = (byte)attributes[i];
-				edges[i].SymbolName = names[i];
+				T_Symbol edge = new T_Symbol();
+				edge.AddNew(id);
+				edge.Attribute = (byte)attribute;
+				edge.SymbolName = name;
+				return edge;
 			}
+			Edge(Symbol_Attribute.Attribute_LEVEL2_START, "Outer");
+			Edge(Symbol_Attribute.Attribute_LEVEL1_START, "Inner");
+			AddSymbol(id, "B", DataTypeNumber.WORD_UNSIGNED, "LS101", "1", 0);
+			Edge(Symbol_Attribute.Attribute_LEVEL1_END, "");
+			Edge(Symbol_Attribute.Attribute_LEVEL1_START, "Empty");
+			new T_Symbol().AddNew(id);
+			T_Symbol emptyEnd = Edge(Symbol_Attribute.Attribute_LEVEL1_END, "");
+			T_Symbol outerEnd = Edge(Symbol_Attribute.Attribute_LEVEL2_END, "");
 
 			Assert.Equal(-1, T_Symbol.GetMachineIDWithSymbol(node.NodeID, "Outer.Inner.B"));
-			Assert.Equal("", edges[4].EndDevice());
-			Assert.Equal("LS101", edges[5].EndDevice());
+			Assert.Equal("", emptyEnd.EndDevice());
+			Assert.Equal("LS101", outerEnd.EndDevice());
 		}
 
 		[Fact]
